@@ -1,0 +1,13 @@
+using System;
+
+namespace Shared
+{
+    public class LightDimmingDevice:Common
+    {
+        public LightDimmingDevice()
+        {
+            Type = DeviceType.LightDimming;
+        }
+
+    }
+}
