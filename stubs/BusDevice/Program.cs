@@ -1,0 +1,345 @@
+// BusDevice: a stand-in for the building-automation devices on the bus, for trying ZalteRo without
+// hardware. It is not part of the program and talks only over loopback.
+//
+// It listens on the bus port (and the hotel search port) at a loopback address, keeps the devices
+// listed in its devices file, and answers every request frame addressed to one of them (or to all,
+// 255/255) with the request's opcode + 1 sent from that device:
+//   - what a request sends is kept per device and opcode; a later request whose opcode is two apart
+//     (the read beside a write) and whose payload is the start of a kept one gets the kept payload
+//     back, so Save then Read gives back what was saved;
+//   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
+//     devices file lists with "ack");
+//   - 0x2049 (hotel search) is answered with 0x204A by every device;
+//   - 0xE5F5 (read the address of the device whose button is pressed) is not answered: type
+//     "press <subnet> <device>" to press a button; 0xE5F7 then moves that device to a new address.
+// Lines typed on stdin send unsolicited frames (type "help").
+//
+// Usage: dotnet run --project stubs/BusDevice -- <devices-file> [--listen <ip>] [--port <n>]
+//        [--hotelport <n>] [--send "<command>"]...
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace BusDevice
+{
+    class Device
+    {
+        public byte Subnet, DeviceId;
+        public int Type;
+        public string Remark;
+    }
+
+    static class Program
+    {
+        static readonly byte[] Marker = { 0x5A, 0x41, 0x4C, 0x54, 0x45, 0x52, 0x4F, 0x42, 0x55, 0x53, 0x5A, 0xA5 };
+        const int PadTo = 240;
+
+        static IPAddress listenIP = IPAddress.Parse("127.0.0.2");
+        static int busPort = 6000, hotelPort = 6688;
+        static IPEndPoint busClient = new IPEndPoint(IPAddress.Loopback, 6000);
+        static IPEndPoint hotelClient;
+        static readonly List<Device> devices = new List<Device>();
+        static readonly HashSet<int> ackOpcodes = new HashSet<int>();
+        static readonly Dictionary<string, List<byte[]>> store = new Dictionary<string, List<byte[]>>();
+        static readonly object gate = new object();
+        static Socket busSocket, hotelSocket;
+        static Device pressed;
+
+        static int Main(string[] args)
+        {
+            Console.WriteLine("BusDevice - stand-in for the bus devices (not a real device), loopback only.");
+            if (args.Length < 1)
+            {
+                Console.WriteLine("usage: BusDevice <devices-file> [--listen ip] [--port n] [--hotelport n] [--send \"command\"]...");
+                return 2;
+            }
+            var sends = new List<string>();
+            ReadDevicesFile(args[0]);
+            for (int i = 1; i + 1 < args.Length; i += 2)
+            {
+                switch (args[i])
+                {
+                    case "--listen": listenIP = IPAddress.Parse(args[i + 1]); break;
+                    case "--port": busPort = int.Parse(args[i + 1]); break;
+                    case "--hotelport": hotelPort = int.Parse(args[i + 1]); break;
+                    case "--send": sends.Add(args[i + 1]); break;
+                }
+            }
+            if (!IPAddress.IsLoopback(listenIP) || !IPAddress.IsLoopback(busClient.Address))
+            {
+                Console.WriteLine("Only loopback addresses are allowed.");
+                return 2;
+            }
+            if (hotelClient == null) hotelClient = new IPEndPoint(busClient.Address, hotelPort);
+
+            busSocket = Open(busPort);
+            hotelSocket = Open(hotelPort);
+            Console.WriteLine("Listening on {0} bus port {1}, hotel port {2}; {3} devices:", listenIP, busPort, hotelPort, devices.Count);
+            foreach (var d in devices) Console.WriteLine("  {0}-{1} type {2} {3}", d.Subnet, d.DeviceId, d.Type, d.Remark);
+            new Thread(() => ReceiveLoop(busSocket, false)) { IsBackground = true }.Start();
+            new Thread(() => ReceiveLoop(hotelSocket, true)) { IsBackground = true }.Start();
+
+            foreach (string s in sends) Command(s);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                if (line.Trim() == "quit") break;
+                Command(line);
+            }
+            // Without a console (started in the background) keep answering until killed.
+            if (line == null) Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+
+        static Socket Open(int port)
+        {
+            var s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+            s.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            s.Bind(new IPEndPoint(listenIP, port));
+            return s;
+        }
+
+        static void ReadDevicesFile(string path)
+        {
+            foreach (string raw in File.ReadAllLines(path))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                switch (w[0].ToLowerInvariant())
+                {
+                    case "listen": listenIP = IPAddress.Parse(w[1]); break;
+                    case "port": busPort = int.Parse(w[1]); break;
+                    case "hotelport": hotelPort = int.Parse(w[1]); break;
+                    case "client":
+                        string[] hp = w[1].Split(':');
+                        busClient = new IPEndPoint(IPAddress.Parse(hp[0]), int.Parse(hp[1]));
+                        break;
+                    case "ack":
+                        foreach (string o in w.Skip(1)) ackOpcodes.Add(ParseNumber(o));
+                        break;
+                    case "device":
+                        devices.Add(new Device
+                        {
+                            Subnet = (byte)ParseNumber(w[1]),
+                            DeviceId = (byte)ParseNumber(w[2]),
+                            Type = ParseNumber(w[3]),
+                            Remark = string.Join(" ", w.Skip(4))
+                        });
+                        break;
+                }
+            }
+        }
+
+        static int ParseNumber(string s)
+        {
+            s = s.Trim();
+            return s.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToInt32(s.Substring(2), 16) : int.Parse(s);
+        }
+
+        static void Command(string line)
+        {
+            string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0) return;
+            try
+            {
+                switch (w[0].ToLowerInvariant())
+                {
+                    case "press":
+                        {
+                            Device d = Find((byte)ParseNumber(w[1]), (byte)ParseNumber(w[2]));
+                            if (d == null) { Console.WriteLine("no such device"); return; }
+                            lock (gate) pressed = d;
+                            Send(busSocket, busClient, d, 0xE5F6, 0xFF, 0xFF, new byte[] { d.Subnet, d.DeviceId });
+                            Console.WriteLine("button pressed on {0}-{1}", d.Subnet, d.DeviceId);
+                            break;
+                        }
+                    case "hotel":
+                        foreach (Device d in devices) Send(hotelSocket, hotelClient, d, 0x204A, 0xFF, 0xFF, HotelAnswer(d));
+                        Console.WriteLine("hotel search answers sent");
+                        break;
+                    case "curtain":
+                    case "send":
+                        {
+                            Device d = Find((byte)ParseNumber(w[1]), (byte)ParseNumber(w[2]));
+                            if (d == null) { Console.WriteLine("no such device"); return; }
+                            int skip = w[0] == "send" ? 4 : 3;
+                            int opcode = w[0] == "send" ? ParseNumber(w[3]) : 0xE3E1;
+                            byte[] payload = w.Skip(skip).Select(b => (byte)ParseNumber(b)).ToArray();
+                            Send(busSocket, busClient, d, opcode, 0xFF, 0xFF, payload);
+                            Console.WriteLine("sent 0x{0:X4} from {1}-{2}", opcode, d.Subnet, d.DeviceId);
+                            break;
+                        }
+                    case "list":
+                        foreach (var d in devices) Console.WriteLine("  {0}-{1} type {2} {3}", d.Subnet, d.DeviceId, d.Type, d.Remark);
+                        break;
+                    default:
+                        Console.WriteLine("commands: press <sub> <dev> | hotel | curtain <sub> <dev> <bytes...> | send <sub> <dev> <opcode> <bytes...> | list | quit");
+                        break;
+                }
+            }
+            catch (Exception ex) when (ex is FormatException || ex is IndexOutOfRangeException || ex is OverflowException)
+            {
+                Console.WriteLine("bad command: " + line);
+            }
+        }
+
+        static Device Find(byte sub, byte dev)
+        {
+            lock (gate) return devices.FirstOrDefault(d => d.Subnet == sub && d.DeviceId == dev);
+        }
+
+        static byte[] HotelAnswer(Device d)
+        {
+            // MAC (8 bytes), room number (20 bytes), version (22 bytes).
+            byte[] p = new byte[50];
+            byte[] mac = { 0x02, 0x00, 0x00, 0x00, 0x00, 0x00, d.Subnet, d.DeviceId };
+            Array.Copy(mac, 0, p, 0, 8);
+            byte[] room = Encoding.ASCII.GetBytes(d.Remark);
+            Array.Copy(room, 0, p, 8, Math.Min(20, room.Length));
+            byte[] ver = Encoding.ASCII.GetBytes("StandIn_1.0");
+            Array.Copy(ver, 0, p, 28, ver.Length);
+            return p;
+        }
+
+        static void ReceiveLoop(Socket s, bool hotel)
+        {
+            byte[] buf = new byte[1500];
+            while (true)
+            {
+                EndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                int n;
+                try { n = s.ReceiveFrom(buf, ref from); }
+                catch (SocketException) { continue; }
+                byte[] frame = buf.Take(n).ToArray();
+                if (!Valid(frame)) continue;
+                var sender = (IPEndPoint)from;
+                if (!IPAddress.IsLoopback(sender.Address)) continue;
+                if (hotel) hotelClient = sender; else busClient = sender;
+                try { Answer(s, sender, frame); }
+                catch (Exception ex) { Console.WriteLine("error answering: " + ex.Message); }
+            }
+        }
+
+        static void Answer(Socket s, IPEndPoint to, byte[] frame)
+        {
+            int opcode = frame[21] * 256 + frame[22];
+            byte sub = frame[23], dev = frame[24];
+            byte[] payload = frame.Skip(25).Take(frame.Length - 27).ToArray();
+            bool toAll = sub == 0xFF && dev == 0xFF;
+            List<Device> targets;
+            lock (gate) targets = devices.Where(d => toAll || (d.Subnet == sub && d.DeviceId == dev)).ToList();
+            Console.WriteLine("request 0x{0:X4} to {1}-{2}, {3} payload bytes{4}", opcode, sub, dev, payload.Length, targets.Count == 0 ? " (no such device)" : "");
+
+            if (opcode == 0xE5F5) return;
+            if (opcode == 0xE5F7)
+            {
+                Device d;
+                lock (gate) { d = pressed; pressed = null; }
+                if (d == null || payload.Length < 2) return;
+                lock (gate) { d.Subnet = payload[0]; d.DeviceId = payload[1]; }
+                Send(s, to, d, 0xE5F8, frame[17], frame[18], new byte[] { d.Subnet, d.DeviceId });
+                Console.WriteLine("device moved to {0}-{1}", d.Subnet, d.DeviceId);
+                return;
+            }
+            foreach (Device d in targets)
+            {
+                byte[] reply = opcode == 0x2049 ? HotelAnswer(d) : Reply(d, opcode, payload);
+                Send(s, to, d, (opcode + 1) & 0xFFFF, frame[17], frame[18], reply);
+            }
+        }
+
+        static byte[] Reply(Device d, int opcode, byte[] payload)
+        {
+            lock (gate)
+            {
+                foreach (int partner in new[] { opcode - 2, opcode + 2 })
+                {
+                    List<byte[]> kept;
+                    if (!store.TryGetValue(Key(d, partner), out kept)) continue;
+                    for (int i = kept.Count - 1; i >= 0; i--)
+                    {
+                        byte[] w = kept[i];
+                        if (w.Length > payload.Length && StartsWith(w, payload))
+                            return Pad(w);
+                    }
+                }
+                if (payload.Length > 0)
+                {
+                    List<byte[]> mine;
+                    if (!store.TryGetValue(Key(d, opcode), out mine)) store[Key(d, opcode)] = mine = new List<byte[]>();
+                    mine.RemoveAll(w => w.Length == payload.Length && StartsWith(w, payload.Take(Math.Min(2, payload.Length)).ToArray()));
+                    mine.Add(payload);
+                }
+            }
+            if (ackOpcodes.Contains(opcode))
+                return Pad(new byte[] { 0xF8 }.Concat(payload).ToArray());
+            return Pad(payload);
+        }
+
+        static string Key(Device d, int opcode)
+        {
+            return d.Subnet + "-" + d.DeviceId + "-" + opcode;
+        }
+
+        static bool StartsWith(byte[] a, byte[] prefix)
+        {
+            if (a.Length < prefix.Length) return false;
+            for (int i = 0; i < prefix.Length; i++) if (a[i] != prefix[i]) return false;
+            return true;
+        }
+
+        static byte[] Pad(byte[] p)
+        {
+            if (p.Length >= PadTo) return p;
+            byte[] r = new byte[PadTo];
+            Array.Copy(p, r, p.Length);
+            return r;
+        }
+
+        static void Send(Socket s, IPEndPoint to, Device from, int opcode, byte toSub, byte toDev, byte[] payload)
+        {
+            if (!IPAddress.IsLoopback(to.Address)) return;
+            int n = payload.Length;
+            byte[] f = new byte[27 + n];
+            Array.Copy(listenIP.GetAddressBytes(), 0, f, 0, 4);
+            Array.Copy(Marker, 0, f, 4, Marker.Length);
+            f[16] = n + 11 >= 0xFF ? (byte)0xFF : (byte)(n + 11);
+            f[17] = from.Subnet; f[18] = from.DeviceId;
+            f[19] = (byte)(from.Type >> 8); f[20] = (byte)from.Type;
+            f[21] = (byte)(opcode >> 8); f[22] = (byte)opcode;
+            f[23] = toSub; f[24] = toDev;
+            Array.Copy(payload, 0, f, 25, n);
+            int crc = Crc16(f, 16, 9 + n);
+            f[25 + n] = (byte)(crc >> 8); f[26 + n] = (byte)crc;
+            s.SendTo(f, to);
+        }
+
+        static bool Valid(byte[] f)
+        {
+            if (f.Length < 27) return false;
+            for (int i = 0; i < Marker.Length; i++) if (f[4 + i] != Marker[i]) return false;
+            if (f[16] != 0xFF && f[16] + 16 != f.Length) return false;
+            int crc = Crc16(f, 16, f.Length - 18);
+            return f[f.Length - 2] == (byte)(crc >> 8) && f[f.Length - 1] == (byte)crc;
+        }
+
+        // CRC-16/CCITT (polynomial 0x1021, start 0), the same as the program's HDLUDP.Crc16.
+        static int Crc16(byte[] data, int offset, int count)
+        {
+            int crc = 0;
+            for (int i = offset; i < offset + count; i++)
+            {
+                crc ^= data[i] << 8;
+                for (int b = 0; b < 8; b++)
+                    crc = (crc & 0x8000) != 0 ? ((crc << 1) ^ 0x1021) & 0xFFFF : (crc << 1) & 0xFFFF;
+            }
+            return crc;
+        }
+    }
+}
