@@ -86,8 +86,6 @@ namespace ZalteRo
 		{
 			try
 			{
-				if (!System.IO.File.Exists(IniPath.Replace('\\', System.IO.Path.DirectorySeparatorChar))
-					&& !System.IO.File.Exists(IniPath)) return def;
 				string s = new IniFile(IniPath).IniReadValue("Network", key, def);
 				return string.IsNullOrEmpty(s) ? def : s.Trim();
 			}
