@@ -8,7 +8,6 @@ using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using ZalteRo;
 using System.Windows.Forms.DataVisualization.Charting;
-using ZalteRo.Version3;
 namespace ZalteRo
 {
     public partial class FrmDigitalElectricMeter : Form

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
-using ZalteRo.Common;
-using ZalteRo.CustomUI;
 using System.Data.OleDb;
 using System.Web.Script.Services;
 using System.Web.Script.Serialization;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ZalteRo.COM;
-using ZalteRo.RGB;
 
 namespace ZalteRo
 {

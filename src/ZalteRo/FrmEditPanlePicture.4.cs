@@ -1,4 +1,3 @@
-using ZalteRo.LangResource;
 using System;
 using System.Data;
 using System.Drawing;

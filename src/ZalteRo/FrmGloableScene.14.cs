@@ -6,11 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-using RENVETOUnity;
-using PublicInformation;
-using MyOtherControl;
 
-using MixHotelModuleDeviceType;
 
 
 namespace ZalteRo

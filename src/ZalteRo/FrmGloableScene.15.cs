@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 
-using DeviceDbContext;
-using DATABase_H;
 
 namespace ZalteRo
 {

@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using ZalteRo.Protocol;
 using System.Diagnostics;
 using ZalteRo.Properties;
 using Microsoft.Win32;

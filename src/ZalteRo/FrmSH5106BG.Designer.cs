@@ -1,6 +1,5 @@
 namespace ZalteRo
 {
-    using BottomPanelCode;
     using System;
     using System.Windows.Forms;
     using System.Drawing;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using ZalteRo;
-using My.Resources;
 namespace ZalteRo
 {
     public partial class FrmUVTargets : Form

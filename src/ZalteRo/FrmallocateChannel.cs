@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ZalteRo.Common;
 using System.Resources;
 using System.IO.Ports;
-using ZalteRo.RenvetoUdpProgComm;
 using System.Diagnostics;
-using ZalteRo.CSML;
 
 
 namespace ZalteRo

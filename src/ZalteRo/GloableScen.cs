@@ -5,8 +5,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using TCPIP_LIBRARY;
-using ZalteRo.NewFunc;
 using System.Management;
 
 namespace ZalteRo

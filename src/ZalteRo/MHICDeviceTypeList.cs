@@ -1,4 +1,3 @@
-using ZalteRo.DAO;
 using System.Windows.Forms;
 
 namespace ZalteRo {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZalteRo.Devices;
 using Newtonsoft.Json;
 namespace ZalteRo
 {

@@ -1,4 +1,3 @@
-using HDLWCFService;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
-using CreateThumbnailNP;
 using AdvanceGateway;
 using System.ComponentModel;
 using System.IO.Compression;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ZalteRo.Oblatix_Gateway_SDK;
 using ZalteRo.Properties;
 using Newtonsoft.Json;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Timers;
 using System.Data.SqlClient;
 using System.ServiceModel;
-using ZalteRo.Common;
 using NPOI.HSSF.UserModel;
 using NPOI.POIFS.FileSystem;
 using System.Management;

@@ -2,11 +2,7 @@ using System;
 using System.ComponentModel; 
 using System.Linq;
 using System.Windows.Forms; 
-using ZalteRo.COMM;
-using ZalteRo.PublicInformation;
-using ZalteRo.Class;
 using ZalteRo;
-using ZalteRo.CustomControl;
 
 namespace ZalteRo
 {

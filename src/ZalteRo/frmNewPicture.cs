@@ -1,4 +1,3 @@
-using ZalteRo.Models;
 using NPOI.SS.Formula.Functions;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;

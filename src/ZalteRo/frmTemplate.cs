@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Web.Script.Serialization;
 using System.Xml.Serialization;
-using ZalteRo.Common;
 
 namespace ZalteRo
 {
