@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZalteRo.Security;
+using static ZalteRo.Security;
 namespace ZalteRo
 {
     public partial class FrmSecurity : Form

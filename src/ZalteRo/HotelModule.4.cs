@@ -11,8 +11,7 @@ using Newtonsoft.Json.Converters;
 
 namespace ZalteRo
 {
-    [Serializable]
-    public class HotelModule : RenvetoDeviceBackupAndRestore
+    public partial class HotelModule : RenvetoDeviceBackupAndRestore
     {
         /// <summary>
         /// Pushes the stored settings for one page to the device, or every page when intActivePage

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AdvanceGateway;
+using static ZalteRo.AdvanceGateway;
 
 namespace ZalteRo
 {

@@ -5,7 +5,7 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
-using AdvanceGateway;
+using static ZalteRo.AdvanceGateway;
 using System.ComponentModel;
 using System.IO.Compression;
 namespace ZalteRo
