@@ -16,10 +16,6 @@ namespace ZalteRo
     /// </summary>
     public static class HDLPF
     {
-        /// <summary>Bus address and port read from ini\Default.ini by GetRightIPAndPort.</summary>
-        public static string strBusIP = "127.0.0.1";
-        public static int intBusPort = 6000;
-
         #region remark text
         /// <summary>
         /// Turns a fixed-length remark field (GB2312, padded with 0 or 0xFF) into text. The text
@@ -273,9 +269,11 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Builds the picture of device data: colour (RGB565) when the data holds two bytes per
-        /// pixel (the colour icon panels), the OLED column layout for the wireless OLED panels,
-        /// else the one-bit row layout. Bit 1 is drawn black, 0 white.
+        /// Builds the picture of panel picture data of the given size. Data of two bytes per pixel
+        /// is the colour (RGB565) layout of the colour icon panels; shorter data is the one-bit row
+        /// layout of the DLP and LCD pages (modes 0 to 2), bit 1 drawn black and 0 white. The two
+        /// layouts differ in length for every size, so the data tells them apart whatever the
+        /// device type.
         /// </summary>
         public static Image ByteToImage(byte[] data, int intWidth, int intHeight, int intDeviceType)
         {
@@ -293,23 +291,12 @@ namespace ZalteRo
                     }
                 return bmp;
             }
-            bool isOled = NormalPanelDeviceTypeList.WirelessSimpleFloorHeatingDeviceTypeList.Contains(intDeviceType)
-                       || NormalPanelDeviceTypeList.minWirelessOLEDDeviceType.Contains(intDeviceType);
             int intRowBytes = (intWidth + 7) / 8;
             for (int y = 0; y < intHeight; y++)
                 for (int x = 0; x < intWidth; x++)
                 {
-                    bool isDark;
-                    if (isOled)
-                    {
-                        int i = (y / 8) * intWidth + x;
-                        isDark = i < data.Length && (data[i] & (1 << (y % 8))) != 0;
-                    }
-                    else
-                    {
-                        int i = y * intRowBytes + x / 8;
-                        isDark = i < data.Length && (data[i] & (0x80 >> (x % 8))) != 0;
-                    }
+                    int i = y * intRowBytes + x / 8;
+                    bool isDark = i < data.Length && (data[i] & (0x80 >> (x % 8))) != 0;
                     bmp.SetPixel(x, y, isDark ? Color.Black : Color.White);
                 }
             return bmp;
@@ -485,17 +472,18 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Takes the bus address and port from [Network] BusIP and BusPort of ini\Default.ini into
-        /// strBusIP and intBusPort (127.0.0.1 and 6000 when missing).
+        /// Takes the bus address and port from [Network] BroadcastIP and BusPort of
+        /// ini\Default.ini into HDLUDP.BroadcastIP and HDLUDP.BusUDPPort (the loopback address
+        /// 127.0.0.2 and 6000 when missing).
         /// </summary>
         public static void GetRightIPAndPort()
         {
             IniFile ini = new IniFile(DefaultIniPath());
-            string strIP = ini.IniReadValue("Network", "BusIP", "127.0.0.1");
+            string strIP = ini.IniReadValue("Network", "BroadcastIP", "127.0.0.2");
             System.Net.IPAddress ip;
-            strBusIP = (!string.IsNullOrEmpty(strIP) && System.Net.IPAddress.TryParse(strIP.Trim(), out ip)) ? strIP.Trim() : "127.0.0.1";
+            HDLUDP.BroadcastIP = (!string.IsNullOrEmpty(strIP) && System.Net.IPAddress.TryParse(strIP.Trim(), out ip)) ? strIP.Trim() : "127.0.0.2";
             int intPort;
-            intBusPort = int.TryParse(ini.IniReadValue("Network", "BusPort", "6000"), out intPort) && intPort > 0 && intPort < 65536 ? intPort : 6000;
+            HDLUDP.BusUDPPort = int.TryParse(ini.IniReadValue("Network", "BusPort", "6000"), out intPort) && intPort > 0 && intPort < 65536 ? intPort : 6000;
         }
         #endregion
     }
