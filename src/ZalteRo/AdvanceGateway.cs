@@ -627,7 +627,7 @@ namespace ZalteRo
                 // Rows are ordered by ID, then PropertieID. The lookups below take the first match
                 // for a pair, and GerPropertieList returns names in this order.
                 string strTemp = "select * from AdvanceGatewayTargetInfo order by ID ASC, PropertieID ASC";
-                OleDbDataReader rd = DataModule.SearchAResultSQLDB(strTemp);
+                System.Data.Common.DbDataReader rd = DataModule.SearchAResultSQLDB(strTemp);
                 if (rd != null)
                 {
                     while (rd.Read())

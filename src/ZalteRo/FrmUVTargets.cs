@@ -256,7 +256,7 @@ namespace ZalteRo
         /// </summary>
         private void addUVControlType()
         {
-            System.Data.OleDb.OleDbDataReader rs = null;
+            System.Data.Common.DbDataReader rs = null;
 
             try
             {
