@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace ZalteRo
 {
-    public class BottomPanel : Panel
+    public class BottomPanel : System.Windows.Forms.Panel
     {
         private System.ComponentModel.IContainer components = null;
         public BottomPanel()

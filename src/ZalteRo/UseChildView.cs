@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 namespace ZalteRo
 {
     [ToolboxItem(false)]
-    public class UseChildView : Panel
+    public class UseChildView : System.Windows.Forms.Panel
     {
         public DataSet _cDataset;
         public List<DataGridView> childGrid = new List<DataGridView>();
