@@ -27,7 +27,7 @@ namespace ZalteRo
         /// <summary>
         /// Zone mode. The zone numbers in zonelist are left out of the list.
         /// </summary>
-        public FrmAddGloableScene(Panel temp, byte maxzonecont, byte subnetid, byte deviceid, int devicetype, List<byte> zonelist)
+        public FrmAddGloableScene(System.Windows.Forms.Panel temp, byte maxzonecont, byte subnetid, byte deviceid, int devicetype, List<byte> zonelist)
         {
             InitializeComponent();
             PanleTmp = temp;

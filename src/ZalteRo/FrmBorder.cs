@@ -15,14 +15,14 @@ namespace ZalteRo
 
         private PictureBox picClose;
         public Label lbName;
-        private Panel pnlMain;
+        private System.Windows.Forms.Panel pnlMain;
         public PictureBox picMin;
         public PictureBox picMax;
         public PictureBox picMain;
-        public Panel pnlHead;
-        public Panel pnlDown;
-        public Panel pnlRight;
-        public Panel pnlLeft;
+        public System.Windows.Forms.Panel pnlHead;
+        public System.Windows.Forms.Panel pnlDown;
+        public System.Windows.Forms.Panel pnlRight;
+        public System.Windows.Forms.Panel pnlLeft;
         public bool isOFFlineMain = false;
         private bool isJustShowClose = false;
 

@@ -216,7 +216,7 @@ namespace ZalteRo
             }
         }
 
-        private void frmReadSceneInfoTmp_TaskEvent(byte ZoneID, byte bytSceneID, Panel myPanel)
+        private void frmReadSceneInfoTmp_TaskEvent(byte ZoneID, byte bytSceneID, System.Windows.Forms.Panel myPanel)
         {
             ReadOneSceneInfo(ZoneID, bytSceneID, myPanel);
         }

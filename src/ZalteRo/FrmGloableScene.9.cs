@@ -22,7 +22,7 @@ namespace ZalteRo
         #region 回读一个场景的信息
         //ZoneID=0 是全部的区域，ZoneID=1-12是单个区域
         //CurSceneID是要读取的场景
-        public bool ReadOneSceneInfo(byte ZoneID,byte CurSceneID, Panel MyPanel)
+        public bool ReadOneSceneInfo(byte ZoneID,byte CurSceneID, System.Windows.Forms.Panel MyPanel)
         {
             //读取各百通道对应的场景亮度，用于离线保存
             try

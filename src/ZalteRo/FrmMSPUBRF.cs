@@ -29,14 +29,14 @@ namespace ZalteRo
         private System.Windows.Forms.Label lbTempValue;
         private System.Windows.Forms.Label lbTemp;
         private System.Windows.Forms.Panel panel2;
-        private Panel panel1;
+        private System.Windows.Forms.Panel panel1;
         private Button btnSaveStatus;
-        private Panel panel4;
+        private System.Windows.Forms.Panel panel4;
         private CheckBox chbLUX;
         private Label lbDelayValue;
         private HScrollBar sbDely;
         private Label lbDelay;
-        private Panel panel7;
+        private System.Windows.Forms.Panel panel7;
         private GroupBox grpTrue;
         private TextBox txtMin;
         private Label lbMin;

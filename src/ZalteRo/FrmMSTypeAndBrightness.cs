@@ -28,9 +28,9 @@ namespace ZalteRo
         private Label lbDev;
         private Label lbSubValue;
         private Label lbSub;
-        private Panel panel1;
-        private Panel panel3;
-        private Panel panel2;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel2;
         private Button btnSave;
         private DataGridView dgvTarget;
         private Button btnRead;
@@ -380,8 +380,8 @@ namespace ZalteRo
         private void InitializeComponent()
         {
             DataGridViewCellStyle headerStyle = new DataGridViewCellStyle();
-            this.panel1 = new Panel();
-            this.panel3 = new Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
             this.dgvTarget = new DataGridView();
             this.cl1 = new DataGridViewTextBoxColumn();
             this.cl2 = new DataGridViewComboBoxColumn();
@@ -389,7 +389,7 @@ namespace ZalteRo
             this.cl4 = new DataGridViewTextBoxColumn();
             this.cl5 = new DataGridViewTextBoxColumn();
             this.cl6 = new DataGridViewComboBoxColumn();
-            this.panel2 = new Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
             this.btnRead = new Button();
             this.btnSave = new Button();
             this.grpBasic = new GroupBox();

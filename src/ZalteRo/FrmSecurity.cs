@@ -104,7 +104,7 @@ namespace ZalteRo
         private Label lbArmingSettingMode;
         private Panel pnlArmingSettingTwoDgvAndArmingTargetFrom;
         private Panel pnldgvArmingSettingTypeInfoAndpnlArmingSettingArmingTargetFrom;
-        private Panel pnlTarget2;
+        private System.Windows.Forms.Panel pnlTarget2;
         private Panel pnlAlarmCommandsSelectArea;
         private Label lbAlarmCommandsAreaEnable;
         private Label lbAlarmCommandsHint;
@@ -112,7 +112,7 @@ namespace ZalteRo
         private Label lbAlarmCommandsAreaNo;
         private Panel pnlAlarmCommandsTwoDgvAndAlarmTargetFrom;
         private Panel pnldgvAlarmCommandsTypeInfoAndpnlAlarmCommandsAlarmTargetFrom;
-        private Panel pnlTarget3;
+        private System.Windows.Forms.Panel pnlTarget3;
         private Panel pnlAlarmCommandsAlarmTargetFrom;
         private Label lbAlarmCommandsTargetFrom;
         private Button btnAlarmCommandsRead;
@@ -128,7 +128,7 @@ namespace ZalteRo
         private Label lbVacationSettingAreaNo;
         private Panel pnlVacationSettingTwoDgv;
         private Panel pnlVacationSettingInfoAndpnlVacationSettingTargetFrom;
-        private Panel pnlTarget4;
+        private System.Windows.Forms.Panel pnlTarget4;
         private Panel pnlVacationSettingTargetFrom;
         private RadioButton rdoVacationSettingTargetsOFF;
         private RadioButton rdoVacationSettingTargetsON;
@@ -139,7 +139,7 @@ namespace ZalteRo
         private Label lbByPassSettingAreaNo;
         private Panel pnlArmingSettingModeSelect;
         private CheckBox chkAutoArming1;
-        private Panel pnlAutoArming;
+        private System.Windows.Forms.Panel pnlAutoArming;
         private Panel pnlAutoArming3Info;
         private RadioButton rdoAutoArming3NightWithGuests;
         private RadioButton rdoAutoArming3Day;
@@ -157,7 +157,7 @@ namespace ZalteRo
         private RadioButton rdoAutoArming1Away;
         private CheckBox chkAutoArming3;
         private CheckBox chkAutoArming2;
-        private Panel pnlAutoDisArming;
+        private System.Windows.Forms.Panel pnlAutoDisArming;
         private Panel pnlAutoDisArming3Info;
         private CheckBox chkAutoDisArming3NightWithGuests;
         private CheckBox chkAutoDisArming3Day;
@@ -216,8 +216,8 @@ namespace ZalteRo
         private Label label2;
         private Label label3;
         private CheckBox chkDaylightSavingEnable;
-        private Panel panel1;
-        private Panel panel2;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel2;
         private Label label1;
         private Button btnAlarmByPassTypeRead;
         private TextBox txtAlarmByPassTypeNum1;
@@ -228,10 +228,10 @@ namespace ZalteRo
         private TextBox txtArmingSettingsNum1;
         private TextBox txtArmingSettingsNum2;
         private Label label6;
-        private Panel panel5;
-        private Panel pnlTarget5;
-        private Panel panel3;
-        private Panel panel4;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Panel pnlTarget5;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel4;
         private DataGridView dgvAlarmPassType;
         private DataGridView dgvByPassSettingArmingSetting;
         private DataGridViewTextBoxColumn dgvtxtArmingSettingIndex;
@@ -241,11 +241,11 @@ namespace ZalteRo
         private Button btnSaveDayLightSaving;
         private Button btnRefDayLightSaving;
         private TabPage tabAutoDialOut;
-        private Panel panel7;
+        private System.Windows.Forms.Panel panel7;
         private Label label7;
         private ComboBox cmbAutoDialOutSelectArea;
         private Label label8;
-        private Panel panel11;
+        private System.Windows.Forms.Panel panel11;
         private TextBox txtMessage4;
         private TextBox txtMessage3;
         private TextBox txtMessage2;
@@ -255,8 +255,8 @@ namespace ZalteRo
         private Label label14;
         private Label label13;
         private Label label12;
-        private Panel panel8;
-        private Panel panel9;
+        private System.Windows.Forms.Panel panel8;
+        private System.Windows.Forms.Panel panel9;
         private TextBox txtEnableDelay;
         private CheckBox chkEnableDelay;
         private NumericUpDown numericUpDown44;
@@ -293,17 +293,17 @@ namespace ZalteRo
         private Label label32;
         private Label label31;
         private TabPage tabAdvancedSecurity;
-        private Panel panel12;
+        private System.Windows.Forms.Panel panel12;
         private Label label35;
         private ComboBox cmbAdvancedSelectArea;
         private Label label36;
-        private Panel panel14;
+        private System.Windows.Forms.Panel panel14;
         private Label label37;
         private Label label38;
         private TextBox txtAdvancedSecurityNum1;
         private TextBox txtAdvancedSecurityNum2;
         private Label label39;
-        private Panel panel13;
+        private System.Windows.Forms.Panel panel13;
         private RadioButton rdo10th;
         private RadioButton rdo9th;
         private Panel pnl10th;
@@ -338,13 +338,13 @@ namespace ZalteRo
         private ImageList Imgs;
         private Label label10;
         private Label label9;
-        private Panel pnlBeepTone;
+        private System.Windows.Forms.Panel pnlBeepTone;
         private RadioButton rdoBeepModeFour;
         private RadioButton rdoBeepModeThree;
         private RadioButton rdoBeepModeTwo;
         private RadioButton rdoBeepModeOne;
         private RadioButton rdoBeepModeDefault;
-        private Panel pnlTarget1;
+        private System.Windows.Forms.Panel pnlTarget1;
         private GroupBox groupBox1;
         private NumericUpDown numA32;
         private Label lbA3;
@@ -391,9 +391,9 @@ namespace ZalteRo
         private TextBox txtVacation2;
         private Label lbVacation2;
         private Label label11;
-        private Panel pnlTarget6;
-        private Panel panel10;
-        private Panel pnlTarget7;
+        private System.Windows.Forms.Panel pnlTarget6;
+        private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.Panel pnlTarget7;
 
         /// <summary>
         /// Parameterless constructor used by the designer. It leaves mySecurity null and SubNetID

@@ -212,10 +212,10 @@ namespace ZalteRo
 
         #endregion
 
-        private Panel panel2;
+        private System.Windows.Forms.Panel panel2;
         private Button btnSave;
         private DataGridView dgvLightKeys;
-        private Panel panel1;
+        private System.Windows.Forms.Panel panel1;
         private ComboBox cbPage;
         private Label lbPage;
         private DataGridViewTextBoxColumn cl1;

@@ -31,7 +31,7 @@ namespace ZalteRo
         /// controls, not inside this panel. EM and TargetsView are likewise replaced by the
         /// caller's instances, and every change made here goes into those.
         /// </summary>
-        public UserControlEnergyParamSetting(EnergyModule tmp, byte bType, TextBox tbtmp, ComboBox cbtmp, Panel plTargettmp, TargetsView tv)
+        public UserControlEnergyParamSetting(EnergyModule tmp, byte bType, TextBox tbtmp, ComboBox cbtmp, System.Windows.Forms.Panel plTargettmp, TargetsView tv)
         {
             InitializeComponent();
             EM = tmp;

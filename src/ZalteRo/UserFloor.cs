@@ -13,7 +13,7 @@ namespace ZalteRo
         FrmProjectDetail ProjectDetailTmp;
         public UserZoneItem FloorTmp;
         UserChooseDevice UserChooseDeviceTmp;
-        Panel pnlControl;
+        System.Windows.Forms.Panel pnlControl;
         public bool isSelected = false;
         
 
@@ -32,7 +32,7 @@ namespace ZalteRo
         {
             InitializeComponent();
         }
-        public UserFloor(bool isjustshow,Panel temp2)
+        public UserFloor(bool isjustshow,System.Windows.Forms.Panel temp2)
         {
             InitializeComponent();
             isJustShow = isjustshow;
@@ -66,7 +66,7 @@ namespace ZalteRo
         /// The zone index passed here is used only in show-only mode and for the import panel,
         /// where it selects the entry in the global zone list.
         /// </summary>
-        public UserFloor(bool temp2, int temp3, Panel temp4)
+        public UserFloor(bool temp2, int temp3, System.Windows.Forms.Panel temp4)
         {
             InitializeComponent();
 
@@ -81,7 +81,7 @@ namespace ZalteRo
         /// Passing an import panel makes room clicks fill that panel's table instead of a project
         /// table.
         /// </summary>
-        public UserFloor(bool temp2, int temp3, Panel temp4,UserImport temp5)
+        public UserFloor(bool temp2, int temp3, System.Windows.Forms.Panel temp4,UserImport temp5)
         {
             InitializeComponent();
 

@@ -367,7 +367,7 @@ namespace ZalteRo
         private Label lbv1;
         private Label lbv3;
         private GroupBox gbSleep;
-        private Panel panel40;
+        private System.Windows.Forms.Panel panel40;
         private CheckBox chbSleep;
         private CheckedListBox chBlistSleep;
         public Relay oRelay = null;

@@ -15,19 +15,19 @@ namespace ZalteRo
         public int RowIndex = 0;
 
         UIDInfo myLogicUID;
-        Panel P1;
+        System.Windows.Forms.Panel P1;
         ComboBox cbType;
         Label lb1;
-        Panel P2;
+        System.Windows.Forms.Panel P2;
         CheckedListBox chbList;
-        Panel P3;
+        System.Windows.Forms.Panel P3;
         ComboBox cbM;
         Label lb2;
         ComboBox cbM1;
         Label lb4;
         ComboBox cbM2;
         Label lb3;
-        Panel P4;
+        System.Windows.Forms.Panel P4;
         Label lb10;
         ComboBox cbY4;
         Label lb9;
@@ -38,7 +38,7 @@ namespace ZalteRo
         ComboBox cbY1;
         ComboBox cbY;
         Label lb6;
-        Panel P5;
+        System.Windows.Forms.Panel P5;
         ComboBox cbD;
         Label lb11;
         DateTimePicker date2;

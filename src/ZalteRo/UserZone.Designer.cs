@@ -15,13 +15,13 @@ namespace ZalteRo
         private UserZone.EventHandler atp;
         private FrmNewProject ProjectTmp;
         private FrmProjectDetail ProjectDetailTmp;
-        private Panel pnlFloor;
+        private System.Windows.Forms.Panel pnlFloor;
         private UserImport UserImportTmp;
         private Button btnHide;
         private Button lbCurZone;
-        public Panel P1;
-        public Panel P2;
-        public Panel P3;
+        public System.Windows.Forms.Panel P1;
+        public System.Windows.Forms.Panel P2;
+        public System.Windows.Forms.Panel P3;
         private Button btnAdd;
         private ContextMenuStrip cms;
         private ToolStripMenuItem deleteSelectedZoneToolStripMenuItem;
@@ -81,7 +81,7 @@ namespace ZalteRo
             this.pnlFloor = this.ProjectTmp.pnlFloor2;
         }
 
-        public UserZone(bool hideAdd, Panel temp2, UserImport temp3)
+        public UserZone(bool hideAdd, System.Windows.Forms.Panel temp2, UserImport temp3)
         {
             this.InitializeComponent();
             this.P2.Visible = hideAdd;
@@ -90,7 +90,7 @@ namespace ZalteRo
             this.UserImportTmp = temp3;
         }
 
-        public UserZone(bool hideAdd, Panel temp2)
+        public UserZone(bool hideAdd, System.Windows.Forms.Panel temp2)
         {
             this.InitializeComponent();
             this.P2.Visible = hideAdd;
@@ -175,7 +175,7 @@ namespace ZalteRo
             }
         }
 
-        public void LoadList(Panel pnlControl)
+        public void LoadList(System.Windows.Forms.Panel pnlControl)
         {
             try
             {

@@ -67,7 +67,7 @@ namespace ZalteRo
         }
 
         GloableScen GloableScenTmp;
-        Panel PanelTmp;
+        System.Windows.Forms.Panel PanelTmp;
         DataGridView DataGridViewTmp;
         GloableScen GloableScenTmp2;
         byte SubnetID;

@@ -29,10 +29,10 @@ namespace ZalteRo
         private ToolStripMenuItem Newtemplates;
         private ToolStripSeparator toolStripMenuItem1;
         private ImageList img2;
-        private Panel panel14;
+        private System.Windows.Forms.Panel panel14;
         private Button btnSave3;
         private PictureBox pictureBox1;
-        private Panel panel13;
+        private System.Windows.Forms.Panel panel13;
         private DataGridView dgvCurve;
 
 
@@ -328,10 +328,10 @@ namespace ZalteRo
             this.toolStripMenuItem1 = new ToolStripSeparator();
             this.tbDelTemplate = new ToolStripMenuItem();
             this.img2 = new ImageList(this.components);
-            this.panel14 = new Panel();
+            this.panel14 = new System.Windows.Forms.Panel();
             this.btnSave3 = new Button();
             this.pictureBox1 = new PictureBox();
-            this.panel13 = new Panel();
+            this.panel13 = new System.Windows.Forms.Panel();
             this.dgvCurve = new DataGridView();
             this.cm1.SuspendLayout();
             this.panel14.SuspendLayout();

@@ -15,22 +15,22 @@ namespace ZalteRo
         public int mintIDIndex = -1;
         private int mywdDeviceType = -1;
 
-        private Panel panel5;
+        private System.Windows.Forms.Panel panel5;
         private Button btnRefreshPage1;
         private Button btnSaveAndClose1;
         private Button btnSavePage1;
-        private Panel p1;
-        private Panel p2;
+        private System.Windows.Forms.Panel p1;
+        private System.Windows.Forms.Panel p2;
         private Splitter splitter1;
-        private Panel p3;
-        private Panel p4;
-        private Panel panel1;
+        private System.Windows.Forms.Panel p3;
+        private System.Windows.Forms.Panel p4;
+        private System.Windows.Forms.Panel panel1;
         private Label lbUnit;
         private Label label2;
         public TextBox tbPreset;
         private Label label1;
         public ComboBox cbAlarmType;
-        private Panel plTarget;
+        private System.Windows.Forms.Panel plTarget;
 
 
         public frmEnergy(EnergyModule myEM, string strName, int wdDeviceType, int intDIndex)

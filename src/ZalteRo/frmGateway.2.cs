@@ -725,7 +725,7 @@ namespace ZalteRo
 
 
 
-        private void disposePanle(Panel pnl)
+        private void disposePanle(System.Windows.Forms.Panel pnl)
         {
             try
             {

@@ -27,7 +27,7 @@ namespace ZalteRo
         public int driverType = 0;
 
         private uerAdvPropetrties myuerAdvPropetrties = null;
-        public Panel pnlView;
+        public System.Windows.Forms.Panel pnlView;
         private System.ComponentModel.IContainer components = null;
 
         public TypeListView()

@@ -52,13 +52,13 @@ namespace ZalteRo
         private HScrollBar sbS1;
         private Label lbTempCompen;
         private TabPage tabPage3;
-        private Panel panel3;
+        private System.Windows.Forms.Panel panel3;
         private DataGridView dgvSec;
         private TabPage tabPage4;
-        private Panel panel17;
-        private Panel panel18;
+        private System.Windows.Forms.Panel panel17;
+        private System.Windows.Forms.Panel panel18;
         private GroupBox gbLogicRelation;
-        private Panel p1;
+        private System.Windows.Forms.Panel p1;
         private Panel p9;
         private ComboBox cbLogicStatu;
         private ComboBox cbLogicNum;
@@ -73,7 +73,7 @@ namespace ZalteRo
         private Label label10;
         private Panel p7;
         private Label label16;
-        private Panel p3;
+        private System.Windows.Forms.Panel p3;
         private TabPage tabPage6;
         private GroupBox groupBox8;
         private Label lb0;
@@ -91,7 +91,7 @@ namespace ZalteRo
         private Panel p6;
         private Panel p5;
         private Panel tvLogic;
-        private Panel p2;
+        private System.Windows.Forms.Panel p2;
         private DataGridView dgvLogic;
         private Label lb1;
         private HScrollBar sb1;
@@ -106,9 +106,9 @@ namespace ZalteRo
         private Label lbS4;
         private Label lbS3;
         private Label lbS2;
-        private Panel panel5;
-        private Panel panel6;
-        private Panel panel1;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.Panel panel1;
         private ComboBox cbTemp2;
         private ComboBox cbTemp1;
         private Label label21;
@@ -159,7 +159,7 @@ namespace ZalteRo
         private Label lbStatus2;
         private Label lbStatus1;
         private TabPage tabPage2;
-        private Panel panel7;
+        private System.Windows.Forms.Panel panel7;
         private GroupBox groupBox1;
         private DataGridView dgvAlarm;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
@@ -170,11 +170,11 @@ namespace ZalteRo
         private DataGridViewButtonColumn dataGridViewTextBoxColumn8;
         private DataGridViewButtonColumn Column1;
         private GroupBox grpTemperatureBroad;
-        private Panel panel9;
-        private Panel panel10;
-        private Panel panel12;
-        private Panel panel11;
-        private Panel panel4;
+        private System.Windows.Forms.Panel panel9;
+        private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.Panel panel12;
+        private System.Windows.Forms.Panel panel11;
+        private System.Windows.Forms.Panel panel4;
         private Button btnFalse;
         private Button btnTure;
         private DataGridViewTextBoxColumn ID;
@@ -184,7 +184,7 @@ namespace ZalteRo
         private DataGridViewTextBoxColumn SecSubID;
         private DataGridViewTextBoxColumn SecDevID;
         private DataGridViewTextBoxColumn cl6;
-        private Panel panel13;
+        private System.Windows.Forms.Panel panel13;
         private Panel pnlDelay;
         private TextBox txtDelay;
         private Label lbDelay;
@@ -194,8 +194,8 @@ namespace ZalteRo
         private DataGridViewTextBoxColumn clL4;
         private Label lbTime1;
         private Label lbTime2;
-        private Panel panel14;
-        private Panel panel15;
+        private System.Windows.Forms.Panel panel14;
+        private System.Windows.Forms.Panel panel15;
 
         [DllImport("User32.dll", CharSet = CharSet.Auto)]
         public static extern bool FlashWindow(IntPtr hwnd, bool bInvert);
