@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZalteRo
+{
+    /// <summary>
+    /// Dimmer module: dimmer channels grouped in zones, each zone with its scenes, plus the dry
+    /// inputs (MSKeys) and panel lights of the types that have them. Zone, scene and channel
+    /// traffic goes through ZoneSceneCommands.
+    /// </summary>
+    [Serializable]
+    public class Dimmer : RenvetoDeviceBackupAndRestore
+    {
+        [Serializable]
+        public class Channel
+        {
+            public int ID;
+            public string Remark;
+            public bool Bln_IsRead;
+            public int ChanType;
+            public int ChannelID { get { return ID; } set { ID = value; } }
+            public byte bytChanID { get { return (byte)ID; } set { ID = value; } }
+            public byte chn { get { return (byte)ID; } set { ID = value; } }
+        }
+
+        [Serializable]
+        public class Scene
+        {
+            public byte ID;
+            public string Remark;
+            public int Time;
+            public int Sindex;
+            public List<byte> light;
+            public byte SceneID { get { return ID; } set { ID = value; } }
+        }
+
+        [Serializable]
+        public class Area
+        {
+            public byte ID;
+            public string Remark;
+            public List<Scene> Scen;
+            public byte AreaID { get { return ID; } set { ID = value; } }
+            public int intAreaIndex { get { return ID; } set { ID = (byte)value; } }
+        }
+
+        public int DIndex;
+        public int intDIndex { get { return DIndex; } set { DIndex = value; } }
+        public string DeviceName;
+        public int DeviceType { get { return intDeviceType; } set { intDeviceType = value; } }
+        public byte SubnetID { get { return bytSubnetID; } set { bytSubnetID = value; } }
+        public byte DeviceID { get { return bytDeviceID; } set { bytDeviceID = value; } }
+        public byte bytSubnet { get { return bytSubnetID; } set { bytSubnetID = value; } }
+        public byte bytDevice { get { return bytDeviceID; } set { bytDeviceID = value; } }
+
+        public List<Channel> Chans;
+        public List<Area> Areas;
+        /// <summary>Zone number of each channel, channel 1 first; 0 or 255 means none.</summary>
+        public byte[] arayZoneChnInfo;
+        public List<MS04Key> MSKeys;
+        public OtherInfo otherInfo;
+        public byte Backlight;
+        public byte Ledlight;
+        public byte[] araySleep = new byte[8];
+        public byte dimmerLow;
+        public byte bLedOutputMode;
+
+        /// <summary>
+        /// Reads the zone table and rebuilds Areas: one area per zone used by a channel, each
+        /// starting with no scenes. Scenes already read for a zone that still exists are kept.
+        /// </summary>
+        public bool ReadZone(byte SubnetID, byte DeviceID, int DeviceType)
+        {
+            byte[] zones = ZoneSceneCommands.ReadZoneTable(SubnetID, DeviceID, DeviceType, DevicestrIP);
+            if (zones == null) return false;
+            arayZoneChnInfo = zones;
+            List<Area> old = Areas;
+            Areas = new List<Area>();
+            foreach (byte z in ZoneSceneCommands.ZonesOf(zones))
+            {
+                Area a = old == null ? null : old.Where(p => p.ID == z).FirstOrDefault();
+                if (a == null) a = new Area { ID = z, Scen = new List<Scene>() };
+                if (a.Scen == null) a.Scen = new List<Scene>();
+                Areas.Add(a);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Reads one scene of a zone (levels and run time) into the zone's scene list, adding the
+        /// scene when it is missing. False when the zone is unknown or the device does not answer.
+        /// </summary>
+        public bool ReadOneSceneInfo(byte SubnetID, byte DeviceID, int DeviceType, byte ZoneID, byte SceneID)
+        {
+            Area area = Areas == null ? null : Areas.Where(p => p.ID == ZoneID).FirstOrDefault();
+            if (area == null) return false;
+            List<byte> levels = ZoneSceneCommands.ReadSceneLevels(SubnetID, DeviceID, DeviceType, DevicestrIP, arayZoneChnInfo, ZoneID, SceneID);
+            if (levels == null) return false;
+            int dali;
+            int time = ZoneSceneCommands.ReadSceneTime(SubnetID, DeviceID, DeviceType, DevicestrIP, ZoneID, SceneID, out dali);
+            if (time < 0) return false;
+            if (area.Scen == null) area.Scen = new List<Scene>();
+            Scene scene = area.Scen.Where(p => p.ID == SceneID).FirstOrDefault();
+            if (scene == null)
+            {
+                scene = new Scene { ID = SceneID, Sindex = SceneID };
+                area.Scen.Add(scene);
+            }
+            scene.light = levels;
+            scene.Time = time;
+            return true;
+        }
+
+        /// <summary>
+        /// Writes a scene's levels and its run time with the DALI fade time, then stores them in
+        /// the zone's scene list.
+        /// </summary>
+        public bool SysrunTime(byte SubnetID, byte DeviceID, int DeviceType, byte ZoneID, byte SceneID, List<byte> LevelList, int Time, int DALITime)
+        {
+            if (!ZoneSceneCommands.WriteSceneLevels(SubnetID, DeviceID, DeviceType, DevicestrIP, arayZoneChnInfo, ZoneID, SceneID, LevelList)) return false;
+            if (!ZoneSceneCommands.WriteSceneTime(SubnetID, DeviceID, DeviceType, DevicestrIP, ZoneID, SceneID, Time, true, DALITime)) return false;
+            Area area = Areas == null ? null : Areas.Where(p => p.ID == ZoneID).FirstOrDefault();
+            if (area != null)
+            {
+                if (area.Scen == null) area.Scen = new List<Scene>();
+                Scene scene = area.Scen.Where(p => p.ID == SceneID).FirstOrDefault();
+                if (scene == null)
+                {
+                    scene = new Scene { ID = SceneID, Sindex = SceneID };
+                    area.Scen.Add(scene);
+                }
+                scene.light = LevelList == null ? null : LevelList.ToList();
+                scene.Time = Time;
+            }
+            return true;
+        }
+
+        /// <summary>Writes a scene's remark and keeps it in the zone's scene list.</summary>
+        public bool SysSceneRemark(byte SubnetID, byte DeviceID, int DeviceType, byte ZoneID, byte SceneID, string Remark)
+        {
+            if (!ZoneSceneCommands.WriteSceneRemark(SubnetID, DeviceID, DeviceType, DevicestrIP, ZoneID, SceneID, Remark)) return false;
+            Area area = Areas == null ? null : Areas.Where(p => p.ID == ZoneID).FirstOrDefault();
+            Scene scene = (area == null || area.Scen == null) ? null : area.Scen.Where(p => p.ID == SceneID).FirstOrDefault();
+            if (scene != null) scene.Remark = Remark;
+            return true;
+        }
+
+        /// <summary>
+        /// Makes sure Chans holds the channel. With ReadFromDevice the remark is read from the
+        /// device found online by DIndex; SortChannels keeps Chans in channel order.
+        /// </summary>
+        public bool readChannelRemark(bool ReadFromDevice, bool SortChannels, int ChannelID)
+        {
+            if (Chans == null) Chans = new List<Channel>();
+            Channel ch = Chans.Where(p => p.ID == ChannelID).FirstOrDefault();
+            if (ch == null)
+            {
+                ch = new Channel { ID = ChannelID, Remark = "" };
+                Chans.Add(ch);
+            }
+            if (ReadFromDevice)
+            {
+                byte sub, dev; int type;
+                if (!ZoneSceneCommands.FindOnline(DIndex, out sub, out dev, out type)) return false;
+                string remark = ZoneSceneCommands.ReadChannelRemark(sub, dev, type, DevicestrIP, ChannelID);
+                if (remark == null) return false;
+                ch.Remark = remark;
+                ch.Bln_IsRead = true;
+            }
+            if (SortChannels) Chans = Chans.OrderBy(p => p.ID).ToList();
+            return true;
+        }
+    }
+}
