@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZalteRo
+{
+    /// <summary>
+    /// Logic module: up to 12 logic blocks (MyDesign), each with its table remarks, pin tables
+    /// and per-table commands. The sensors' own nested Logic classes (MSPU.Logic, MSW.Logic …)
+    /// are a different thing and keep their names inside their classes.
+    ///
+    /// Opcodes: block remark read 0xDA10 [block] -> [block, 20 bytes]; table remark read 0xDA12
+    /// [block, table] -> [block, table, 20 bytes]; table IDs read 0xDA14 [block] -> one byte per
+    /// table, non-zero when the table is in use. Pin tables are written with 0xDA1A (as
+    /// frmConnectLogicTable does).
+    /// </summary>
+    [Serializable]
+    public class Logic : RenvetoDeviceBackupAndRestore
+    {
+        public const int BlockCount = 12;
+        public const int TableCount = 32;
+
+        [Serializable]
+        public class LogicBlock
+        {
+            public string Remark;
+            /// <summary>Remark of each table.</summary>
+            public string[] Remarks;
+            /// <summary>Commands of each table; null until read or edited.</summary>
+            public List<UVCMD.ControlTargets>[] ArmCmds;
+            /// <summary>Pin array (50 bytes) of each table.</summary>
+            public byte[][] MyPins;
+            /// <summary>Table IDs in use.</summary>
+            public List<byte> TableIDs;
+
+            public LogicBlock()
+            {
+                Remarks = new string[TableCount];
+                ArmCmds = new List<UVCMD.ControlTargets>[TableCount];
+                MyPins = new byte[TableCount][];
+                for (int i = 0; i < TableCount; i++) MyPins[i] = new byte[50];
+                TableIDs = new List<byte>();
+            }
+        }
+
+        public LogicBlock[] MyDesign = new LogicBlock[BlockCount];
+        public byte SubnetID { get { return bytSubnetID; } set { bytSubnetID = value; } }
+        public byte DeviceID { get { return bytDeviceID; } set { bytDeviceID = value; } }
+
+        private LogicBlock Block(int index)
+        {
+            if (MyDesign == null || MyDesign.Length <= index)
+            {
+                LogicBlock[] grown = new LogicBlock[Math.Max(BlockCount, index + 1)];
+                if (MyDesign != null) Array.Copy(MyDesign, grown, MyDesign.Length);
+                MyDesign = grown;
+            }
+            if (MyDesign[index] == null) MyDesign[index] = new LogicBlock();
+            return MyDesign[index];
+        }
+
+        /// <summary>Reads the remark of block BlockIndex (0-based).</summary>
+        public bool readDesignRemark(byte SubnetID, byte DeviceID, int BlockIndex)
+        {
+            byte[] buf = new byte[] { (byte)(BlockIndex + 1) };
+            if (!CsConst.mySends.AddBufToSndList(buf, 0xDA10, SubnetID, DeviceID, false, true, true, false, DevicestrIP))
+                return false;
+            byte[] remark = new byte[20];
+            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 26, remark, 0, 20);
+            Block(BlockIndex).Remark = HDLPF.Byte2String(remark);
+            HDLUDP.TimeBetwnNext(20);
+            return true;
+        }
+
+        /// <summary>Reads which tables of block BlockIndex (0-based) are in use.</summary>
+        public bool readDesignTableIDs(byte SubnetID, byte DeviceID, int BlockIndex, int DeviceType)
+        {
+            byte[] buf = new byte[] { (byte)(BlockIndex + 1) };
+            if (!CsConst.mySends.AddBufToSndList(buf, 0xDA14, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
+                return false;
+            LogicBlock block = Block(BlockIndex);
+            block.TableIDs = new List<byte>();
+            for (int i = 0; i < TableCount; i++)
+                if (CsConst.myReceiveTmp.myRevBuf[26 + i] != 0) block.TableIDs.Add((byte)(i + 1));
+            HDLUDP.TimeBetwnNext(20);
+            return true;
+        }
+
+        /// <summary>Reads the remarks of every table of block BlockIndex (0-based).</summary>
+        public bool readTableRemark(byte SubnetID, byte DeviceID, int BlockIndex, int DeviceType)
+        {
+            LogicBlock block = Block(BlockIndex);
+            if (block.Remarks == null || block.Remarks.Length != TableCount) block.Remarks = new string[TableCount];
+            for (int t = 0; t < TableCount; t++)
+            {
+                byte[] buf = new byte[] { (byte)(BlockIndex + 1), (byte)(t + 1) };
+                if (!CsConst.mySends.AddBufToSndList(buf, 0xDA12, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
+                    return false;
+                byte[] remark = new byte[20];
+                Array.Copy(CsConst.myReceiveTmp.myRevBuf, 27, remark, 0, 20);
+                block.Remarks[t] = HDLPF.Byte2String(remark);
+                HDLUDP.TimeBetwnNext(20);
+            }
+            return true;
+        }
+    }
+}
