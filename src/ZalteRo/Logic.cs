@@ -29,7 +29,7 @@ namespace ZalteRo
             /// <summary>Commands of each table; null until read or edited.</summary>
             public List<UVCMD.ControlTargets>[] ArmCmds;
             /// <summary>Pin array (50 bytes) of each table.</summary>
-            public byte[][] MyPins;
+            public List<byte[]> MyPins;
             /// <summary>Table IDs in use.</summary>
             public List<byte> TableIDs;
 
@@ -37,8 +37,8 @@ namespace ZalteRo
             {
                 Remarks = new string[TableCount];
                 ArmCmds = new List<UVCMD.ControlTargets>[TableCount];
-                MyPins = new byte[TableCount][];
-                for (int i = 0; i < TableCount; i++) MyPins[i] = new byte[50];
+                MyPins = new List<byte[]>();
+                for (int i = 0; i < TableCount; i++) MyPins.Add(new byte[50]);
                 TableIDs = new List<byte>();
             }
         }
