@@ -142,7 +142,7 @@ namespace ZalteRo
                             // dimmer, relay and DMX versions.
                             if (TargetUserChannelTmp.ChnList == null ||
                                 TargetUserChannelTmp.ChnList.Where(
-                                    (Channel P) => P.bytChanID == OnlyChannelList[t].ChannleID).Count() <= 0)
+                                    (MHRCU.Channel P) => P.bytChanID == OnlyChannelList[t].ChannleID).Count() <= 0)
                             {
                                 if (!TargetUserChannelTmp.readChannelRemark(true, OnlyChannelList[t].ChannleID))
                                     return;
@@ -193,7 +193,7 @@ namespace ZalteRo
                         else if (RenvetoDeviceBackupAndRestoreTmp is MS04)
                         {
                             obj = ((MS04)RenvetoDeviceBackupAndRestoreTmp).ChnList.Where(
-                                (Channel P) => P.bytChanID == OnlyChannelList[t].ChannleID
+                                (MHRCU.Channel P) => P.bytChanID == OnlyChannelList[t].ChannleID
                             ).FirstOrDefault();
                         }
                         else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)

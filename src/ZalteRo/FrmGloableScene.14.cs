@@ -638,9 +638,9 @@ namespace ZalteRo
                                 }
                             }
                         }
-                        else if ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj is Channel)
+                        else if ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj is MHRCU.Channel)
                         {
-                            if (((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as Channel).Remark != (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text)
+                            if (((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark != (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text)
                             {
                                 TmpBuf = new byte[21];
                                 RemarkBuf = HDLUDP.StringToByte((this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text);
@@ -663,7 +663,7 @@ namespace ZalteRo
                                                                     , CsConst.minAllWirelessDeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType)
                                                                     , (this.pnlTargetScene.Controls[i] as UserChannel).DevicestrIP))
                                 {
-                                    ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as Channel).Remark = (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text;
+                                    ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark = (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text;
                                 }
                                 else
                                 {

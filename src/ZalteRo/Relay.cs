@@ -5,7 +5,8 @@ using System.Linq;
 namespace ZalteRo
 {
     /// <summary>
-    /// Relay module: relay channels (the given RelayChannel) grouped in zones, each zone with its scenes, plus the dry
+    /// Relay module: relay channels (the given RelayChannel) grouped in zones, each zone with its
+    /// scenes, plus the dry
     /// inputs (MSKeys) and panel lights of the types that have them. Zone, scene and channel
     /// traffic goes through ZoneSceneCommands.
     /// </summary>
@@ -190,6 +191,7 @@ namespace ZalteRo
                 string remark = ZoneSceneCommands.ReadChannelRemark(sub, dev, type, DevicestrIP, ChannelID);
                 if (remark == null) return false;
                 ch.Remark = remark;
+                ch.Bln_IsRead = true;
             }
             if (SortChannels) Chans = Chans.OrderBy(p => p.ID).ToList();
             return true;
