@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using ZalteRo;
-using My.Resources;
 namespace ZalteRo
 {
     public partial class FrmUVTargets : Form
@@ -256,7 +255,7 @@ namespace ZalteRo
         /// </summary>
         private void addUVControlType()
         {
-            System.Data.OleDb.OleDbDataReader rs = null;
+            System.Data.Common.DbDataReader rs = null;
 
             try
             {
