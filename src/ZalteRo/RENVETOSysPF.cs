@@ -1,0 +1,752 @@
+namespace ZalteRo
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.Linq;
+    using System.Security.Cryptography;
+    using System.Text;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Shared helpers of the forms and device models: bit helpers, in-cell editors of the grids,
+    /// remark buffers and the device remark/version on the bus, the control-type look-ups and the
+    /// grid clipboard. The device dispatcher and the project load/save add their members in their
+    /// own files.
+    /// </summary>
+    public static partial class RENVETOSysPF
+    {
+        /// <summary>Length of every remark on the bus, in bytes.</summary>
+        public const int RemarkLength = 20;
+
+        /// <summary>Reads a device's remark (no payload; the remark is bytes 25..44 of the reply).</summary>
+        public const int ReadRemarkOpcode = 0x000E;
+        /// <summary>Writes a device's remark (20 remark bytes as payload).</summary>
+        public const int ModifyRemarkOpcode = 0x0010;
+        /// <summary>Reads a device's firmware version (no payload; text from byte 25 of the reply).</summary>
+        public const int ReadVersionOpcode = 0xEFFD;
+
+        #region 位操作
+        /// <summary>Returns value with bit intBit (0 = lowest) set.</summary>
+        public static byte SetBit(byte value, int intBit)
+        {
+            return (byte)(value | (1 << intBit));
+        }
+
+        /// <summary>Returns value with bit intBit (0 = lowest) cleared.</summary>
+        public static byte ClearBit(byte value, int intBit)
+        {
+            return (byte)(value & ~(1 << intBit));
+        }
+
+        /// <summary>Returns bit intBit (0 = lowest) of value: 1 or 0.</summary>
+        public static int GetBit(byte value, int intBit)
+        {
+            return (value >> intBit) & 0x01;
+        }
+        #endregion
+
+        #region 表格内编辑控件
+        /// <summary>
+        /// Puts the editor con over cell (col, row) of dgv: it becomes a child of the grid if it is
+        /// not one yet, takes the cell's displayed rectangle and is shown.
+        /// </summary>
+        public static void addcontrols(int col, int row, Control con, DataGridView dgv)
+        {
+            if (con == null || dgv == null) return;
+            if (!dgv.Controls.Contains(con)) dgv.Controls.Add(con);
+            Rectangle rect = dgv.GetCellDisplayRectangle(col, row, true);
+            con.Size = rect.Size;
+            con.Top = rect.Top;
+            con.Left = rect.Left;
+            con.Visible = true;
+            con.BringToFront();
+        }
+
+        /// <summary>
+        /// As addcontrols(4); with isFocus the editor also takes the focus so that typing goes into
+        /// it at once.
+        /// </summary>
+        public static void addcontrols(int col, int row, Control con, DataGridView dgv, bool isFocus)
+        {
+            addcontrols(col, row, con, dgv);
+            if (isFocus && con != null && con.Visible) con.Focus();
+        }
+
+        /// <summary>
+        /// As addcontrols(4), with the editor inset intLeftSpace pixels from the cell's left and
+        /// right and intTopSpace pixels from its top and bottom, so the grid lines stay visible.
+        /// A cell that is not displayed (scrolled away, hidden column) hides the editor.
+        /// </summary>
+        public static void addcontrols(int col, int row, Control con, DataGridView dgv, int intLeftSpace, int intTopSpace)
+        {
+            if (con == null || dgv == null) return;
+            if (!dgv.Controls.Contains(con)) dgv.Controls.Add(con);
+            if (row < 0 || row >= dgv.RowCount || col < 0 || col >= dgv.ColumnCount)
+            {
+                con.Visible = false;
+                return;
+            }
+            Rectangle rect = dgv.GetCellDisplayRectangle(col, row, true);
+            if (rect.Width <= 0 || rect.Height <= 0)
+            {
+                con.Visible = false;
+                return;
+            }
+            int width = Math.Max(1, rect.Width - 2 * intLeftSpace);
+            int height = Math.Max(1, rect.Height - 2 * intTopSpace);
+            con.Size = new Size(width, height);
+            con.Left = rect.Left + intLeftSpace;
+            con.Top = rect.Top + intTopSpace;
+            con.Visible = true;
+            con.BringToFront();
+        }
+
+        /// <summary>
+        /// Writes strValue into column intCol of every selected row of dgv (rows of the selected
+        /// cells when no whole row is selected). Cells that already hold the value are left alone,
+        /// so CellValueChanged handlers that call back here end.
+        /// </summary>
+        public static void ModifyMultilinesIfNeeds(string strValue, int intCol, DataGridView dgv)
+        {
+            if (dgv == null || intCol < 0 || intCol >= dgv.ColumnCount) return;
+            foreach (int row in SelectedRowIndexes(dgv))
+            {
+                object old = dgv[intCol, row].Value;
+                if (old != null && old.ToString() == strValue) continue;
+                if (dgv[intCol, row].ReadOnly && dgv.Columns[intCol].ReadOnly == false) continue;
+                dgv[intCol, row].Value = strValue;
+            }
+        }
+
+        /// <summary>Same as ModifyMultilinesIfNeeds(strValue, intCol, dgv).</summary>
+        public static void ModifyMultilinesIfNeeds(DataGridView dgv, string strValue, int intCol)
+        {
+            ModifyMultilinesIfNeeds(strValue, intCol, dgv);
+        }
+
+        static List<int> SelectedRowIndexes(DataGridView dgv)
+        {
+            List<int> rows = new List<int>();
+            foreach (DataGridViewRow r in dgv.SelectedRows)
+                if (r.Index >= 0 && !r.IsNewRow && !rows.Contains(r.Index)) rows.Add(r.Index);
+            if (rows.Count == 0)
+            {
+                foreach (DataGridViewCell c in dgv.SelectedCells)
+                    if (c.RowIndex >= 0 && !dgv.Rows[c.RowIndex].IsNewRow && !rows.Contains(c.RowIndex)) rows.Add(c.RowIndex);
+            }
+            rows.Sort();
+            return rows;
+        }
+
+        /// <summary>Removes and disposes every child control of pnl, so it can be filled again.</summary>
+        public static void DisposePanel(Control pnl)
+        {
+            if (pnl == null) return;
+            pnl.SuspendLayout();
+            while (pnl.Controls.Count > 0)
+            {
+                Control c = pnl.Controls[pnl.Controls.Count - 1];
+                pnl.Controls.RemoveAt(pnl.Controls.Count - 1);
+                c.Dispose();
+            }
+            pnl.ResumeLayout();
+        }
+        #endregion
+
+        #region 备注缓存
+        /// <summary>
+        /// Copies a remark (the device's bytes, HDLUDP.StringToByte) into arayDest at intStart as
+        /// the 20 remark bytes of a frame: longer remarks are cut, shorter ones end in zeros.
+        /// </summary>
+        public static void CopyRemarkBufferToSendBuffer(byte[] arayRemark, byte[] arayDest, int intStart)
+        {
+            if (arayDest == null) return;
+            for (int i = 0; i < RemarkLength && intStart + i < arayDest.Length; i++)
+            {
+                if (arayRemark != null && i < arayRemark.Length) arayDest[intStart + i] = arayRemark[i];
+                else arayDest[intStart + i] = 0;
+            }
+        }
+
+        /// <summary>
+        /// Copies arayRemark.Length (20) remark bytes of a received frame, from intStart on, into
+        /// arayRemark; bytes past the end of the frame become 0.
+        /// </summary>
+        public static void CopyRemarkBufferFrmMyRevBuffer(byte[] arayRevBuf, byte[] arayRemark, int intStart)
+        {
+            if (arayRemark == null) return;
+            for (int i = 0; i < arayRemark.Length; i++)
+            {
+                int n = intStart + i;
+                arayRemark[i] = (arayRevBuf != null && n >= 0 && n < arayRevBuf.Length) ? arayRevBuf[n] : (byte)0;
+            }
+        }
+
+        /// <summary>
+        /// Reads the remark of device bytSubnetID-bytDeviceID from the bus (0x000E). On an answer
+        /// strRemark gets the remark and true is returned; otherwise strRemark is unchanged.
+        /// </summary>
+        public static bool ReadDeviceMainRemark(byte bytSubnetID, byte bytDeviceID, ref string strRemark)
+        {
+            if (!CsConst.mySends.AddBufToSndList(null, ReadRemarkOpcode, bytSubnetID, bytDeviceID, false, true, true, false))
+                return false;
+            byte[] arayRemark = new byte[RemarkLength];
+            CopyRemarkBufferFrmMyRevBuffer(CsConst.myReceiveTmp.myRevBuf, arayRemark, 25);
+            strRemark = HDLPF.Byte2String(arayRemark);
+            return true;
+        }
+
+        /// <summary>
+        /// Writes strRemark (20 bytes, cut or padded) as the remark of device
+        /// bytSubnetID-bytDeviceID (0x0010) and returns whether the device answered. Wireless
+        /// device types get the longer wait.
+        /// </summary>
+        public static bool ModifyDeviceMainRemark(byte bytSubnetID, byte bytDeviceID, string strRemark, int intDeviceType)
+        {
+            byte[] arayRemark = new byte[RemarkLength];
+            CopyRemarkBufferToSendBuffer(HDLUDP.StringToByte(strRemark ?? ""), arayRemark, 0);
+            bool isWireless = CsConst.minAllWirelessDeviceType != null && CsConst.minAllWirelessDeviceType.Contains(intDeviceType);
+            return CsConst.mySends.AddBufToSndList(arayRemark, ModifyRemarkOpcode, bytSubnetID, bytDeviceID, false, true, true, isWireless);
+        }
+
+        /// <summary>
+        /// Reads the firmware version text of device bytSubnetID-bytDeviceID (0xEFFD): the
+        /// printable bytes from byte 25 of the reply up to the first zero. No answer gives
+        /// CsConst.mstrUnRead (or "" when that is not set).
+        /// </summary>
+        public static string ReadDeviceVersion(byte bytSubnetID, byte bytDeviceID, bool isShowTimeOut)
+        {
+            if (!CsConst.mySends.AddBufToSndList(null, ReadVersionOpcode, bytSubnetID, bytDeviceID, false, isShowTimeOut, true, false))
+                return CsConst.mstrUnRead ?? "";
+            byte[] buf = CsConst.myReceiveTmp.myRevBuf;
+            // The frame's length byte (16) counts from there to the end of the CRC; the payload ends
+            // two bytes before that.
+            int end = buf.Length;
+            if (buf.Length > 16 && buf[16] != 0xFF && 16 + buf[16] - 2 < buf.Length) end = 16 + buf[16] - 2;
+            StringBuilder sb = new StringBuilder();
+            for (int i = 25; i < end; i++)
+            {
+                if (buf[i] == 0) break;
+                if (buf[i] >= 0x20 && buf[i] < 0x7F) sb.Append((char)buf[i]);
+            }
+            return sb.ToString().Trim();
+        }
+        #endregion
+
+        #region 公用设备集合
+        /// <summary>
+        /// Puts a device read from the bus into the backup buffer CsConst.myOFFlineData, replacing
+        /// the entry of the same device index, so the project keeps the latest reading.
+        /// isReadFromDevice marks the entry as read; isRemove drops the entry instead.
+        /// </summary>
+        public static void AddBackupsBufferToPublicDevices(object oDevice, string strDeviceName, int intDIndex,
+            bool isReadFromDevice, bool isRemove, bool isOnlyUpdateName, int intDeviceType)
+        {
+            RenvetoDeviceBackupAndRestore dev = oDevice as RenvetoDeviceBackupAndRestore;
+            if (dev == null) return;
+            if (CsConst.myOFFlineData == null) CsConst.myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
+
+            int index = -1;
+            for (int i = 0; i < CsConst.myOFFlineData.Count; i++)
+            {
+                RenvetoDeviceBackupAndRestore old = CsConst.myOFFlineData[i];
+                if (old != null && (ReferenceEquals(old, dev) || old.intOFFlineDeviceIndex == intDIndex))
+                {
+                    index = i;
+                    break;
+                }
+            }
+            if (isRemove)
+            {
+                if (index >= 0) CsConst.myOFFlineData.RemoveAt(index);
+                return;
+            }
+            if (isOnlyUpdateName)
+            {
+                if (index >= 0) CsConst.myOFFlineData[index].myDeviceName = strDeviceName;
+                return;
+            }
+            dev.myDeviceName = strDeviceName;
+            dev.intOFFlineDeviceIndex = intDIndex;
+            dev.intDeviceType = intDeviceType;
+            if (isReadFromDevice) dev.Bln_IsRead = true;
+            if (index >= 0) CsConst.myOFFlineData[index] = dev;
+            else CsConst.myOFFlineData.Add(dev);
+        }
+
+        /// <summary>
+        /// Adds a device that was just found online to the backup buffer with its default
+        /// settings, unless a device with that index is there already.
+        /// </summary>
+        public static void AddItsDefaultSettings(int intDeviceType, int intDIndex, string strDevName, string strIP, string strMAC)
+        {
+            if (CsConst.myOFFlineData == null) CsConst.myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
+            for (int i = 0; i < CsConst.myOFFlineData.Count; i++)
+            {
+                if (CsConst.myOFFlineData[i].intOFFlineDeviceIndex == intDIndex) return;
+            }
+            RenvetoDeviceBackupAndRestore dev = new RenvetoDeviceBackupAndRestore();
+            dev.intDeviceType = intDeviceType;
+            dev.intOFFlineDeviceIndex = intDIndex;
+            dev.myDeviceName = strDevName;
+            dev.DevicestrIP = strIP;
+            CsConst.myOFFlineData.Add(dev);
+        }
+
+        /// <summary>
+        /// Gives the device whose button is being pressed a new address: 0xE5F7 with the new
+        /// subnet and device ID (arayNewAddress[0], [1]), sent to bytSubnetID-bytDeviceID
+        /// (255-255 reaches the pressed one). The device answers 0xE5F8 from its new address,
+        /// which FrmAddDeviceByPressButton waits for, so no reply is waited for here.
+        /// </summary>
+        public static void SpecialModifyAddress(int intDeviceType, int intMode, byte bytSubnetID, byte bytDeviceID, byte[] arayNewAddress)
+        {
+            if (arayNewAddress == null || arayNewAddress.Length < 2) return;
+            byte[] payload = { arayNewAddress[0], arayNewAddress[1] };
+            bool isWireless = CsConst.minAllWirelessDeviceType != null && CsConst.minAllWirelessDeviceType.Contains(intDeviceType);
+            CsConst.mySends.AddBufToSndList(payload, 0xE5F7, bytSubnetID, bytDeviceID, false, false, false, isWireless);
+        }
+        #endregion
+
+        #region 控制类型
+        /// <summary>Display text of a key function type (KeyFunType code 0, 85, 86, ...).</summary>
+        public static string InquireKeyFunTypeStringFromDB(int intKeyFunType)
+        {
+            if (intKeyFunType < 0 || intKeyFunType > 255) return "";
+            return ButtonControlType.ConvertorKeyModeToPublicModeGroup((byte)intKeyFunType);
+        }
+
+        /// <summary>KeyFunType code of a key function type text; 0 for an unknown text.</summary>
+        public static int getIDFromControlTypeString(string strControlType)
+        {
+            if (string.IsNullOrEmpty(strControlType)) return 0;
+            return ButtonControlType.ConvertorKeyControlTypeToPublicModeGroup(strControlType);
+        }
+
+        /// <summary>
+        /// Turns the control type number that dry contacts and logic blocks keep (0 scene, 1
+        /// sequence, ... 3 none) into its KeyFunType code; GetValueAfterChangeType turns it back.
+        /// Unlisted numbers give 0, no type.
+        /// </summary>
+        public static int GetIDAccordinglyRightControlType(byte bytType)
+        {
+            for (int i = 0; i < OldTypeToKeyFunType.GetLength(0); i++)
+                if (OldTypeToKeyFunType[i, 0] == bytType) return OldTypeToKeyFunType[i, 1];
+            return 0;
+        }
+
+        /// <summary>
+        /// Turns a KeyFunType code into the control type number that dry contacts and logic
+        /// blocks keep (85 gives 0, 0 gives 3, ...). Unlisted codes give 0.
+        /// </summary>
+        public static byte GetValueAfterChangeType(byte bytKeyFunType)
+        {
+            for (int i = 0; i < OldTypeToKeyFunType.GetLength(0); i++)
+                if (OldTypeToKeyFunType[i, 1] == bytKeyFunType) return (byte)OldTypeToKeyFunType[i, 0];
+            return 0;
+        }
+
+        /// <summary>Old control type number and its KeyFunType code.</summary>
+        static readonly int[,] OldTypeToKeyFunType =
+        {
+            { 0, 85 }, { 1, 86 }, { 2, 88 }, { 3, 0 }, { 4, 89 }, { 5, 100 }, { 6, 101 }, { 7, 92 },
+            { 13, 94 }, { 14, 95 }, { 17, 102 }, { 18, 103 }, { 19, 104 },
+        };
+
+        /// <summary>
+        /// The KeyFunType codes a target grid offers, in combo order. FrmGPRSTargets64 relies on
+        /// this order (its getCbSelIndex and SaveData map wire types to these positions).
+        /// </summary>
+        static readonly byte[] TargetControlTypes = { 0, 85, 86, 88, 89, 92, 95, 100, 101, 102, 103 };
+
+        /// <summary>Fills cb with the key function types a target can have.</summary>
+        public static void AddControlTypeToControl(ComboBox cb, int intDeviceType)
+        {
+            if (cb == null) return;
+            cb.Items.Clear();
+            foreach (byte b in TargetControlTypes)
+                cb.Items.Add(InquireKeyFunTypeStringFromDB(b));
+        }
+
+        /// <summary>Text of panel control type intID ([PanelControlType] of the language file).</summary>
+        public static string InquirePanelControTypeStringFromDB(int intID)
+        {
+            if (intID < 0 || CsConst.mstrINIDefault == null) return "";
+            return CsConst.mstrINIDefault.IniReadValue("PanelControlType", intID.ToString("D5"), "");
+        }
+
+        /// <summary>Number of a panel control type text; 0 when the text is not listed.</summary>
+        public static int getIDFromPanelControlTypeString(string strType)
+        {
+            if (string.IsNullOrEmpty(strType)) return 0;
+            for (int i = 0; i <= MaxPanelControlType; i++)
+            {
+                if (InquirePanelControTypeStringFromDB(i) == strType) return i;
+            }
+            return 0;
+        }
+
+        const int MaxPanelControlType = 99;
+
+        /// <summary>Fills cb with the panel control types of the language file, in number order.</summary>
+        public static void getPanlControlType(ComboBox cb, int intDeviceType)
+        {
+            if (cb == null) return;
+            cb.Items.Clear();
+            for (int i = 0; i <= MaxPanelControlType; i++)
+            {
+                string s = InquirePanelControTypeStringFromDB(i);
+                if (s != "") cb.Items.Add(s);
+            }
+        }
+
+        /// <summary>
+        /// The offline control type ([OFFlineControlType] text) that a device type stands for in a
+        /// project: 0 dimmer, 1 relay, 2 DMX, 3 curtain, 4 floor heating, 5 dry contact, 6 fan,
+        /// 7 security, 8 panel, 9 audio. Other device types have none ("").
+        /// </summary>
+        public static string GetControlTypeByDeviceType(int intDeviceType)
+        {
+            int index = -1;
+            if (DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(intDeviceType)) index = 0;
+            else if (RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(intDeviceType)) index = 1;
+            else if (DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(intDeviceType)) index = 2;
+            else if (CurtainDeviceType.NormalCurtainG1DeviceType.Contains(intDeviceType)
+                || CurtainDeviceType.NormalMotorCurtainDeviceType.Contains(intDeviceType)
+                || CurtainDeviceType.RollerCurtainDeviceType.Contains(intDeviceType)
+                || CurtainDeviceType.ChuangMingCurtainDeviceType.Contains(intDeviceType)) index = 3;
+            else if (FloorheatingDeviceTypeList.RENVETOFloorHeatingDeviceType.Contains(intDeviceType)) index = 4;
+            else if (MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(intDeviceType)) index = 5;
+            else if (FanModuleDeviceTypeList.RENVETOFanModuleDeviceTypeLists.Contains(intDeviceType)) index = 6;
+            else if (SecurityDeviceTypeList.RENVETOSecurityDeviceTypeList.Contains(intDeviceType)) index = 7;
+            else if (NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(intDeviceType)
+                || DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(intDeviceType)
+                || EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(intDeviceType)) index = 8;
+            else if (AudioDeviceTypeList.AudioBoxDeviceTypeList.Contains(intDeviceType)) index = 9;
+            if (index < 0 || CsConst.mstrINIDefault == null) return "";
+            return CsConst.mstrINIDefault.IniReadValue("OFFlineControlType", index.ToString("D5"), "");
+        }
+
+        /// <summary>
+        /// Fills cb with the button modes a key of this device type offers (ButtonMode's table).
+        /// </summary>
+        public static void LoadButtonModeWithDifferentDeviceType(object cb, int intDeviceType)
+        {
+            FillModeItems(cb, ButtonMode.ConvertorKeyModesToPublicModeGroup(intDeviceType));
+        }
+
+        /// <summary>
+        /// Fills cb with the modes a dry-contact input of this device type offers (DryMode's
+        /// table).
+        /// </summary>
+        public static void LoadDrynModeWithDifferentDeviceType(object cb, int intDeviceType)
+        {
+            FillModeItems(cb, DryMode.ConvertorKeyModesToPublicModeGroup(intDeviceType));
+        }
+
+        static void FillModeItems(object cb, IEnumerable modes)
+        {
+            IList items = null;
+            if (cb is ComboBox) items = ((ComboBox)cb).Items;
+            else if (cb is DataGridViewComboBoxColumn) items = ((DataGridViewComboBoxColumn)cb).Items;
+            else if (cb is ToolStripComboBox) items = ((ToolStripComboBox)cb).Items;
+            if (items == null) return;
+            items.Clear();
+            if (modes == null) return;
+            foreach (object o in modes) items.Add(o.ToString());
+        }
+
+        /// <summary>
+        /// True when a sensor target read back is an empty entry (type 0, none, or 255, never
+        /// written), which ends the read of the target list.
+        /// </summary>
+        public static bool IfNReadThreeInvalidCommandsForSensor(byte bytType)
+        {
+            return bytType == 0 || bytType == 0xFF;
+        }
+        #endregion
+
+        #region 表格剪贴板
+        /// <summary>
+        /// Puts the selected rows of dgv on the clipboard as text, one line per row, cells split by
+        /// tabs (all rows when none is selected).
+        /// </summary>
+        public static void CopyDataGridViewToClipboard(DataGridView dgv)
+        {
+            if (dgv == null || dgv.RowCount == 0) return;
+            List<int> rows = SelectedRowIndexes(dgv);
+            if (rows.Count == 0) rows = Enumerable.Range(0, dgv.RowCount).Where(i => !dgv.Rows[i].IsNewRow).ToList();
+            StringBuilder sb = new StringBuilder();
+            foreach (int r in rows)
+            {
+                string[] cells = new string[dgv.ColumnCount];
+                for (int c = 0; c < dgv.ColumnCount; c++)
+                {
+                    object v = dgv[c, r].Value;
+                    cells[c] = v == null ? "" : v.ToString().Replace("\t", " ").Replace("\r", " ").Replace("\n", " ");
+                }
+                sb.Append(string.Join("\t", cells)).Append("\r\n");
+            }
+            Clipboard.SetText(sb.ToString());
+        }
+
+        /// <summary>
+        /// Pastes clipboard text (lines of tab-split cells, as CopyDataGridViewToClipboard makes)
+        /// into dgv from the current row down, column 0 on; the first column keeps the row's own
+        /// number. Rows past the end of the grid and read-only cells are skipped.
+        /// </summary>
+        public static void PasteFromClipboardToDataGridView(DataGridView dgv)
+        {
+            if (dgv == null || dgv.RowCount == 0 || !Clipboard.ContainsText()) return;
+            string[] lines = SplitLines(Clipboard.GetText());
+            int start = dgv.CurrentRow == null ? 0 : dgv.CurrentRow.Index;
+            for (int i = 0; i < lines.Length; i++)
+            {
+                int r = start + i;
+                if (r >= dgv.RowCount || dgv.Rows[r].IsNewRow) break;
+                string[] cells = lines[i].Split('\t');
+                for (int c = 1; c < cells.Length && c < dgv.ColumnCount; c++)
+                {
+                    if (dgv[c, r].ReadOnly) continue;
+                    dgv[c, r].Value = cells[c];
+                }
+            }
+        }
+
+        /// <summary>
+        /// Pastes clipboard lines (remarks) into column intCol of dgv, one line per row. With
+        /// isFromCurrentRow pasting starts at the current row, else at the first row.
+        /// </summary>
+        public static void PasteRemarkFromClipboardToDataGridView(DataGridView dgv, int intCol, bool isFromCurrentRow)
+        {
+            if (dgv == null || dgv.RowCount == 0 || intCol < 0 || intCol >= dgv.ColumnCount || !Clipboard.ContainsText()) return;
+            string[] lines = SplitLines(Clipboard.GetText());
+            int start = (isFromCurrentRow && dgv.CurrentRow != null) ? dgv.CurrentRow.Index : 0;
+            for (int i = 0; i < lines.Length; i++)
+            {
+                int r = start + i;
+                if (r >= dgv.RowCount || dgv.Rows[r].IsNewRow) break;
+                // A line copied from a whole row keeps only its first cell.
+                dgv[intCol, r].Value = lines[i].Split('\t')[0];
+            }
+        }
+
+        static string[] SplitLines(string text)
+        {
+            List<string> lines = text.Replace("\r\n", "\n").Split('\n').ToList();
+            if (lines.Count > 0 && lines[lines.Count - 1] == "") lines.RemoveAt(lines.Count - 1);
+            return lines.ToArray();
+        }
+
+        /// <summary>Index for a new grid row: one more than the largest number in column intCol.</summary>
+        public static byte GetIndexFromBuffers(DataGridView dgv, int intCol, int intStart)
+        {
+            int max = intStart;
+            if (dgv != null)
+            {
+                for (int i = 0; i < dgv.RowCount; i++)
+                {
+                    object v = dgv[intCol, i].Value;
+                    int n;
+                    if (v != null && int.TryParse(v.ToString(), out n) && n > max) max = n;
+                }
+            }
+            return (byte)Math.Min(255, max + 1);
+        }
+
+        /// <summary>Index of the first item of a list (combo box or combo column) that contains str; 0 when none.</summary>
+        public static int GetSelectedIndexWhichContainedPartString(object oList, string str)
+        {
+            IList items = null;
+            if (oList is ComboBox) items = ((ComboBox)oList).Items;
+            else if (oList is DataGridViewComboBoxColumn) items = ((DataGridViewComboBoxColumn)oList).Items;
+            else if (oList is ListBox) items = ((ListBox)oList).Items;
+            if (items == null || str == null) return 0;
+            for (int i = 0; i < items.Count; i++)
+            {
+                if (items[i] != null && items[i].ToString().Contains(str)) return i;
+            }
+            return 0;
+        }
+        #endregion
+
+        #region 通用
+        /// <summary>Milliseconds from dtFrom to dtTo (negative when dtTo is earlier).</summary>
+        public static double Compare(DateTime dtTo, DateTime dtFrom)
+        {
+            return (dtTo - dtFrom).TotalMilliseconds;
+        }
+
+        /// <summary>Milliseconds between the two times, whichever is later.</summary>
+        public static double Compare2(DateTime dt1, DateTime dt2)
+        {
+            return Math.Abs((dt1 - dt2).TotalMilliseconds);
+        }
+
+        /// <summary>Number of an enum member, given by name or by value.</summary>
+        public static int GetEnumValue(Type enumType, object value)
+        {
+            if (value == null) return 0;
+            string s = value.ToString();
+            if (value is string)
+            {
+                int n;
+                if (int.TryParse(s, out n)) return n;
+                return Convert.ToInt32(Enum.Parse(enumType, s, true));
+            }
+            return Convert.ToInt32(value);
+        }
+
+        /// <summary>True when str is a whole number (an optional sign and digits).</summary>
+        public static bool IsNumeric(string str)
+        {
+            if (string.IsNullOrEmpty(str)) return false;
+            str = str.Trim();
+            int i = (str.StartsWith("-") || str.StartsWith("+")) ? 1 : 0;
+            if (i >= str.Length) return false;
+            for (; i < str.Length; i++) if (!char.IsDigit(str[i])) return false;
+            return true;
+        }
+
+        /// <summary>Bytes as dotted text: {192,168,1,2} gives "192.168.1.2".</summary>
+        public static string ByteArrayToString(List<byte> aray)
+        {
+            if (aray == null) return "";
+            return string.Join(".", aray.Select(b => b.ToString()));
+        }
+
+        /// <summary>Text split at chSplit into bytes: "192.168.1.2" and '.' give {192,168,1,2}.</summary>
+        public static byte[] StringToByteArray(string str, char chSplit)
+        {
+            if (string.IsNullOrEmpty(str)) return new byte[0];
+            return str.Split(chSplit).Select(s => Convert.ToByte(s.Trim())).ToArray();
+        }
+
+        /// <summary>MD5 of the UTF-8 text, as 32 lower-case hex digits.</summary>
+        public static string UserMd5(string str)
+        {
+            using (MD5 md5 = MD5.Create())
+            {
+                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(str ?? ""));
+                StringBuilder sb = new StringBuilder();
+                foreach (byte b in hash) sb.Append(b.ToString("x2"));
+                return sb.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Device names ("subnet-device\remark") sorted by subnet, then device ID; names without
+        /// an address keep their order after them.
+        /// </summary>
+        public static List<string> SortByDeviceName(List<string> names)
+        {
+            if (names == null) return new List<string>();
+            return names.Select((s, i) => new { s, i, key = AddressKey(s) })
+                .OrderBy(x => x.key).ThenBy(x => x.i).Select(x => x.s).ToList();
+        }
+
+        static int AddressKey(string name)
+        {
+            if (name == null) return int.MaxValue;
+            string addr = name.Split('\\')[0].Trim();
+            string[] parts = addr.Split('-');
+            byte sub, dev;
+            if (parts.Length >= 2 && byte.TryParse(parts[0].Trim(), out sub) && byte.TryParse(parts[1].Trim(), out dev))
+                return sub * 256 + dev;
+            return int.MaxValue;
+        }
+
+        /// <summary>True when a form named strFormName is open; it is then brought to the front.</summary>
+        public static bool IsAlreadyOpenedForm(string strFormName)
+        {
+            foreach (Form frm in Application.OpenForms)
+            {
+                if (frm.Name == strFormName || frm.GetType().Name == strFormName)
+                {
+                    if (frm.WindowState == FormWindowState.Minimized) frm.WindowState = FormWindowState.Normal;
+                    frm.Activate();
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Moves a borderless form with the mouse while the left button stays down (called from
+        /// its MouseDown). The move follows the cursor from where it was pressed.
+        /// </summary>
+        public static void MoveForm(Form frm)
+        {
+            if (frm == null) return;
+            Point start = Control.MousePosition;
+            Point origin = frm.Location;
+            while ((Control.MouseButtons & MouseButtons.Left) == MouseButtons.Left)
+            {
+                Point now = Control.MousePosition;
+                frm.Location = new Point(origin.X + now.X - start.X, origin.Y + now.Y - start.Y);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+                if (frm.IsDisposed) return;
+            }
+        }
+
+        /// <summary>
+        /// Fits a form onto the working area of its screen: a form larger than the screen is
+        /// shrunk to it and centred.
+        /// </summary>
+        public static void AutoScale(Form frm)
+        {
+            if (frm == null) return;
+            Rectangle area = Screen.FromPoint(Control.MousePosition).WorkingArea;
+            int w = Math.Min(frm.Width, area.Width);
+            int h = Math.Min(frm.Height, area.Height);
+            if (w != frm.Width || h != frm.Height) frm.Size = new Size(w, h);
+            frm.StartPosition = FormStartPosition.Manual;
+            frm.Location = new Point(area.Left + (area.Width - w) / 2, area.Top + (area.Height - h) / 2);
+        }
+
+        /// <summary>A copy of img with every colour inverted (alpha kept).</summary>
+        public static Image ConvertToInvert(Image img)
+        {
+            if (img == null) return null;
+            Bitmap bmp = new Bitmap(img.Width, img.Height, PixelFormat.Format32bppArgb);
+            using (Bitmap src = new Bitmap(img))
+            {
+                for (int y = 0; y < src.Height; y++)
+                    for (int x = 0; x < src.Width; x++)
+                    {
+                        Color c = src.GetPixel(x, y);
+                        bmp.SetPixel(x, y, Color.FromArgb(c.A, 255 - c.R, 255 - c.G, 255 - c.B));
+                    }
+            }
+            return bmp;
+        }
+
+        /// <summary>
+        /// DrawNode handler for trees drawn as OwnerDrawText: the selected node keeps its
+        /// highlight even when the tree has no focus.
+        /// </summary>
+        public static void treeView_DrawNode(object sender, DrawTreeNodeEventArgs e)
+        {
+            if (e.Node == null) return;
+            TreeView tv = sender as TreeView;
+            Font font = e.Node.NodeFont ?? (tv != null ? tv.Font : SystemFonts.DefaultFont);
+            Rectangle bounds = e.Bounds;
+            if (bounds.Width <= 0 || bounds.Height <= 0) return;
+            if ((e.State & TreeNodeStates.Selected) != 0)
+            {
+                e.Graphics.FillRectangle(SystemBrushes.Highlight, bounds);
+                TextRenderer.DrawText(e.Graphics, e.Node.Text, font, bounds, SystemColors.HighlightText,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            }
+            else
+            {
+                e.DrawDefault = true;
+            }
+        }
+        #endregion
+    }
+}
