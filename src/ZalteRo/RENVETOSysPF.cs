@@ -239,8 +239,9 @@ namespace ZalteRo
         #region 公用设备集合
         /// <summary>
         /// Puts a device read from the bus into the backup buffer CsConst.myOFFlineData, replacing
-        /// the entry of the same device index, so the project keeps the latest reading.
-        /// isReadFromDevice marks the entry as read; isRemove drops the entry instead.
+        /// the entry of the same device index, so the project keeps the latest reading. isRemove
+        /// drops the entry instead; isOnlyUpdateName only renames it. Every caller reads from the
+        /// device (isReadFromDevice true).
         /// </summary>
         public static void AddBackupsBufferToPublicDevices(object oDevice, string strDeviceName, int intDIndex,
             bool isReadFromDevice, bool isRemove, bool isOnlyUpdateName, int intDeviceType)
@@ -272,7 +273,6 @@ namespace ZalteRo
             dev.myDeviceName = strDeviceName;
             dev.intOFFlineDeviceIndex = intDIndex;
             dev.intDeviceType = intDeviceType;
-            if (isReadFromDevice) dev.Bln_IsRead = true;
             if (index >= 0) CsConst.myOFFlineData[index] = dev;
             else CsConst.myOFFlineData.Add(dev);
         }
@@ -431,23 +431,28 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Fills cb with the button modes a key of this device type offers (ButtonMode's table).
+        /// Fills cb with the button modes of keys (CsConst.myPublicButtonMode, loaded on first use).
         /// </summary>
         public static void LoadButtonModeWithDifferentDeviceType(object cb, int intDeviceType)
         {
-            FillModeItems(cb, ButtonMode.ConvertorKeyModesToPublicModeGroup(intDeviceType));
+            if (CsConst.myPublicButtonMode == null || CsConst.myPublicButtonMode.Count == 0)
+                ButtonMode.LoadButtonModeFromDatabaseToPublicClass();
+            FillModeItems(cb, CsConst.myPublicButtonMode);
         }
 
         /// <summary>
-        /// Fills cb with the modes a dry-contact input of this device type offers (DryMode's
-        /// table).
+        /// Fills cb with the modes of dry-contact inputs (DryMode.myPublicDryMode, loaded on first
+        /// use).
         /// </summary>
         public static void LoadDrynModeWithDifferentDeviceType(object cb, int intDeviceType)
         {
-            FillModeItems(cb, DryMode.ConvertorKeyModesToPublicModeGroup(intDeviceType));
+            if (DryMode.myPublicDryMode == null || DryMode.myPublicDryMode.Count == 0)
+                DryMode.LoadButtonModeFromDatabaseToPublicClass();
+            FillModeItems(cb, DryMode.myPublicDryMode);
         }
 
-        static void FillModeItems(object cb, IEnumerable modes)
+        /// <summary>Puts the names of the modes (those that have one) into the combo's items, in mode order.</summary>
+        static void FillModeItems(object cb, List<ButtonModeInfo> modes)
         {
             IList items = null;
             if (cb is ComboBox) items = ((ComboBox)cb).Items;
@@ -456,7 +461,8 @@ namespace ZalteRo
             if (items == null) return;
             items.Clear();
             if (modes == null) return;
-            foreach (object o in modes) items.Add(o.ToString());
+            foreach (ButtonModeInfo m in modes)
+                if (!string.IsNullOrEmpty(m.ModeName)) items.Add(m.ModeName);
         }
 
         /// <summary>
