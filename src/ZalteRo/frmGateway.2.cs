@@ -5,8 +5,7 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
-using CreateThumbnailNP;
-using AdvanceGateway;
+using static ZalteRo.AdvanceGateway;
 using System.ComponentModel;
 using System.IO.Compression;
 namespace ZalteRo
