@@ -1,0 +1,125 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalteRo.Tests
+{
+    /// <summary>
+    /// The start and the project files, through FrmProject's own handlers (run privately by
+    /// name) and the project load/save of RENVETOSysPF. Work mode 2 keeps the handlers from
+    /// opening the project windows; the projects live in ProjectData\ beside the test assembly.
+    /// </summary>
+    [Collection("CsConst")]
+    public class ProjectTests
+    {
+        private static readonly string ProjectRoot = Application.StartupPath + @"\ProjectData\";
+
+        private static object Call(object target, string name, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return m.Invoke(target, args);
+        }
+
+        private static FrmProject NewChooser()
+        {
+            Directory.CreateDirectory(ProjectRoot);
+            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.MyEditMode = 2;
+            FrmProject frm = new FrmProject(true);
+            typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ProjectRoot);
+            return frm;
+        }
+
+        private static TextBox Field(FrmProject frm, string name)
+        {
+            return (TextBox)typeof(FrmProject).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+        }
+
+        private static string UniqueName() { return "T" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        [Fact]
+        public void CreateProjectMakesItsFolder()
+        {
+            FrmProject frm = NewChooser();
+            Call(frm, "DisPlayProjectToDataGridView");
+            string name = UniqueName();
+            Field(frm, "txtName").Text = name;
+            Call(frm, "btnCreat_Click", null, EventArgs.Empty);
+            Assert.True(Directory.Exists(ProjectRoot + name));
+            Assert.Equal(name, CsConst.strProjectName);
+        }
+
+        [Fact]
+        public void ProjectListShowsTheFolders()
+        {
+            string name = UniqueName();
+            Directory.CreateDirectory(ProjectRoot + name);
+            File.Delete(ProjectRoot + "myProgramDataList.dat");
+            FrmProject frm = NewChooser();
+            Call(frm, "DisPlayProjectToDataGridView");
+            DataGridView dgv = (DataGridView)typeof(FrmProject).GetField("dgvTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            bool found = false;
+            foreach (DataGridViewRow row in dgv.Rows) if (row.Cells[2].Value.ToString() == name) found = true;
+            Assert.True(found);
+        }
+
+        [Fact]
+        public void ZoneFloorRoomAndDeviceNameSurviveSaveAndOpen()
+        {
+            CsConst.strProjectName = UniqueName();
+            Directory.CreateDirectory(ProjectRoot + CsConst.strProjectName);
+            CsConst.myZoneList = new ObservableCollection<ZoneProperty>();
+            ZoneProperty zone = new ZoneProperty();
+            zone.strZoneName = "Zone A";
+            FloorInfo floor = new FloorInfo();
+            floor.strFloorName = "Floor 1";
+            RoomInfo room = new RoomInfo();
+            room.strRoomName = "Room 101";
+            DeviceForProject device = new DeviceForProject();
+            device.strName = "Ceiling light";
+            room.myDeviceList.Add(device);
+            floor.RoomList.Add(room);
+            zone.FloorList.Add(floor);
+            CsConst.myZoneList.Add(zone);
+            RENVETOSysPF.saveProjectAllData();
+
+            CsConst.myZoneList = new ObservableCollection<ZoneProperty>();
+            FrmProject frm = NewChooser();
+            Call(frm, "getProjectData");
+            Assert.Single(CsConst.myZoneList);
+            Assert.Equal("Zone A", CsConst.myZoneList[0].strZoneName);
+            Assert.Equal("Floor 1", CsConst.myZoneList[0].FloorList[0].strFloorName);
+            Assert.Equal("Room 101", CsConst.myZoneList[0].FloorList[0].RoomList[0].strRoomName);
+            Assert.Equal("Ceiling light", CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList[0].strName);
+        }
+
+        [Fact]
+        public void ZoneNameChangeIsTold()
+        {
+            ZoneProperty zone = new ZoneProperty();
+            string told = null;
+            zone.PropertyChanged += (s, e) => told = e.PropertyName;
+            zone.strZoneName = "Lobby";
+            Assert.Equal("strZoneName", told);
+        }
+
+        [Fact]
+        public void WorkModeAndAlwaysShowGoToDefaultIni()
+        {
+            FrmProject frm = NewChooser();
+            ComboBox cbo = (ComboBox)typeof(FrmProject).GetField("cboEdit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            cbo.Items.Clear();
+            cbo.Items.Add("0");
+            cbo.Items.Add("1");
+            cbo.SelectedIndex = 1;
+            Assert.Equal(1, CsConst.MyEditMode);
+            IniFile ini = new IniFile(Application.StartupPath + @"\ini\Default.ini");
+            Assert.Equal("1", ini.IniReadValue("WizardSetup", "SetupMode", ""));
+            cbo.SelectedIndex = 0;
+            Assert.Equal("0", ini.IniReadValue("WizardSetup", "SetupMode", ""));
+        }
+    }
+}
