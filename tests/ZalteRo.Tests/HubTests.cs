@@ -113,7 +113,6 @@ namespace ZalteRo.Tests
                 Assert.Equal(600, added.DeviceType);
                 Assert.Equal(1, CsConst.DgvMain.RowCount);
             }
-            bus.Command("press 1 50");
         }
     }
 }
