@@ -8,12 +8,11 @@ namespace ZalteRo.PublicClass
     public static class Shared
     {
         /// <summary>
-        /// The device type values of the Shared namespace (read from Shared.DeviceType, whatever
-        /// type the Common.Type field has).
+        /// The device kinds of the Shared namespace that this code names.
         /// </summary>
         public static class DeviceType
         {
-            public static readonly dynamic LightRGB = global::Shared.DeviceType.LightRGB;
+            public const global::Shared.DeviceType LightRGB = global::Shared.DeviceType.LightRGB;
         }
 
         /// <summary>
