@@ -50,7 +50,7 @@ namespace ZalteRo
 
         // ---- the bus ----
         public static string myLocalIP = "127.0.0.1";
-        public static RENVETOSend mySends = new RENVETOSend();
+        internal static RENVETOSend mySends = new RENVETOSend();
         public static CommonReceiveBuffer myReceiveTmp = new CommonReceiveBuffer();
         /// <summary>Reply checks for the next AddBufToSndList: the reply's first payload bytes must equal bytParam1..5.</summary>
         public static bool IsCheckParam1;
