@@ -5,6 +5,7 @@ namespace ZalteRo
     using System.Collections.Generic;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.IO;
     using System.Linq;
     using System.Security.Cryptography;
     using System.Text;
@@ -752,6 +753,690 @@ namespace ZalteRo
             {
                 e.DrawDefault = true;
             }
+        }
+        #endregion
+
+        #region 目标参数显示
+        /// <summary>
+        /// Text of id key from the [public] section of the language file; dflt when the file or
+        /// the key is missing.
+        /// </summary>
+        static string LangText(string key, string dflt)
+        {
+            if (CsConst.mstrINIDefault == null) return dflt;
+            string s = CsConst.mstrINIDefault.IniReadValue("public", key, dflt);
+            return string.IsNullOrEmpty(s) ? dflt : s;
+        }
+
+        /// <summary>"value(label)"; just the value when the language file has no label.</summary>
+        static string WithLabel(string value, string labelKey)
+        {
+            string label = LangText(labelKey, "");
+            return label == "" ? value : value + "(" + label + ")";
+        }
+
+        static string NotUsed { get { return CsConst.mstrInvalid ?? "N/A"; } }
+
+        // Words a parameter can be shown as (key of the language file, text when it is missing).
+        static string WordOff { get { return LangText("00034", CsConst.Status[0]); } }
+        static string WordOn { get { return LangText("00035", CsConst.Status[1]); } }
+        static string WordChannelOff { get { return LangText("00036", CsConst.Status[0]); } }
+        static string WordChannelOn { get { return LangText("00037", CsConst.Status[1]); } }
+        static string WordAuto { get { return LangText("00038", "Auto"); } }
+        static string WordNo { get { return LangText("00041", "No"); } }
+        static string WordYes { get { return LangText("00042", "Yes"); } }
+        static string WordMain { get { return LangText("99862", "Main"); } }
+        static string WordAssistant { get { return LangText("99863", "Assistant"); } }
+
+        /// <summary>Panel control types (param 1 of type 95) whose param 2 is closed (0) or open (1).</summary>
+        static readonly int[] PanelOnOffControls = { 1, 2, 3, 11, 12, 20, 24 };
+        /// <summary>Panel control types (param 1 of type 95) that name a button; param 3 is no (0) or yes (1).</summary>
+        static readonly int[] PanelButtonControls = { 15, 16, 17, 18 };
+
+        /// <summary>
+        /// Turns the four parameter bytes of a target (as decimal text) into the text of the
+        /// target grid, the way FrmGPRSTargets64 shows them: a number gets its meaning in
+        /// brackets ("3(label)"), switch states become words, a running time (params 3 and 4,
+        /// high*256+low seconds) becomes "MM:SS", unused params become "N/A". strType is the type
+        /// text of the grid's type column (InquireKeyFunTypeStringFromDB); a bare type number is
+        /// turned into that text. GetParamValue reads the text back (after the callers cut it at
+        /// "(").
+        /// </summary>
+        public static void SetParams(ref string strType, ref string str1, ref string str2, ref string str3, ref string str4, int intDeviceType)
+        {
+            int type = KeyFunTypeOf(strType);
+            if (IsNumeric(strType))
+            {
+                string text = InquireKeyFunTypeStringFromDB(type);
+                if (text != "") strType = text;
+            }
+            int p1 = ParamNumber(str1), p2 = ParamNumber(str2), p3 = ParamNumber(str3), p4 = ParamNumber(str4);
+            switch (type)
+            {
+                case 0:  // no target
+                case 87: // time broadcast: no parameters
+                    str1 = NotUsed; str2 = NotUsed; str3 = NotUsed; str4 = NotUsed;
+                    break;
+                case 85: // scene: area, scene
+                    str1 = WithLabel(p1.ToString(), "99840");
+                    str2 = WithLabel(p2.ToString(), "99841");
+                    str3 = NotUsed; str4 = NotUsed;
+                    break;
+                case 86: // sequence: area, sequence
+                    str1 = WithLabel(p1.ToString(), "99840");
+                    str2 = WithLabel(p2.ToString(), "99842");
+                    str3 = NotUsed; str4 = NotUsed;
+                    break;
+                case 88: // universal switch: number, 0 off / 255 on
+                    str1 = WithLabel(p1.ToString(), "99843");
+                    if (p2 == 0) str2 = WithLabel(WordOff, "99865");
+                    else if (p2 == 255) str2 = WithLabel(WordOn, "99865");
+                    else str2 = WithLabel(p2.ToString(), "99865");
+                    str3 = NotUsed; str4 = NotUsed;
+                    break;
+                case 89: // single channel: channel, level, running time
+                    str1 = WithLabel(p1.ToString(), "99912");
+                    str2 = WithLabel(p2.ToString(), "99860");
+                    str3 = WithLabel(HDLPF.GetStringFromTime(p3 * 256 + p4, ":"), "99861");
+                    str4 = NotUsed;
+                    break;
+                case 92: // channel control: channel, 0 off / 1 on / 2 auto / level %
+                    str1 = WithLabel(p1.ToString(), "99844");
+                    if (p2 == 0) str2 = WithLabel(WordChannelOff, "99865");
+                    else if (p2 == 1) str2 = WithLabel(WordChannelOn, "99865");
+                    else if (p2 == 2) str2 = WithLabel(WordAuto, "99865");
+                    else str2 = WithLabel(p2.ToString() + "%", "99865");
+                    str3 = NotUsed; str4 = NotUsed;
+                    break;
+                case 94: // button enable: 1 main / 2 assistant, button number
+                    if (p1 == 1) str1 = WordMain;
+                    else if (p1 == 2) str1 = WordAssistant;
+                    else str1 = p1.ToString();
+                    str2 = WithLabel(p2.ToString(), "99864");
+                    str3 = NotUsed; str4 = NotUsed;
+                    break;
+                case 95: // panel control: control type, value, option
+                    {
+                        string name = InquirePanelControTypeStringFromDB(p1);
+                        str1 = name == "" ? p1.ToString() : name;
+                        if (p1 == 0)
+                        {
+                            str2 = NotUsed; str3 = NotUsed;
+                        }
+                        else if (PanelOnOffControls.Contains(p1))
+                        {
+                            if (p2 == 0) str2 = WithLabel(WordOff, "99865");
+                            else if (p2 == 1) str2 = WithLabel(WordOn, "99865");
+                            else str2 = WithLabel(p2.ToString(), "99865");
+                            str3 = NotUsed;
+                        }
+                        else if (PanelButtonControls.Contains(p1))
+                        {
+                            str2 = p2.ToString();
+                            str3 = p3 == 1 ? WordYes : WordNo;
+                        }
+                        else
+                        {
+                            str2 = p2.ToString();
+                            str3 = p3.ToString();
+                        }
+                        str4 = NotUsed;
+                    }
+                    break;
+                case 100: // curtain switch: curtain, stop / open / close
+                    str1 = WithLabel(p1.ToString(), "99844");
+                    str2 = p2 < CsConst.CurtainModes.Length ? CsConst.CurtainModes[p2] : p2.ToString();
+                    str3 = NotUsed; str4 = NotUsed;
+                    break;
+                default: // GPRS, music, RS232 and others: the bytes as they are
+                    str1 = p1.ToString(); str2 = p2.ToString(); str3 = p3.ToString(); str4 = p4.ToString();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Reads the parameter texts of a target grid row (each cut at "(" by the caller) back
+        /// into the four parameter bytes of KeyFunType bytType: the reverse of SetParams. Words
+        /// are matched against the texts SetParams shows; "N/A" and text that is no number give 0.
+        /// </summary>
+        public static void GetParamValue(byte bytType, string str1, string str2, string str3, string str4,
+            ref byte bytParam1, ref byte bytParam2, ref byte bytParam3, ref byte bytParam4)
+        {
+            str1 = CutLabel(str1); str2 = CutLabel(str2); str3 = CutLabel(str3); str4 = CutLabel(str4);
+            bytParam1 = ParamByte(str1); bytParam2 = ParamByte(str2); bytParam3 = ParamByte(str3); bytParam4 = ParamByte(str4);
+            switch (bytType)
+            {
+                case 0:
+                case 87:
+                    bytParam1 = 0; bytParam2 = 0; bytParam3 = 0; bytParam4 = 0;
+                    break;
+                case 85:
+                case 86:
+                    bytParam3 = 0; bytParam4 = 0;
+                    break;
+                case 88:
+                    if (str2 == WordOff) bytParam2 = 0;
+                    else if (str2 == WordOn) bytParam2 = 255;
+                    bytParam3 = 0; bytParam4 = 0;
+                    break;
+                case 89:
+                    {
+                        int seconds = Math.Min(0xFFFF, HDLPF.GetTimeIntegerFromString(str3, ':'));
+                        bytParam3 = (byte)(seconds / 256);
+                        bytParam4 = (byte)(seconds % 256);
+                    }
+                    break;
+                case 92:
+                    if (str2 == WordChannelOff) bytParam2 = 0;
+                    else if (str2 == WordChannelOn) bytParam2 = 1;
+                    else if (str2 == WordAuto) bytParam2 = 2;
+                    bytParam3 = 0; bytParam4 = 0;
+                    break;
+                case 94:
+                    if (str1 == WordMain) bytParam1 = 1;
+                    else if (str1 == WordAssistant) bytParam1 = 2;
+                    bytParam3 = 0; bytParam4 = 0;
+                    break;
+                case 95:
+                    if (!IsNumeric(str1)) bytParam1 = (byte)Math.Min(255, getIDFromPanelControlTypeString(str1));
+                    if (str2 == WordOff) bytParam2 = 0;
+                    else if (str2 == WordOn) bytParam2 = 1;
+                    if (str3 == WordYes) bytParam3 = 1;
+                    else if (str3 == WordNo) bytParam3 = 0;
+                    bytParam4 = 0;
+                    break;
+                case 100:
+                    {
+                        int mode = Array.IndexOf(CsConst.CurtainModes, str2);
+                        if (mode >= 0) bytParam2 = (byte)mode;
+                        bytParam3 = 0; bytParam4 = 0;
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// A target of grid row intRow (columns: 0 number, 1 subnet, 2 device, 3 type text, 4..7
+        /// parameter texts) as the 9 bytes the callers queue: 0 (the key or block, which callers
+        /// set), target number, KeyFunType, subnet, device, Param1..Param4.
+        /// </summary>
+        public static byte[] GetReadyCMDDataFromDataGrid(DataGridView dgv, int intRow, int intDeviceType)
+        {
+            byte[] data = new byte[9];
+            string id = CellText(dgv, 0, intRow);
+            if (IsNumeric(id)) data[1] = ParamByte(id);
+            data[2] = (byte)KeyFunTypeOf(CellText(dgv, 3, intRow));
+            data[3] = ParamByte(CellText(dgv, 1, intRow));
+            data[4] = ParamByte(CellText(dgv, 2, intRow));
+            byte p1 = 0, p2 = 0, p3 = 0, p4 = 0;
+            GetParamValue(data[2], CellText(dgv, 4, intRow), CellText(dgv, 5, intRow), CellText(dgv, 6, intRow), CellText(dgv, 7, intRow),
+                ref p1, ref p2, ref p3, ref p4);
+            data[5] = p1; data[6] = p2; data[7] = p3; data[8] = p4;
+            return data;
+        }
+
+        static string CellText(DataGridView dgv, int col, int row)
+        {
+            if (dgv == null || col >= dgv.ColumnCount || row < 0 || row >= dgv.RowCount) return "";
+            object v = dgv[col, row].Value;
+            return v == null ? "" : v.ToString();
+        }
+
+        /// <summary>KeyFunType of a type text (or of a type number given as text).</summary>
+        static int KeyFunTypeOf(string strType)
+        {
+            if (string.IsNullOrEmpty(strType)) return 0;
+            int n;
+            if (int.TryParse(strType.Trim(), out n)) return n;
+            return getIDFromControlTypeString(strType);
+        }
+
+        static string CutLabel(string s)
+        {
+            if (s == null) return "";
+            int i = s.IndexOf('(');
+            return (i >= 0 ? s.Substring(0, i) : s).Trim();
+        }
+
+        /// <summary>Number at the start of a parameter text ("12", "12%", "12(label)"); 0 when there is none.</summary>
+        static int ParamNumber(string s)
+        {
+            s = CutLabel(s).Replace("%", "").Trim();
+            int n;
+            return int.TryParse(s, out n) ? n : 0;
+        }
+
+        static byte ParamByte(string s)
+        {
+            return (byte)Math.Max(0, Math.Min(255, ParamNumber(s)));
+        }
+        #endregion
+
+        #region 传感器逻辑
+        /// <summary>
+        /// Puts the logic parameters of a sensor read from the bus into their ranges before they
+        /// are kept: bytes 0-1 and 2-3 are the lower and upper brightness (lux, high byte first),
+        /// up to MaxLogicLux; bytes 4 and 5 the lower and upper temperature (value + 40, so 0..80
+        /// means -40..40 °C). A value out of range (0xFF from a block never written) becomes the
+        /// bottom of the range and an upper bound below its lower bound is raised to it. Other
+        /// bytes pass unchanged. Returns a new array of intLength bytes.
+        /// </summary>
+        public static byte[] SetLogicParam(int intDeviceType, byte[] arayParam, int intLength)
+        {
+            byte[] result = new byte[Math.Max(0, intLength)];
+            if (arayParam != null) Array.Copy(arayParam, result, Math.Min(arayParam.Length, result.Length));
+            if (result.Length >= 4)
+            {
+                int low = result[0] * 256 + result[1];
+                int high = result[2] * 256 + result[3];
+                if (low > MaxLogicLux) low = 0;
+                if (high > MaxLogicLux) high = 0;
+                if (high < low) high = low;
+                result[0] = (byte)(low / 256); result[1] = (byte)(low % 256);
+                result[2] = (byte)(high / 256); result[3] = (byte)(high % 256);
+            }
+            if (result.Length >= 6)
+            {
+                if (result[4] > MaxLogicTemperature) result[4] = 0;
+                if (result[5] > MaxLogicTemperature) result[5] = 0;
+                if (result[5] < result[4]) result[5] = result[4];
+            }
+            return result;
+        }
+
+        const int MaxLogicLux = 5000;
+        const int MaxLogicTemperature = 80;
+        #endregion
+
+        #region 场景和回路
+        /// <summary>
+        /// Highest scene number of a zone for a device type: 512 for the 512-channel DMX types,
+        /// 12 for DMX types with sequences per area, 99 for the other DMX types, 12 for the other
+        /// modules (dimmers, relays, RCUs, ...).
+        /// </summary>
+        public static int GetDeviceMaxSceneCount(int intDeviceType)
+        {
+            if (DMXDeviceTypeList.DMXWith512DeviceType.Contains(intDeviceType) || DMXDeviceTypeList.DMXWith512NormalDeviceType.Contains(intDeviceType))
+                return 512;
+            if (DMXDeviceTypeList.DMXEveryAreaHasSequenceDeviceTypeLists.Contains(intDeviceType)) return 12;
+            if (DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(intDeviceType)) return 99;
+            return 12;
+        }
+
+        /// <summary>
+        /// Percentage of a scene level as "NN%": DMX channels keep levels 0..255, so 255 is 100%;
+        /// relay channels are 0% when off and 100% when on; other channels keep the percentage
+        /// itself. The scene number does not change the value.
+        /// </summary>
+        public static string GetPercentFromLevel(int intLevel, int intDeviceType, bool isShowRawLevel, byte bytSceneID)
+        {
+            if (isShowRawLevel) return intLevel.ToString();
+            int percent;
+            if (DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(intDeviceType)) percent = (int)Math.Round(Math.Max(0, Math.Min(255, intLevel)) * 100 / 255.0);
+            else if (RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(intDeviceType)) percent = intLevel > 0 ? 100 : 0;
+            else percent = Math.Max(0, intLevel);
+            return percent.ToString() + "%";
+        }
+
+        /// <summary>
+        /// Label text of a scene level: on or off for relay channels, else the percentage of
+        /// GetPercentFromLevel.
+        /// </summary>
+        public static string GetPercent(int intLevel, int intDeviceType, bool isShowRawLevel, byte bytSceneID)
+        {
+            if (!isShowRawLevel && RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(intDeviceType))
+                return intLevel > 0 ? CsConst.Status[1] : CsConst.Status[0];
+            return GetPercentFromLevel(intLevel, intDeviceType, isShowRawLevel, bytSceneID);
+        }
+
+        /// <summary>
+        /// Remark of channel intChannelID (1-based) of the device intDIndex. With isReadFromDevice
+        /// it is read from the device (0xF00E) when the device is online; otherwise, or when it
+        /// does not answer, it comes from the project's dimmer/relay/DMX module or from the
+        /// remarks IniDeviceChannelRemark collected. Returns whether a remark was found;
+        /// strRemark is unchanged when none was.
+        /// </summary>
+        public static bool GetChannelRemark(int intDeviceType, int intDIndex, bool isReadFromDevice, ref string strRemark, int intChannelID)
+        {
+            if (isReadFromDevice)
+            {
+                byte sub, dev; int type;
+                if (ZoneSceneCommands.FindOnline(intDIndex, out sub, out dev, out type))
+                {
+                    DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
+                    string remark = ZoneSceneCommands.ReadChannelRemark(sub, dev, intDeviceType, online == null ? null : online.strIP, intChannelID);
+                    if (remark != null)
+                    {
+                        strRemark = remark;
+                        KeepEasyDesignRemark(online, intChannelID, remark);
+                        return true;
+                    }
+                }
+            }
+            string kept = ProjectChannelRemark(intDIndex, intChannelID);
+            if (kept == null)
+            {
+                DevOnLine online = CsConst.myOnlines == null ? null : CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
+                if (online != null && online.myEasyDesignChannelRemark != null && online.myEasyDesignChannelRemark.Count > 0)
+                {
+                    string[] first = online.myEasyDesignChannelRemark[0];
+                    if (first != null && intChannelID >= 1 && intChannelID <= first.Length) kept = first[intChannelID - 1];
+                }
+            }
+            if (kept == null) return false;
+            strRemark = kept;
+            return true;
+        }
+
+        /// <summary>Puts a channel remark into the first block of the device's easy-design remarks.</summary>
+        static void KeepEasyDesignRemark(DevOnLine online, int intChannelID, string strRemark)
+        {
+            if (online == null || intChannelID < 1) return;
+            if (online.myEasyDesignChannelRemark == null) online.myEasyDesignChannelRemark = new List<string[]>();
+            if (online.myEasyDesignChannelRemark.Count == 0) online.myEasyDesignChannelRemark.Add(new string[intChannelID]);
+            string[] first = online.myEasyDesignChannelRemark[0] ?? new string[intChannelID];
+            if (first.Length < intChannelID) Array.Resize(ref first, intChannelID);
+            first[intChannelID - 1] = strRemark;
+            online.myEasyDesignChannelRemark[0] = first;
+        }
+
+        /// <summary>Remark of a channel of the project's dimmer, relay or DMX module intDIndex; null when it has none.</summary>
+        static string ProjectChannelRemark(int intDIndex, int intChannelID)
+        {
+            Dimmer dimmer = CsConst.myDimmers == null ? null : CsConst.myDimmers.FirstOrDefault(d => d.DIndex == intDIndex);
+            if (dimmer != null && dimmer.Chans != null)
+            {
+                Dimmer.Channel ch = dimmer.Chans.FirstOrDefault(c => c.ID == intChannelID);
+                if (ch != null && ch.Remark != null) return ch.Remark;
+            }
+            Relay relay = CsConst.myRelays == null ? null : CsConst.myRelays.FirstOrDefault(d => d.DIndex == intDIndex);
+            if (relay != null && relay.Chans != null)
+            {
+                RelayChannel ch = relay.Chans.FirstOrDefault(c => c.ID == intChannelID);
+                if (ch != null && ch.Remark != null) return ch.Remark;
+            }
+            DMX dmx = CsConst.myDmxs == null ? null : CsConst.myDmxs.FirstOrDefault(d => d.DIndex == intDIndex);
+            if (dmx != null && dmx.Chans != null)
+            {
+                DMX.Channel ch = dmx.Chans.FirstOrDefault(c => c.ID == intChannelID);
+                if (ch != null && ch.Remark != null) return ch.Remark;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Fills myEasyDesignChannelRemark of every online device with an easy-design layout
+        /// (bytSimpleParam: type, subtype, channel count per block): one array of channel
+        /// remarks per block, taken from the project's modules; a channel the project has no
+        /// remark for keeps the one collected before (null when there was none, which the
+        /// easy-design grids show as unread). No bus traffic.
+        /// </summary>
+        public static void IniDeviceChannelRemark()
+        {
+            if (CsConst.myOnlines == null) return;
+            foreach (DevOnLine online in CsConst.myOnlines)
+            {
+                if (online == null || !online.isHasSimpleDesign || online.bytSimpleParam == null || online.bytSimpleParam.Length < 3) continue;
+                List<string[]> old = online.myEasyDesignChannelRemark;
+                List<string[]> remarks = new List<string[]>();
+                int blocks = online.bytSimpleParam.Length / 3;
+                for (int b = 0; b < blocks; b++)
+                {
+                    int count = online.bytSimpleParam[2 + b * 3];
+                    string[] block = new string[count];
+                    string[] oldBlock = (old != null && b < old.Count) ? old[b] : null;
+                    for (int k = 1; k <= count; k++)
+                    {
+                        string r = ProjectChannelRemark(online.intDIndex, k);
+                        if (r == null && oldBlock != null && k <= oldBlock.Length) r = oldBlock[k - 1];
+                        block[k - 1] = r;
+                    }
+                    remarks.Add(block);
+                }
+                online.myEasyDesignChannelRemark = remarks;
+            }
+        }
+        #endregion
+
+        #region 项目数据同步
+        /// <summary>
+        /// After targets were written to the keys of panel intDIndex, puts the project's panel
+        /// (CsConst.myPanels / myEnviroPanels) into the backup buffer under strDevName, so the
+        /// project keeps what the device now holds.
+        /// </summary>
+        public static void sysKeyTargetInfo(string strDevName, int intDIndex)
+        {
+            object device = null;
+            int type = DeviceTypeOfIndex(intDIndex);
+            if (CsConst.myPanels != null) device = CsConst.myPanels.FirstOrDefault(p => p.DIndex == intDIndex);
+            if (device == null && CsConst.myEnviroPanels != null) device = CsConst.myEnviroPanels.FirstOrDefault(p => p.DIndex == intDIndex);
+            if (device == null) return;
+            AddBackupsBufferToPublicDevices(device, strDevName, intDIndex, true, false, false, type);
+        }
+
+        /// <summary>
+        /// After the music key targets of panel intDIndex were read, puts the project's Enviro
+        /// panel into the backup buffer under strDevName (colour panels keep no backup).
+        /// </summary>
+        public static void sysMusicKeyTargetInfo(string strDevName, int intDIndex)
+        {
+            if (CsConst.myEnviroPanels == null) return;
+            EnviroPanel panel = CsConst.myEnviroPanels.FirstOrDefault(p => p.DIndex == intDIndex);
+            if (panel == null) return;
+            AddBackupsBufferToPublicDevices(panel, strDevName, intDIndex, true, false, false, DeviceTypeOfIndex(intDIndex));
+        }
+
+        static int DeviceTypeOfIndex(int intDIndex)
+        {
+            DevOnLine online = CsConst.myOnlines == null ? null : CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
+            if (online != null) return online.DeviceType;
+            if (CsConst.myOFFlineData != null)
+                for (int i = 0; i < CsConst.myOFFlineData.Count; i++)
+                    if (CsConst.myOFFlineData[i] != null && CsConst.myOFFlineData[i].intOFFlineDeviceIndex == intDIndex) return CsConst.myOFFlineData[i].intDeviceType;
+            return 0;
+        }
+
+        /// <summary>
+        /// Carries a renamed or readdressed device ("subnet-device\remark") into the backup
+        /// buffer: the entry of device intDIndex gets the name (isOnlyUpdateName) or is dropped
+        /// (isRemove); with isAddNew a missing entry is added. devAddress returns the entry (a new
+        /// one when there is none).
+        /// </summary>
+        public static void UpdateAddressesFromPublicStructs(int intDIndex, string strDevName, bool isRemove,
+            bool isOnlyUpdateName, bool isAddNew, ref RenvetoDeviceBackupAndRestore devAddress)
+        {
+            if (CsConst.myOFFlineData == null) CsConst.myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
+            int index = -1;
+            for (int i = 0; i < CsConst.myOFFlineData.Count; i++)
+            {
+                if (CsConst.myOFFlineData[i] != null && CsConst.myOFFlineData[i].intOFFlineDeviceIndex == intDIndex)
+                {
+                    index = i;
+                    break;
+                }
+            }
+            if (isRemove)
+            {
+                if (index >= 0)
+                {
+                    devAddress = CsConst.myOFFlineData[index];
+                    CsConst.myOFFlineData.RemoveAt(index);
+                }
+                return;
+            }
+            if (index >= 0)
+            {
+                CsConst.myOFFlineData[index].myDeviceName = strDevName;
+                devAddress = CsConst.myOFFlineData[index];
+            }
+            else if (isAddNew || !isOnlyUpdateName)
+            {
+                if (devAddress == null) devAddress = new RenvetoDeviceBackupAndRestore();
+                devAddress.intOFFlineDeviceIndex = intDIndex;
+                devAddress.myDeviceName = strDevName;
+                devAddress.intDeviceType = DeviceTypeOfIndex(intDIndex);
+                CsConst.myOFFlineData.Add(devAddress);
+            }
+        }
+        #endregion
+
+        #region 第三方JSON
+        /// <summary>
+        /// The simple device list (CsConst.oTmpXiaoBaiDeviceList) as the services document the
+        /// third-party host takes and gives back ({"services":[{"type", "information":{id, name,
+        /// ...}}]}, read by HTTPReadFromThirdAppConvetorFunctions.ReadLoadListssJson): one entry
+        /// per channel, id = subnet*65536 + device*256 + channel. "" when the list is empty.
+        /// </summary>
+        public static string SimpleListConvertToJsonString()
+        {
+            if (CsConst.oTmpXiaoBaiDeviceList == null || CsConst.oTmpXiaoBaiDeviceList.Count == 0) return "";
+            HTTPReadFromThirdAppConvetorFunctions.AppLoads loads = new HTTPReadFromThirdAppConvetorFunctions.AppLoads();
+            loads.services = new List<HTTPReadFromThirdAppConvetorFunctions.AppTmpSetupDownloadStruct>();
+            foreach (RenvetoDevice dev in CsConst.oTmpXiaoBaiDeviceList)
+            {
+                if (dev == null) continue;
+                if (dev is RenvetoSimpleLights && ((RenvetoSimpleLights)dev).sumLightChns != null)
+                    foreach (DimmerChannel ch in ((RenvetoSimpleLights)dev).sumLightChns)
+                        AddService(loads, "light", new HTTPReadFromThirdAppConvetorFunctions.RenvetoLightDeviceAppDownload { level = StatusByte(ch.curStatus, 0) }, dev, ch.id, ch.remark);
+                else if (dev is RenvetoSimpleCurtains && ((RenvetoSimpleCurtains)dev).sumCurtainChns != null)
+                    foreach (BasicCurtain ch in ((RenvetoSimpleCurtains)dev).sumCurtainChns)
+                        AddService(loads, "curtain", new HTTPReadFromThirdAppConvetorFunctions.RenvetoCurtainDeviceAppDownload { status = "stop", level = 0 }, dev, ch.id, ch.remark);
+                else if (dev is RenvetoSimpleHVAC && ((RenvetoSimpleHVAC)dev).sumACChnnels != null)
+                    foreach (ACChannel ch in ((RenvetoSimpleHVAC)dev).sumACChnnels)
+                        AddService(loads, "ac", new HTTPReadFromThirdAppConvetorFunctions.RenvetoACDeviceAppDownload
+                        {
+                            status = StatusByte(ch.curStatus, 0) > 0 ? "on" : "off", mode = "cool", temperature = 24, speed = "auto"
+                        }, dev, ch.id, ch.remark);
+                else if (dev is RenvetoSimpleFloorHeating && ((RenvetoSimpleFloorHeating)dev).sumFloorHeatings != null)
+                    foreach (BasicRenvetoSimpleFloorHeating ch in ((RenvetoSimpleFloorHeating)dev).sumFloorHeatings)
+                        AddService(loads, "floorheating", new HTTPReadFromThirdAppConvetorFunctions.RenvetoFHDeviceAppDownload
+                        {
+                            status = "off", mode = "normal", temperature = 20
+                        }, dev, ch.id, ch.remark);
+                else if (dev is RenvetoSimpleIR && ((RenvetoSimpleIR)dev).sumIRs != null)
+                    foreach (BasicRenvetoSimpleIR ch in ((RenvetoSimpleIR)dev).sumIRs)
+                        AddService(loads, "infrared", new HTTPReadFromThirdAppConvetorFunctions.RenvetoIRDeviceAppDownload { status = "off" }, dev, ch.id, ch.remark);
+            }
+            return Newtonsoft.Json.JsonConvert.SerializeObject(loads);
+        }
+
+        static void AddService(HTTPReadFromThirdAppConvetorFunctions.AppLoads loads, string type,
+            HTTPReadFromThirdAppConvetorFunctions.RenvetoDeviceAppDownload info, RenvetoDevice dev, int channel, string remark)
+        {
+            info.id = dev.subnetID * 65536 + dev.deviceID * 256 + (channel & 0xFF);
+            info.name = remark ?? "";
+            loads.services.Add(new HTTPReadFromThirdAppConvetorFunctions.AppTmpSetupDownloadStruct { type = type, information = info });
+        }
+
+        static byte StatusByte(byte[] status, int index)
+        {
+            return (status != null && index < status.Length) ? status[index] : (byte)0;
+        }
+
+        /// <summary>
+        /// The scene list (CsConst.oTmpXiaoBaiSceneList) as the scenes document the third-party
+        /// host takes ({"scenes":[{"id","name","services":[{"id","type","level"(,"status")}]}]},
+        /// read by ReadSceneListssJson / ReadScenesLoadListssJson): each target becomes a command
+        /// with id = subnet*65536 + device*256 + Param1 and level = Param2; type 88 is "infrared",
+        /// 92 "curtain" (with its status), 85 "scene", the rest "light".
+        /// </summary>
+        public static string GlobleSceneConvertToJsonString()
+        {
+            List<HTTPReadFromThirdAppConvetorFunctions.AppScene> scenes = new List<HTTPReadFromThirdAppConvetorFunctions.AppScene>();
+            if (CsConst.oTmpXiaoBaiSceneList != null)
+            {
+                foreach (ControlTemplates tmp in CsConst.oTmpXiaoBaiSceneList)
+                {
+                    if (tmp == null) continue;
+                    HTTPReadFromThirdAppConvetorFunctions.AppScene scene = new HTTPReadFromThirdAppConvetorFunctions.AppScene();
+                    scene.id = tmp.ID;
+                    scene.name = tmp.Name ?? "";
+                    scene.services = new List<HTTPReadFromThirdAppConvetorFunctions.AppSceneCommand>();
+                    if (tmp.GpCMD != null)
+                    {
+                        foreach (UVCMD.ControlTargets t in tmp.GpCMD)
+                        {
+                            HTTPReadFromThirdAppConvetorFunctions.AppSceneCommand cmd;
+                            if (t.Type == 92)
+                                cmd = new HTTPReadFromThirdAppConvetorFunctions.AppSceneCurtainCommand
+                                {
+                                    type = "curtain",
+                                    status = t.Param2 < CsConst.CurtainModes.Length ? CsConst.CurtainModes[t.Param2].ToLower() : "stop"
+                                };
+                            else
+                                cmd = new HTTPReadFromThirdAppConvetorFunctions.AppSceneCommand
+                                {
+                                    type = t.Type == 88 ? "infrared" : t.Type == 85 ? "scene" : "light"
+                                };
+                            cmd.id = t.SubnetID * 65536 + t.DeviceID * 256 + t.Param1;
+                            cmd.level = t.Param2;
+                            scene.services.Add(cmd);
+                        }
+                    }
+                    scenes.Add(scene);
+                }
+            }
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new { scenes = scenes });
+        }
+        #endregion
+
+        #region 启动设置
+        /// <summary>
+        /// Reads the start-up preferences of ini\Default.ini (beside the program) into CsConst:
+        /// [WizardSetup] SetupMode (edit mode, 0 or 1) and isAllwaysShowChooseProject,
+        /// [UserInformation] isAutoLogin, UserEmail and UserPassword, the keys FrmProject writes
+        /// back. Missing or unreadable values keep the current ones.
+        /// </summary>
+        public static void ReadInfoFromIniFile()
+        {
+            ReadInfoFromIniFile(Application.StartupPath + @"\ini\Default.ini");
+        }
+
+        /// <summary>As ReadInfoFromIniFile(), from the file strPath.</summary>
+        internal static void ReadInfoFromIniFile(string strPath)
+        {
+            IniFile ini = new IniFile(strPath);
+            int mode;
+            if (int.TryParse(ini.IniReadValue("WizardSetup", "SetupMode", ""), out mode) && (mode == 0 || mode == 1))
+                CsConst.MyEditMode = mode;
+            bool b;
+            if (bool.TryParse(ini.IniReadValue("WizardSetup", "isAllwaysShowChooseProject", ""), out b))
+                CsConst.isAllwaysShowChooseProject = b;
+            if (bool.TryParse(ini.IniReadValue("UserInformation", "isAutoLogin", ""), out b))
+                CsConst.isAutoLogin = b;
+            CsConst.strUserEmail = ini.IniReadValue("UserInformation", "UserEmail", CsConst.strUserEmail ?? "");
+            CsConst.strUserPW = ini.IniReadValue("UserInformation", "UserPassword", CsConst.strUserPW ?? "");
+        }
+
+        /// <summary>
+        /// The program's icon (Icon\ZalteRo.ico beside the program) as a stream, for new Icon(..)
+        /// and Image.FromStream(..); each call gives its own stream. With the file missing, the
+        /// icon of the program file.
+        /// </summary>
+        public static Stream GetFormIcon()
+        {
+            string path = IniFile.NormalizePath(Application.StartupPath + @"\Icon\ZalteRo.ico");
+            if (File.Exists(path)) return new MemoryStream(File.ReadAllBytes(path));
+            MemoryStream ms = new MemoryStream();
+            using (Icon ico = Icon.ExtractAssociatedIcon(Application.ExecutablePath))
+                ico.Save(ms);
+            ms.Position = 0;
+            return ms;
+        }
+
+        /// <summary>Weekday names, Sunday first (DayOfWeek order), in the current language.</summary>
+        public static string[] Weekdays = new string[7];
+
+        /// <summary>
+        /// Fills Weekdays from the language file (keys 00750..00756, the ones the forms show a
+        /// DayOfWeek with); a missing key gives the culture's name of the day.
+        /// </summary>
+        public static void GetWeekdaysFromPublicStruct()
+        {
+            string[] names = new string[7];
+            string[] culture = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.DayNames;
+            for (int i = 0; i < 7; i++) names[i] = LangText("0075" + i.ToString(), culture[i]);
+            Weekdays = names;
         }
         #endregion
     }
