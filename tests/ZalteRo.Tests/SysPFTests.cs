@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZalteRo.Tests
@@ -60,6 +63,115 @@ namespace ZalteRo.Tests
             }
             Assert.Equal(85, RENVETOSysPF.GetIDAccordinglyRightControlType(0));
             Assert.Equal(95, RENVETOSysPF.GetIDAccordinglyRightControlType(14));
+        }
+
+        static void UseTypeNames()
+        {
+            // Type texts as defKeyFunType gives them; no language file, so the words are the defaults.
+            CsConst.mstrINIDefault = null;
+            ButtonControlType.myPublicControlType = new List<ControlTypeInfo>
+            {
+                new ControlTypeInfo { TypeID = 0, TypeName = "Invalid" },
+                new ControlTypeInfo { TypeID = 85, TypeName = "Scene" },
+                new ControlTypeInfo { TypeID = 88, TypeName = "Universal switch" },
+                new ControlTypeInfo { TypeID = 89, TypeName = "Single channel" },
+                new ControlTypeInfo { TypeID = 92, TypeName = "Channel control" },
+                new ControlTypeInfo { TypeID = 100, TypeName = "Curtain switch" },
+            };
+        }
+
+        static byte[] RoundTrip(byte type, byte p1, byte p2, byte p3, byte p4)
+        {
+            string strType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(type);
+            string s1 = p1.ToString(), s2 = p2.ToString(), s3 = p3.ToString(), s4 = p4.ToString();
+            RENVETOSysPF.SetParams(ref strType, ref s1, ref s2, ref s3, ref s4, 0);
+            byte id = (byte)RENVETOSysPF.getIDFromControlTypeString(strType);
+            byte b1 = 0, b2 = 0, b3 = 0, b4 = 0;
+            // The callers cut each cell at "(" before they call GetParamValue.
+            RENVETOSysPF.GetParamValue(id, s1.Split('(')[0], s2.Split('(')[0], s3.Split('(')[0], s4.Split('(')[0], ref b1, ref b2, ref b3, ref b4);
+            return new byte[] { id, b1, b2, b3, b4 };
+        }
+
+        [Fact]
+        public void SetParamsGetParamValueRoundTrip()
+        {
+            UseTypeNames();
+            Assert.Equal(new byte[] { 85, 1, 7, 0, 0 }, RoundTrip(85, 1, 7, 0, 0));
+            Assert.Equal(new byte[] { 88, 201, 255, 0, 0 }, RoundTrip(88, 201, 255, 0, 0));
+            Assert.Equal(new byte[] { 88, 201, 0, 0, 0 }, RoundTrip(88, 201, 0, 0, 0));
+            // Running time 300 s (1, 44) is shown as 05:00 and read back.
+            Assert.Equal(new byte[] { 89, 3, 80, 1, 44 }, RoundTrip(89, 3, 80, 1, 44));
+            Assert.Equal(new byte[] { 92, 4, 2, 0, 0 }, RoundTrip(92, 4, 2, 0, 0));
+            Assert.Equal(new byte[] { 92, 4, 60, 0, 0 }, RoundTrip(92, 4, 60, 0, 0));
+            Assert.Equal(new byte[] { 100, 2, 1, 0, 0 }, RoundTrip(100, 2, 1, 0, 0));
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 0 }, RoundTrip(0, 9, 9, 9, 9));
+        }
+
+        [Fact]
+        public void SetParamsShowsWordsAndTime()
+        {
+            UseTypeNames();
+            string t = "88", s1 = "5", s2 = "255", s3 = "0", s4 = "0";
+            RENVETOSysPF.SetParams(ref t, ref s1, ref s2, ref s3, ref s4, 0);
+            Assert.Equal("Universal switch", t);
+            Assert.Equal(CsConst.Status[1], s2);
+            Assert.Equal(CsConst.mstrInvalid, s3);
+            t = "Single channel"; s1 = "1"; s2 = "100"; s3 = "1"; s4 = "44";
+            RENVETOSysPF.SetParams(ref t, ref s1, ref s2, ref s3, ref s4, 0);
+            Assert.Equal("05:00", s3);
+        }
+
+        [Fact]
+        public void ReadyCommandFromGridRow()
+        {
+            UseTypeNames();
+            using (DataGridView dgv = new DataGridView())
+            {
+                for (int i = 0; i < 8; i++) dgv.Columns.Add("c" + i, "c" + i);
+                dgv.AllowUserToAddRows = false;
+                dgv.Rows.Add("3", "1", "20", "Single channel", "2", "50", "01:30", "N/A");
+                byte[] data = RENVETOSysPF.GetReadyCMDDataFromDataGrid(dgv, 0, 0);
+                Assert.Equal(new byte[] { 0, 3, 89, 1, 20, 2, 50, 0, 90 }, data);
+            }
+        }
+
+        [Fact]
+        public void ReadInfoFromIniFileReadsStartUpPreferences()
+        {
+            string dir = Path.Combine(Application.StartupPath, "ini");
+            string path = Path.Combine(dir, "Default.ini");
+            Directory.CreateDirectory(dir);
+            string saved = File.Exists(path) ? File.ReadAllText(path) : null;
+            try
+            {
+                File.WriteAllText(path, "[WizardSetup]\nSetupMode=1\nisAllwaysShowChooseProject=False\n[UserInformation]\nisAutoLogin=True\nUserEmail=a@b.c\nUserPassword=pw\n");
+                RENVETOSysPF.ReadInfoFromIniFile();
+                Assert.Equal(1, CsConst.MyEditMode);
+                Assert.False(CsConst.isAllwaysShowChooseProject);
+                Assert.True(CsConst.isAutoLogin);
+                Assert.Equal("a@b.c", CsConst.strUserEmail);
+                Assert.Equal("pw", CsConst.strUserPW);
+
+                // What FrmProject writes back is read the same way.
+                IniFile ini = new IniFile(path);
+                ini.IniWriteValue("WizardSetup", "SetupMode", "0");
+                ini.IniWriteValue("WizardSetup", "isAllwaysShowChooseProject", true.ToString());
+                RENVETOSysPF.ReadInfoFromIniFile();
+                Assert.Equal(0, CsConst.MyEditMode);
+                Assert.True(CsConst.isAllwaysShowChooseProject);
+            }
+            finally
+            {
+                if (saved != null) File.WriteAllText(path, saved); else File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void LogicParamsKeptInRange()
+        {
+            byte[] read = { 0xFF, 0xFF, 0x03, 0xE8, 50, 30, 7, 8 };
+            byte[] p = RENVETOSysPF.SetLogicParam(0, read, read.Length);
+            Assert.Equal(new byte[] { 0, 0, 0x03, 0xE8, 50, 50, 7, 8 }, p);
         }
     }
 }
