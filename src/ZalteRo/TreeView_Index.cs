@@ -1,0 +1,21 @@
+namespace ZalteRo
+{
+    /// <summary>
+    /// Pages of a guest-room host, by the number HotelModule.DownloadMHRCUInforsFrmDevice takes as
+    /// its active page (0 reads every page). Pages 4 and 7 are the dry-contact and doorbell pages,
+    /// which that method tests by number.
+    /// </summary>
+    public enum TreeView_Index
+    {
+        GuestRoom_RoomSetting = 1,
+        GuestRoom_ModuleSetting = 2,
+        GuestRoom_ACSetting = 3,
+        GuestRoom_SceneSetting = 5,
+        GuestRoom_SleepingAndNightMode = 6,
+        GuestRoom_MoreSetting = 8,
+        GuestRoom_LedTargetSetting = 9,
+        GuestRoom_VirtualButtonSetting = 10,
+        GuestRoom_LogicSetting = 11,
+        GuestRoom_OtherSetting = 12,
+    }
+}
