@@ -518,7 +518,7 @@ namespace ZalteRo
 						if (myHotelModule.myHotelLogic.Where(x => x.LogicID == intIndex).FirstOrDefault() == null && myHotelModule.myHotelLogic.Where(x => x.LogicID == intIndex).ToList().Count == 0)
 						{
 							HotelModule.HotelLogic t = new HotelModule.HotelLogic();
-							t.LogicID = intIndex;
+							t.LogicID = (byte)intIndex;
 							t.LogicRemark = CsConst.mstrInputString;
 							t.isSaveLogic = true;
 							t.isSaveRemark = true;
