@@ -333,7 +333,7 @@ namespace ZalteRo
                 // The form is hosted in a Panel inside a Form, so closing goes through two Parent
                 // levels. Any other hosting throws, and the catch ignores it.
                 btnSaveBasic_Click(null, null);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch
             {

@@ -526,7 +526,7 @@ namespace ZalteRo
                 // form up to its Form. When this form is not hosted that way the chain hits null,
                 // the exception is swallowed, and the save has already happened.
                 btnSave_Click(null, null);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch { }
 

@@ -266,7 +266,7 @@ namespace ZalteRo
                 // This expects the form to be hosted in a Panel inside another Form. Otherwise the
                 // cast yields null, the exception is swallowed and nothing closes.
                 btnSave_Click(null, null);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch { }
         }

@@ -408,7 +408,7 @@ namespace ZalteRo
                 // cast fails and the catch ignores it.
                 tsbDown_Click(1);
 
-                ((this.Parent as Panel).Parent as Form).Close();  
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();  
 
             }
             catch { }
