@@ -21,7 +21,7 @@ namespace ZalteRo
             InitializeComponent();
         }
 
-        public FrmMHBRF(MHBRF oMHBRF, string strName, int intDeviceType, int intDIndex)
+        public FrmMHBRF(MHBRF oMHBRF, string strName, int intDIndex, int intDeviceType)
         {
             InitializeComponent();
             MyMHBRF = oMHBRF;
