@@ -112,8 +112,6 @@ namespace ZalteRo
         public static List<DevOnLine> myOnlines = new List<DevOnLine>();
         public static DataGridView DgvMain;
         public static MyList<RenvetoDeviceBackupAndRestore> myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
-        public static List<DeviceForProject> mySupportOfflineList = new List<DeviceForProject>();
-        public static List<DeviceForProject> myOFFlineDefaultDeviceType = new List<DeviceForProject>();
         public static List<Panel> myPanels = new List<Panel>();
         public static List<string> strListAll = new List<string>();
         public static List<string> MyTmpName = new List<string>();
