@@ -4,6 +4,7 @@ namespace ZalteRo
 {
     public partial class frmGateway
     {
+#if DUPLICATE_OF_FRMGATEWAY_CS // these fields and Dispose are declared in frmGateway.cs and frmGateway.3.cs
         /// <summary>
         /// 设计器变量
         /// </summary>
@@ -28,6 +29,7 @@ namespace ZalteRo
             }
             base.Dispose(disposing);
         }
+#endif
 
         #region Windows 窗体设计器生成的代码
 
