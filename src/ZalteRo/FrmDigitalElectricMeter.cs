@@ -215,7 +215,7 @@ namespace ZalteRo
                 // The array is given 10 bytes so that the value-changed handlers can write indexes
                 // 0..6 even before any read has happened.
                 if (oDigitalElectricMeter.DateTimeAry == null) oDigitalElectricMeter.DateTimeAry = new byte[10];
-                Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 if (oDigitalElectricMeter.ReadSysTime(SubNetID, DeviceID, MyintDeviceType))
                 {
                     // The meter sends the year as an offset from 2000. Fields outside their range
@@ -247,7 +247,7 @@ namespace ZalteRo
                 }
                 else
                 {
-                    Cursor.Current = System.Windows.Forms.Cursors.Default;
+                    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                     return;
                 }
             }
@@ -255,7 +255,7 @@ namespace ZalteRo
             {
                 MessageBox.Show(ex.ToString());
             }
-            Cursor.Current = System.Windows.Forms.Cursors.Default;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 
         private void DatePicker_ValueChanged(object sender, EventArgs e)
@@ -299,7 +299,7 @@ namespace ZalteRo
         {
             try
             {
-                Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 DateTime dtp = DatePicker.Value;
                 // The packet is year offset, month, day, hour, minute, second and weekday, with
                 // Sunday as 0. This matches the byte order read back from DateTimeAry.
@@ -328,7 +328,7 @@ namespace ZalteRo
             {
                 MessageBox.Show(ex.ToString());
             }
-            Cursor.Current = System.Windows.Forms.Cursors.Default;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 
         private void numTime1_ValueChanged(object sender, EventArgs e)
