@@ -42,14 +42,15 @@ namespace ZalteRo
         /// <summary>
         /// One device family of the read/write dispatch: Find gives the model for a device type
         /// and DIndex (null when it is not of this family); Read and Write run the model's own
-        /// methods with the device name ("subnet-device\remark"), device type and page.
+        /// methods with the device name ("subnet-device\remark"), device type, page and the two
+        /// extra numbers some requests carry after the DIndex (0 when absent).
         /// </summary>
         public class DeviceFamily
         {
             public string Name;
             public Func<int, int, object> Find;
-            public Func<object, string, int, int, bool> Read;
-            public Func<object, string, int, int, bool> Write;
+            public Func<object, string, int, int, int, int, bool> Read;
+            public Func<object, string, int, int, int, int, bool> Write;
         }
 
         /// <summary>The families known to the dispatch; each family's file adds itself in AddFamilies.</summary>
@@ -64,7 +65,8 @@ namespace ZalteRo
 
         private object myObj;
         private object[] myArgs;
-        private System.Windows.Forms.Panel myPanel;
+        /// <summary>The panel given with zone and scene; kept as object and handed on as the delegate's Panel.</summary>
+        private object myPanel;
         private bool isCancelled = false;
 
         public FrmDownloadShow()
@@ -167,6 +169,8 @@ namespace ZalteRo
             int intDeviceType = head[2] * 256 + head[3];
             int intPage = head[4];
             int intDIndex = head[5] * 256 + head[6];
+            int num1 = head.Length > 7 ? head[7] : 0;
+            int num2 = head.Length > 8 ? head[8] : 0;
             DevOnLine online = CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
             string strRemark = (online != null && online.DevName != null) ? online.Remark : "";
             string strDevName = bytSubnetID.ToString() + "-" + bytDeviceID.ToString() + "\\" + strRemark;
@@ -174,8 +178,8 @@ namespace ZalteRo
             {
                 object model = family.Find(intDeviceType, intDIndex);
                 if (model == null) continue;
-                return isWrite ? family.Write(model, strDevName, intDeviceType, intPage)
-                               : family.Read(model, strDevName, intDeviceType, intPage);
+                return isWrite ? family.Write(model, strDevName, intDeviceType, intPage, num1, num2)
+                               : family.Read(model, strDevName, intDeviceType, intPage, num1, num2);
             }
             return false;
         }
@@ -202,7 +206,7 @@ namespace ZalteRo
                 byte[] target = new byte[8];
                 target[0] = (byte)id;
                 Array.Copy(reply, intReplyAt, target, 1, 7);
-                lock (CsConst.TargetsBuf) CsConst.TargetsBuf.Enqueue(target);
+                CsConst.TargetsBuf.Enqueue(target);
                 Report((id - head[8] + 1) * 100 / intTotal);
                 HDLUDP.TimeBetwnNext(20);
             }

@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZalteRo
+{
+    /// <summary>
+    /// The device families of FrmDownloadShow's read/write dispatch. Each entry finds the model in
+    /// its CsConst list by DIndex and calls the model's own read and write methods. A family whose
+    /// model is written later adds its entry here.
+    /// </summary>
+    public partial class FrmDownloadShow
+    {
+        static partial void AddFamilies(List<DeviceFamily> families)
+        {
+            families.Add(new DeviceFamily
+            {
+                Name = "Vingcard",
+                Find = (type, dindex) => CsConst.myVingcard.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => ((Vingcard)m).DownloadInfosToDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((Vingcard)m).UploadInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "MHIC",
+                Find = (type, dindex) => CsConst.myCardReader.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => ((MHIC)m).DownLoadMHICInfoFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((MHIC)m).UploadMHICInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "MHBRF",
+                Find = (type, dindex) => CsConst.myDoorbells.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => ((MHBRF)m).DownLoadMHBRFInfoFrmDevice(name, type, page, n1, n2),
+                Write = (m, name, type, page, n1, n2) => ((MHBRF)m).UploadMHBRFInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "HotelACPanel",
+                Find = (type, dindex) => CsConst.myHotelACPanle.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => ((HotelACPanel)m).DownLoadHotelInformationFrmDevice(type, name, page, n1, n2),
+                Write = (m, name, type, page, n1, n2) => ((HotelACPanel)m).UploadHotelPanelInfosToDevice(type, name, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "Security",
+                Find = (type, dindex) => CsConst.mySecurities.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => { ((Security)m).DownLoadSecurityInfosToBuffer(name, type, page, n1, n2, 0, 0, 0); return true; },
+                Write = (m, name, type, page, n1, n2) => { ((Security)m).UploadSecurityInfosToBuffer(name, type, page, n1, n2, 0); return true; },
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "HotelModule",
+                Find = (type, dindex) => CsConst.myHostLists.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => { ((HotelModule)m).DownloadMHRCUInforsFrmDevice(name, type, page, n1, n2); return true; },
+                Write = (m, name, type, page, n1, n2) => { ((HotelModule)m).UploadPanelInfosToDevice(name, type, page, n1, n2); return true; },
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "FANController",
+                Find = (type, dindex) => CsConst.myFans.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => ((FANController)m).DownloadInfosToDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((FANController)m).UploadInfosToDevice(name, type, page),
+            });
+        }
+    }
+}
