@@ -40,6 +40,7 @@ namespace ZalteRo
         public TargetsView(int deviceType) : this()
         {
             DeviceType = deviceType;
+            LoadControlTypes();
         }
 
         public TargetsView(int deviceType, int maxCount) : this(deviceType)
@@ -67,16 +68,11 @@ namespace ZalteRo
             isShowControls = showControls;
         }
 
-        /// <summary>Fills the type list from the language file (TargetType 00000, 00001, ...).</summary>
+        /// <summary>Fills the type list with the key function types a target of this device can have.</summary>
         private void LoadControlTypes()
         {
-            cbControlType.Items.Clear();
             if (CsConst.mstrINIDefault == null) return;
-            for (int i = 0; i < 100; i++)
-            {
-                string strType = CsConst.mstrINIDefault.IniReadValue("TargetType", i.ToString("D5"), "");
-                if (strType != "") cbControlType.Items.Add(strType);
-            }
+            RENVETOSysPF.AddControlTypeToControl(cbControlType, DeviceType);
         }
 
         public void setAllControlVisible(bool TF)
@@ -201,6 +197,48 @@ namespace ZalteRo
         private void dgvTarget_Scroll(object sender, ScrollEventArgs e)
         {
             setAllControlVisible(false);
+        }
+
+        /// <summary>Shows the targets: ID, subnet, device, type text and the four parameters.</summary>
+        public void ShowTargets(System.Collections.Generic.List<UVCMD.ControlTargets> targets)
+        {
+            setAllControlVisible(false);
+            dgvTarget.Rows.Clear();
+            if (targets == null) return;
+            foreach (UVCMD.ControlTargets t in targets)
+            {
+                string strType = RENVETOSysPF.InquireKeyFunTypeStringFromDB(t.Type);
+                dgvTarget.Rows.Add(new object[] { t.ID.ToString(), t.SubnetID.ToString(), t.DeviceID.ToString(), strType,
+                    t.Param1.ToString(), t.Param2.ToString(), t.Param3.ToString(), t.Param4.ToString() });
+            }
+        }
+
+        /// <summary>The targets of the grid rows; parameter cells count by their leading number ("N/A" is 0).</summary>
+        public System.Collections.Generic.List<UVCMD.ControlTargets> GetTargets()
+        {
+            System.Collections.Generic.List<UVCMD.ControlTargets> result = new System.Collections.Generic.List<UVCMD.ControlTargets>();
+            for (int i = 0; i < dgvTarget.RowCount; i++)
+            {
+                UVCMD.ControlTargets t = new UVCMD.ControlTargets();
+                t.ID = CellByte(0, i);
+                t.SubnetID = CellByte(1, i);
+                t.DeviceID = CellByte(2, i);
+                t.Type = (byte)RENVETOSysPF.getIDFromControlTypeString(Convert.ToString(dgvTarget[3, i].Value));
+                t.Param1 = CellByte(4, i);
+                t.Param2 = CellByte(5, i);
+                t.Param3 = CellByte(6, i);
+                t.Param4 = CellByte(7, i);
+                result.Add(t);
+            }
+            return result;
+        }
+
+        private byte CellByte(int col, int row)
+        {
+            string s = Convert.ToString(dgvTarget[col, row].Value).Split('(')[0].Trim();
+            int v;
+            if (!int.TryParse(s, out v) || v < 0 || v > 255) v = 0;
+            return (byte)v;
         }
     }
 }
