@@ -82,8 +82,8 @@ namespace ZalteRo
             {
                 if (myHolder == null) return;
                 const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-                FieldInfo field = myHolder.GetType().GetField(strListName, flags);
-                if (field != null) { field.SetValue(myHolder, value); return; }
+                FieldInfo fieldInfo = myHolder.GetType().GetField(strListName, flags);
+                if (fieldInfo != null) { fieldInfo.SetValue(myHolder, value); return; }
                 PropertyInfo prop = myHolder.GetType().GetProperty(strListName, flags);
                 if (prop != null && prop.CanWrite) prop.SetValue(myHolder, value, null);
             }
