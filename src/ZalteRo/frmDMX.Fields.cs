@@ -57,6 +57,10 @@ namespace ZalteRo
             SubnetID = Convert.ToByte(strIDs.Split('-')[0]);
             DeviceID = Convert.ToByte(strIDs.Split('-')[1]);
             this.Text = strName;
+            oDMX.DeviceType = intDeviceType;
+            oDMX.SubnetID = SubnetID;
+            oDMX.DeviceID = DeviceID;
+            oDMX.DeviceName = strName;
             if (oDMX.Chans == null || oDMX.Areas == null || oDMX.DimProFile1 == null)
                 oDMX.ReadDefaultInfo();
 
