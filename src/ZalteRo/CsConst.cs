@@ -50,7 +50,7 @@ namespace ZalteRo
 
         // ---- the bus ----
         public static string myLocalIP = "127.0.0.1";
-        public static RENVETOSend mySends = new RENVETOSend();
+        internal static RENVETOSend mySends = new RENVETOSend();
         public static CommonReceiveBuffer myReceiveTmp = new CommonReceiveBuffer();
         /// <summary>Reply checks for the next AddBufToSndList: the reply's first payload bytes must equal bytParam1..5.</summary>
         public static bool IsCheckParam1;
@@ -112,8 +112,6 @@ namespace ZalteRo
         public static List<DevOnLine> myOnlines = new List<DevOnLine>();
         public static DataGridView DgvMain;
         public static MyList<RenvetoDeviceBackupAndRestore> myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
-        public static List<DeviceForProject> mySupportOfflineList = new List<DeviceForProject>();
-        public static List<DeviceForProject> myOFFlineDefaultDeviceType = new List<DeviceForProject>();
         public static List<Panel> myPanels = new List<Panel>();
         public static List<string> strListAll = new List<string>();
         public static List<string> MyTmpName = new List<string>();
