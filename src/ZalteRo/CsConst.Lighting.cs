@@ -4,10 +4,9 @@ using System.Collections.ObjectModel;
 
 namespace ZalteRo
 {
-    /// <summary>The open project's fan controllers, curtain modules and floor-heating modules.</summary>
+    /// <summary>The open project's curtain modules and floor-heating modules (fan controllers: CsConst.Fans.cs).</summary>
     public static partial class CsConst
     {
-        public static List<FANController> myFans = new List<FANController>();
         public static List<CurtainModule> myCurtains = new List<CurtainModule>();
         public static List<FloorHeating> myFHs = new List<FloorHeating>();
     }

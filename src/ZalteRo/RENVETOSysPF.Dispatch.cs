@@ -57,6 +57,12 @@ namespace ZalteRo
                 if (frm == null) OpenSH5106BGForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenChuanMingCurtainForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenRollerCurtainForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenDimmerForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenRelayChannelForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenCurtainModuleForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenFloorHeatingForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenMS04Form(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenFanControllerForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenRelayForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenDMXForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenGatewayForm(strName, intDeviceType, intDIndex, ref frm);
@@ -89,6 +95,12 @@ namespace ZalteRo
         static partial void OpenChuanMingCurtainForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenRollerCurtainForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenRelayForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenDimmerForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenRelayChannelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenCurtainModuleForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenFloorHeatingForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenMS04Form(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenFanControllerForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenDMXForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenGatewayForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenSixPortGatewayForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
