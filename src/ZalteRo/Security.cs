@@ -1838,7 +1838,7 @@ namespace ZalteRo
             // fails, nothing else is read.
             if (CsConst.isBackUp)
             {
-                if (RENVETOSysPF.ReadDeviceMainRemark(temRemark, temoldmark, out strDevOrNum))
+                if (RENVETOSysPF.ReadDeviceMainRemark(temRemark, temoldmark, ref strDevOrNum))
                 {
                     DeviceName = temRemark.ToString() + "-" + temoldmark.ToString() + "\\" + strDevOrNum;
                 }
