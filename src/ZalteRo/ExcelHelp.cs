@@ -214,7 +214,7 @@ namespace ZalteRo
                                 // number of workbook styles grows with the region count.
                                 var style = workbook.CreateCellStyle();
                                 style.VerticalAlignment = VerticalAlignment.Center;
-                                style.Alignment = HorizontalAlignment.Center;
+                                style.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
 
                                 // Only the top-left cell of a merged range is shown, so that cell
                                 // is the one that gets centred.

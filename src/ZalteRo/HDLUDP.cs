@@ -292,13 +292,13 @@ namespace ZalteRo
 			return new IPEndPoint(ip, port);
 		}
 
-		public bool AddBufToSndList(byte[] arayBuf, int opcode, byte subnet, byte device, bool bigPacket,
+		public bool AddBufToSndList(byte[] arayBuf, int opcode, int subnet, int device, bool bigPacket,
 			bool showTimeOut, bool resend, bool wireless)
 		{
 			return AddBufToSndList(arayBuf, opcode, subnet, device, bigPacket, showTimeOut, resend, wireless, false, "");
 		}
 
-		public bool AddBufToSndList(byte[] arayBuf, int opcode, byte subnet, byte device, bool bigPacket,
+		public bool AddBufToSndList(byte[] arayBuf, int opcode, int subnet, int device, bool bigPacket,
 			bool showTimeOut, bool resend, bool wireless, string devIP)
 		{
 			return AddBufToSndList(arayBuf, opcode, subnet, device, bigPacket, showTimeOut, resend, wireless, false, devIP);
@@ -311,7 +311,13 @@ namespace ZalteRo
 		/// SendRetries attempts; wireless devices and longWait get longer waits. Returns whether the
 		/// reply came.
 		/// </summary>
-		public bool AddBufToSndList(byte[] arayBuf, int opcode, byte subnet, byte device, bool bigPacket,
+		public bool AddBufToSndList(byte[] arayBuf, int opcode, int subnet, int device, bool bigPacket,
+			bool showTimeOut, bool resend, bool wireless, bool longWait, string devIP)
+		{
+			return SendAndWait(arayBuf, opcode, (byte)subnet, (byte)device, bigPacket, showTimeOut, resend, wireless, longWait, devIP);
+		}
+
+		bool SendAndWait(byte[] arayBuf, int opcode, byte subnet, byte device, bool bigPacket,
 			bool showTimeOut, bool resend, bool wireless, bool longWait, string devIP)
 		{
 			if (hjSocket == null) IniTheSocket(CsConst.myLocalIP);

@@ -137,7 +137,7 @@ namespace ZalteRo
                 // Save runs first. The form is closed through its host panel's parent form, so it
                 // only works when the form is hosted in a Panel.
                 btnSave4_Click(null, null);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch
             {
