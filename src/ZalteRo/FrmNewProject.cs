@@ -17,10 +17,10 @@ namespace ZalteRo
         private FrmProjectDetail ProjectDetailTmp;
         public UserZone ZoneTmp;
         public UserProjectTable UserProjectTableTmp;
-        public Panel pnlZone;
-        public Panel pnlFloor2;
-        private Panel pnlLeft;
-        private Panel pnlButtons;
+        public System.Windows.Forms.Panel pnlZone;
+        public System.Windows.Forms.Panel pnlFloor2;
+        private System.Windows.Forms.Panel pnlLeft;
+        private System.Windows.Forms.Panel pnlButtons;
         private Button btnAddFloor;
         private Label lbCount;
 
@@ -36,10 +36,10 @@ namespace ZalteRo
 
         private void InitializeComponent()
         {
-            this.pnlLeft = new Panel();
-            this.pnlZone = new Panel();
-            this.pnlFloor2 = new Panel();
-            this.pnlButtons = new Panel();
+            this.pnlLeft = new System.Windows.Forms.Panel();
+            this.pnlZone = new System.Windows.Forms.Panel();
+            this.pnlFloor2 = new System.Windows.Forms.Panel();
+            this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnAddFloor = new Button();
             this.lbCount = new Label();
             this.SuspendLayout();

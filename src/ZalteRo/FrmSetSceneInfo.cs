@@ -11,7 +11,7 @@ namespace ZalteRo
     public class FrmSetSceneInfo : Form
     {
         private DataGridView dgvScene;
-        private Panel pnlButtons;
+        private System.Windows.Forms.Panel pnlButtons;
         private Button btnAdd;
         private Button btnDel;
         private bool isLoading = false;
@@ -19,7 +19,7 @@ namespace ZalteRo
         public FrmSetSceneInfo()
         {
             dgvScene = new DataGridView();
-            pnlButtons = new Panel();
+            pnlButtons = new System.Windows.Forms.Panel();
             btnAdd = new Button();
             btnDel = new Button();
             dgvScene.Dock = DockStyle.Fill;

@@ -11,7 +11,7 @@ namespace ZalteRo
     {
         public delegate void TextChangedEventHandler(object sender, EventArgs e);
         public event TextChangedEventHandler UserControlTextChanged;
-        public event TextChangedEventHandler UserControlClick;
+        public event EventHandler UserControlClick;
 
         public int RowIndex;
         public int MinValue = 0;

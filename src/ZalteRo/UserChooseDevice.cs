@@ -15,10 +15,10 @@ namespace ZalteRo
         private FrmNewProject ProjectTmp;
         private int RowIndex;
         public int CurrentSlectDeviceType = 0;
-        public Panel pnlPro2;
-        public Panel pnlPro3;
+        public System.Windows.Forms.Panel pnlPro2;
+        public System.Windows.Forms.Panel pnlPro3;
         public Label lbSelectHint;
-        private Panel pnlBottom;
+        private System.Windows.Forms.Panel pnlBottom;
         private Button btnOK;
         private Button btnCancel;
 
@@ -27,10 +27,10 @@ namespace ZalteRo
             ProjectTmp = temp;
             RowIndex = rowIndex;
 
-            pnlPro2 = new Panel();
-            pnlPro3 = new Panel();
+            pnlPro2 = new System.Windows.Forms.Panel();
+            pnlPro3 = new System.Windows.Forms.Panel();
             lbSelectHint = new Label();
-            pnlBottom = new Panel();
+            pnlBottom = new System.Windows.Forms.Panel();
             btnOK = new Button();
             btnCancel = new Button();
 

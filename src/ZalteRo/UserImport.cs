@@ -12,16 +12,16 @@ namespace ZalteRo
     {
         public UserProjectTable UserProjectTableTmp;
         public Button btnBind;
-        private Panel pnlZone;
-        private Panel pnlFloor;
-        private Panel pnlLeft;
+        private System.Windows.Forms.Panel pnlZone;
+        private System.Windows.Forms.Panel pnlFloor;
+        private System.Windows.Forms.Panel pnlLeft;
         private UserZone ZoneTmp;
 
         public UserImport()
         {
-            pnlLeft = new Panel();
-            pnlZone = new Panel();
-            pnlFloor = new Panel();
+            pnlLeft = new System.Windows.Forms.Panel();
+            pnlZone = new System.Windows.Forms.Panel();
+            pnlFloor = new System.Windows.Forms.Panel();
             btnBind = new Button();
             UserProjectTableTmp = new UserProjectTable();
 

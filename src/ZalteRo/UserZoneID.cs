@@ -97,7 +97,7 @@ namespace ZalteRo
             isSet = false;
         }
 
-        public UserZoneID(byte zoneid, bool isShowCheck, Panel temp, byte bytsubnetid, byte bytdeviceid, int devicetype)
+        public UserZoneID(byte zoneid, bool isShowCheck, System.Windows.Forms.Panel temp, byte bytsubnetid, byte bytdeviceid, int devicetype)
         {
             InitializeComponent();
 
