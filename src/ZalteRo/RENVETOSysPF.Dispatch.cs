@@ -202,12 +202,27 @@ namespace ZalteRo
         /// </summary>
         private static T GetDeviceModel<T>(int intDIndex, Func<T> create) where T : class
         {
-            object oModel;
-            if (myDeviceModels.TryGetValue(intDIndex, out oModel) && oModel is T)
-                return (T)oModel;
+            T oModel = FindDeviceModel<T>(intDIndex);
+            if (oModel != null)
+                return oModel;
             T oNew = create();
             myDeviceModels[intDIndex] = oNew;
             return oNew;
+        }
+
+        /// <summary>
+        /// The model the dispatcher gave the form of the device with this index, for a family
+        /// without a list in CsConst; null when no form of it was opened (or the one kept is of
+        /// another kind). FrmDownloadShow's family entries of these families find their model
+        /// here (the other families: their CsConst list by DIndex, as the dispatcher does), so
+        /// the open form and the download dialog act on the same object.
+        /// </summary>
+        public static T FindDeviceModel<T>(int intDIndex) where T : class
+        {
+            object oModel;
+            if (myDeviceModels.TryGetValue(intDIndex, out oModel))
+                return oModel as T;
+            return null;
         }
     }
 }

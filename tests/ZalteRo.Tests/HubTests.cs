@@ -10,8 +10,8 @@ using Xunit;
 namespace ZalteRo.Tests
 {
     /// <summary>
-    /// Starts the bus-device stand-in (stubs/BusDevice) on loopback and lets a test type commands
-    /// into it (such as "press 1 10").
+    /// Starts the bus-device stand-in (stubs/BusDevice) on loopback, opens the program's bus
+    /// sockets, and lets a test type commands into the stand-in (such as "press 1 10").
     /// </summary>
     public class HubStandInFixture : IDisposable
     {
@@ -36,6 +36,8 @@ namespace ZalteRo.Tests
             }
             new Thread(() => { try { while (standIn.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
             Thread.Sleep(500);
+            // The program's own sockets, as FrmProject opens them at the start.
+            CsConst.mySends.IniTheSocket(CsConst.myLocalIP);
         }
 
         public void Command(string line)
