@@ -2,10 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+
+// The program keeps its state (CsConst, the bus sockets) in statics, and each class with
+// HubStandInFixture starts its own stand-in on the same ports: the test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ZalteRo.Tests
 {
@@ -63,10 +68,67 @@ namespace ZalteRo.Tests
             return new DevOnLine { bytSub = sub, bytDev = dev, DeviceType = type, intDIndex = dindex, DevName = sub + "-" + dev + "\\" + remark, strVersion = "V1", strIP = "" };
         }
 
+        static object Member(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>The forms open now other than those given.</summary>
+        static List<Form> OtherForms(params Form[] except)
+        {
+            List<Form> forms = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                if (Array.IndexOf(except, f) < 0) forms.Add(f);
+            return forms;
+        }
+
+        /// <summary>Closing frmMain ends the program; a test drops it without that.</summary>
+        static void KeepProgram(frmMain main)
+        {
+            main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "frmMain_FormClosed");
+        }
+
+        static void CloseAll(List<Form> forms)
+        {
+            foreach (Form f in forms) { try { f.Close(); f.Dispose(); } catch { } }
+        }
+
+        /// <summary>Job 1: edit mode 1 chosen at the start opens frmMain (FrmProject, new project).</summary>
+        [Fact]
+        public void ModeOneOpensFrmMain()
+        {
+            CsConst.MyEditMode = 1;
+            string name = "HubTest" + DateTime.Now.Ticks;
+            using (FrmProject start = new FrmProject())
+            {
+                ((TextBox)Member(start, "txtName")).Text = name;
+                typeof(FrmProject).GetField("strFolderFullName", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(start, Path.Combine(Path.GetTempPath(), "ZalteRoHubTests") + Path.DirectorySeparatorChar);
+                Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ZalteRoHubTests"));
+                Call(start, "btnCreat_Click", null, EventArgs.Empty);
+                List<Form> opened = OtherForms(start);
+                foreach (Form f in opened) if (f is frmMain) KeepProgram((frmMain)f);
+                try
+                {
+                    Assert.Contains(opened, f => f is frmMain);
+                    Assert.Same(((frmMain)opened.Find(f => f is frmMain)).Controls.Find("dgvDevice", true)[0], CsConst.DgvMain);
+                }
+                finally
+                {
+                    CloseAll(opened);
+                }
+            }
+        }
+
         [Fact]
         public void GridFilledFromOnlines()
         {
-            CsConst.myOnlines = new List<DevOnLine> { Device(1, 1, 300, 1, "Room 101"), Device(1, 10, 600, 2, "Relay") };
+            CsConst.myOnlines = new List<DevOnLine> { Device(1, 1, 300, 1, "Room 101"), Device(1, 10, 600, 2, "Dimmer") };
             using (frmMain frm = new frmMain())
             {
                 frm.ShowOnlineDevices();
@@ -74,46 +136,123 @@ namespace ZalteRo.Tests
                 Assert.Equal(2, dgv.RowCount);
                 Assert.Equal(15, dgv.ColumnCount);
                 Assert.Equal("10", dgv[4, 1].Value.ToString());
-                Assert.Equal("Relay", dgv[6, 1].Value.ToString());
+                Assert.Equal("Dimmer", dgv[6, 1].Value.ToString());
                 Assert.Equal("2", dgv[9, 1].Value.ToString());
             }
         }
 
         [Fact]
-        public void DispatcherPicksFamilyForm()
+        public void DispatcherPicksFamilyFormAndKeepsItsModel()
         {
-            CsConst.myOnlines = new List<DevOnLine> { Device(1, 40, 330, 5, "Outdoor") };
-            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-40\\Outdoor", 330, 5);
-            Assert.IsType<frmMSOUT>(frm);
+            CsConst.myOnlines = new List<DevOnLine> { Device(1, 20, 700, 5, "Curtain") };
+            CsConst.myCurtains.Clear();
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-20\\Curtain", 700, 5);
+            Assert.IsType<frmCurtain>(frm);
             frm.Dispose();
-            // An empty name is taken from the online list by the device index.
-            frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("", 330, 5, true, false);
-            Assert.IsType<frmMSOUT>(frm);
+            // An empty name is taken from the online list by the device index; the form gets the
+            // model already in the family's list, the one the download dialog finds by DIndex.
+            frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("", 700, 5, true, false);
+            Assert.IsType<frmCurtain>(frm);
             frm.Dispose();
+            Assert.Single(CsConst.myCurtains);
+            Assert.Equal(5, CsConst.myCurtains[0].DIndex);
             Assert.Null(RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-41\\None", 0xFFFE, 6));
         }
 
+        /// <summary>Job 2: a device added by pressing its button joins the grid; a double click on it opens its form.</summary>
         [Fact]
-        public void AddByButtonPressJoinsOnlines()
+        public void AddByButtonPressJoinsGridAndOpensItsForm()
         {
             CsConst.myOnlines = new List<DevOnLine>();
+            CsConst.myDimmers.Clear();
             using (frmMain main = new frmMain())
             using (FrmAddDeviceByPressButton frm = new FrmAddDeviceByPressButton())
             {
-                Type t = typeof(FrmAddDeviceByPressButton);
+                KeepProgram(main);
                 new Thread(() => { Thread.Sleep(1500); bus.Command("press 1 10"); }) { IsBackground = true }.Start();
-                bool found = (bool)t.GetMethod("ReadDeviceAddressWhenPressedItsButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
-                Assert.True(found);
+                Assert.True((bool)Call(frm, "ReadDeviceAddressWhenPressedItsButton"));
 
-                ((NumericUpDown)t.GetField("numSub", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).Value = 1;
-                ((NumericUpDown)t.GetField("numDev", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).Value = 50;
-                bool moved = (bool)t.GetMethod("ModifyAddressWhenItsPressedMode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
-                Assert.True(moved);
+                ((NumericUpDown)Member(frm, "numSub")).Value = 1;
+                ((NumericUpDown)Member(frm, "numDev")).Value = 50;
+                Assert.True((bool)Call(frm, "ModifyAddressWhenItsPressedMode"));
 
                 DevOnLine added = CsConst.myOnlines.Find(x => x.bytSub == 1 && x.bytDev == 50);
                 Assert.NotNull(added);
                 Assert.Equal(600, added.DeviceType);
                 Assert.Equal(1, CsConst.DgvMain.RowCount);
+                Assert.Equal("50", CsConst.DgvMain[4, 0].Value.ToString());
+
+                Call(main, "dgvDevice_CellDoubleClick", CsConst.DgvMain, new DataGridViewCellEventArgs(2, 0));
+                List<Form> opened = OtherForms(main, frm);
+                try
+                {
+                    Form dimmer = opened.Find(f => f is frmDimmer);
+                    Assert.NotNull(dimmer);
+                    Assert.Equal(added.intDIndex, CsConst.myDimmers.Single(d => d.DIndex == added.intDIndex).DIndex);
+                }
+                finally { CloseAll(opened); }
+            }
+        }
+
+        /// <summary>Job 3: every tools entry of frmMain opens its form; every tool whose form is in the build has its entry.</summary>
+        [Fact]
+        public void EachToolEntryOpensItsForm()
+        {
+            Dictionary<string, string> tools = new Dictionary<string, string>
+            {
+                { "tsmAddDeviceByPressButton", "FrmAddDeviceByPressButton" },
+                { "tsmHotelList", "FrmHotelList" },
+                { "tsmGloableScene", "FrmGloableScene" },
+                { "tsmEasyDesign", "FrmEasyDesign" },
+                { "tsmEditPanlePicture", "FrmEditPanlePicture" },
+                { "tsmCmdTemplates", "frmCmdTemplates" },
+                { "tsmTemplate", "frmTemplate" },
+                { "tsmTemperatures", "frmTemperatures" },
+                { "tsmClound", "FrmRENVETOClound" },
+                { "tsmAppProjects", "ProjectList" },
+                { "tsmOFFLineDevice", "FrmSetOFFLineDeviceByControlType" },
+            };
+            CsConst.myOnlines = new List<DevOnLine>();
+            frmMain main = new frmMain();
+            KeepProgram(main);
+            try
+            {
+                main.Show();
+                ToolStripMenuItem tsmTools = (ToolStripMenuItem)Member(main, "tsmTools");
+                List<string> entries = new List<string>();
+                foreach (ToolStripItem item in tsmTools.DropDownItems) entries.Add(item.Name);
+                Assert.NotEmpty(entries);
+                foreach (KeyValuePair<string, string> tool in tools)
+                {
+                    bool inBuild = typeof(frmMain).Assembly.GetType("ZalteRo." + tool.Value) != null;
+                    Assert.True(inBuild == entries.Contains(tool.Key), tool.Key);
+                }
+
+                foreach (ToolStripItem item in tsmTools.DropDownItems)
+                {
+                    string expected = tools[item.Name];
+                    List<string> seen = new List<string>();
+                    // Dialogs shown modally are noted and closed from the dialog's own message loop.
+                    System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 300 };
+                    closer.Tick += (o, e) =>
+                    {
+                        List<Form> modal = OtherForms(main);
+                        foreach (Form f in modal) seen.Add(f.GetType().Name);
+                        if (modal.Count > 0) { closer.Stop(); CloseAll(modal); }
+                    };
+                    closer.Start();
+                    item.PerformClick();
+                    closer.Stop();
+                    List<Form> opened = OtherForms(main);
+                    foreach (Form f in opened) seen.Add(f.GetType().Name);
+                    CloseAll(opened);
+                    Assert.Contains(expected, seen);
+                }
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
             }
         }
     }
