@@ -22,12 +22,18 @@ namespace ZalteRo.Tests
     {
         readonly Process standIn;
 
+        // Loopback addresses of their own for the tests' program side and stand-in, so that a
+        // copy of the program or of the stand-in running on this machine with the addresses of
+        // ini/Default.ini (127.0.0.1, 127.0.0.2) takes none of the tests' frames.
+        const string ProgramIP = "127.0.0.11";
+        const string StandInIP = "127.0.0.12";
+
         public HubStandInFixture()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "BusDevice"))) dir = Path.GetDirectoryName(dir);
             string stub = Path.Combine(dir, "stubs", "BusDevice");
-            standIn = Process.Start(new ProcessStartInfo("dotnet", "run --project \"" + stub + "\" -- \"" + Path.Combine(stub, "devices.txt") + "\"")
+            standIn = Process.Start(new ProcessStartInfo("dotnet", "run --project \"" + stub + "\" -- \"" + Path.Combine(stub, "devices.txt") + "\" --listen " + StandInIP)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
@@ -41,7 +47,10 @@ namespace ZalteRo.Tests
             }
             new Thread(() => { try { while (standIn.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
             Thread.Sleep(500);
-            // The program's own sockets, as FrmProject opens them at the start.
+            // The program's own sockets, as FrmProject opens them at the start, on the test's own
+            // loopback addresses.
+            CsConst.myLocalIP = ProgramIP;
+            HDLUDP.BroadcastIP = StandInIP;
             CsConst.mySends.IniTheSocket(CsConst.myLocalIP);
         }
 
@@ -224,7 +233,9 @@ namespace ZalteRo.Tests
                 Assert.NotEmpty(entries);
                 foreach (KeyValuePair<string, string> tool in tools)
                 {
-                    bool inBuild = typeof(frmMain).Assembly.GetType("ZalteRo." + tool.Value) != null;
+                    // A form is in the build when its class is there with its Designer part.
+                    Type form = typeof(frmMain).Assembly.GetType("ZalteRo." + tool.Value);
+                    bool inBuild = form != null && form.GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) != null;
                     Assert.True(inBuild == entries.Contains(tool.Key), tool.Key);
                 }
 
