@@ -11,7 +11,8 @@
 //     devices file lists with "ack");
 //   - 0x2049 (hotel search) is answered with 0x204A by every device;
 //   - 0xE5F5 (read the address of the device whose button is pressed) is not answered: type
-//     "press <subnet> <device>" to press a button; 0xE5F7 then moves that device to a new address.
+//     "press <subnet> <device>" to press a button; 0xE5F7 then moves that device to a new address
+//     and answers 0xE5F8, again for each repeated 0xE5F7, until the next 0xE5F5 starts a new round.
 // Lines typed on stdin send unsolicited frames (type "help").
 //
 // Usage: dotnet run --project stubs/BusDevice -- <devices-file> [--listen <ip>] [--port <n>]
@@ -236,11 +237,11 @@ namespace BusDevice
             lock (gate) targets = devices.Where(d => toAll || (d.Subnet == sub && d.DeviceId == dev)).ToList();
             Console.WriteLine("request 0x{0:X4} to {1}-{2}, {3} payload bytes{4}", opcode, sub, dev, payload.Length, targets.Count == 0 ? " (no such device)" : "");
 
-            if (opcode == 0xE5F5) return;
+            if (opcode == 0xE5F5) { lock (gate) pressed = null; return; }
             if (opcode == 0xE5F7)
             {
                 Device d;
-                lock (gate) { d = pressed; pressed = null; }
+                lock (gate) d = pressed;
                 if (d == null || payload.Length < 2) return;
                 lock (gate) { d.Subnet = payload[0]; d.DeviceId = payload[1]; }
                 Send(s, to, d, 0xE5F8, frame[17], frame[18], new byte[] { d.Subnet, d.DeviceId });
