@@ -15,7 +15,6 @@ namespace ZalteRo
         public static List<RoomInformation> myiLifeRoomList = new List<RoomInformation>();
         public static List<RenvetoDevice> oTmpXiaoBaiDeviceList = new List<RenvetoDevice>();
         public static List<ControlTemplates> oTmpXiaoBaiSceneList = new List<ControlTemplates>();
-        public static List<ElriTia.CloudInfo> myCloundInfo = new List<ElriTia.CloudInfo>();
         public static List<myServiceReference.Software> myServicefileList = new List<myServiceReference.Software>();
     }
 }
