@@ -739,7 +739,7 @@ namespace ZalteRo
             }
               // A new list is always shown modally, with this form passed in, whether or not an
               // old one was closed.
-              frm1 = new ProjectList(0, true, (Form)this);
+              frm1 = new ProjectList(0, true, this);
             frm1.ShowDialog();
         }
 

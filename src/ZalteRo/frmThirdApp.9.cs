@@ -291,8 +291,8 @@ namespace ZalteRo
                     // shorter array would throw here.
                     tmpIR.curStatus = new byte[2];
                     tmpIR.curStatus[1] = 0xF8;
-                    tmpIR.sumDevice = new ZalteRo.Shared.InfraredMode();
-                    tmpIR.sumDevice.InfraredType = ZalteRo.Shared.InfraredType.STB;
+                    tmpIR.sumDevice = new Shared.InfraredMode();
+                    tmpIR.sumDevice.InfraredType = Shared.InfraredType.STB;
                     // The ID is taken before Add, so it is the count plus one.
                     tmpIR.ID = this.myProjectList[0].RoomsList[this.iRoomID].DevicesList.Count + 1;
                     tmpIR.sumDevice.SubnetID = 1;
