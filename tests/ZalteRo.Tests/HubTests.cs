@@ -222,6 +222,12 @@ namespace ZalteRo.Tests
                 { "tsmOFFLineDevice", "FrmSetOFFLineDeviceByControlType" },
             };
             CsConst.myOnlines = new List<DevOnLine>();
+            // The cloud entry opens the account FrmProject logged in.
+            CsConst.strUserEmail = "user@example.com";
+            CsConst.myCloundInfo = new List<ElriTia.CloudInfo>
+            {
+                new ElriTia.CloudInfo { strEmail = CsConst.strUserEmail, strPassword = "secret", myZoneInfo = new List<ElriTia.ZoneInfo>() },
+            };
             frmMain main = new frmMain();
             KeepProgram(main);
             try
