@@ -444,7 +444,7 @@ namespace ZalteRo
             {
                 // Saves first, then closes the form that owns the panel this window sits in.
                 btnSave_Click(null, null);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch (Exception ex)
             {

@@ -16,7 +16,7 @@ namespace ZalteRo
             try
             {
                 btnSave3_Click(null,null);
-                (((this.Parent as Panel).Parent) as Form).Close();
+                (((this.Parent as System.Windows.Forms.Panel).Parent) as Form).Close();
             }
             catch { }
         }

@@ -304,7 +304,7 @@ namespace ZalteRo
             try
             {
                 btnSave_Click(null, null);
-                ((this.Parent as Panel).Parent as Form).Close(); //關閉編輯器
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close(); //關閉編輯器
             }
             catch
             {

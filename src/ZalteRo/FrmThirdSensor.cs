@@ -965,7 +965,7 @@ namespace ZalteRo
             try
             {
                 this.tsbDown_Click(1);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch { }
         }

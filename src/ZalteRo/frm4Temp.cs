@@ -239,7 +239,7 @@ namespace ZalteRo
             try
             {
                 tsbDown_Click((byte)1);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch { }
         }
