@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ZalteRo.Properties;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace ZalteRo
 {

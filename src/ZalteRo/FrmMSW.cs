@@ -47,11 +47,11 @@ namespace ZalteRo
         private GroupBox gbLogicRelation;
         private Button btnFalse;
         private Button btnTure;
-        private Panel p6;
+        private System.Windows.Forms.Panel p6;
         private CheckBox chbHumidity;
-        private Panel p5;
+        private System.Windows.Forms.Panel p5;
         private CheckBox chbWind;
-        private Panel p7;
+        private System.Windows.Forms.Panel p7;
         private TextBox txtUVRemark1;
         private Label lb12;
         private TextBox txtUVID1;
@@ -65,7 +65,7 @@ namespace ZalteRo
         private ComboBox cbTemp1;
         private Label lb5;
         private CheckBox chbTemp;
-        private Panel p9;
+        private System.Windows.Forms.Panel p9;
         private ComboBox cbLogicStatu;
         private ComboBox cbLogicNum;
         private Label lbLogicNum;
@@ -75,7 +75,7 @@ namespace ZalteRo
         private RadioButton rbAnd;
         private TimeText truetime;
         private TimeText falsetime;
-        private Panel p8;
+        private System.Windows.Forms.Panel p8;
         private TextBox txtUVRemark2;
         private Label lb14;
         private TextBox txtUVID2;
@@ -93,7 +93,7 @@ namespace ZalteRo
         private CheckBox chbBrightness;
         private System.Windows.Forms.Panel p3;
         private CheckBox chbRain;
-        private Panel tvLogic;
+        private System.Windows.Forms.Panel tvLogic;
         private System.Windows.Forms.Panel panel5;
         private DataGridView dgvLogic;
         private System.Windows.Forms.Panel panel4;

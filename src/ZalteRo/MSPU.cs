@@ -820,7 +820,7 @@ namespace ZalteRo
                                         sendBuf[0] = it.UV1.UvNum;
                                         if (CsConst.mySends.AddBufToSndList(sendBuf, 5642, subNet, device, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
                                         {
-                                            remark = new byte[20];
+                                            byte[] remark = new byte[20];
                                             for (int m = 0; m < 20; m++)
                                             {
                                                 remark[m] = CsConst.myReceiveTmp.myRevBuf[27 + m];
@@ -858,7 +858,7 @@ namespace ZalteRo
                                         sendBuf[0] = it.UV2.UvNum;
                                         if (CsConst.mySends.AddBufToSndList(sendBuf, 5642, subNet, device, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
                                         {
-                                            remark = new byte[20];
+                                            byte[] remark = new byte[20];
                                             for (int m = 0; m < 20; m++)
                                             {
                                                 remark[m] = CsConst.myReceiveTmp.myRevBuf[27 + m];

@@ -15,7 +15,7 @@ namespace ZalteRo
         public int DIndex;
         public string Devname;
         public byte bytDelay;
-        public List<SecurityInfo> fireset;
+        public List<UVCMD.SecurityInfo> fireset;
         public List<Logic> logic;
 
         // 是否含有超声波传感器功能
@@ -38,7 +38,7 @@ namespace ZalteRo
                 this.logic = new List<Logic>();
 
             if (this.fireset == null)
-                this.fireset = new List<SecurityInfo>();
+                this.fireset = new List<UVCMD.SecurityInfo>();
 
             // Only edit mode 0 reads the device; a device index with no matching offline entry
             // (type 0) skips the read.
@@ -710,7 +710,7 @@ namespace ZalteRo
                 //写入对应防拆报警区
                 if (fireset != null && fireset.Count != 0)
                 {
-                    foreach (SecurityInfo mySecurity in fireset)
+                    foreach (UVCMD.SecurityInfo mySecurity in fireset)
                     {
                         MyDZ = new byte[21];
                         MyDZ[0] = mySecurity.bytSeuID;
@@ -1445,7 +1445,7 @@ namespace ZalteRo
             {
                 // The area list is rebuilt from the device, and areas that fail to read end the
                 // method early, leaving a partial list.
-                fireset = new List<SecurityInfo>();
+                fireset = new List<UVCMD.SecurityInfo>();
                 myStrDevName = new byte[1];
                 int iCount = 1;
                 // Microwave devices have 3 tamper areas, humidity and MASLA have 2, and others
@@ -1465,7 +1465,7 @@ namespace ZalteRo
                 for (byte i = 1; i <= iCount; i++)
                 {
                     myStrDevName[0] = i;
-                    SecurityInfo myso = new SecurityInfo();
+                    UVCMD.SecurityInfo myso = new UVCMD.SecurityInfo();
                     myso.bytSeuID = i;
                     CsConst.IsCheckParam1 = true;
                     CsConst.bytParam1 = myStrDevName[0];

@@ -50,7 +50,7 @@ namespace ZalteRo
             dgvTarget.Columns[0].ReadOnly = true;
             dgvTarget.CellValueChanged += new DataGridViewCellEventHandler(dgvTarget_CellValueChanged);
 
-            Panel pnlButtons = new Panel() { Dock = DockStyle.Bottom, Height = 38 };
+            System.Windows.Forms.Panel pnlButtons = new System.Windows.Forms.Panel() { Dock = DockStyle.Bottom, Height = 38 };
             btnRead.Text = "Read";
             btnRead.Location = new System.Drawing.Point(8, 6);
             btnRead.Click += new EventHandler(btnRead_Click);

@@ -940,7 +940,6 @@ namespace ZalteRo
             this.cmNew.Size = new System.Drawing.Size(120, 30);
             this.cmNew.Name = "cmNew";
             // timerSensor
-            this.timerSensor.Name = "timerSensor";
             this.timerSensor.Interval = 3000;
             this.groupBox3.Controls.Add(this.checklistLED);
             this.tabPage1.Controls.Add(this.groupBox3);

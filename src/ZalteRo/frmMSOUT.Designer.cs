@@ -59,7 +59,7 @@ namespace ZalteRo
         private System.Windows.Forms.Panel panel18;
         private GroupBox gbLogicRelation;
         private System.Windows.Forms.Panel p1;
-        private Panel p9;
+        private System.Windows.Forms.Panel p9;
         private ComboBox cbLogicStatu;
         private ComboBox cbLogicNum;
         private Label lbLogicNum;
@@ -69,9 +69,9 @@ namespace ZalteRo
         private RadioButton rbAnd;
         private TimeText truetime;
         private TimeText falsetime;
-        private Panel p8;
+        private System.Windows.Forms.Panel p8;
         private Label label10;
-        private Panel p7;
+        private System.Windows.Forms.Panel p7;
         private Label label16;
         private System.Windows.Forms.Panel p3;
         private TabPage tabPage6;
@@ -88,9 +88,9 @@ namespace ZalteRo
         private ToolStripStatusLabel lblProgressValue;
         private Button btnRefStatus;
         private System.Windows.Forms.Timer timerSensor;
-        private Panel p6;
-        private Panel p5;
-        private Panel tvLogic;
+        private System.Windows.Forms.Panel p6;
+        private System.Windows.Forms.Panel p5;
+        private System.Windows.Forms.Panel tvLogic;
         private System.Windows.Forms.Panel p2;
         private DataGridView dgvLogic;
         private Label lb1;
@@ -185,7 +185,7 @@ namespace ZalteRo
         private DataGridViewTextBoxColumn SecDevID;
         private DataGridViewTextBoxColumn cl6;
         private System.Windows.Forms.Panel panel13;
-        private Panel pnlDelay;
+        private System.Windows.Forms.Panel pnlDelay;
         private TextBox txtDelay;
         private Label lbDelay;
         private DataGridViewTextBoxColumn clL1;
