@@ -61,6 +61,48 @@ namespace ZalteRo
                 Read = (m, name, type, page, n1, n2) => ((FANController)m).DownloadInfosToDevice(name, type, page),
                 Write = (m, name, type, page, n1, n2) => ((FANController)m).UploadInfosToDevice(name, type, page),
             });
+            families.Add(new DeviceFamily
+            {
+                Name = "MSPUBRF",
+                Find = (type, dindex) => MSPUBRFDeviceTypeList.RENVETONormalWirelessSensorDeviceTypeList.Contains(type) ? CsConst.myWirelessSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((MSPUBRF)m).DownLoadInformationFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((MSPUBRF)m).UploadPanelInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "MSW",
+                Find = (type, dindex) => WindRainSensorDeviceTypeList.RENVETOWindRainSensorDeviceType.Contains(type) ? CsConst.myWindRainSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((MSW)m).DownloadSensorInfosToDevice(name, type, page, n1, n2),
+                Write = (m, name, type, page, n1, n2) => ((MSW)m).UploadSensorInfosToDevice(name, type, page, n1, n2),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "MSOUT",
+                Find = (type, dindex) => MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(type) ? CsConst.myOutdoorSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((MSOUT)m).DownloadSensorInfosToDevice(name, type, page, n1, n2),
+                Write = (m, name, type, page, n1, n2) => ((MSOUT)m).UploadSensorInfosToDevice(name, type, page, n1, n2),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "ThirdSensor",
+                Find = (type, dindex) => ThirdSensorDeviceType.ThirdSensorDeviceTypeList.Contains(type) ? CsConst.myThirdSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((ThirdSensor)m).DownloadSensorInfosToDevice(name, type, page, (byte)n1, (byte)n2),
+                Write = (m, name, type, page, n1, n2) => ((ThirdSensor)m).UploadSensorInfosToDevice(name, type, page, (byte)n1, (byte)n2),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "SH5106BG",
+                Find = (type, dindex) => SH5106BGDeviceType.AllSH5106BGDeviceType.Contains(type) ? CsConst.mySH5106BGs.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((SH5106BG)m).DownloadDeviceToBuf(name, type, page, n1, n2),
+                Write = (m, name, type, page, n1, n2) => ((SH5106BG)m).UploadDeviceInfosToDevice(name, page, type, n1, n2),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "TempSensor",
+                Find = (type, dindex) => CsConst.myTempSensors.ContainsKey(dindex) ? CsConst.myTempSensors[dindex] : null,
+                Read = (m, name, type, page, n1, n2) => ((TempSensor)m).DownloadTempSensorInfoFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((TempSensor)m).UploadTempSensorInfoToDevice(name, type, page),
+            });
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ZalteRo
         {
             if (!(MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(intDeviceType)))
                 return;
-            MSOUT oModel = GetDeviceModel(intDIndex, () => new MSOUT());
+            MSOUT oModel = GetDeviceModel(CsConst.myOutdoorSensors, intDIndex, x => x.DIndex, () => new MSOUT());
             oModel.DIndex = intDIndex;
             oModel.Devname = strName;
             string strIP = GetDeviceIPByDIndex(intDIndex);

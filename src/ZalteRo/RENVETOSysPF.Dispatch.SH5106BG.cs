@@ -13,7 +13,7 @@ namespace ZalteRo
         {
             if (!(SH5106BGDeviceType.AllSH5106BGDeviceType.Contains(intDeviceType)))
                 return;
-            SH5106BG oModel = GetDeviceModel(intDIndex, () => new SH5106BG());
+            SH5106BG oModel = GetDeviceModel(CsConst.mySH5106BGs, intDIndex, x => x.DIndex, () => new SH5106BG());
             oModel.DIndex = intDIndex;
             oModel.strName = strName;
             string strIP = GetDeviceIPByDIndex(intDIndex);

@@ -13,7 +13,7 @@ namespace ZalteRo
         {
             if (!(ThirdSensorDeviceType.ThirdSensorDeviceTypeList.Contains(intDeviceType)))
                 return;
-            ThirdSensor oModel = GetDeviceModel(intDIndex, () => new ThirdSensor());
+            ThirdSensor oModel = GetDeviceModel(CsConst.myThirdSensors, intDIndex, x => x.DIndex, () => new ThirdSensor());
             oModel.DIndex = intDIndex;
             oModel.Devname = strName;
             string strIP = GetDeviceIPByDIndex(intDIndex);

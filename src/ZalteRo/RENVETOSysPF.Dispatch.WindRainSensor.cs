@@ -13,7 +13,7 @@ namespace ZalteRo
         {
             if (!(WindRainSensorDeviceTypeList.RENVETOWindRainSensorDeviceType.Contains(intDeviceType)))
                 return;
-            MSW oModel = GetDeviceModel(intDIndex, () => new MSW());
+            MSW oModel = GetDeviceModel(CsConst.myWindRainSensors, intDIndex, x => x.DIndex, () => new MSW());
             oModel.DIndex = intDIndex;
             oModel.Devname = strName;
             string strIP = GetDeviceIPByDIndex(intDIndex);

@@ -13,7 +13,7 @@ namespace ZalteRo
         {
             if (!(MSPUBRFDeviceTypeList.RENVETONormalWirelessSensorDeviceTypeList.Contains(intDeviceType)))
                 return;
-            MSPUBRF oModel = GetDeviceModel(intDIndex, () => new MSPUBRF());
+            MSPUBRF oModel = GetDeviceModel(CsConst.myWirelessSensors, intDIndex, x => x.DIndex, () => new MSPUBRF());
             oModel.DIndex = intDIndex;
             oModel.DeviceName = strName;
             string strIP = GetDeviceIPByDIndex(intDIndex);
