@@ -124,14 +124,14 @@ namespace ZalteRo
                 // leaves all panels hidden.
                 for (int i = 2; i <= 13; i++)
                 {
-                    Panel lbPanel = this.Controls.Find("P" + i.ToString(), true)[0] as Panel;
+                    System.Windows.Forms.Panel lbPanel = this.Controls.Find("P" + i.ToString(), true)[0] as System.Windows.Forms.Panel;
                     lbPanel.Visible = false;
                 }
 
                 // Panel P(n+1) belongs to type index n, so index 0 shows only P1 and the data
                 // stays all zero. For example, index 9 shows P10 with the channel and intensity
                 // controls.
-                Panel lbPanelVisible = this.Controls.Find("P" + (cbType.SelectedIndex + 1).ToString(), true)[0] as Panel;
+                System.Windows.Forms.Panel lbPanelVisible = this.Controls.Find("P" + (cbType.SelectedIndex + 1).ToString(), true)[0] as System.Windows.Forms.Panel;
                 lbPanelVisible.Visible = true;
 
                 // During load or setValue only the visible panel changes. The stored type and the

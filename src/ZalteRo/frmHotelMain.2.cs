@@ -868,7 +868,7 @@ namespace ZalteRo
             try
             {
                 btnUpload_Click(null, null);
-                (((this.Parent as Panel).Parent as Form)).Close();
+                (((this.Parent as System.Windows.Forms.Panel).Parent as Form)).Close();
             }
             catch
             {

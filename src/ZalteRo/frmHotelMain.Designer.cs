@@ -391,18 +391,6 @@ namespace ZalteRo
         private ZalteRo.UserHotelLogic UserHotelLogic4;
         private ZalteRo.UserHotelLogic UserHotelLogic5;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>

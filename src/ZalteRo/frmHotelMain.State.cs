@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace ZalteRo
 {
@@ -24,6 +25,11 @@ namespace ZalteRo
         private int iDropChnIndex;
         private int bytCurSelectedLogicID;
         private HotelModule.HotelLogic myHotelLogicTmp;
+
+        /// <summary>Editors of the panel key grid (dgButton), created in code and shown over a cell.</summary>
+        private TextBox txtKeyRemark;
+        private ComboBox cbKeyType;
+        private TimeText txtSeries;
 
         /// <summary>Load type names by the index the grids use: 1 AC, 2 curtain, 3 fan.</summary>
         private string[] ControlTypeList = new string[] { "Doorbell", "AC", "Curtain", "Fan" };
