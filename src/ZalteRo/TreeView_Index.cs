@@ -2,8 +2,9 @@ namespace ZalteRo
 {
     /// <summary>
     /// Pages of a guest-room host, by the number HotelModule.DownloadMHRCUInforsFrmDevice takes as
-    /// its active page (0 reads every page). Pages 4 and 7 are the dry-contact and doorbell pages,
-    /// which that method tests by number.
+    /// its active page (0 reads every page), which is frmHotelMain's tab number (MyActivePage); each
+    /// page's read sets MyRead2UpFlags[page - 1]. Pages 4 and 7 (dry contacts, other settings) also
+    /// read the doorbell part, which that method tests by number.
     /// </summary>
     public enum TreeView_Index
     {
@@ -12,7 +13,7 @@ namespace ZalteRo
         GuestRoom_ACSetting = 3,
         GuestRoom_SceneSetting = 5,
         GuestRoom_SleepingAndNightMode = 6,
-        GuestRoom_MoreSetting = 8,
+        GuestRoom_MoreSetting = 7,
         GuestRoom_LedTargetSetting = 9,
         GuestRoom_VirtualButtonSetting = 10,
         GuestRoom_LogicSetting = 11,
