@@ -11,5 +11,6 @@ namespace ZalteRo
         public static List<MHIC> myCardReader = new List<MHIC>();
         public static List<MHBRF> myDoorbells = new List<MHBRF>();
         public static List<Security> mySecurities = new List<Security>();
+        public static List<WirelessReceiver> myWirelessReceivers = new List<WirelessReceiver>();
     }
 }

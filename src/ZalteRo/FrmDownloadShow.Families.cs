@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -44,8 +45,15 @@ namespace ZalteRo
             {
                 Name = "Security",
                 Find = (type, dindex) => CsConst.mySecurities.FirstOrDefault(p => p.DIndex == dindex),
-                Read = (m, name, type, page, n1, n2) => { ((Security)m).DownLoadSecurityInfosToBuffer(name, type, page, n1, n2, 0, 0, 0); return true; },
-                Write = (m, name, type, page, n1, n2) => { ((Security)m).UploadSecurityInfosToBuffer(name, type, page, n1, n2, 0); return true; },
+                Read = (m, name, type, page, n1, n2) => { byte[] p = SecurityParams((Security)m, page); ((Security)m).DownLoadSecurityInfosToBuffer(name, type, page, n1, n2, p[2], p[3], p[4]); return true; },
+                Write = (m, name, type, page, n1, n2) => { byte[] p = SecurityParams((Security)m, page); ((Security)m).UploadSecurityInfosToBuffer(name, type, page, n1, n2, p[2]); return true; },
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "WirelessReceiver",
+                Find = (type, dindex) => CsConst.myWirelessReceivers.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => { ((WirelessReceiver)m).DownLoadWireLessReceiverInfosToBuffer(name, type, page, n1, n2, 0); return true; },
+                Write = (m, name, type, page, n1, n2) => { ((WirelessReceiver)m).UploadWireLessReceiverInfosToBuffer(name, type, page, n1, n2, 0); return true; },
             });
             families.Add(new DeviceFamily
             {
@@ -61,6 +69,21 @@ namespace ZalteRo
                 Read = (m, name, type, page, n1, n2) => ((FANController)m).DownloadInfosToDevice(name, type, page),
                 Write = (m, name, type, page, n1, n2) => ((FANController)m).UploadInfosToDevice(name, type, page),
             });
+        }
+
+        /// <summary>
+        /// param1..param6 of the security module's queued request (FrmSecurity sends them after
+        /// the DIndex, bytes 7..12); the dispatch hands on only the first two, the pages of
+        /// vacation commands, zone parameters and advanced settings need the others too.
+        /// </summary>
+        static byte[] SecurityParams(Security oSecurity, int intPage)
+        {
+            byte[] result = new byte[6];
+            byte[] head = (CsConst.MyUPload2DownLists ?? new List<byte[]>()).LastOrDefault(h => h != null && h.Length >= 7
+                && h[4] == intPage && h[5] * 256 + h[6] == oSecurity.DIndex);
+            if (head != null)
+                Array.Copy(head, 7, result, 0, Math.Min(6, head.Length - 7));
+            return result;
         }
     }
 }

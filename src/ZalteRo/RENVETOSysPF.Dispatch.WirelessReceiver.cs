@@ -13,7 +13,7 @@ namespace ZalteRo
         {
             if (!(WireLessReceiverTypeList.RENVETOWireLessReceiverTypeList.Contains(intDeviceType)))
                 return;
-            WirelessReceiver oModel = GetDeviceModel(intDIndex, () => new WirelessReceiver());
+            WirelessReceiver oModel = GetDeviceModel(CsConst.myWirelessReceivers, intDIndex, x => x.DIndex, () => new WirelessReceiver());
             oModel.DIndex = intDIndex;
             oModel.DeviceName = strName;
             string strIP = GetDeviceIPByDIndex(intDIndex);
