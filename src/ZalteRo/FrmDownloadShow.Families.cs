@@ -61,6 +61,25 @@ namespace ZalteRo
                 Read = (m, name, type, page, n1, n2) => ((FANController)m).DownloadInfosToDevice(name, type, page),
                 Write = (m, name, type, page, n1, n2) => ((FANController)m).UploadInfosToDevice(name, type, page),
             });
+            families.Add(new DeviceFamily
+            {
+                Name = "DMX",
+                Find = (type, dindex) => DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(type) ? CsConst.myDmxs.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((DMX)m).DownLoadDMXInfoFrmDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
+                Write = (m, name, type, page, n1, n2) => ((DMX)m).UploadDMXInfosToDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
+            });
+        }
+
+        /// <summary>
+        /// The bytes after the DIndex of the queued request for this device and page (frmDMX's
+        /// scene page carries its zone and a scene range of up to four bytes there, more than the
+        /// two numbers a family is handed); empty when there is none.
+        /// </summary>
+        private static byte[] QueuedRequestTail(int type, int page, int dindex)
+        {
+            byte[] head = (CsConst.MyUPload2DownLists ?? new List<byte[]>()).FirstOrDefault(h => h != null && h.Length >= 7
+                && h[2] * 256 + h[3] == type && h[4] == page && h[5] * 256 + h[6] == dindex);
+            return head == null ? new byte[0] : head.Skip(7).ToArray();
         }
     }
 }
