@@ -68,6 +68,20 @@ namespace ZalteRo
                 Read = (m, name, type, page, n1, n2) => ((DMX)m).DownLoadDMXInfoFrmDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
                 Write = (m, name, type, page, n1, n2) => ((DMX)m).UploadDMXInfosToDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
             });
+            families.Add(new DeviceFamily
+            {
+                Name = "Curtain",
+                Find = (type, dindex) => CurtainDeviceType.RENVETOCurtainModuleDeviceType.Contains(type) ? RENVETOSysPF.KeptDeviceModel<Curtain>(dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((Curtain)m).DownloadCurtainInfosFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((Curtain)m).UploadCurtainInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "RelayElectricity",
+                Find = (type, dindex) => RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(type) ? CsConst.myRelays.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((Relay)m).DownLoadRelayElectricityFrmDevice(name, type, page, n1),
+                Write = (m, name, type, page, n1, n2) => ((Relay)m).UploadRelayElectricityToDevice(name, type, page, n1),
+            });
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZalteRo
     /// traffic goes through ZoneSceneCommands.
     /// </summary>
     [Serializable]
-    public class Relay : RenvetoDeviceBackupAndRestore
+    public partial class Relay : RenvetoDeviceBackupAndRestore
     {
         /// <summary>Current reading of one channel; Duration is editable in the grid.</summary>
         [Serializable]
