@@ -71,7 +71,6 @@ namespace ZalteRo
             });
             families.Add(new DeviceFamily
             {
-<<<<<<< HEAD
                 Name = "MSPUBRF",
                 Find = (type, dindex) => MSPUBRFDeviceTypeList.RENVETONormalWirelessSensorDeviceTypeList.Contains(type) ? CsConst.myWirelessSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
                 Read = (m, name, type, page, n1, n2) => ((MSPUBRF)m).DownLoadInformationFrmDevice(name, type, page),
@@ -111,7 +110,9 @@ namespace ZalteRo
                 Find = (type, dindex) => CsConst.myTempSensors.ContainsKey(dindex) ? CsConst.myTempSensors[dindex] : null,
                 Read = (m, name, type, page, n1, n2) => ((TempSensor)m).DownloadTempSensorInfoFrmDevice(name, type, page),
                 Write = (m, name, type, page, n1, n2) => ((TempSensor)m).UploadTempSensorInfoToDevice(name, type, page),
-=======
+            });
+            families.Add(new DeviceFamily
+            {
                 Name = "DMX",
                 Find = (type, dindex) => DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(type) ? CsConst.myDmxs.FirstOrDefault(p => p.DIndex == dindex) : null,
                 Read = (m, name, type, page, n1, n2) => ((DMX)m).DownLoadDMXInfoFrmDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
@@ -130,12 +131,10 @@ namespace ZalteRo
                 Find = (type, dindex) => RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(type) ? CsConst.myRelays.FirstOrDefault(p => p.DIndex == dindex) : null,
                 Read = (m, name, type, page, n1, n2) => ((Relay)m).DownLoadRelayElectricityFrmDevice(name, type, page, n1),
                 Write = (m, name, type, page, n1, n2) => ((Relay)m).UploadRelayElectricityToDevice(name, type, page, n1),
->>>>>>> lighting
             });
         }
 
         /// <summary>
-<<<<<<< HEAD
         /// param1..param6 of the security module's queued request (FrmSecurity sends them after
         /// the DIndex, bytes 7..12); the dispatch hands on only the first two, the pages of
         /// vacation commands, zone parameters and advanced settings need the others too.
@@ -148,7 +147,9 @@ namespace ZalteRo
             if (head != null)
                 Array.Copy(head, 7, result, 0, Math.Min(6, head.Length - 7));
             return result;
-=======
+        }
+
+        /// <summary>
         /// The bytes after the DIndex of the queued request for this device and page (frmDMX's
         /// scene page carries its zone and a scene range of up to four bytes there, more than the
         /// two numbers a family is handed); empty when there is none.
@@ -158,7 +159,6 @@ namespace ZalteRo
             byte[] head = (CsConst.MyUPload2DownLists ?? new List<byte[]>()).FirstOrDefault(h => h != null && h.Length >= 7
                 && h[2] * 256 + h[3] == type && h[4] == page && h[5] * 256 + h[6] == dindex);
             return head == null ? new byte[0] : head.Skip(7).ToArray();
->>>>>>> lighting
         }
     }
 }
