@@ -10,7 +10,7 @@ using System.Management;
 namespace ZalteRo
 {
     [Serializable]
-    public class GloableScen 
+    public partial class GloableScen
     {
         public GloableScen()
         {
