@@ -9,7 +9,7 @@ namespace ZalteRo
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential,Pack = 1)]
-    public class DevOnLine
+    public partial class DevOnLine
     {
         public object Clone()
         {

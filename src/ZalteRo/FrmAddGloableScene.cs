@@ -12,7 +12,7 @@ namespace ZalteRo
         {
             InitializeComponent();
         }
-        Panel PanleTmp = null;
+        System.Windows.Forms.Panel PanleTmp = null;
         DataGridView DataGridViewTmp = null;
         GloableScen GloableScenTmp = null;
 

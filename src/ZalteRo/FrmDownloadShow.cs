@@ -32,7 +32,7 @@ namespace ZalteRo
         public delegate void BoolTaskDelegate();
         public delegate void ObjectTaskDelegate(object MyObj);
         public delegate void TaskDelegate4(byte SubnetID, byte DeviceID, byte bytPageID, int DeviceType);
-        public delegate void TaskDelegate5(byte ZoneID, byte bytSceneID, Panel myPanel);
+        public delegate void TaskDelegate5(byte ZoneID, byte bytSceneID, System.Windows.Forms.Panel myPanel);
 
         public event BoolTaskDelegate TaskEvent;
         public event ObjectTaskDelegate TaskEvent3;
@@ -92,9 +92,9 @@ namespace ZalteRo
         }
 
         /// <summary>Zone, scene and the panel handed to TaskEvent5.</summary>
-        public FrmDownloadShow(byte ZoneID, byte SceneID, System.Windows.Forms.Panel pnl) : this()
+        public FrmDownloadShow(byte ZoneID, int SceneID, System.Windows.Forms.Panel pnl) : this()
         {
-            myArgs = new object[] { ZoneID, SceneID };
+            myArgs = new object[] { ZoneID, (byte)SceneID };
             myPanel = pnl;
         }
 
@@ -128,7 +128,7 @@ namespace ZalteRo
             }
             if (TaskEvent5 != null && myArgs != null)
             {
-                TaskEvent5((byte)myArgs[0], (byte)myArgs[1], myPanel as Panel);
+                TaskEvent5((byte)myArgs[0], (byte)myArgs[1], myPanel as System.Windows.Forms.Panel);
                 return;
             }
             RunQueuedRequests(CsConst.MyUpload2Down);

@@ -195,11 +195,11 @@ namespace ZalteRo
                 MHRCU temp = CsConst.myRcuMixModules.Where(P => P.viewDIndex == DIndex).FirstOrDefault();
                 string ip = temp.DevicestrIP;
                 RenvetoDeviceBackupAndRestoreTmp = temp;
-                FrmDownloadShow frm = new FrmDownloadShow(bytDeviceID, bytPageID, bytSubnetID, DeviceType);
+                FrmDownloadShow frm = new FrmDownloadShow(bytSubnetID, bytDeviceID, bytPageID, DeviceType);
                 frm.TaskEvent4 += new FrmDownloadShow.TaskDelegate4(frmMHRCU_TaskEvent4);
                 frm.ShowDialog();
 
-                UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytDeviceID, bytPageID, DeviceType, ip);
+                UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytSubnetID, bytDeviceID, DeviceType, ip);
                 tmp.ShowTargetEvent += new UserControlDeviceControl.ShowTargetDelegate(tmp_ShowTargetEvent);
                 tmp.Dock = DockStyle.Fill;
                 pnlTarget4.Controls.Add(tmp);
@@ -289,11 +289,11 @@ namespace ZalteRo
                 EnviroPanel temp = CsConst.myEnviroPanels.Where(P => P.viewDIndex == DIndex).FirstOrDefault();
                 string ip = temp.DevicestrIP;
                 RenvetoDeviceBackupAndRestoreTmp = temp;
-                FrmDownloadShow frm = new FrmDownloadShow(bytDeviceID, bytPageID, bytSubnetID, DeviceType);
+                FrmDownloadShow frm = new FrmDownloadShow(bytSubnetID, bytDeviceID, bytPageID, DeviceType);
                 frm.TaskEvent4 += new FrmDownloadShow.TaskDelegate4(frmEnviroPanle_TaskEvent4);
                 frm.ShowDialog();
 
-                UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytDeviceID, bytPageID, DeviceType, ip);
+                UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytSubnetID, bytDeviceID, DeviceType, ip);
                 tmp.ShowTargetEvent += new UserControlDeviceControl.ShowTargetDelegate(tmp_ShowTargetEvent);
                 tmp.Dock = DockStyle.Fill;
                 pnlTarget4.Controls.Add(tmp);

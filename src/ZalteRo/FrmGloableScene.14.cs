@@ -33,30 +33,30 @@ namespace ZalteRo
                 List<GloableScenChannelList> GloableScenChannelLists = new List<GloableScenChannelList>();
                 List<GloableScenChannelList> GloableScenChannelListsTmp = new List<GloableScenChannelList>();
 
-                for (int i = 0; i < (sender as Panel).Controls.Count; i++)
+                for (int i = 0; i < (sender as System.Windows.Forms.Panel).Controls.Count; i++)
                 {
                     //场景通道
-                    if ((sender as Panel).Controls[i] is UserChannel
-                        && !((sender as Panel).Controls[i] as UserChannel).isSceneView)
+                    if ((sender as System.Windows.Forms.Panel).Controls[i] is UserChannel
+                        && !((sender as System.Windows.Forms.Panel).Controls[i] as UserChannel).isSceneView)
                     {
                         GloableScenChannelList GloableScenChannelListTmp = new GloableScenChannelList();
-                        GloableScenChannelListTmp.SubnetID = ((sender as Panel).Controls[i] as UserChannel).SubnetID;
-                        GloableScenChannelListTmp.DeviceID = ((sender as Panel).Controls[i] as UserChannel).DeviceID;
-                        GloableScenChannelListTmp.ChannleID = ((sender as Panel).Controls[i] as UserChannel).ChannelID;
+                        GloableScenChannelListTmp.SubnetID = ((sender as System.Windows.Forms.Panel).Controls[i] as UserChannel).SubnetID;
+                        GloableScenChannelListTmp.DeviceID = ((sender as System.Windows.Forms.Panel).Controls[i] as UserChannel).DeviceID;
+                        GloableScenChannelListTmp.ChannleID = ((sender as System.Windows.Forms.Panel).Controls[i] as UserChannel).ChannelID;
                         GloableScenChannelLists.Add(GloableScenChannelListTmp);
                     }
                 }
 
-                for (int i = 0; i < (sender as Panel).Controls.Count; i++)
+                for (int i = 0; i < (sender as System.Windows.Forms.Panel).Controls.Count; i++)
                 {
                     //场景通道
-                    if ((sender as Panel).Controls[i] is UserChannel
-                        && ((sender as Panel).Controls[i] as UserChannel).isSceneView)
+                    if ((sender as System.Windows.Forms.Panel).Controls[i] is UserChannel
+                        && ((sender as System.Windows.Forms.Panel).Controls[i] as UserChannel).isSceneView)
                     {
                         GloableScenChannelList GloableScenChannelListTmp = new GloableScenChannelList();
-                        GloableScenChannelListTmp.SubnetID = ((sender as Panel).Controls[i] as UserChannel).SubnetID;
-                        GloableScenChannelListTmp.DeviceID = ((sender as Panel).Controls[i] as UserChannel).DeviceID;
-                        GloableScenChannelListTmp.ChannleID = ((sender as Panel).Controls[i] as UserChannel).ChannelID;
+                        GloableScenChannelListTmp.SubnetID = ((sender as System.Windows.Forms.Panel).Controls[i] as UserChannel).SubnetID;
+                        GloableScenChannelListTmp.DeviceID = ((sender as System.Windows.Forms.Panel).Controls[i] as UserChannel).DeviceID;
+                        GloableScenChannelListTmp.ChannleID = ((sender as System.Windows.Forms.Panel).Controls[i] as UserChannel).ChannelID;
                         GloableScenChannelListsTmp.Add(GloableScenChannelListTmp);
                     }
                 }
@@ -74,16 +74,16 @@ namespace ZalteRo
 
                     for (int i = 0; i < GloableScenChannelLists.Count; i++)
                     {
-                        for (int j = 0; j < (sender as Panel).Controls.Count; j++)
+                        for (int j = 0; j < (sender as System.Windows.Forms.Panel).Controls.Count; j++)
                         {
-                            if ((sender as Panel).Controls[j] is UserChannel
-                                && !((sender as Panel).Controls[j] as UserChannel).isSceneView
-                                && ((sender as Panel).Controls[j] as UserChannel).SubnetID == GloableScenChannelLists[i].SubnetID
-                                && ((sender as Panel).Controls[j] as UserChannel).DeviceID == GloableScenChannelLists[i].DeviceID
-                                && ((sender as Panel).Controls[j] as UserChannel).ChannelID == GloableScenChannelLists[i].ChannleID)
+                            if ((sender as System.Windows.Forms.Panel).Controls[j] is UserChannel
+                                && !((sender as System.Windows.Forms.Panel).Controls[j] as UserChannel).isSceneView
+                                && ((sender as System.Windows.Forms.Panel).Controls[j] as UserChannel).SubnetID == GloableScenChannelLists[i].SubnetID
+                                && ((sender as System.Windows.Forms.Panel).Controls[j] as UserChannel).DeviceID == GloableScenChannelLists[i].DeviceID
+                                && ((sender as System.Windows.Forms.Panel).Controls[j] as UserChannel).ChannelID == GloableScenChannelLists[i].ChannleID)
                             {
-                                (sender as Panel).Controls[j].Top = Protime * (sender as Panel).Controls[j].Height;
-                                (sender as Panel).Controls[j].Tag = Protime;
+                                (sender as System.Windows.Forms.Panel).Controls[j].Top = Protime * (sender as System.Windows.Forms.Panel).Controls[j].Height;
+                                (sender as System.Windows.Forms.Panel).Controls[j].Tag = Protime;
                                 Protime++;
 
                                 // Only the first control with a given key is placed. A second
@@ -103,16 +103,16 @@ namespace ZalteRo
 
                     for (int i = 0; i < GloableScenChannelListsTmp.Count; i++)
                     {
-                        for (int j = 0; j < (sender as Panel).Controls.Count; j++)
+                        for (int j = 0; j < (sender as System.Windows.Forms.Panel).Controls.Count; j++)
                         {
-                            if ((sender as Panel).Controls[j] is UserChannel
-                                && ((sender as Panel).Controls[j] as UserChannel).isSceneView
-                                && ((sender as Panel).Controls[j] as UserChannel).SubnetID == GloableScenChannelListsTmp[i].SubnetID
-                                && ((sender as Panel).Controls[j] as UserChannel).DeviceID == GloableScenChannelListsTmp[i].DeviceID
-                                && ((sender as Panel).Controls[j] as UserChannel).ChannelID == GloableScenChannelListsTmp[i].ChannleID)
+                            if ((sender as System.Windows.Forms.Panel).Controls[j] is UserChannel
+                                && ((sender as System.Windows.Forms.Panel).Controls[j] as UserChannel).isSceneView
+                                && ((sender as System.Windows.Forms.Panel).Controls[j] as UserChannel).SubnetID == GloableScenChannelListsTmp[i].SubnetID
+                                && ((sender as System.Windows.Forms.Panel).Controls[j] as UserChannel).DeviceID == GloableScenChannelListsTmp[i].DeviceID
+                                && ((sender as System.Windows.Forms.Panel).Controls[j] as UserChannel).ChannelID == GloableScenChannelListsTmp[i].ChannleID)
                             {
-                                (sender as Panel).Controls[j].Top = Protime * (sender as Panel).Controls[j].Height;
-                                (sender as Panel).Controls[j].Tag = Protime;
+                                (sender as System.Windows.Forms.Panel).Controls[j].Top = Protime * (sender as System.Windows.Forms.Panel).Controls[j].Height;
+                                (sender as System.Windows.Forms.Panel).Controls[j].Tag = Protime;
                                 Protime++;
 
                                 break;

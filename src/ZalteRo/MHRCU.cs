@@ -11,7 +11,7 @@ namespace ZalteRo
     /// are read with 0xE008 like MS04.
     /// </summary>
     [Serializable]
-    public class MHRCU : RenvetoDeviceBackupAndRestore
+    public partial class MHRCU : RenvetoDeviceBackupAndRestore
     {
         /// <summary>One output channel; its number is ID (also ChannelID, bytChanID, chn).</summary>
         [Serializable]
