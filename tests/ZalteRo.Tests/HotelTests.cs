@@ -1,0 +1,146 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace ZalteRo.Tests
+{
+    /// <summary>
+    /// Hotel family jobs saved to the bus stand-in and read back through the models' own methods:
+    /// room host 1-60 (type 3500), hotel AC panel 1-61 (261), bus RCU 1-62 (3517) of its devices file.
+    /// </summary>
+    public class HotelTests : IClassFixture<HubStandInFixture>
+    {
+        public HotelTests(HubStandInFixture fixture) { }
+
+        static HotelModule Host()
+        {
+            return new HotelModule { bSubNetId = 1, bDeviceId = 60, DIndex = 60, Devname = "1-60\\Room host 201", DevicestrIP = "" };
+        }
+
+        [Fact]
+        public void RoomSceneSavedIsReadBack()
+        {
+            // What frmHotelScene's Save and Read buttons send: parts 6, 2, 3, 4, 5, 7 of one scene.
+            HotelModule saved = Host();
+            saved.sceneLists = new HotelModule.sceneInHost[50];
+            HotelModule.sceneInHost scene = saved.sceneLists[7] = new HotelModule.sceneInHost { enable = true, Remark = "Welcome" };
+            scene.commandsGroup = new List<UVCMD.ControlTargets>();
+            for (byte i = 0; i < 65; i++)
+                scene.commandsGroup.Add(new UVCMD.ControlTargets { ID = (byte)(i + 1), Type = (byte)(i % 2 == 0 ? 4 : 3), Param2 = (byte)(i + 10), Param4 = (byte)i });
+            scene.AcParams[0] = 0x21; scene.AcParams[1] = 24; scene.AcParams[14] = 1;
+            scene.arayButtonList[1] = 0x05;
+            foreach (byte part in new byte[] { 6, 2, 3, 4, 5, 7 }) Assert.True(saved.ModifySceneCommands(7, part));
+            Assert.True(saved.ModifySceneRemark(7));
+
+            HotelModule read = Host();
+            foreach (byte part in new byte[] { 6, 2, 3, 4, 5, 7 }) Assert.True(read.ReadSceneCommands(7, part));
+            Assert.True(read.ReadSceneRemark(7));
+            HotelModule.sceneInHost back = read.sceneLists[7];
+            Assert.True(back.enable);
+            Assert.Equal("Welcome", back.Remark);
+            for (int i = 0; i < 65; i++)
+            {
+                Assert.Equal(scene.commandsGroup[i].Type, back.commandsGroup[i].Type);
+                Assert.Equal(scene.commandsGroup[i].Param2, back.commandsGroup[i].Param2);
+                Assert.Equal(scene.commandsGroup[i].Param4, back.commandsGroup[i].Param4);
+            }
+            Assert.Equal(scene.AcParams, back.AcParams);
+            Assert.Equal(scene.arayButtonList, back.arayButtonList);
+        }
+
+        [Fact]
+        public void RoomDoorCardAndBellSavedAreReadBack()
+        {
+            HotelModule saved = Host();
+            saved.DoorAlarmInformation = new byte[] { 1, 0, 0, 30, 1, 3, 10, 20, 0 };
+            saved.CardReader = new byte[] { 1, 1, 70, 0, 0 };
+            saved.DoorbellInformation = new byte[] { 1, 71, 0 };
+            saved.leaveDelay = new byte[] { 1, 44 };
+            Assert.True(saved.ModifyIfAlarmIfDoorKeepOpenedForLongTime());
+            Assert.True(saved.ModifyCardReaderInformation());
+            Assert.True(saved.ModifyDoorbellInformation());
+            Assert.True(saved.ModifyWhenGuestLeaveRoomOffSceneDelay());
+
+            HotelModule read = Host();
+            Assert.True(read.ReadIfAlarmIfDoorKeepOpenedForLongTime());
+            Assert.True(read.ReadCardReaderInformation());
+            Assert.True(read.ReadDoorbellInformation());
+            Assert.True(read.ReadWhenGuestLeaveRoomOffSceneDelay());
+            Assert.Equal(saved.DoorAlarmInformation, read.DoorAlarmInformation);
+            Assert.Equal(saved.CardReader, read.CardReader);
+            Assert.Equal(saved.DoorbellInformation, read.DoorbellInformation);
+            Assert.Equal(saved.leaveDelay, read.leaveDelay);
+        }
+
+        [Fact]
+        public void RoomNetworkAndStartAddressSavedAreReadBack()
+        {
+            HotelModule saved = Host();
+            saved.sMachineCode = new byte[] { 2, 0, 0, 0, 0, 0, 1, 60 };
+            saved.IpAddress = new byte[] { 192, 168, 10, 60 };
+            saved.RouteIp = new byte[] { 192, 168, 10, 1 };
+            saved.MaskIp = new byte[] { 255, 255, 255, 0 };
+            saved.sRemark = "Room 201";
+            saved.bStartAddress = 17;
+            Assert.True(saved.ModifyNetWorkInformation());
+            Assert.True(saved.ModifySubModuleStartAddressInformation());
+            Assert.True(saved.EnableDisableSwitchFunction(true));
+
+            HotelModule read = Host();
+            read.sMachineCode = saved.sMachineCode;
+            Assert.True(read.ReadNetWorkInformation());
+            Assert.True(read.ReadSubModuleStartAddressInformation());
+            Assert.Equal(saved.IpAddress, read.IpAddress);
+            Assert.Equal(saved.RouteIp, read.RouteIp);
+            Assert.Equal(saved.MaskIp, read.MaskIp);
+            Assert.Equal("Room 201", read.sRemark);
+            Assert.Equal(1, read.bSubNetId);
+            Assert.Equal(60, read.bDeviceId);
+            Assert.Equal(17, read.bStartAddress);
+        }
+
+        [Fact]
+        public void BusRCUGroupTargetsSavedAreReadBack()
+        {
+            NewBusRCU saved = new NewBusRCU { DIndex = 62, Devname = "1-62\\Bus RCU", DevicestrIP = "" };
+            NewBusRCU.myGroup group = new NewBusRCU.myGroup { ID = 5 };
+            for (byte m = 1; m <= 16; m++)
+                group.myTarget.Add(new UVCMD.ControlTargets { ID = m, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = m, Param2 = 100, Param4 = 2, isSave = true });
+            saved.myGroupList.Add(group);
+            saved.UploadPanelInfosToDevice(saved.Devname, 3517, 4, 0, 0);
+            Assert.False(group.myTarget[15].isSave);
+
+            NewBusRCU read = new NewBusRCU { DIndex = 62, Devname = "1-62\\Bus RCU", DevicestrIP = "" };
+            read.MyRead2UpFlags[2] = true;
+            read.DownloadMHRCUInforsFrmDevice(read.Devname, 3517, 4, 5, 0);
+            NewBusRCU.myGroup back = read.myGroupList.Find(g => g.ID == 5);
+            Assert.NotNull(back);
+            Assert.Equal(16, back.myTarget.Count);
+            for (int m = 0; m < 16; m++)
+            {
+                UVCMD.ControlTargets a = group.myTarget[m], b = back.myTarget[m];
+                Assert.Equal(new[] { a.Type, a.SubnetID, a.DeviceID, a.Param1, a.Param2, a.Param3, a.Param4 },
+                             new[] { b.Type, b.SubnetID, b.DeviceID, b.Param1, b.Param2, b.Param3, b.Param4 });
+            }
+        }
+
+        [Fact]
+        public void HotelACPanelBasicSavedIsReadBack()
+        {
+            HotelACPanel saved = new HotelACPanel { DIndex = 61, DevicestrIP = "" };
+            saved.Backlight = 80;
+            saved.Ledlight = 30;
+            saved.otherInfo = new OtherInfo { bytBacklightTime = 15, bytBacklight = 40, bytGotoPage = 2, bytGotoTime = 9, SoundClick = 1 };
+            Assert.True(saved.UploadHotelPanelInfosToDevice(261, "1-61\\Hotel AC panel", 1));
+
+            HotelACPanel read = new HotelACPanel { DIndex = 61, DevicestrIP = "" };
+            Assert.True(read.DownLoadHotelInformationFrmDevice(261, "1-61\\Hotel AC panel", 1, 0, 0));
+            Assert.Equal(80, read.Backlight);
+            Assert.Equal(30, read.Ledlight);
+            Assert.Equal(15, read.otherInfo.bytBacklightTime);
+            Assert.Equal(40, read.otherInfo.bytBacklight);
+            Assert.Equal(2, read.otherInfo.bytGotoPage);
+            Assert.Equal(9, read.otherInfo.bytGotoTime);
+            Assert.Equal(1, read.otherInfo.SoundClick);
+        }
+    }
+}
