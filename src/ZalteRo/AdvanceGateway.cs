@@ -522,6 +522,7 @@ namespace ZalteRo
             counter = 12,
             position = 13,
             dry_contact = 14,
+            DimmerDevice = 15, ShutterDevice, AudioBoxDevice, HVACDevice, FloorHeatingDevice, NormalPanelDevice, DryContactDevice,
         }
 
         /// <summary>

@@ -261,7 +261,7 @@ namespace ZalteRo
             try
             {
                 this.btnImport_Click(null, null);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch (Exception ex)
             {

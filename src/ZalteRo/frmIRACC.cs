@@ -385,7 +385,7 @@ namespace ZalteRo
                  // Closing goes through the parent panel's form, so the window is expected to be
                  // hosted inside a panel.
                  btnSave8_Click(null, null);
-                ((this.Parent as Panel).Parent as Form).Close();
+                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch
             { }

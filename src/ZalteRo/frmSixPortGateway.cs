@@ -651,7 +651,7 @@ namespace ZalteRo
                 // dialog ends. The form closed is the one holding the Panel this window sits in.
                 this.tsbDown_Click(CsConst.bytTrue);
 
-                (((this.Parent as Panel).Parent) as Form).Close();
+                (((this.Parent as System.Windows.Forms.Panel).Parent) as Form).Close();
                 
             }
             catch
