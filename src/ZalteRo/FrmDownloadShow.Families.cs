@@ -132,6 +132,40 @@ namespace ZalteRo
                 Read = (m, name, type, page, n1, n2) => ((Relay)m).DownLoadRelayElectricityFrmDevice(name, type, page, n1),
                 Write = (m, name, type, page, n1, n2) => ((Relay)m).UploadRelayElectricityToDevice(name, type, page, n1),
             });
+            families.Add(new DeviceFamily
+            {
+                Name = "AdvanceGateway",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<AdvanceGateway>(dindex),
+                Read = (m, name, type, page, n1, n2) => ((AdvanceGateway)m).DownloadZaudioFrmDeviceToBuf(name, page, type),
+                Write = (m, name, type, page, n1, n2) => ((AdvanceGateway)m).UploadInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "SixPortGateway",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<SixPortGateway>(dindex),
+                // frmSixPortGateway queues the two filters and the port after the DIndex (bytes 7..9).
+                Read = (m, name, type, page, n1, n2) =>
+                {
+                    byte[] tail = QueuedRequestTail(type, page, ((SixPortGateway)m).DIndex);
+                    ((SixPortGateway)m).DownLoadSixPortGatewayInfosToBuffer(name, type, page, n1, n2, tail.Length > 2 ? tail[2] : 0);
+                    return true;
+                },
+                Write = (m, name, type, page, n1, n2) => ((SixPortGateway)m).UploadSixPortGatewayInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "EnergyModule",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<EnergyModule>(dindex),
+                Read = (m, name, type, page, n1, n2) => ((EnergyModule)m).DownloadConfig(type, name, page),
+                Write = (m, name, type, page, n1, n2) => ((EnergyModule)m).UploadConfig(type, name, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "IRACC",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<IRACC>(dindex),
+                Read = (m, name, type, page, n1, n2) => ((IRACC)m).DownloadIRACCInfoFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((IRACC)m).UploadIRACCInfoToDevice(name, type, page),
+            });
         }
 
         /// <summary>
