@@ -51,6 +51,8 @@ namespace ZalteRo
 		public static int HotelUDPPort = ReadIniInt("HotelPort", 6688);
 		/// <summary>Where frames are sent ([Network] BroadcastIP). Loopback unless set otherwise.</summary>
 		public static string BroadcastIP = ReadIniString("BroadcastIP", "127.0.0.2");
+		/// <summary>Whether a request that asked for it shows the time-out message when no reply comes (unattended runs turn it off).</summary>
+		public static bool ShowTimeOutMessage = true;
 		/// <summary>Milliseconds one attempt waits for its reply ([Network] TimeOut).</summary>
 		public static int ReplyTimeOut = ReadIniInt("TimeOut", 800);
 		/// <summary>Attempts of a send whose resend flag is set ([Network] Retries).</summary>
@@ -354,7 +356,7 @@ namespace ZalteRo
 				}
 			}
 
-			if (!got && showTimeOut)
+			if (!got && showTimeOut && ShowTimeOutMessage)
 			{
 				MessageBox.Show(string.Format("{0}-{1}  0x{2:X4}  Time out!", subnet, device, opcode), "",
 					MessageBoxButtons.OK, MessageBoxIcon.Warning);

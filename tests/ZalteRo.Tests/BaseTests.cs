@@ -7,9 +7,10 @@ namespace ZalteRo.Tests
     /// Key remark and key target save/read through the bus stand-in (panel 1-30 of its devices
     /// file), and ControlTargets.Clone.
     /// </summary>
-    public class BaseTests : IClassFixture<HubStandInFixture>
+    [Collection("Bus")]
+    public class BaseTests
     {
-        public BaseTests(HubStandInFixture fixture) { }
+        public BaseTests(BusStandIn fixture) { }
 
         [Fact]
         public void KeyTargetsSavedAreReadBack()

@@ -10,9 +10,10 @@ namespace ZalteRo.Tests
     /// FrmDownloadShow against the bus-device stand-in, and the target editors putting their
     /// targets into the model.
     /// </summary>
-    public class DialogsTests : IClassFixture<HubStandInFixture>
+    [Collection("Bus")]
+    public class DialogsTests
     {
-        public DialogsTests(HubStandInFixture fixture)
+        public DialogsTests(BusStandIn fixture)
         {
             CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
         }

@@ -6,12 +6,13 @@ namespace ZalteRo.Tests
 {
     /// <summary>
     /// Jobs of the gateway, energy, meter and IR family against the bus-device stand-in (devices
-    /// 1-62 energy module, 1-63 electric meter, 1-64 IR AC of stubs/BusDevice/devices.txt): each
+    /// 3-3 energy module, 3-4 electric meter, 3-5 IR AC of stubs/BusDevice/devices.txt): each
     /// saves through the model's own code and reads it back.
     /// </summary>
-    public class GatewayTests : IClassFixture<HubStandInFixture>
+    [Collection("Bus")]
+    public class GatewayTests
     {
-        public GatewayTests(HubStandInFixture fixture)
+        public GatewayTests(BusStandIn fixture)
         {
             CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
         }
@@ -20,9 +21,9 @@ namespace ZalteRo.Tests
         public void EnergyModuleSavesModbusPollingTimeAndReadsItBack()
         {
             EnergyModule em = new EnergyModule();
-            Assert.True(em.UploadPollingTime(new byte[] { (byte)EnergyType.Modbus, 25 }, 1, 62));
+            Assert.True(em.UploadPollingTime(new byte[] { (byte)EnergyType.Modbus, 25 }, 3, 3));
             em.oModbusCommonInfo.iPollingTime = 0;
-            Assert.True(em.ReadPollingTime((byte)EnergyType.Modbus, 1, 62));
+            Assert.True(em.ReadPollingTime((byte)EnergyType.Modbus, 3, 3));
             Assert.Equal(25, em.oModbusCommonInfo.iPollingTime);
         }
 
@@ -31,9 +32,9 @@ namespace ZalteRo.Tests
         {
             DigitalElectricMeterData meter = new DigitalElectricMeterData();
             byte[] time = { 24, 5, 17, 10, 30, 15, 5 };
-            Assert.True(meter.SaveSysTime(1, 63, 895, time));
+            Assert.True(meter.SaveSysTime(3, 4, 895, time));
             meter.DateTimeAry = new byte[10];
-            Assert.True(meter.ReadSysTime(1, 63, 895));
+            Assert.True(meter.ReadSysTime(3, 4, 895));
             Assert.Equal(time, new List<byte>(meter.DateTimeAry).GetRange(0, 7).ToArray());
         }
 
@@ -43,9 +44,9 @@ namespace ZalteRo.Tests
             DigitalElectricMeterData meter = new DigitalElectricMeterData();
             byte[] max = new byte[meter.MaximumElectricalValueAry.Length];
             for (int i = 0; i < max.Length; i++) max[i] = (byte)(i + 3);
-            Assert.True(meter.SaveMaximumElectricalValue(1, 63, 895, max));
+            Assert.True(meter.SaveMaximumElectricalValue(3, 4, 895, max));
             meter.MaximumElectricalValueAry = new byte[max.Length];
-            Assert.True(meter.ReadStateInfo(1, 63, 895));
+            Assert.True(meter.ReadStateInfo(3, 4, 895));
             Assert.Equal(max, meter.MaximumElectricalValueAry);
         }
 
@@ -56,9 +57,9 @@ namespace ZalteRo.Tests
             byte[] ac = new byte[IRACC.RecordLength];
             for (int i = 0; i < ac.Length; i++) ac[i] = (byte)(10 + i);
             iracc.myAC = new List<byte[]> { ac };
-            Assert.True(iracc.UploadIRACCInfoToDevice("1-64\\IR AC", 980, 1));
+            Assert.True(iracc.UploadIRACCInfoToDevice("3-5\\IR AC", 980, 1));
             iracc.myAC = new List<byte[]>();
-            Assert.True(iracc.DownloadIRACCInfoFrmDevice("1-64\\IR AC", 980, 1));
+            Assert.True(iracc.DownloadIRACCInfoFrmDevice("3-5\\IR AC", 980, 1));
             Assert.Single(iracc.myAC);
             Assert.Equal(ac, iracc.myAC[0]);
         }

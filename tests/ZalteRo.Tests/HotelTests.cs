@@ -7,9 +7,10 @@ namespace ZalteRo.Tests
     /// Hotel family jobs saved to the bus stand-in and read back through the models' own methods:
     /// room host 1-60 (type 3500), hotel AC panel 1-61 (261), bus RCU 1-62 (3517) of its devices file.
     /// </summary>
-    public class HotelTests : IClassFixture<HubStandInFixture>
+    [Collection("Bus")]
+    public class HotelTests
     {
-        public HotelTests(HubStandInFixture fixture) { }
+        public HotelTests(BusStandIn fixture) { }
 
         static HotelModule Host()
         {

@@ -8,69 +8,14 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// The program keeps its state (CsConst, the bus sockets) in statics, and each class with
-// HubStandInFixture starts its own stand-in on the same ports: the test classes run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ZalteRo.Tests
 {
-    /// <summary>
-    /// Starts the bus-device stand-in (stubs/BusDevice) on loopback, opens the program's bus
-    /// sockets, and lets a test type commands into the stand-in (such as "press 1 10").
-    /// </summary>
-    public class HubStandInFixture : IDisposable
+    [Collection("Bus")]
+    public class HubTests
     {
-        readonly Process standIn;
+        readonly BusStandIn bus;
 
-        // Loopback addresses of their own for the tests' program side and stand-in, so that a
-        // copy of the program or of the stand-in running on this machine with the addresses of
-        // ini/Default.ini (127.0.0.1, 127.0.0.2) takes none of the tests' frames.
-        const string ProgramIP = "127.0.0.11";
-        const string StandInIP = "127.0.0.12";
-
-        public HubStandInFixture()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "BusDevice"))) dir = Path.GetDirectoryName(dir);
-            string stub = Path.Combine(dir, "stubs", "BusDevice");
-            standIn = Process.Start(new ProcessStartInfo("dotnet", "run --project \"" + stub + "\" -- \"" + Path.Combine(stub, "devices.txt") + "\" --listen " + StandInIP)
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            });
-            DateTime until = DateTime.Now.AddSeconds(60);
-            while (DateTime.Now < until && !standIn.HasExited)
-            {
-                string line = standIn.StandardOutput.ReadLine();
-                if (line == null || line.IndexOf("listen", StringComparison.OrdinalIgnoreCase) >= 0) break;
-            }
-            new Thread(() => { try { while (standIn.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
-            Thread.Sleep(500);
-            // The program's own sockets, as FrmProject opens them at the start, on the test's own
-            // loopback addresses.
-            CsConst.myLocalIP = ProgramIP;
-            HDLUDP.BroadcastIP = StandInIP;
-            CsConst.mySends.IniTheSocket(CsConst.myLocalIP);
-        }
-
-        public void Command(string line)
-        {
-            standIn.StandardInput.WriteLine(line);
-            standIn.StandardInput.Flush();
-        }
-
-        public void Dispose()
-        {
-            try { if (!standIn.HasExited) { standIn.StandardInput.WriteLine("quit"); if (!standIn.WaitForExit(3000)) standIn.Kill(); } } catch { }
-        }
-    }
-
-    public class HubTests : IClassFixture<HubStandInFixture>
-    {
-        readonly HubStandInFixture bus;
-
-        public HubTests(HubStandInFixture fixture) { bus = fixture; }
+        public HubTests(BusStandIn fixture) { bus = fixture; }
 
         static DevOnLine Device(byte sub, byte dev, int type, int dindex, string remark)
         {

@@ -7,45 +7,10 @@ using Xunit;
 
 namespace ZalteRo.Tests
 {
-    /// <summary>
-    /// Starts the bus-device stand-in (stubs/BusDevice) on loopback for the model tests.
-    /// </summary>
-    public class BusStandInFixture : IDisposable
+    [Collection("Bus")]
+    public class ModelsBTests
     {
-        readonly Process standIn;
-
-        public BusStandInFixture()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "BusDevice"))) dir = Path.GetDirectoryName(dir);
-            string stub = Path.Combine(dir, "stubs", "BusDevice");
-            standIn = Process.Start(new ProcessStartInfo("dotnet", "run --project \"" + stub + "\" -- \"" + Path.Combine(stub, "devices.txt") + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            });
-            // Wait until it has said it is listening (its first lines), or give up after a while.
-            DateTime until = DateTime.Now.AddSeconds(60);
-            while (DateTime.Now < until && !standIn.HasExited)
-            {
-                string line = standIn.StandardOutput.ReadLine();
-                if (line == null || line.IndexOf("listen", StringComparison.OrdinalIgnoreCase) >= 0) break;
-            }
-            // Keep draining its output so it never blocks on a full pipe.
-            new Thread(() => { try { while (standIn.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
-            Thread.Sleep(500);
-        }
-
-        public void Dispose()
-        {
-            try { if (!standIn.HasExited) { standIn.StandardInput.WriteLine("quit"); if (!standIn.WaitForExit(3000)) standIn.Kill(); } } catch { }
-        }
-    }
-
-    public class ModelsBTests : IClassFixture<BusStandInFixture>
-    {
-        public ModelsBTests(BusStandInFixture fixture) { }
+        public ModelsBTests(BusStandIn fixture) { }
 
         [Fact]
         public void EnviroPanelKeyModesRoundTrip()

@@ -12,9 +12,10 @@ namespace ZalteRo.Tests
     /// devices file): scene levels and run times saved by FrmGloableScene and read back, the
     /// project file of the global scenes, and a channel row of a scene.
     /// </summary>
-    public class ScenesTests : IClassFixture<HubStandInFixture>
+    [Collection("Bus")]
+    public class ScenesTests
     {
-        public ScenesTests(HubStandInFixture fixture) { }
+        public ScenesTests(BusStandIn fixture) { }
 
         static Dimmer NewDimmer(int index)
         {

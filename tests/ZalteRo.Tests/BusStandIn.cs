@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+// The program keeps its state (CsConst, the bus sockets) in statics: the test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZalteRo.Tests
+{
+    /// <summary>
+    /// One bus-device stand-in (stubs/BusDevice with its devices.txt) for the whole test run, and the
+    /// program's bus sockets opened as FrmProject opens them. Both sides take loopback addresses of
+    /// their own for this run, so a copy of the program or of the stand-in running on this machine
+    /// takes none of the tests' frames. A request that is not answered fails its test instead of
+    /// showing the time-out message box.
+    /// </summary>
+    public class BusStandIn : IDisposable
+    {
+        readonly Process standIn;
+
+        public BusStandIn()
+        {
+            Random r = new Random();
+            string net = "127." + r.Next(1, 250) + "." + r.Next(1, 250) + ".";
+            string programIP = net + "1", standInIP = net + "2";
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "BusDevice"))) dir = Path.GetDirectoryName(dir);
+            string stub = Path.Combine(dir, "stubs", "BusDevice");
+            standIn = Process.Start(new ProcessStartInfo("dotnet", "run --project \"" + stub + "\" -- \"" + Path.Combine(stub, "devices.txt") + "\" --listen " + standInIP)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            });
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (DateTime.Now < until && !standIn.HasExited)
+            {
+                string line = standIn.StandardOutput.ReadLine();
+                if (line == null || line.IndexOf("listen", StringComparison.OrdinalIgnoreCase) >= 0) break;
+            }
+            // Keep draining its output so it never blocks on a full pipe.
+            new Thread(() => { try { while (standIn.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
+            Thread.Sleep(500);
+            HDLUDP.ShowTimeOutMessage = false;
+            CsConst.myLocalIP = programIP;
+            HDLUDP.BroadcastIP = standInIP;
+            CsConst.mySends.IniTheSocket(CsConst.myLocalIP);
+        }
+
+        /// <summary>Types a line into the stand-in's console (such as "press 1 10").</summary>
+        public void Command(string line)
+        {
+            standIn.StandardInput.WriteLine(line);
+            standIn.StandardInput.Flush();
+        }
+
+        public void Dispose()
+        {
+            try { if (!standIn.HasExited) { standIn.StandardInput.WriteLine("quit"); if (!standIn.WaitForExit(3000)) standIn.Kill(); } } catch { }
+        }
+    }
+
+    [CollectionDefinition("Bus")]
+    public class BusCollection : ICollectionFixture<BusStandIn> { }
+}
