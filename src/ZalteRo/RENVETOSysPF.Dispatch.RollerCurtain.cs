@@ -24,7 +24,7 @@ namespace ZalteRo
         /// The model the dispatcher keeps for the device with this index when its family has no
         /// list in CsConst (the motor curtains); null when there is none of that type.
         /// </summary>
-        internal static T KeptDeviceModel<T>(int intDIndex) where T : class
+        public static T KeptDeviceModel<T>(int intDIndex) where T : class
         {
             object oModel;
             return myDeviceModels.TryGetValue(intDIndex, out oModel) ? oModel as T : null;
