@@ -9,9 +9,10 @@ namespace ZalteRo.Tests
     /// to the bus-device stand-in (stubs/BusDevice, devices 3-40 … 3-80 of its devices file) the way
     /// the family's forms do, through FrmDownloadShow's queued requests, and reads it back.
     /// </summary>
-    public class LightingTests : IClassFixture<BusStandInFixture>
+    [Collection("Bus")]
+    public class LightingTests
     {
-        public LightingTests(BusStandInFixture fixture) { }
+        public LightingTests(BusStandIn fixture) { }
 
         /// <summary>Runs one queued request as the forms do: mode 0 reads, 1 saves.</summary>
         static void Run(int mode, params byte[] request)
