@@ -1,0 +1,133 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalteRo.Tests
+{
+    /// <summary>
+    /// Door, card and security family against the bus stand-in (devices 1-40 .. 1-44 of its
+    /// devices file): the dispatcher's forms, and one save/read-back per job through the family's
+    /// own models, run the way their forms run them (a request header queued for FrmDownloadShow).
+    /// </summary>
+    public class DoorTests : IClassFixture<HubStandInFixture>
+    {
+        public DoorTests(HubStandInFixture fixture)
+        {
+            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                Device(40, 3084, "Door panel"), Device(41, 3076, "Card reader"), Device(42, 4504, "Card lock interface"),
+                Device(43, 922, "Security module"), Device(44, 325, "Wireless receiver"),
+            };
+        }
+
+        static DevOnLine Device(byte dev, int type, string remark)
+        {
+            return new DevOnLine { bytSub = 1, bytDev = dev, DeviceType = type, intDIndex = dev, DevName = "1-" + dev + "\\" + remark, strVersion = "V1", strIP = "" };
+        }
+
+        /// <summary>Reads (mode 0) or saves (mode 1) one page of device 1-dev as its form does.</summary>
+        static void Run(int mode, byte dev, int type, int page, params byte[] extra)
+        {
+            List<byte> head = new List<byte> { 1, dev, (byte)(type / 256), (byte)(type % 256), (byte)page, 0, dev };
+            head.AddRange(extra);
+            CsConst.MyUPload2DownLists = new List<byte[]> { head.ToArray() };
+            using (FrmDownloadShow frm = new FrmDownloadShow())
+                frm.RunQueuedRequests(mode);
+        }
+
+        [Fact]
+        public void DispatcherOpensFamilyForms()
+        {
+            Assert.IsType<FrmMHBRF>(Open(40, 3084));
+            Assert.IsType<FrmMHIC>(Open(41, 3076));
+            Assert.IsType<FrmVingcard>(Open(42, 4504));
+            Assert.IsType<FrmSecurity>(Open(43, 922));
+            Assert.IsType<FrmWirelessReceiver>(Open(44, 325));
+        }
+
+        static Form Open(byte dev, int type)
+        {
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("", type, dev, true, false);
+            frm.Dispose();
+            return frm;
+        }
+
+        [Fact]
+        public void DoorPanelBasicSavedIsReadBack()
+        {
+            MHBRF panel = new MHBRF { DIndex = 40 };
+            CsConst.myDoorbells.Add(panel);
+            Run(0, 40, 3084, 1);
+            panel.Backlight = 70; panel.Ledlight = 30;
+            panel.arayHotel = Enumerable.Range(1, 13).Select(i => (byte)i).ToArray();
+            Run(1, 40, 3084, 1);
+            panel.Backlight = 0; panel.Ledlight = 0; panel.arayHotel = new byte[13];
+            Run(0, 40, 3084, 1);
+            Assert.Equal(70, panel.Backlight);
+            Assert.Equal(30, panel.Ledlight);
+            Assert.Equal(Enumerable.Range(1, 13).Select(i => (byte)i).ToArray(), panel.arayHotel);
+        }
+
+        [Fact]
+        public void CardReaderSettingsSavedAreReadBack()
+        {
+            MHIC reader = new MHIC { DIndex = 41 };
+            CsConst.myCardReader.Add(reader);
+            Run(0, 41, 3076, 1);
+            Run(0, 41, 3076, 2);
+            reader.Backlight = 55; reader.Ledlight = 9; reader.arayHotel[0] = 101;
+            reader.PanelKey[1].Remark = "Card"; reader.PanelKey[1].Mode = 4;
+            Run(1, 41, 3076, 1);
+            Run(1, 41, 3076, 2);
+            reader.Backlight = 0; reader.Ledlight = 0; reader.PanelKey[1].Remark = ""; reader.PanelKey[1].Mode = 0;
+            Run(0, 41, 3076, 1);
+            Run(0, 41, 3076, 2);
+            Assert.Equal(55, reader.Backlight);
+            Assert.Equal(9, reader.Ledlight);
+            Assert.Equal(101, reader.arayHotel[0]);
+            Assert.Equal("Card", reader.PanelKey[1].Remark);
+            Assert.Equal(4, reader.PanelKey[1].Mode);
+        }
+
+        [Fact]
+        public void CardLockKeysSavedAreReadBack()
+        {
+            Vingcard lck = new Vingcard { DIndex = 42 };
+            CsConst.myVingcard.Add(lck);
+            Run(0, 42, 4504, 2);
+            lck.PanelKey[0].Remark = "Door"; lck.PanelKey[0].Mode = 2;
+            Run(1, 42, 4504, 2);
+            Run(0, 42, 4504, 2);
+            Assert.Equal("Door", lck.PanelKey[0].Remark);
+            Assert.Equal(2, lck.PanelKey[0].Mode);
+        }
+
+        [Fact]
+        public void SecurityAreaDelaysSavedAreReadBack()
+        {
+            Security sec = new Security { DIndex = 43 };
+            CsConst.mySecurities.Add(sec);
+            Run(0, 43, 922, 2, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].AreaDelayParameters = new byte[] { 0, 30, 0, 60, 1, 44 };
+            Run(1, 43, 922, 2, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].AreaDelayParameters = new byte[6];
+            Run(0, 43, 922, 2, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(new byte[] { 0, 30, 0, 60, 1, 44 }, sec.MyArea[0].AreaDelayParameters);
+        }
+
+        [Fact]
+        public void WirelessReceiverAddressesSavedAreReadBack()
+        {
+            WirelessReceiver rcv = new WirelessReceiver { DIndex = 44 };
+            CsConst.myWirelessReceivers.Add(rcv);
+            byte[] addresses = Enumerable.Range(20, 16).Select(i => (byte)i).ToArray();
+            rcv.ArrayAdress = (byte[])addresses.Clone();
+            Run(1, 44, 325, 1, 0, 8);
+            rcv.ArrayAdress = new byte[16];
+            Run(0, 44, 325, 1, 0, 8);
+            Assert.Equal(addresses, rcv.ArrayAdress);
+        }
+    }
+}
