@@ -69,6 +69,69 @@ namespace ZalteRo
                 Read = (m, name, type, page, n1, n2) => ((FANController)m).DownloadInfosToDevice(name, type, page),
                 Write = (m, name, type, page, n1, n2) => ((FANController)m).UploadInfosToDevice(name, type, page),
             });
+            families.Add(new DeviceFamily
+            {
+                Name = "MSPUBRF",
+                Find = (type, dindex) => MSPUBRFDeviceTypeList.RENVETONormalWirelessSensorDeviceTypeList.Contains(type) ? CsConst.myWirelessSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((MSPUBRF)m).DownLoadInformationFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((MSPUBRF)m).UploadPanelInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "MSW",
+                Find = (type, dindex) => WindRainSensorDeviceTypeList.RENVETOWindRainSensorDeviceType.Contains(type) ? CsConst.myWindRainSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((MSW)m).DownloadSensorInfosToDevice(name, type, page, n1, n2),
+                Write = (m, name, type, page, n1, n2) => ((MSW)m).UploadSensorInfosToDevice(name, type, page, n1, n2),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "MSOUT",
+                Find = (type, dindex) => MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(type) ? CsConst.myOutdoorSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((MSOUT)m).DownloadSensorInfosToDevice(name, type, page, n1, n2),
+                Write = (m, name, type, page, n1, n2) => ((MSOUT)m).UploadSensorInfosToDevice(name, type, page, n1, n2),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "ThirdSensor",
+                Find = (type, dindex) => ThirdSensorDeviceType.ThirdSensorDeviceTypeList.Contains(type) ? CsConst.myThirdSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((ThirdSensor)m).DownloadSensorInfosToDevice(name, type, page, (byte)n1, (byte)n2),
+                Write = (m, name, type, page, n1, n2) => ((ThirdSensor)m).UploadSensorInfosToDevice(name, type, page, (byte)n1, (byte)n2),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "SH5106BG",
+                Find = (type, dindex) => SH5106BGDeviceType.AllSH5106BGDeviceType.Contains(type) ? CsConst.mySH5106BGs.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((SH5106BG)m).DownloadDeviceToBuf(name, type, page, n1, n2),
+                Write = (m, name, type, page, n1, n2) => ((SH5106BG)m).UploadDeviceInfosToDevice(name, page, type, n1, n2),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "TempSensor",
+                Find = (type, dindex) => CsConst.myTempSensors.ContainsKey(dindex) ? CsConst.myTempSensors[dindex] : null,
+                Read = (m, name, type, page, n1, n2) => ((TempSensor)m).DownloadTempSensorInfoFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((TempSensor)m).UploadTempSensorInfoToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "DMX",
+                Find = (type, dindex) => DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(type) ? CsConst.myDmxs.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((DMX)m).DownLoadDMXInfoFrmDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
+                Write = (m, name, type, page, n1, n2) => ((DMX)m).UploadDMXInfosToDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "Curtain",
+                Find = (type, dindex) => CurtainDeviceType.RENVETOCurtainModuleDeviceType.Contains(type) ? RENVETOSysPF.KeptDeviceModel<Curtain>(dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((Curtain)m).DownloadCurtainInfosFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((Curtain)m).UploadCurtainInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "RelayElectricity",
+                Find = (type, dindex) => RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(type) ? CsConst.myRelays.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((Relay)m).DownLoadRelayElectricityFrmDevice(name, type, page, n1),
+                Write = (m, name, type, page, n1, n2) => ((Relay)m).UploadRelayElectricityToDevice(name, type, page, n1),
+            });
         }
 
         /// <summary>
@@ -84,6 +147,18 @@ namespace ZalteRo
             if (head != null)
                 Array.Copy(head, 7, result, 0, Math.Min(6, head.Length - 7));
             return result;
+        }
+
+        /// <summary>
+        /// The bytes after the DIndex of the queued request for this device and page (frmDMX's
+        /// scene page carries its zone and a scene range of up to four bytes there, more than the
+        /// two numbers a family is handed); empty when there is none.
+        /// </summary>
+        private static byte[] QueuedRequestTail(int type, int page, int dindex)
+        {
+            byte[] head = (CsConst.MyUPload2DownLists ?? new List<byte[]>()).FirstOrDefault(h => h != null && h.Length >= 7
+                && h[2] * 256 + h[3] == type && h[4] == page && h[5] * 256 + h[6] == dindex);
+            return head == null ? new byte[0] : head.Skip(7).ToArray();
         }
     }
 }
