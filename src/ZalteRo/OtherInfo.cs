@@ -7,7 +7,7 @@ namespace ZalteRo
     /// after how long, and the key click sound (1 = on).
     /// </summary>
     [Serializable]
-    public class OtherInfo
+    public partial class OtherInfo
     {
         public byte bytBacklightTime;
         public byte bytBacklight;

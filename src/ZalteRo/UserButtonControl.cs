@@ -109,7 +109,7 @@ namespace ZalteRo
         {
             if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                (sender as Panel).BackColor = colorDialog1.Color;
+                (sender as System.Windows.Forms.Panel).BackColor = colorDialog1.Color;
             }
         }
 

@@ -798,7 +798,7 @@ namespace ZalteRo
         {
             try
             {
-                int i = Convert.ToInt32((sender as Panel).Tag);
+                int i = Convert.ToInt32((sender as System.Windows.Forms.Panel).Tag);
                 if (e.Data.GetDataPresent(typeof(DataGridView)))
                 {
                     DataGridView dgvTmp = (DataGridView)e.Data.GetData(typeof(DataGridView));
@@ -831,7 +831,7 @@ namespace ZalteRo
                 }
             }
             catch { }
-            (sender as Panel).BackColor = this.BackColor;
+            (sender as System.Windows.Forms.Panel).BackColor = this.BackColor;
         }
 
         private void pnlFH_DragEnter(object sender, DragEventArgs e)
@@ -845,7 +845,7 @@ namespace ZalteRo
                     || (e.Data.GetDataPresent(typeof(RowMergeView))))
                 {
                     e.Effect = DragDropEffects.Copy;
-                    (sender as Panel).BackColor = Color.Orange;
+                    (sender as System.Windows.Forms.Panel).BackColor = Color.Orange;
                 }
                 else
                 { e.Effect = DragDropEffects.None; }
@@ -855,7 +855,7 @@ namespace ZalteRo
 
         private void pnlFH_DragLeave(object sender, EventArgs e)
         {
-            (sender as Panel).BackColor = this.BackColor;
+            (sender as System.Windows.Forms.Panel).BackColor = this.BackColor;
         }
         #endregion
 

@@ -257,7 +257,7 @@ namespace ZalteRo
             {
                 // The panel Tag is "1" in the designer, so only Type 1 fills the three boxes;
                 // other tags consume the drop without effect.
-                int Type = Convert.ToInt32((sender as Panel).Tag);
+                int Type = Convert.ToInt32((sender as System.Windows.Forms.Panel).Tag);
                 if (e.Data.GetDataPresent(typeof(DataGridView)))
                 {
                     //拖拽网格
@@ -295,7 +295,7 @@ namespace ZalteRo
             catch
             {
             }
-            (sender as Panel).BackColor = this.BackColor;
+            (sender as System.Windows.Forms.Panel).BackColor = this.BackColor;
         }
 
         private void pnlMuisc_DragEnter(object sender, DragEventArgs e)
@@ -308,7 +308,7 @@ namespace ZalteRo
                    e.Data.GetDataPresent(typeof(RowMergeView)))
                 {
                     e.Effect = DragDropEffects.Copy;
-                    (sender as Panel).BackColor = Color.Orange;
+                    (sender as System.Windows.Forms.Panel).BackColor = Color.Orange;
                 }
                 else
                 {
@@ -321,7 +321,7 @@ namespace ZalteRo
 
         private void pnlMuisc_DragLeave(object sender, EventArgs e)
         {
-            (sender as Panel).BackColor = this.BackColor;
+            (sender as System.Windows.Forms.Panel).BackColor = this.BackColor;
         }
 
     }
