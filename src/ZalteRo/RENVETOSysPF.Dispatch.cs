@@ -71,6 +71,7 @@ namespace ZalteRo
                 if (frm == null) OpenDigitalElectricMeterForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenIRACCForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenNewBusRCUForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenFourInchPanelForm(strName, intDeviceType, intDIndex, ref frm);
 
                 if (frm != null && isShow)
                     FormShow(frm, strName);
@@ -108,6 +109,7 @@ namespace ZalteRo
         static partial void OpenDigitalElectricMeterForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenIRACCForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenNewBusRCUForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenFourInchPanelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
 
         /// <summary>
         /// Shows a form built by OpenRightFormAccordingItsDeviceType. If a form of the same kind is
