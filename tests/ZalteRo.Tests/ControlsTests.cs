@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalteRo.Tests
+{
+    /// <summary>
+    /// The first commit's user controls and helpers: the four-inch touch panel (1-50 type 943 of
+    /// the stand-in's devices file) opened by the dispatcher in FrmFourInchPanel, its third-party
+    /// RS232 page saved and read back into UserThirdPartyControl; the expandable grid; ExcelHelp
+    /// writing and reading back .xlsx and .xls.
+    /// </summary>
+    public class ControlsTests : IClassFixture<HubStandInFixture>
+    {
+        public ControlsTests(HubStandInFixture fixture)
+        {
+            // The language file the program opens at the start (the controls read their texts).
+            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+        }
+
+        const byte Sub = 1, Dev = 50;
+
+        /// <summary>
+        /// What the panel holds before the program asks: its page table (read by 0xE548: after
+        /// 22 bytes, triples large/small/count: the basic page and one third-party RS232 page) and
+        /// the items of that RS232 page (read by 0x2F00: remark, address, output levels). The
+        /// stand-in keeps a request and gives it back to the read two opcodes away.
+        /// </summary>
+        static void SeedPanel()
+        {
+            byte[] table = new byte[28];
+            table[22] = 0; table[23] = 0; table[24] = 1;
+            table[25] = 20; table[26] = 1; table[27] = 1;
+            Assert.True(CsConst.mySends.AddBufToSndList(table, 0xE546, Sub, Dev, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 20, 1, 1, 3, 0x00, 0x02, 0x03 }, 0x2EFE, Sub, Dev, false, true, true, false, ""));
+        }
+
+        [Fact]
+        public void TouchPanelRS232PageSavedIsReadBackIntoItsControl()
+        {
+            SeedPanel();
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = Sub, bytDev = Dev, DeviceType = 943, intDIndex = 50, strIP = "" } };
+
+            // The page as UserThirdPartyControl leaves it after the user's edits.
+            CommonConfig edited = new CommonConfig { DevicestrIP = "" };
+            CommonRS232 page = new CommonRS232 { ID = 1, bytLargeType = 20, byteSmalType = 1 };
+            page.aryRemark = new byte[20];
+            byte[] remark = HDLUDP.StringToByte("Projector");
+            Array.Copy(remark, page.aryRemark, remark.Length);
+            page.isSaveRemark = true;
+            page.theThirdPartAddress.Type = 1;
+            page.theThirdPartAddress.TheThirdPartAddress = new[] { "0A", "0B", "0C", "0D" };
+            page.isSavedTheThirdPartAddress = true;
+            page.LevelOutput = new byte[] { 10, 20, 30 };
+            page.isSaveLevelOutput = true;
+            edited.myCommonRS232.Add(page);
+            using (FrmFourInchPanel frmSave = new FrmFourInchPanel(edited, "1-50\\Panel", 50, 943))
+            {
+                Assert.True(frmSave.SaveToDevice());
+            }
+            Assert.False(page.isSaveRemark || page.isSavedTheThirdPartAddress || page.isSaveLevelOutput);
+
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-50\\Panel", 943, 50);
+            Assert.IsType<FrmFourInchPanel>(frm);
+            using (FrmFourInchPanel frmRead = (FrmFourInchPanel)frm)
+            {
+                frmRead.CreateControl();
+                Assert.True(frmRead.ReadFromDevice());
+                CommonConfig read = (CommonConfig)typeof(FrmFourInchPanel).GetField("myCommonConfig", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frmRead);
+                CommonRS232 back = read.myCommonRS232.Single(p => p.ID == 1);
+                Assert.Equal("Projector", HDLPF.Byte2String(back.aryRemark).Trim('\0', ' '));
+                Assert.Equal((byte)1, back.theThirdPartAddress.Type);
+                Assert.Equal(new[] { "0A", "0B", "0C", "0D" }, back.theThirdPartAddress.TheThirdPartAddress);
+                Assert.Equal(new byte[] { 10, 20, 30 }, back.LevelOutput);
+
+                // The RS232 tab shows the page in UserThirdPartyControl's grid.
+                UserThirdPartyControl oControl = AllControls(frmRead).OfType<UserThirdPartyControl>().Single();
+                oControl.CreateControl();
+                typeof(UserThirdPartyControl).GetMethod("UserThirdPartyControl_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oControl, new object[] { oControl, EventArgs.Empty });
+                DataGridView dgv = AllControls(oControl).OfType<DataGridView>().Single();
+                Assert.Equal("0A", dgv.Rows[0].Cells[oControl.iColumnID1].Value);
+                Assert.Equal("10,20,30", dgv.Rows[0].Cells[oControl.iColumnLevels].Value);
+                Assert.Equal(true, dgv.Rows[0].Cells[oControl.iColumnEnable].Value);
+                Assert.Single(AllControls(frmRead).OfType<UserBasicControl>());
+            }
+        }
+
+        static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void ExpandableGridShowsParentRowsWithTheirChildGrid()
+        {
+            var parents = new List<GridParent> { new GridParent { ID = 1, Name = "Floor 1" }, new GridParent { ID = 2, Name = "Floor 2" } };
+            var children = new List<GridChild> { new GridChild { ParentID = 1, Room = "101" }, new GridChild { ParentID = 2, Room = "201" }, new GridChild { ParentID = 2, Room = "202" } };
+            using (Form host = new Form())
+            {
+                UserDatagridview grid = new UserDatagridview(parents, children, null, new Dictionary<string, string> { { "ID", "ParentID" } }, null, controlType.middle);
+                host.Controls.Add(grid);
+                host.CreateControl();
+                grid.CreateControl();
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("Floor 2", grid.Rows[1].Cells["Name"].Value);
+                DataGridView child = grid.childView.childGrid.Single();
+                ((DataView)child.DataSource).RowFilter = "ParentID=2";
+                Assert.Equal(2, ((DataView)child.DataSource).Count);
+            }
+        }
+
+        public class GridParent { public int ID { get; set; } public string Name { get; set; } }
+        public class GridChild { public int ParentID { get; set; } public string Room { get; set; } }
+
+        [Theory]
+        [InlineData("controls.xlsx")]
+        [InlineData("controls.xls")]
+        public void ExcelHelpWritesAndReadsBackAWorkbook(string fileName)
+        {
+            DataTable dt = new DataTable("Devices");
+            dt.Columns.Add("Address");
+            dt.Columns.Add("Remark");
+            dt.Rows.Add("1-50", "Panel");
+            dt.Rows.Add("1-10", "Relay");
+            string dir = Path.GetTempPath().TrimEnd('/', '\\');
+            string path = dir + "\\" + fileName;
+            try
+            {
+                Assert.True(ExcelHelp.StreamExport(dt, fileName, dir));
+                DataSet ds = ExcelHelp.ExcelToDataSet(path);
+                DataTable back = ds.Tables["Devices"];
+                Assert.NotNull(back);
+                List<string[]> rows = ExcelHelp.DataTableToList(back);
+                Assert.Contains(rows, r => r.Contains("1-50") && r.Contains("Panel"));
+                Assert.Contains(rows, r => r.Contains("1-10") && r.Contains("Relay"));
+            }
+            finally
+            {
+                if (File.Exists(path)) File.Delete(path);
+            }
+        }
+    }
+}
