@@ -107,8 +107,8 @@ namespace ZalteRo.Tests
             {
                 UserDatagridview grid = new UserDatagridview(parents, children, null, new Dictionary<string, string> { { "ID", "ParentID" } }, null, controlType.middle);
                 host.Controls.Add(grid);
-                host.CreateControl();
-                grid.CreateControl();
+                host.Show();
+                Application.DoEvents();
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal("Floor 2", grid.Rows[1].Cells["Name"].Value);
                 DataGridView child = grid.childView.childGrid.Single();
