@@ -14,9 +14,10 @@ namespace ZalteRo.Tests
     /// RS232 page saved and read back into UserThirdPartyControl; the expandable grid; ExcelHelp
     /// writing and reading back .xlsx and .xls.
     /// </summary>
-    public class ControlsTests : IClassFixture<HubStandInFixture>
+    [Collection("Bus")]
+    public class ControlsTests
     {
-        public ControlsTests(HubStandInFixture fixture)
+        public ControlsTests(BusStandIn fixture)
         {
             // The language file the program opens at the start (the controls read their texts).
             CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
