@@ -10,9 +10,10 @@ namespace ZalteRo.Tests
     /// devices file): the dispatcher's forms, and one save/read-back per job through the family's
     /// own models, run the way their forms run them (a request header queued for FrmDownloadShow).
     /// </summary>
-    public class DoorTests : IClassFixture<HubStandInFixture>
+    [Collection("Bus")]
+    public class DoorTests
     {
-        public DoorTests(HubStandInFixture fixture)
+        public DoorTests(BusStandIn fixture)
         {
             CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
             CsConst.myOnlines = new List<DevOnLine>
