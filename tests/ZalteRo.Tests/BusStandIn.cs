@@ -44,6 +44,8 @@ namespace ZalteRo.Tests
             new Thread(() => { try { while (standIn.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
             Thread.Sleep(500);
             HDLUDP.ShowTimeOutMessage = false;
+            // The language file the program's start loads (FrmProject); device-type lists read their texts from it.
+            CsConst.mstrINIDefault = new IniFile(System.Windows.Forms.Application.StartupPath + @"\ini\LAN0.ini");
             CsConst.myLocalIP = programIP;
             HDLUDP.BroadcastIP = standInIP;
             CsConst.mySends.IniTheSocket(CsConst.myLocalIP);

@@ -56,10 +56,17 @@ namespace ZalteRo.Tests
         [Fact]
         public void ModeOneOpensFrmMain()
         {
-            CsConst.MyEditMode = 1;
             string name = "HubTest" + DateTime.Now.Ticks;
+            // The start takes the bus addresses, the saved edit mode and the settings file from
+            // ini\Default.ini; the rest of the run keeps the stand-in's addresses and the language file.
+            string localIP = CsConst.myLocalIP, busIP = HDLUDP.BroadcastIP;
+            int busPort = HDLUDP.BusUDPPort;
+            IniFile texts = CsConst.mstrINIDefault;
             using (FrmProject start = new FrmProject())
+            try
             {
+                // Edit mode 1 chosen in the chooser.
+                CsConst.MyEditMode = 1;
                 ((TextBox)Member(start, "txtName")).Text = name;
                 typeof(FrmProject).GetField("strFolderFullName", BindingFlags.NonPublic | BindingFlags.Instance)
                     .SetValue(start, Path.Combine(Path.GetTempPath(), "ZalteRoHubTests") + Path.DirectorySeparatorChar);
@@ -76,6 +83,13 @@ namespace ZalteRo.Tests
                 {
                     CloseAll(opened);
                 }
+            }
+            finally
+            {
+                CsConst.myLocalIP = localIP;
+                HDLUDP.BroadcastIP = busIP;
+                HDLUDP.BusUDPPort = busPort;
+                CsConst.mstrINIDefault = texts;
             }
         }
 

@@ -13,8 +13,13 @@ namespace ZalteRo.Tests
     /// opening the project windows; the projects live in ProjectData\ beside the test assembly.
     /// </summary>
     [Collection("CsConst")]
-    public class ProjectTests
+    public class ProjectTests : IDisposable
     {
+        // The work mode these tests choose is given back after each test, for the classes run later.
+        private readonly int editMode = CsConst.MyEditMode;
+
+        public void Dispose() { CsConst.MyEditMode = editMode; }
+
         private static readonly string ProjectRoot = Application.StartupPath + @"\ProjectData\";
 
         private static object Call(object target, string name, params object[] args)
@@ -108,6 +113,20 @@ namespace ZalteRo.Tests
 
         [Fact]
         public void WorkModeAndAlwaysShowGoToDefaultIni()
+        {
+            string path = Path.Combine(Application.StartupPath, "ini", "Default.ini");
+            string saved = File.Exists(path) ? File.ReadAllText(path) : null;
+            try
+            {
+                ChooseWorkMode();
+            }
+            finally
+            {
+                if (saved != null) File.WriteAllText(path, saved); else File.Delete(path);
+            }
+        }
+
+        private static void ChooseWorkMode()
         {
             FrmProject frm = NewChooser();
             ComboBox cbo = (ComboBox)typeof(FrmProject).GetField("cboEdit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);

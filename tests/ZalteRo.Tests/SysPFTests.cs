@@ -5,8 +5,27 @@ using Xunit;
 
 namespace ZalteRo.Tests
 {
-    public class SysPFTests
+    public class SysPFTests : System.IDisposable
     {
+        // What these tests change of the program's statics is given back after each test, so the
+        // test classes that run later find the language file and the control types as they were.
+        readonly IniFile texts = CsConst.mstrINIDefault;
+        readonly List<ControlTypeInfo> controlTypes = ButtonControlType.myPublicControlType;
+        readonly int editMode = CsConst.MyEditMode;
+        readonly bool alwaysShow = CsConst.isAllwaysShowChooseProject, autoLogin = CsConst.isAutoLogin;
+        readonly string email = CsConst.strUserEmail, password = CsConst.strUserPW;
+
+        public void Dispose()
+        {
+            CsConst.mstrINIDefault = texts;
+            ButtonControlType.myPublicControlType = controlTypes;
+            CsConst.MyEditMode = editMode;
+            CsConst.isAllwaysShowChooseProject = alwaysShow;
+            CsConst.isAutoLogin = autoLogin;
+            CsConst.strUserEmail = email;
+            CsConst.strUserPW = password;
+        }
+
         [Fact]
         public void SetClearGetBit()
         {
