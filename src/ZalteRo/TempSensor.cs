@@ -124,7 +124,7 @@ namespace ZalteRo
                 }
                 if (intActivePage == 0 || intActivePage == 2)
                 {
-                    byte[] arayTmp = new byte[7];
+                    byte[] arayTmp = new byte[8];
                     arayTmp[0] = (byte)(i + 1);
                     arayTmp[1] = oChn.bytTheType;
                     if (oChn.bytRValue != null) Array.Copy(oChn.bytRValue, 0, arayTmp, 2, Math.Min(6, oChn.bytRValue.Length));
