@@ -4,16 +4,18 @@
 // It listens on the bus port (and the hotel search port) at a loopback address, keeps the devices
 // listed in its devices file, and answers every request frame addressed to one of them (or to all,
 // 255/255) with the request's opcode + 1 sent from that device:
-//   - what a request sends is kept per device and opcode; a later request whose opcode is two apart
-//     (the read beside a write) and whose payload is the start of a kept one gets the kept payload
-//     back, so Save then Read gives back what was saved;
+//   - what a request sends is kept per device and opcode; a later request two opcodes below it
+//     (the read of that write; or the read the devices file pairs with it by "pair <read> <write>")
+//     whose payload is the start of a kept one gets the latest such kept payload back, so Save
+//     then Read gives back what was saved;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
 //   - 0x2049 (hotel search) is answered with 0x204A by every device;
 //   - 0xE5F5 (read the address of the device whose button is pressed) is not answered: type
 //     "press <subnet> <device>" to press a button; 0xE5F7 then moves that device to a new address
 //     and answers 0xE5F8, again for each repeated 0xE5F7, until the next 0xE5F5 starts a new round.
-// Lines typed on stdin send unsolicited frames (type "help").
+// Lines typed on stdin send unsolicited frames, or ("hold") give a device what it holds for a read
+// that the program never writes (type "help").
 //
 // Usage: dotnet run --project stubs/BusDevice -- <devices-file> [--listen <ip>] [--port <n>]
 //        [--hotelport <n>] [--send "<command>"]...
@@ -46,6 +48,7 @@ namespace BusDevice
         static IPEndPoint hotelClient;
         static readonly List<Device> devices = new List<Device>();
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
+        static readonly Dictionary<int, int> pairs = new Dictionary<int, int>();
         static readonly Dictionary<string, List<byte[]>> store = new Dictionary<string, List<byte[]>>();
         static readonly object gate = new object();
         static Socket busSocket, hotelSocket;
@@ -124,6 +127,9 @@ namespace BusDevice
                     case "ack":
                         foreach (string o in w.Skip(1)) ackOpcodes.Add(ParseNumber(o));
                         break;
+                    case "pair":
+                        pairs[ParseNumber(w[1])] = ParseNumber(w[2]);
+                        break;
                     case "device":
                         devices.Add(new Device
                         {
@@ -176,11 +182,31 @@ namespace BusDevice
                             Console.WriteLine("sent 0x{0:X4} from {1}-{2}", opcode, d.Subnet, d.DeviceId);
                             break;
                         }
+                    case "hold":
+                        {
+                            // What the device holds for a read of <opcode> (a table or setting the
+                            // program only reads): kept as if it had been written to the read's write.
+                            Device d = Find((byte)ParseNumber(w[1]), (byte)ParseNumber(w[2]));
+                            if (d == null) { Console.WriteLine("no such device"); return; }
+                            int opcode = ParseNumber(w[3]);
+                            byte[] payload = w.Skip(4).Select(b => (byte)ParseNumber(b)).ToArray();
+                            lock (gate)
+                            {
+                                int partner;
+                                if (!pairs.TryGetValue(opcode, out partner)) partner = opcode + 2;
+                                List<byte[]> kept;
+                                if (!store.TryGetValue(Key(d, partner), out kept)) store[Key(d, partner)] = kept = new List<byte[]>();
+                                kept.RemoveAll(k => k.SequenceEqual(payload));
+                                kept.Add(payload);
+                            }
+                            Console.WriteLine("held 0x{0:X4} on {1}-{2}", opcode, d.Subnet, d.DeviceId);
+                            break;
+                        }
                     case "list":
                         foreach (var d in devices) Console.WriteLine("  {0}-{1} type {2} {3}", d.Subnet, d.DeviceId, d.Type, d.Remark);
                         break;
                     default:
-                        Console.WriteLine("commands: press <sub> <dev> | hotel | curtain <sub> <dev> <bytes...> | send <sub> <dev> <opcode> <bytes...> | list | quit");
+                        Console.WriteLine("commands: press <sub> <dev> | hotel | curtain <sub> <dev> <bytes...> | send <sub> <dev> <opcode> <bytes...> | hold <sub> <dev> <read opcode> <bytes...> | list | quit");
                         break;
                 }
             }
@@ -259,10 +285,14 @@ namespace BusDevice
         {
             lock (gate)
             {
-                foreach (int partner in new[] { opcode - 2, opcode + 2 })
+                // The write that goes with this read: the opcode two above it, or the one the
+                // devices file pairs with it. Its latest kept payload that starts with what the
+                // read asks for (nothing, or the index of a record) is the answer.
+                int partner;
+                if (!pairs.TryGetValue(opcode, out partner)) partner = opcode + 2;
+                List<byte[]> kept;
+                if (store.TryGetValue(Key(d, partner), out kept))
                 {
-                    List<byte[]> kept;
-                    if (!store.TryGetValue(Key(d, partner), out kept)) continue;
                     for (int i = kept.Count - 1; i >= 0; i--)
                     {
                         byte[] w = kept[i];
@@ -272,9 +302,11 @@ namespace BusDevice
                 }
                 if (payload.Length > 0)
                 {
+                    // Every record written is kept (a record of another index or key beside it
+                    // stays); the same payload again is kept once, as the latest.
                     List<byte[]> mine;
                     if (!store.TryGetValue(Key(d, opcode), out mine)) store[Key(d, opcode)] = mine = new List<byte[]>();
-                    mine.RemoveAll(w => w.Length == payload.Length && StartsWith(w, payload.Take(Math.Min(2, payload.Length)).ToArray()));
+                    mine.RemoveAll(w => w.SequenceEqual(payload));
                     mine.Add(payload);
                 }
             }
