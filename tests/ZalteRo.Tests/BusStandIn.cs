@@ -19,6 +19,13 @@ namespace ZalteRo.Tests
     public class BusStandIn : IDisposable
     {
         readonly Process standIn;
+        readonly System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+
+        /// <summary>The program's own folder (its ini\ and Database\ files), beside the test assembly.</summary>
+        public static string ProgramFile(string relative)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, relative.Replace('\\', Path.DirectorySeparatorChar));
+        }
 
         public BusStandIn()
         {
@@ -40,12 +47,23 @@ namespace ZalteRo.Tests
                 string line = standIn.StandardOutput.ReadLine();
                 if (line == null || line.IndexOf("listen", StringComparison.OrdinalIgnoreCase) >= 0) break;
             }
-            // Keep draining its output so it never blocks on a full pipe.
-            new Thread(() => { try { while (standIn.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
+            // Keep draining its output so it never blocks on a full pipe; HoldOn waits for its answer there.
+            new Thread(() =>
+            {
+                try
+                {
+                    string line;
+                    while ((line = standIn.StandardOutput.ReadLine()) != null)
+                        lock (said) { said.Add(line); Monitor.PulseAll(said); }
+                }
+                catch { }
+            }) { IsBackground = true }.Start();
             Thread.Sleep(500);
             HDLUDP.ShowTimeOutMessage = false;
-            // The language file the program's start loads (FrmProject); device-type lists read their texts from it.
-            CsConst.mstrINIDefault = new IniFile(System.Windows.Forms.Application.StartupPath + @"\ini\LAN0.ini");
+            // The language file and the database the program's start opens (FrmProject); device-type
+            // lists read their texts from it. They are the program's files beside the test assembly.
+            CsConst.mstrINIDefault = new IniFile(ProgramFile(@"ini\LAN0.ini"));
+            CsConst.mstrDefaultPath = ProgramFile(@"Database\Easy_Design.mdb");
             CsConst.myLocalIP = programIP;
             HDLUDP.BroadcastIP = standInIP;
             CsConst.mySends.IniTheSocket(CsConst.myLocalIP);
@@ -56,6 +74,28 @@ namespace ZalteRo.Tests
         {
             standIn.StandardInput.WriteLine(line);
             standIn.StandardInput.Flush();
+        }
+
+        /// <summary>
+        /// Gives device sub-dev what it holds for a read of opcode (a table the program only reads)
+        /// and waits until the stand-in has taken it.
+        /// </summary>
+        public void HoldOn(byte sub, byte dev, int opcode, params byte[] data)
+        {
+            string done = string.Format("held 0x{0:X4} on {1}-{2}", opcode, sub, dev);
+            int seen;
+            lock (said) seen = said.Count;
+            Command("hold " + sub + " " + dev + " 0x" + opcode.ToString("X4") + " " + string.Join(" ", Array.ConvertAll(data, b => b.ToString())));
+            DateTime until = DateTime.Now.AddSeconds(10);
+            lock (said)
+            {
+                while (said.IndexOf(done, seen) < 0)
+                {
+                    TimeSpan left = until - DateTime.Now;
+                    if (left <= TimeSpan.Zero) throw new TimeoutException("the stand-in did not take: " + done);
+                    Monitor.Wait(said, left);
+                }
+            }
         }
 
         public void Dispose()

@@ -17,10 +17,13 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class ControlsTests
     {
+        readonly BusStandIn bus;
+
         public ControlsTests(BusStandIn fixture)
         {
+            bus = fixture;
             // The language file the program opens at the start (the controls read their texts).
-            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
         }
 
         const byte Sub = 1, Dev = 50;
@@ -29,15 +32,15 @@ namespace ZalteRo.Tests
         /// What the panel holds before the program asks: its page table (read by 0xE548: after
         /// 22 bytes, triples large/small/count: the basic page and one third-party RS232 page) and
         /// the items of that RS232 page (read by 0x2F00: remark, address, output levels). The
-        /// stand-in keeps a request and gives it back to the read two opcodes away.
+        /// program only reads these; the stand-in is given them as the panel's own.
         /// </summary>
-        static void SeedPanel()
+        void SeedPanel()
         {
             byte[] table = new byte[28];
             table[22] = 0; table[23] = 0; table[24] = 1;
             table[25] = 20; table[26] = 1; table[27] = 1;
-            Assert.True(CsConst.mySends.AddBufToSndList(table, 0xE546, Sub, Dev, false, true, true, false, ""));
-            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 20, 1, 1, 3, 0x00, 0x02, 0x03 }, 0x2EFE, Sub, Dev, false, true, true, false, ""));
+            bus.HoldOn(Sub, Dev, 0xE548, table);
+            bus.HoldOn(Sub, Dev, 0x2F00, 20, 1, 1, 3, 0x00, 0x02, 0x03);
         }
 
         [Fact]

@@ -11,12 +11,18 @@ namespace ZalteRo.Tests
     /// targets into the model.
     /// </summary>
     [Collection("Bus")]
-    public class DialogsTests
+    public class DialogsTests : System.IDisposable
     {
+        readonly List<ControlTypeInfo> controlTypes = ButtonControlType.myPublicControlType;
+
         public DialogsTests(BusStandIn fixture)
         {
-            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
+            // The control types the start loads from the database; the target rows name them.
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
         }
+
+        public void Dispose() { ButtonControlType.myPublicControlType = controlTypes; }
 
         /// <summary>A device model of a test family: its remark, read with 0x000E and written with 0x0010.</summary>
         class RemarkModel

@@ -15,7 +15,7 @@ namespace ZalteRo.Tests
     {
         public DoorTests(BusStandIn fixture)
         {
-            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             CsConst.myOnlines = new List<DevOnLine>
             {
                 Device(40, 3084, "Door panel"), Device(41, 3076, "Card reader"), Device(42, 4504, "Card lock interface"),
@@ -27,6 +27,9 @@ namespace ZalteRo.Tests
         {
             return new DevOnLine { bytSub = 1, bytDev = dev, DeviceType = type, intDIndex = dev, DevName = "1-" + dev + "\\" + remark, strVersion = "V1", strIP = "" };
         }
+
+        // FrmDownloadShow takes the first model of the family's list with the device's DIndex: each
+        // test drops what the dispatcher or an earlier test left there for its device.
 
         /// <summary>Reads (mode 0) or saves (mode 1) one page of device 1-dev as its form does.</summary>
         static void Run(int mode, byte dev, int type, int page, params byte[] extra)
@@ -59,6 +62,7 @@ namespace ZalteRo.Tests
         public void DoorPanelBasicSavedIsReadBack()
         {
             MHBRF panel = new MHBRF { DIndex = 40 };
+            CsConst.myDoorbells.RemoveAll(p => p.DIndex == 40);
             CsConst.myDoorbells.Add(panel);
             Run(0, 40, 3084, 1);
             panel.Backlight = 70; panel.Ledlight = 30;
@@ -75,6 +79,7 @@ namespace ZalteRo.Tests
         public void CardReaderSettingsSavedAreReadBack()
         {
             MHIC reader = new MHIC { DIndex = 41 };
+            CsConst.myCardReader.RemoveAll(p => p.DIndex == 41);
             CsConst.myCardReader.Add(reader);
             Run(0, 41, 3076, 1);
             Run(0, 41, 3076, 2);
@@ -96,6 +101,7 @@ namespace ZalteRo.Tests
         public void CardLockKeysSavedAreReadBack()
         {
             Vingcard lck = new Vingcard { DIndex = 42 };
+            CsConst.myVingcard.RemoveAll(p => p.DIndex == 42);
             CsConst.myVingcard.Add(lck);
             Run(0, 42, 4504, 2);
             lck.PanelKey[0].Remark = "Door"; lck.PanelKey[0].Mode = 2;
@@ -109,6 +115,7 @@ namespace ZalteRo.Tests
         public void SecurityAreaDelaysSavedAreReadBack()
         {
             Security sec = new Security { DIndex = 43 };
+            CsConst.mySecurities.RemoveAll(p => p.DIndex == 43);
             CsConst.mySecurities.Add(sec);
             Run(0, 43, 922, 2, 0, 0, 0, 0, 0, 0);
             sec.MyArea[0].AreaDelayParameters = new byte[] { 0, 30, 0, 60, 1, 44 };
@@ -122,6 +129,7 @@ namespace ZalteRo.Tests
         public void WirelessReceiverAddressesSavedAreReadBack()
         {
             WirelessReceiver rcv = new WirelessReceiver { DIndex = 44 };
+            CsConst.myWirelessReceivers.RemoveAll(p => p.DIndex == 44);
             CsConst.myWirelessReceivers.Add(rcv);
             byte[] addresses = Enumerable.Range(20, 16).Select(i => (byte)i).ToArray();
             rcv.ArrayAdress = (byte[])addresses.Clone();

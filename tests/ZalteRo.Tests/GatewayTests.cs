@@ -14,7 +14,7 @@ namespace ZalteRo.Tests
     {
         public GatewayTests(BusStandIn fixture)
         {
-            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
         }
 
         [Fact]

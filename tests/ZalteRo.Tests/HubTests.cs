@@ -127,7 +127,11 @@ namespace ZalteRo.Tests
             Assert.Null(RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-41\\None", 0xFFFE, 6));
         }
 
-        /// <summary>Job 2: a device added by pressing its button joins the grid; a double click on it opens its form.</summary>
+        /// <summary>
+        /// Job 2: a device added by pressing its button joins the grid; a double click on it opens
+        /// its form. The stand-in's device 1-80 is this test's own: pressing moves it to 1-81, which
+        /// no other test uses.
+        /// </summary>
         [Fact]
         public void AddByButtonPressJoinsGridAndOpensItsForm()
         {
@@ -137,18 +141,18 @@ namespace ZalteRo.Tests
             using (FrmAddDeviceByPressButton frm = new FrmAddDeviceByPressButton())
             {
                 KeepProgram(main);
-                new Thread(() => { Thread.Sleep(1500); bus.Command("press 1 10"); }) { IsBackground = true }.Start();
+                new Thread(() => { Thread.Sleep(1500); bus.Command("press 1 80"); }) { IsBackground = true }.Start();
                 Assert.True((bool)Call(frm, "ReadDeviceAddressWhenPressedItsButton"));
 
                 ((NumericUpDown)Member(frm, "numSub")).Value = 1;
-                ((NumericUpDown)Member(frm, "numDev")).Value = 50;
+                ((NumericUpDown)Member(frm, "numDev")).Value = 81;
                 Assert.True((bool)Call(frm, "ModifyAddressWhenItsPressedMode"));
 
-                DevOnLine added = CsConst.myOnlines.Find(x => x.bytSub == 1 && x.bytDev == 50);
+                DevOnLine added = CsConst.myOnlines.Find(x => x.bytSub == 1 && x.bytDev == 81);
                 Assert.NotNull(added);
                 Assert.Equal(600, added.DeviceType);
                 Assert.Equal(1, CsConst.DgvMain.RowCount);
-                Assert.Equal("50", CsConst.DgvMain[4, 0].Value.ToString());
+                Assert.Equal("81", CsConst.DgvMain[4, 0].Value.ToString());
 
                 Call(main, "dgvDevice_CellDoubleClick", CsConst.DgvMain, new DataGridViewCellEventArgs(2, 0));
                 List<Form> opened = OtherForms(main, frm);

@@ -31,7 +31,7 @@ namespace ZalteRo.Tests
         private static FrmProject NewChooser()
         {
             Directory.CreateDirectory(ProjectRoot);
-            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             CsConst.MyEditMode = 2;
             FrmProject frm = new FrmProject(true);
             typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ProjectRoot);
