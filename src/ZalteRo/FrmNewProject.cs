@@ -22,6 +22,7 @@ namespace ZalteRo
         private System.Windows.Forms.Panel pnlLeft;
         private System.Windows.Forms.Panel pnlButtons;
         private Button btnAddFloor;
+        private Button btnAddRoom;
         private Label lbCount;
 
         public int CurSelectedZoneIndex = 0;
@@ -41,6 +42,7 @@ namespace ZalteRo
             this.pnlFloor2 = new System.Windows.Forms.Panel();
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnAddFloor = new Button();
+            this.btnAddRoom = new Button();
             this.lbCount = new Label();
             this.SuspendLayout();
 
@@ -58,6 +60,12 @@ namespace ZalteRo
             this.btnAddFloor.Text = "+";
             this.btnAddFloor.Click += new EventHandler(this.btnAddFloor_Click);
 
+            this.btnAddRoom.Dock = DockStyle.Left;
+            this.btnAddRoom.Width = 120;
+            this.btnAddRoom.Name = "btnAddRoom";
+            this.btnAddRoom.Text = "+";
+            this.btnAddRoom.Click += new EventHandler(this.btnAddRoom_Click);
+
             this.lbCount.Dock = DockStyle.Fill;
             this.lbCount.TextAlign = ContentAlignment.MiddleLeft;
             this.lbCount.Name = "lbCount";
@@ -65,6 +73,7 @@ namespace ZalteRo
             this.pnlButtons.Dock = DockStyle.Bottom;
             this.pnlButtons.Height = 36;
             this.pnlButtons.Controls.Add(this.lbCount);
+            this.pnlButtons.Controls.Add(this.btnAddRoom);
             this.pnlButtons.Controls.Add(this.btnAddFloor);
 
             this.pnlLeft.Dock = DockStyle.Left;
@@ -78,6 +87,7 @@ namespace ZalteRo
             this.Name = "FrmNewProject";
             this.Text = "FrmNewProject";
             this.Load += new EventHandler(this.FrmNewProject_Load);
+            this.FormClosed += new FormClosedEventHandler(this.FrmNewProject_FormClosed);
             this.ResumeLayout(false);
         }
 
@@ -85,6 +95,7 @@ namespace ZalteRo
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             btnAddFloor.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99330", "+");
+            btnAddRoom.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99362", "+");
 
             UserProjectTableTmp = new UserProjectTable(this);
             UserProjectTableTmp.Dock = DockStyle.Fill;
@@ -98,6 +109,16 @@ namespace ZalteRo
             pnlZone.Controls.Add(ZoneTmp);
             ZoneTmp.LoadList(pnlFloor2);
             CheckList();
+        }
+
+        /// <summary>
+        /// The project page's window was hidden while the wizard is open (btnBack_Click); it comes
+        /// back when the wizard closes.
+        /// </summary>
+        private void FrmNewProject_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Form host = ProjectDetailTmp == null || ProjectDetailTmp.Parent == null ? null : ProjectDetailTmp.Parent.Parent as Form;
+            if (host != null) host.Show();
         }
 
         private void ZoneTmp_UserControlClick(object sender, EventArgs e)
@@ -131,6 +152,22 @@ namespace ZalteRo
             CheckList();
         }
 
+        /// <summary>新增房间 to the selected floor (its own add-room handler asks the name).</summary>
+        private void btnAddRoom_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i < pnlFloor2.Controls.Count; i++)
+            {
+                UserFloor tmpFloor = pnlFloor2.Controls[i] as UserFloor;
+                if (tmpFloor != null && tmpFloor.isSelected)
+                {
+                    tmpFloor.btnAddRoom_Click(btnAddRoom, e);
+                    CheckList();
+                    return;
+                }
+            }
+            MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("public", "99316", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+        }
+
         /// <summary>
         /// 检查是否已经选择好房间: reads the selected floor and room from the floor panels into
         /// CurSelectedFloorIndex and CurSlectedRoomIndex; tells the user and returns false when no
@@ -153,7 +190,7 @@ namespace ZalteRo
                     }
                 }
             }
-            MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("public", "99316", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("public", "99319", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             return false;
         }
 

@@ -98,8 +98,9 @@ namespace ZalteRo
         private void Item_Click(object sender, EventArgs e)
         {
             if (isFloor) isExTend = !isExTend;
-            SelectThis();
+            // The list handlers clear every row of the list; the clicked row is marked after them.
             if (UserControlClick != null) UserControlClick(this, EventArgs.Empty);
+            SelectThis();
         }
 
         private void Item_MouseMove(object sender, MouseEventArgs e)
