@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 
 namespace ZalteRo
 {
@@ -6,5 +7,18 @@ namespace ZalteRo
     public static partial class CsConst
     {
         public static List<ElriTia.CloudInfo> myCloundInfo = new List<ElriTia.CloudInfo>();
+
+        /// <summary>
+        /// The cloud API's address as the code writes it; calls go to the server set in
+        /// ini\Default.ini ([Cloud] Server=) instead when one is set.
+        /// </summary>
+        public const string strCloudHostInCode = "https://developer.cloud.example";
+
+        public static string CloudUrl(string url)
+        {
+            string server = new IniFile(Application.StartupPath + @"\ini\Default.ini").IniReadValue("Cloud", "Server", "");
+            if (server == "" || url == null || !url.StartsWith(strCloudHostInCode)) return url;
+            return server.TrimEnd('/') + url.Substring(strCloudHostInCode.Length);
+        }
     }
 }

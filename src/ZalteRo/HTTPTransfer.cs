@@ -327,6 +327,7 @@ namespace ZalteRo
             bool result = false;
             try
             {
+                url = CsConst.CloudUrl(url);
                 WebRequest wRequest = WebRequest.Create(new Uri(url));
                 //   特殊处理，出现错误有异常：基础连接已经意外关闭，改用下面语句
                 wRequest = (WebRequest)HttpWebRequest.Create(url);
