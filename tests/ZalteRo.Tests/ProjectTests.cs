@@ -10,12 +10,15 @@ namespace ZalteRo.Tests
     /// <summary>
     /// The start and the project files, through FrmProject's own handlers (run privately by
     /// name) and the project load/save of RENVETOSysPF. Work mode 2 keeps the handlers from
-    /// opening the project windows; the projects live in ProjectData\ beside the test assembly.
+    /// opening the project windows. The chooser lists ProjectData/ beside the test assembly;
+    /// creating, opening and saving use the program's own paths (Application.StartupPath, the
+    /// test host's folder), and each test removes what it made there.
     /// </summary>
     [Collection("CsConst")]
     public class ProjectTests
     {
         private static readonly string ProjectRoot = Application.StartupPath + @"\ProjectData\";
+        private static readonly string ListRoot = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProjectData") + Path.DirectorySeparatorChar;
 
         private static object Call(object target, string name, params object[] args)
         {
@@ -26,16 +29,35 @@ namespace ZalteRo.Tests
         private static FrmProject NewChooser()
         {
             Directory.CreateDirectory(ProjectRoot);
-            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            Directory.CreateDirectory(ListRoot);
+            CsConst.mstrINIDefault = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "LAN0.ini"));
             CsConst.MyEditMode = 2;
             FrmProject frm = new FrmProject(true);
-            typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ProjectRoot);
+            typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ListRoot);
+            typeof(FrmProject).GetField("sProjectsFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ListRoot);
             return frm;
         }
 
         private static TextBox Field(FrmProject frm, string name)
         {
             return (TextBox)typeof(FrmProject).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+        }
+
+        private static DataGridView Table(FrmProject frm)
+        {
+            return (DataGridView)typeof(FrmProject).GetField("dgvTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+        }
+
+        private static int RowOf(FrmProject frm, string name)
+        {
+            DataGridView dgv = Table(frm);
+            for (int i = 0; i < dgv.Rows.Count; i++) if (dgv.Rows[i].Cells[2].Value.ToString() == name) return i;
+            return -1;
+        }
+
+        private static void Remove(string path)
+        {
+            if (Directory.Exists(path)) Directory.Delete(path, true);
         }
 
         private static string UniqueName() { return "T" + Guid.NewGuid().ToString("N").Substring(0, 8); }
@@ -50,20 +72,35 @@ namespace ZalteRo.Tests
             Call(frm, "btnCreat_Click", null, EventArgs.Empty);
             Assert.True(Directory.Exists(ProjectRoot + name));
             Assert.Equal(name, CsConst.strProjectName);
+            Assert.Contains(CsConst.myProgramData, p => p.ProgramName == name);
+            Remove(ProjectRoot + name);
         }
 
         [Fact]
         public void ProjectListShowsTheFolders()
         {
-            string name = UniqueName();
-            Directory.CreateDirectory(ProjectRoot + name);
-            File.Delete(ProjectRoot + "myProgramDataList.dat");
             FrmProject frm = NewChooser();
+            string name = UniqueName();
+            Directory.CreateDirectory(ListRoot + name);
+            File.Delete(ListRoot + "myProgramDataList.dat");
             Call(frm, "DisPlayProjectToDataGridView");
-            DataGridView dgv = (DataGridView)typeof(FrmProject).GetField("dgvTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-            bool found = false;
-            foreach (DataGridViewRow row in dgv.Rows) if (row.Cells[2].Value.ToString() == name) found = true;
-            Assert.True(found);
+            Assert.True(RowOf(frm, name) >= 0);
+            Remove(ListRoot + name);
+        }
+
+        [Fact]
+        public void DeleteFromTheContextMenuRemovesTheProject()
+        {
+            FrmProject frm = NewChooser();
+            string name = UniqueName();
+            Directory.CreateDirectory(ListRoot + name);
+            File.Delete(ListRoot + "myProgramDataList.dat");
+            Call(frm, "DisPlayProjectToDataGridView");
+            DataGridView dgv = Table(frm);
+            dgv.CurrentCell = dgv.Rows[RowOf(frm, name)].Cells[2];
+            Call(frm, "tsmDel_Click", null, EventArgs.Empty);
+            Assert.False(Directory.Exists(ListRoot + name));
+            Assert.Equal(-1, RowOf(frm, name));
         }
 
         [Fact]
@@ -87,8 +124,16 @@ namespace ZalteRo.Tests
             RENVETOSysPF.saveProjectAllData();
 
             CsConst.myZoneList = new ObservableCollection<ZoneProperty>();
+            string name = CsConst.strProjectName;
+            CsConst.strProjectName = "";
             FrmProject frm = NewChooser();
-            Call(frm, "getProjectData");
+            Directory.CreateDirectory(ListRoot + name);
+            File.Delete(ListRoot + "myProgramDataList.dat");
+            Call(frm, "DisPlayProjectToDataGridView");
+            Call(frm, "dgvProjectList_CellMouseDoubleClick", null, new DataGridViewCellMouseEventArgs(2, RowOf(frm, name), 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            Assert.Equal(name, CsConst.strProjectName);
+            Remove(ListRoot + name);
+            Remove(ProjectRoot + name);
             Assert.Single(CsConst.myZoneList);
             Assert.Equal("Zone A", CsConst.myZoneList[0].strZoneName);
             Assert.Equal("Floor 1", CsConst.myZoneList[0].FloorList[0].strFloorName);
@@ -120,6 +165,12 @@ namespace ZalteRo.Tests
             Assert.Equal("1", ini.IniReadValue("WizardSetup", "SetupMode", ""));
             cbo.SelectedIndex = 0;
             Assert.Equal("0", ini.IniReadValue("WizardSetup", "SetupMode", ""));
+
+            CheckBox chb = (CheckBox)typeof(FrmProject).GetField("chbShowProject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            chb.Checked = false;
+            chb.Checked = true;
+            Assert.True(CsConst.isAllwaysShowChooseProject);
+            Assert.Equal("True", ini.IniReadValue("WizardSetup", "isAllwaysShowChooseProject", ""));
         }
     }
 }
