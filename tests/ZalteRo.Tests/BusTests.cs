@@ -1,0 +1,73 @@
+using System;
+using System.Threading;
+using Xunit;
+
+namespace ZalteRo.Tests
+{
+    /// <summary>
+    /// The bus layer as every device job uses it: a request through CsConst.mySends is answered by
+    /// the stand-in's device 1-10 and matched, a request to an absent device times out, the reply
+    /// checks of CsConst.IsCheckParam1 hold a reply back, and the hotel socket's search is answered.
+    /// </summary>
+    [Collection("Bus")]
+    public class BusTests
+    {
+        public BusTests(BusStandIn fixture) { }
+
+        [Fact]
+        public void RequestIsAnsweredByItsDeviceAndMatched()
+        {
+            CsConst.IsCheckParam1 = false;
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 3, 60, 0, 0 }, 0x0031, 1, 10, false, false, false, false));
+            byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+            Assert.Equal(0x0032, reply[21] * 256 + reply[22]);
+            Assert.Equal(1, reply[17]);
+            Assert.Equal(10, reply[18]);
+            Assert.Equal(3, reply[25]);
+        }
+
+        [Fact]
+        public void RequestToAnAbsentDeviceTimesOut()
+        {
+            int saved = HDLUDP.ReplyTimeOut;
+            HDLUDP.ReplyTimeOut = 200;
+            try
+            {
+                Assert.False(CsConst.mySends.AddBufToSndList(new byte[] { 1 }, 0x0031, 9, 9, false, true, false, false));
+            }
+            finally { HDLUDP.ReplyTimeOut = saved; }
+        }
+
+        [Fact]
+        public void ReplyWhoseFirstByteDiffersFromTheCheckedValueIsNotTaken()
+        {
+            int saved = HDLUDP.ReplyTimeOut;
+            HDLUDP.ReplyTimeOut = 200;
+            try
+            {
+                CsConst.IsCheckParam1 = true;
+                CsConst.bytParam1 = 4;
+                Assert.False(CsConst.mySends.AddBufToSndList(new byte[] { 3, 60, 0, 0 }, 0x0031, 1, 10, false, false, false, false));
+                CsConst.bytParam1 = 3;
+                Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 3, 60, 0, 0 }, 0x0031, 1, 10, false, false, false, false));
+            }
+            finally
+            {
+                CsConst.IsCheckParam1 = false;
+                HDLUDP.ReplyTimeOut = saved;
+            }
+        }
+
+        [Fact]
+        public void HotelSearchOnTheHotelSocketIsAnswered()
+        {
+            UDPReceive.receiveSeachBufferForHotel.Clear();
+            CsConst.mySends.AddBufToSndList2(null, 0x2049, 0xff, 0xff, false);
+            DateTime until = DateTime.Now.AddSeconds(3);
+            while (UDPReceive.receiveSeachBufferForHotel.Count == 0 && DateTime.Now < until) Thread.Sleep(50);
+            Assert.NotEmpty(UDPReceive.receiveSeachBufferForHotel);
+            byte[] answer = UDPReceive.receiveSeachBufferForHotel.Dequeue().arayTmp;
+            Assert.Equal(0x204A, answer[21] * 256 + answer[22]);
+        }
+    }
+}
