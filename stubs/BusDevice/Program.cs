@@ -6,7 +6,9 @@
 // 255/255) with the request's opcode + 1 sent from that device:
 //   - what a request sends is kept per device and opcode; a later request whose opcode is two apart
 //     (the read beside a write) and whose payload is the start of a kept one gets the kept payload
-//     back, so Save then Read gives back what was saved;
+//     back, so Save then Read gives back what was saved; the opcode two above is tried first, as a
+//     read X pairs with the write X + 2, then the one two below; for the read opcodes the devices
+//     file lists with "gap" one zero byte is put into the kept payload at the given position;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
 //   - 0x2049 (hotel search) is answered with 0x204A by every device;
@@ -46,6 +48,7 @@ namespace BusDevice
         static IPEndPoint hotelClient;
         static readonly List<Device> devices = new List<Device>();
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
+        static readonly Dictionary<int, int> gapOpcodes = new Dictionary<int, int>();
         static readonly Dictionary<string, List<byte[]>> store = new Dictionary<string, List<byte[]>>();
         static readonly object gate = new object();
         static Socket busSocket, hotelSocket;
@@ -123,6 +126,9 @@ namespace BusDevice
                         break;
                     case "ack":
                         foreach (string o in w.Skip(1)) ackOpcodes.Add(ParseNumber(o));
+                        break;
+                    case "gap":
+                        gapOpcodes[ParseNumber(w[1])] = ParseNumber(w[2]);
                         break;
                     case "device":
                         devices.Add(new Device
@@ -259,7 +265,7 @@ namespace BusDevice
         {
             lock (gate)
             {
-                foreach (int partner in new[] { opcode - 2, opcode + 2 })
+                foreach (int partner in new[] { opcode + 2, opcode - 2 })
                 {
                     List<byte[]> kept;
                     if (!store.TryGetValue(Key(d, partner), out kept)) continue;
@@ -267,7 +273,12 @@ namespace BusDevice
                     {
                         byte[] w = kept[i];
                         if (w.Length > payload.Length && StartsWith(w, payload))
+                        {
+                            int gap;
+                            if (gapOpcodes.TryGetValue(opcode, out gap) && gap <= w.Length)
+                                w = w.Take(gap).Concat(new byte[1]).Concat(w.Skip(gap)).ToArray();
                             return Pad(w);
+                        }
                     }
                 }
                 if (payload.Length > 0)
