@@ -9,16 +9,20 @@ namespace ZalteRo
     /// and per-table commands. The sensors' own nested Logic classes (MSPU.Logic, MSW.Logic …)
     /// are a different thing and keep their names inside their classes.
     ///
-    /// Opcodes: block remark read 0xDA10 [block] -> [block, 20 bytes]; table remark read 0xDA12
-    /// [block, table] -> [block, table, 20 bytes]; table IDs read 0xDA14 [block] -> one byte per
-    /// table, non-zero when the table is in use. Pin tables are written with 0xDA1A (as
-    /// frmConnectLogicTable does).
+    /// Opcodes, each read X beside its write X + 2 as the module's pin tables (0xDA18 / 0xDA1A,
+    /// frmConnectLogicTable) and table commands (0xDA1C / 0xDA1E, UserControlDeviceControl):
+    /// table IDs read 0xDA0C [block] -> [block, one byte per table, non-zero when the table is in
+    /// use] (write 0xDA0E); block remark read 0xDA10 [block] -> [block, 20 bytes] (write 0xDA12);
+    /// table remark read 0xDA14 [block, table] -> [block, table, 20 bytes] (write 0xDA16).
     /// </summary>
     [Serializable]
     public class Logic : RenvetoDeviceBackupAndRestore
     {
         public const int BlockCount = 12;
         public const int TableCount = 32;
+        internal const int ReadTableIDsCmd = 0xDA0C;
+        internal const int ReadDesignRemarkCmd = 0xDA10;
+        internal const int ReadTableRemarkCmd = 0xDA14;
 
         [Serializable]
         public class LogicBlock
@@ -63,7 +67,7 @@ namespace ZalteRo
         public bool readDesignRemark(byte SubnetID, byte DeviceID, int BlockIndex)
         {
             byte[] buf = new byte[] { (byte)(BlockIndex + 1) };
-            if (!CsConst.mySends.AddBufToSndList(buf, 0xDA10, SubnetID, DeviceID, false, true, true, false, DevicestrIP))
+            if (!CsConst.mySends.AddBufToSndList(buf, ReadDesignRemarkCmd, SubnetID, DeviceID, false, true, true, false, DevicestrIP))
                 return false;
             byte[] remark = new byte[20];
             Array.Copy(CsConst.myReceiveTmp.myRevBuf, 26, remark, 0, 20);
@@ -76,7 +80,7 @@ namespace ZalteRo
         public bool readDesignTableIDs(byte SubnetID, byte DeviceID, int BlockIndex, int DeviceType)
         {
             byte[] buf = new byte[] { (byte)(BlockIndex + 1) };
-            if (!CsConst.mySends.AddBufToSndList(buf, 0xDA14, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
+            if (!CsConst.mySends.AddBufToSndList(buf, ReadTableIDsCmd, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
                 return false;
             LogicBlock block = Block(BlockIndex);
             block.TableIDs = new List<byte>();
@@ -94,7 +98,7 @@ namespace ZalteRo
             for (int t = 0; t < TableCount; t++)
             {
                 byte[] buf = new byte[] { (byte)(BlockIndex + 1), (byte)(t + 1) };
-                if (!CsConst.mySends.AddBufToSndList(buf, 0xDA12, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
+                if (!CsConst.mySends.AddBufToSndList(buf, ReadTableRemarkCmd, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
                     return false;
                 byte[] remark = new byte[20];
                 Array.Copy(CsConst.myReceiveTmp.myRevBuf, 27, remark, 0, 20);
