@@ -258,7 +258,7 @@ namespace ZalteRo
 		}
         private void tsL1_Click(object sender, EventArgs e)
         {
-            getLightingList((int)DeviceFunctionType.Lighting);
+            getLightingList((byte)DeviceFunctionType.Lighting);
         }
         private void tsL2_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
