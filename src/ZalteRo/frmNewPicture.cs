@@ -16,7 +16,7 @@ namespace ZalteRo
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.Panel panel3;
-        private Panel pnlPic;
+        private System.Windows.Forms.Panel pnlPic;
         private System.Windows.Forms.Panel panel8;
         private Label lbType;
         private System.Windows.Forms.Panel panel9;
@@ -24,9 +24,9 @@ namespace ZalteRo
         private System.Windows.Forms.Panel panel6;
         private ImageList imageList1;
         private PictureBox picMain;
-        private Panel pnlPress;
-        private Panel pnlON;
-        private Panel pnlOFF;
+        private System.Windows.Forms.Panel pnlPress;
+        private System.Windows.Forms.Panel pnlON;
+        private System.Windows.Forms.Panel pnlOFF;
         private System.Windows.Forms.Panel panel10;
         private Label lbOFF;
         private Label lbON;
