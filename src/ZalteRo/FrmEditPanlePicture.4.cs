@@ -27,7 +27,7 @@ namespace ZalteRo
                     // The slot number decides the first slot a tall image fills. Slot names are
                     // built from it, so a Tag outside 1 to 4 gives a failed Find. The catch below
                     // then swallows that failure.
-                    int plugin = Convert.ToInt32(((Panel)sender).Tag);
+                    int plugin = Convert.ToInt32(((System.Windows.Forms.Panel)sender).Tag);
 
                     PictureBox dragDirPicture = (PictureBox)e.Data.GetData(typeof(PictureBox));
 
@@ -292,11 +292,11 @@ namespace ZalteRo
                 {
                     // The drop point is turned into panel coordinates so a half-width image can be
                     // placed in the left or right half by where it was dropped.
-                    Point targetPoint = (sender as Panel).PointToClient(new Point(e.X, e.Y));
+                    Point targetPoint = (sender as System.Windows.Forms.Panel).PointToClient(new Point(e.X, e.Y));
 
                     PictureBox dragDirPicture = (PictureBox)e.Data.GetData(typeof(PictureBox));
 
-                    string name = (sender as Panel).Name.ToString();
+                    string name = (sender as System.Windows.Forms.Panel).Name.ToString();
                     // This relies on panels and picture boxes sharing a name apart from the
                     // "pnl"/"pag" prefix. Any other "pnl" inside the name is also replaced.
                     name = name.Replace("pnl", "pag");

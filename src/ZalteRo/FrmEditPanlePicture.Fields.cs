@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ZalteRo
+{
+    public partial class FrmEditPanlePicture : Form
+    {
+        /// <summary>Device index and type of the panel chosen in dgvDevice.</summary>
+        private int DIndex;
+        private int SelDeviceType;
+        /// <summary>The same for the OLED panel whose pictures are shown.</summary>
+        private int DIndexForOLED;
+        private int SelDeviceTypeForOLED;
+        /// <summary>Icons per row and the distance between two icons when the colour icons are laid out.</summary>
+        private int cellNo = 4;
+        private int LeftSet = 140;
+
+        /// <summary>Double-click on a key picture: loads a picture file into it, fitted to its size.</summary>
+        private void temp_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            PictureBox pic = sender as PictureBox;
+            if (pic == null) return;
+            string filename = HDLPF.OpenFileDialog("BMP Image|*.bmp|JPEG Image|*.jpg|PNG Image|*.png", "Add Icons");
+            if (filename == null || filename == "") return;
+            using (Image img = Image.FromFile(filename))
+            {
+                pic.Image = new Bitmap(img, Math.Max(1, pic.Width), Math.Max(1, pic.Height));
+            }
+        }
+
+        /// <summary>
+        /// Puts the pictures of the colour panel's icon and background lists into the panel's
+        /// picture list (myIconInfo), marking them for upload: an entry at the same address is
+        /// replaced, otherwise one is added. Background rows are taken only when ticked.
+        /// </summary>
+        private void saveColorDLPIcons(int dindex, int devicetype)
+        {
+            if (SelectedPanel == null) return;
+            if (SelectedPanel.myIconInfo == null) SelectedPanel.myIconInfo = new List<Panel.IconInfo>();
+            foreach (Panel.IconInfo info in SelectedPanel.myIconInfo) info.isUpload = false;
+            foreach (DataGridView dgv in new DataGridView[] { dgvIcon, dgvBack })
+            {
+                for (int j = 0; j < dgv.RowCount; j++)
+                {
+                    if (dgv == dgvBack && !Convert.ToBoolean(dgv[0, j].Value)) continue;
+                    Image img = dgv[3, j].Value as Image;
+                    long address;
+                    string size = Convert.ToString(dgv[4, j].Value);
+                    if (!long.TryParse(Convert.ToString(dgv[4, j].Value), out address))
+                    {
+                        if (!long.TryParse(Convert.ToString(dgv[2, j].Value), out address)) continue;
+                    }
+                    else size = Convert.ToString(dgv[2, j].Value);
+                    if (img == null) continue;
+                    int width = img.Width, height = img.Height;
+                    string[] wh = size.Split('*');
+                    if (wh.Length == 2) { int.TryParse(wh[0], out width); int.TryParse(wh[1], out height); }
+                    Panel.IconInfo item = SelectedPanel.myIconInfo.Find(P => P.IconAddress == address);
+                    if (item == null)
+                    {
+                        item = new Panel.IconInfo { IconAddress = address };
+                        SelectedPanel.myIconInfo.Add(item);
+                    }
+                    item.Width = width;
+                    item.Height = height;
+                    item.isUpload = true;
+                    item.isSelected = true;
+                    item.ImageData = HDLPF.ColorfulImageToByte(new Bitmap(img, width, height), height, width);
+                }
+            }
+        }
+    }
+}
