@@ -17,6 +17,7 @@ namespace ZalteRo
     /// CsConst.MyUPload2DownLists:
     ///   0 / 1  [subnet, device, typeH, typeL, page, indexH, indexL]: the device's model (found by
     ///          DIndex through Families) reads itself from the device (0) or writes itself to it (1);
+    ///   2 / 3  pictures of a panel read from / written to it (FrmDownloadShow.Pictures.cs);
     ///   4      [subnet, device, cmdH, cmdL, typeH, typeL, indexH, indexL, from, to, replyAt, n,
     ///          prefix...]: targets from..to are read with cmd (payload: the n-1 prefix bytes, then
     ///          the target number) and queued in CsConst.TargetsBuf as
@@ -146,6 +147,10 @@ namespace ZalteRo
                     case 0:
                     case 1:
                         ReadOrWriteModel(head, mode == 1);
+                        break;
+                    case 2:
+                    case 3:
+                        ReadOrWritePictures(head, mode == 3);
                         break;
                     case 4:
                         ReadTargets(head);
