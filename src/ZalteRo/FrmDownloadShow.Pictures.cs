@@ -8,7 +8,7 @@ namespace ZalteRo
     /// Modes 2 and 3 of the download dialog: the pictures of a panel are read from (2) or written
     /// to (3) its picture memory. Header [subnet, device, typeH, typeL, uploadType, indexH, indexL, …];
     /// the panel (CsConst.myPanels, else CsConst.myEnviroPanels) is found by its device index. A
-    /// picture goes in blocks of PictureBlock bytes: write payload [address (4 bytes, high first),
+    /// picture goes in blocks of PictureBlock bytes: write payload [address (4 bytes, low first),
     /// data…], read payload [address], the reply carrying the data after the address.
     /// </summary>
     public partial class FrmDownloadShow
@@ -49,7 +49,7 @@ namespace ZalteRo
 
         private static byte[] PictureAddress(long lngAddress)
         {
-            return new byte[] { (byte)(lngAddress >> 24), (byte)(lngAddress >> 16), (byte)(lngAddress >> 8), (byte)lngAddress };
+            return new byte[] { (byte)lngAddress, (byte)(lngAddress >> 8), (byte)(lngAddress >> 16), (byte)(lngAddress >> 24) };
         }
 
         private bool WritePicture(byte[] head, long lngAddress, byte[] arayData, bool isWireless)

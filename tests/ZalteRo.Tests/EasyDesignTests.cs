@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalteRo.Tests
+{
+    /// <summary>
+    /// Easy design and panel pictures against the bus stand-in: the panel 1-30 (type 800), the hotel
+    /// AC panel with keys 1-61 (type 261) and the dimmer 1-11 (type 601) of its devices file.
+    /// </summary>
+    [Collection("Bus")]
+    public class EasyDesignTests
+    {
+        public EasyDesignTests(BusStandIn fixture) { }
+
+        static bool PressOK(Form dialog)
+        {
+            return (bool)typeof(EasyDesignDialog).GetMethod("OnOK", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+        }
+
+        [Fact]
+        public void EasyDesignListsTheChannelsOfAnOnlineDimmer()
+        {
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 1, strIP = "", DevName = "1-11\\Hall", isHasSimpleDesign = true, bytSimpleParam = new byte[] { 1, 0, 4 } },
+            };
+            using (FrmEasyDesign frm = new FrmEasyDesign())
+            {
+                DataGridView dgv = (DataGridView)typeof(FrmEasyDesign).GetField("dgvLighting", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                Assert.Equal(4, dgv.RowCount);
+                Assert.Equal("11", dgv[2, 0].Value);
+            }
+        }
+
+        [Fact]
+        public void KeyModesEditedInTheModeDialogAreReadBack()
+        {
+            Panel panel = new Panel { DIndex = 61, DeviceName = "1-61\\AC panel", DevicestrIP = "", intDeviceType = 261 };
+            panel.ReadDefaultInfo();
+            int count = DeviceTypeList.GetMaxValueFromPublicModeGroup(261);
+            Assert.True(count > 0, "count");
+            panel.arayKeyMode = new byte[count];
+            for (int i = 1; i <= count; i++) panel.PanelKey.Add(new RENVETOButton { ID = (byte)i, Mode = 1 });
+            panel.PanelKey[0].Mode = 4;
+            using (FrmEditPanelMode frm = new FrmEditPanelMode("1-61\\AC panel", panel, 261))
+            {
+                // The grid as the dialog fills it from the panel, with key 1 changed to mode 5.
+                DataGridView dgv = frm.Controls.OfType<DataGridView>().First();
+                foreach (RENVETOButton key in panel.PanelKey) dgv.Rows.Add(key.ID.ToString(), key.Remark, key.ID == 1 ? "5" : key.Mode.ToString());
+                Assert.True(PressOK(frm), "save");
+            }
+            Panel readBack = new Panel { DIndex = 61, DeviceName = "1-61\\AC panel", DevicestrIP = "", intDeviceType = 261 };
+            readBack.ReadDefaultInfo();
+            Assert.True(readBack.ReadButtonModeFrmDeviceToBuf());
+            Assert.Equal(5, readBack.arayKeyMode[0]);
+        }
+
+        [Fact]
+        public void RemarkWrittenByTheRemarkDialogIsReadBack()
+        {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 1, strIP = "", DevName = "1-11\\Hall" } };
+            using (frmRemark frm = new frmRemark(1, 11, "Kitchen", 1))
+            {
+                Assert.True(PressOK(frm));
+            }
+            Assert.Equal("Kitchen", CsConst.MyTmpName[0]);
+            string remark = "";
+            Assert.True(RENVETOSysPF.ReadDeviceMainRemark(1, 11, ref remark));
+            Assert.Equal("Kitchen", remark.Trim());
+        }
+
+        [Fact]
+        public void PanelPicturesWrittenByTheDownloadDialogAreReadBack()
+        {
+            Panel panel = new Panel { DIndex = 30, DeviceName = "1-30\\Panel", DevicestrIP = "", intDeviceType = 800 };
+            panel.ReadDefaultInfo();
+            byte[] data = Enumerable.Range(0, 150).Select(i => (byte)(i * 7)).ToArray();
+            panel.myIconInfo.Add(new Panel.IconInfo { IconAddress = 0x41DB0, ImageData = data, isUpload = true, Width = 10, Height = 15 });
+            CsConst.myPanels = new List<Panel> { panel };
+            byte[] head = { 1, 30, 800 / 256, 800 % 256, 0, 0, 30 };
+            CsConst.MyUPload2DownLists = new List<byte[]> { head };
+            using (FrmDownloadShow frm = new FrmDownloadShow())
+            {
+                frm.RunQueuedRequests(3);
+                panel.myIconInfo[0].ImageData = new byte[data.Length];
+                frm.RunQueuedRequests(2);
+            }
+            Assert.Equal(data, panel.myIconInfo[0].ImageData);
+        }
+    }
+}
