@@ -193,6 +193,7 @@ namespace ZalteRo
             this.splitMain.Name = "splitMain";
             this.tabDevice.Name = "tabDevice";
             this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Text = "tabPage1";
             this.dgvLighting.Name = "dgvLighting";
             this.dgvLighting.AllowUserToAddRows = false;
             this.dgvLighting.RowHeadersVisible = false;
@@ -221,6 +222,7 @@ namespace ZalteRo
             this.tsL4.Name = "tsL4";
             this.tsL4.Text = "tsL4";
             this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Text = "tabPage2";
             this.dgvCurtain.Name = "dgvCurtain";
             this.dgvCurtain.AllowUserToAddRows = false;
             this.dgvCurtain.RowHeadersVisible = false;
@@ -249,6 +251,7 @@ namespace ZalteRo
             this.tsC4.Name = "tsC4";
             this.tsC4.Text = "tsC4";
             this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Text = "tabPage3";
             this.dgvButton.Name = "dgvButton";
             this.dgvButton.AllowUserToAddRows = false;
             this.dgvButton.RowHeadersVisible = false;
@@ -277,6 +280,7 @@ namespace ZalteRo
             this.tsB4.Name = "tsB4";
             this.tsB4.Text = "tsB4";
             this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Text = "tabPage4";
             this.dgvMusic.Name = "dgvMusic";
             this.dgvMusic.AllowUserToAddRows = false;
             this.dgvMusic.RowHeadersVisible = false;
@@ -305,6 +309,7 @@ namespace ZalteRo
             this.tsM4.Name = "tsM4";
             this.tsM4.Text = "tsM4";
             this.tabPage5.Name = "tabPage5";
+            this.tabPage5.Text = "tabPage5";
             this.dgvRelay.Name = "dgvRelay";
             this.dgvRelay.AllowUserToAddRows = false;
             this.dgvRelay.RowHeadersVisible = false;
@@ -333,6 +338,7 @@ namespace ZalteRo
             this.tsR4.Name = "tsR4";
             this.tsR4.Text = "tsR4";
             this.tabPage6.Name = "tabPage6";
+            this.tabPage6.Text = "tabPage6";
             this.dgvDMX.Name = "dgvDMX";
             this.dgvDMX.AllowUserToAddRows = false;
             this.dgvDMX.RowHeadersVisible = false;
@@ -362,7 +368,9 @@ namespace ZalteRo
             this.tsD4.Text = "tsD4";
             this.tabSearch.Name = "tabSearch";
             this.tab1.Name = "tab1";
+            this.tab1.Text = "tab1";
             this.tab2.Name = "tab2";
+            this.tab2.Text = "tab2";
             this.dgvSeach.Name = "dgvSeach";
             this.dgvSeach.AllowUserToAddRows = false;
             this.dgvSeach.RowHeadersVisible = false;
