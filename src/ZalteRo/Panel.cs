@@ -29,7 +29,7 @@ namespace ZalteRo
         public byte[] IconON;
         public bool[] blIconEnable;
         public List<RENVETOButton> PanelKey = new List<RENVETOButton>();
-        public RENVETOButton NormalPanelMusic;
+        public DLP.MusicTargets NormalPanelMusic = new DLP.MusicTargets();
         public List<IconInfo> myIconInfo;
         public ACSetting DLPAC;
         public ZalteRo.OtherInfo otherInfo;
