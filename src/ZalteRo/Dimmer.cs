@@ -19,6 +19,8 @@ namespace ZalteRo
             public string Remark;
             public bool Bln_IsRead;
             public int ChanType;
+            /// <summary>The app area (virtual room) the channel was put in, 0 while in none, as RelayChannel keeps it.</summary>
+            public int intBelongs;
             public int ChannelID { get { return ID; } set { ID = value; } }
             public byte bytChanID { get { return (byte)ID; } set { ID = value; } }
             public byte chn { get { return (byte)ID; } set { ID = value; } }
