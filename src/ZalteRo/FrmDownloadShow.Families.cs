@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -44,8 +45,15 @@ namespace ZalteRo
             {
                 Name = "Security",
                 Find = (type, dindex) => CsConst.mySecurities.FirstOrDefault(p => p.DIndex == dindex),
-                Read = (m, name, type, page, n1, n2) => { ((Security)m).DownLoadSecurityInfosToBuffer(name, type, page, n1, n2, 0, 0, 0); return true; },
-                Write = (m, name, type, page, n1, n2) => { ((Security)m).UploadSecurityInfosToBuffer(name, type, page, n1, n2, 0); return true; },
+                Read = (m, name, type, page, n1, n2) => { byte[] p = SecurityParams((Security)m, page); ((Security)m).DownLoadSecurityInfosToBuffer(name, type, page, n1, n2, p[2], p[3], p[4]); return true; },
+                Write = (m, name, type, page, n1, n2) => { byte[] p = SecurityParams((Security)m, page); ((Security)m).UploadSecurityInfosToBuffer(name, type, page, n1, n2, p[2]); return true; },
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "WirelessReceiver",
+                Find = (type, dindex) => CsConst.myWirelessReceivers.FirstOrDefault(p => p.DIndex == dindex),
+                Read = (m, name, type, page, n1, n2) => { ((WirelessReceiver)m).DownLoadWireLessReceiverInfosToBuffer(name, type, page, n1, n2, 0); return true; },
+                Write = (m, name, type, page, n1, n2) => { ((WirelessReceiver)m).UploadWireLessReceiverInfosToBuffer(name, type, page, n1, n2, 0); return true; },
             });
             families.Add(new DeviceFamily
             {
@@ -103,6 +111,88 @@ namespace ZalteRo
                 Read = (m, name, type, page, n1, n2) => ((TempSensor)m).DownloadTempSensorInfoFrmDevice(name, type, page),
                 Write = (m, name, type, page, n1, n2) => ((TempSensor)m).UploadTempSensorInfoToDevice(name, type, page),
             });
+            families.Add(new DeviceFamily
+            {
+                Name = "DMX",
+                Find = (type, dindex) => DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(type) ? CsConst.myDmxs.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((DMX)m).DownLoadDMXInfoFrmDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
+                Write = (m, name, type, page, n1, n2) => ((DMX)m).UploadDMXInfosToDevice(name, type, page, QueuedRequestTail(type, page, ((DMX)m).DIndex)),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "Curtain",
+                Find = (type, dindex) => CurtainDeviceType.RENVETOCurtainModuleDeviceType.Contains(type) ? RENVETOSysPF.KeptDeviceModel<Curtain>(dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((Curtain)m).DownloadCurtainInfosFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((Curtain)m).UploadCurtainInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "RelayElectricity",
+                Find = (type, dindex) => RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(type) ? CsConst.myRelays.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => ((Relay)m).DownLoadRelayElectricityFrmDevice(name, type, page, n1),
+                Write = (m, name, type, page, n1, n2) => ((Relay)m).UploadRelayElectricityToDevice(name, type, page, n1),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "AdvanceGateway",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<AdvanceGateway>(dindex),
+                Read = (m, name, type, page, n1, n2) => ((AdvanceGateway)m).DownloadZaudioFrmDeviceToBuf(name, page, type),
+                Write = (m, name, type, page, n1, n2) => ((AdvanceGateway)m).UploadInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "SixPortGateway",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<SixPortGateway>(dindex),
+                // frmSixPortGateway queues the two filters and the port after the DIndex (bytes 7..9).
+                Read = (m, name, type, page, n1, n2) =>
+                {
+                    byte[] tail = QueuedRequestTail(type, page, ((SixPortGateway)m).DIndex);
+                    ((SixPortGateway)m).DownLoadSixPortGatewayInfosToBuffer(name, type, page, n1, n2, tail.Length > 2 ? tail[2] : 0);
+                    return true;
+                },
+                Write = (m, name, type, page, n1, n2) => ((SixPortGateway)m).UploadSixPortGatewayInfosToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "EnergyModule",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<EnergyModule>(dindex),
+                Read = (m, name, type, page, n1, n2) => ((EnergyModule)m).DownloadConfig(type, name, page),
+                Write = (m, name, type, page, n1, n2) => ((EnergyModule)m).UploadConfig(type, name, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "IRACC",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<IRACC>(dindex),
+                Read = (m, name, type, page, n1, n2) => ((IRACC)m).DownloadIRACCInfoFrmDevice(name, type, page),
+                Write = (m, name, type, page, n1, n2) => ((IRACC)m).UploadIRACCInfoToDevice(name, type, page),
+            });
+        }
+
+        /// <summary>
+        /// param1..param6 of the security module's queued request (FrmSecurity sends them after
+        /// the DIndex, bytes 7..12); the dispatch hands on only the first two, the pages of
+        /// vacation commands, zone parameters and advanced settings need the others too.
+        /// </summary>
+        static byte[] SecurityParams(Security oSecurity, int intPage)
+        {
+            byte[] result = new byte[6];
+            byte[] head = (CsConst.MyUPload2DownLists ?? new List<byte[]>()).LastOrDefault(h => h != null && h.Length >= 7
+                && h[4] == intPage && h[5] * 256 + h[6] == oSecurity.DIndex);
+            if (head != null)
+                Array.Copy(head, 7, result, 0, Math.Min(6, head.Length - 7));
+            return result;
+        }
+
+        /// <summary>
+        /// The bytes after the DIndex of the queued request for this device and page (frmDMX's
+        /// scene page carries its zone and a scene range of up to four bytes there, more than the
+        /// two numbers a family is handed); empty when there is none.
+        /// </summary>
+        private static byte[] QueuedRequestTail(int type, int page, int dindex)
+        {
+            byte[] head = (CsConst.MyUPload2DownLists ?? new List<byte[]>()).FirstOrDefault(h => h != null && h.Length >= 7
+                && h[2] * 256 + h[3] == type && h[4] == page && h[5] * 256 + h[6] == dindex);
+            return head == null ? new byte[0] : head.Skip(7).ToArray();
         }
     }
 }
