@@ -11,11 +11,12 @@ namespace ZalteRo.Tests
     /// stubs/BusDevice/devices.txt): each one saved, then read back, through the forms' own path
     /// (FrmDownloadShow's family entries) or the form's own handlers.
     /// </summary>
-    public class SensorTests : IClassFixture<BusStandInFixture>
+    [Collection("Bus")]
+    public class SensorTests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        public SensorTests(BusStandInFixture fixture)
+        public SensorTests(BusStandIn fixture)
         {
             CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
             CsConst.MyEditMode = 1;
