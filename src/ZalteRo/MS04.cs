@@ -188,24 +188,7 @@ namespace ZalteRo
         /// </summary>
         public bool readChannelRemark(bool ReadFromDevice, int ChannelID)
         {
-            if (ChnList == null) ChnList = new List<MHRCU.Channel>();
-            MHRCU.Channel ch = ChnList.Where(p => p.ID == ChannelID).FirstOrDefault();
-            if (ch == null)
-            {
-                ch = new MHRCU.Channel { ID = ChannelID, Remark = "" };
-                ChnList.Add(ch);
-            }
-            if (ReadFromDevice)
-            {
-                byte sub, dev; int type;
-                if (!ZoneSceneCommands.FindOnline(DIndex, out sub, out dev, out type)) return false;
-                string remark = ZoneSceneCommands.ReadChannelRemark(sub, dev, type, DevicestrIP, ChannelID);
-                if (remark == null) return false;
-                ch.Remark = remark;
-                ch.Bln_Read = true;
-            }
-            ChnList = ChnList.OrderBy(p => p.ID).ToList();
-            return true;
+            return MHRCU.ReadChannelRemark(ref ChnList, DIndex, DevicestrIP, ReadFromDevice, ChannelID);
         }
     }
 }

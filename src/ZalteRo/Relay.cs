@@ -48,24 +48,13 @@ namespace ZalteRo
         }
 
         [Serializable]
-        public class Scene
+        public class Scene : ZoneScene
         {
-            public byte ID;
-            public string Remark;
-            public int Time;
-            public int Sindex;
-            public List<byte> light;
-            public byte SceneID { get { return ID; } set { ID = value; } }
         }
 
         [Serializable]
-        public class Area
+        public class Area : ZoneArea<Scene>
         {
-            public byte ID;
-            public string Remark;
-            public List<Scene> Scen;
-            public byte AreaID { get { return ID; } set { ID = value; } }
-            public int intAreaIndex { get { return ID; } set { ID = (byte)value; } }
         }
 
         public int DIndex;
@@ -98,19 +87,7 @@ namespace ZalteRo
         /// </summary>
         public bool ReadZone(byte SubnetID, byte DeviceID, int DeviceType)
         {
-            byte[] zones = ZoneSceneCommands.ReadZoneTable(SubnetID, DeviceID, DeviceType, DevicestrIP);
-            if (zones == null) return false;
-            arayZoneChnInfo = zones;
-            List<Area> old = Areas;
-            Areas = new List<Area>();
-            foreach (byte z in ZoneSceneCommands.ZonesOf(zones))
-            {
-                Area a = old == null ? null : old.Where(p => p.ID == z).FirstOrDefault();
-                if (a == null) a = new Area { ID = z, Scen = new List<Scene>() };
-                if (a.Scen == null) a.Scen = new List<Scene>();
-                Areas.Add(a);
-            }
-            return true;
+            return ZoneSceneCommands.ReadZone<Area, Scene>(SubnetID, DeviceID, DeviceType, DevicestrIP, ref arayZoneChnInfo, ref Areas);
         }
 
         /// <summary>
@@ -119,23 +96,7 @@ namespace ZalteRo
         /// </summary>
         public bool ReadOneSceneInfo(byte SubnetID, byte DeviceID, int DeviceType, byte ZoneID, byte SceneID)
         {
-            Area area = Areas == null ? null : Areas.Where(p => p.ID == ZoneID).FirstOrDefault();
-            if (area == null) return false;
-            List<byte> levels = ZoneSceneCommands.ReadSceneLevels(SubnetID, DeviceID, DeviceType, DevicestrIP, arayZoneChnInfo, ZoneID, SceneID);
-            if (levels == null) return false;
-            int dali;
-            int time = ZoneSceneCommands.ReadSceneTime(SubnetID, DeviceID, DeviceType, DevicestrIP, ZoneID, SceneID, out dali);
-            if (time < 0) return false;
-            if (area.Scen == null) area.Scen = new List<Scene>();
-            Scene scene = area.Scen.Where(p => p.ID == SceneID).FirstOrDefault();
-            if (scene == null)
-            {
-                scene = new Scene { ID = SceneID, Sindex = SceneID };
-                area.Scen.Add(scene);
-            }
-            scene.light = levels;
-            scene.Time = time;
-            return true;
+            return ZoneSceneCommands.ReadScene<Area, Scene>(Areas, SubnetID, DeviceID, DeviceType, DevicestrIP, arayZoneChnInfo, ZoneID, SceneID);
         }
 
         /// <summary>
@@ -143,32 +104,13 @@ namespace ZalteRo
         /// </summary>
         public bool SysrunTime(byte SubnetID, byte DeviceID, int DeviceType, byte ZoneID, byte SceneID, List<byte> LevelList, int Time)
         {
-            if (!ZoneSceneCommands.WriteSceneLevels(SubnetID, DeviceID, DeviceType, DevicestrIP, arayZoneChnInfo, ZoneID, SceneID, LevelList)) return false;
-            if (!ZoneSceneCommands.WriteSceneTime(SubnetID, DeviceID, DeviceType, DevicestrIP, ZoneID, SceneID, Time, false, 0)) return false;
-            Area area = Areas == null ? null : Areas.Where(p => p.ID == ZoneID).FirstOrDefault();
-            if (area != null)
-            {
-                if (area.Scen == null) area.Scen = new List<Scene>();
-                Scene scene = area.Scen.Where(p => p.ID == SceneID).FirstOrDefault();
-                if (scene == null)
-                {
-                    scene = new Scene { ID = SceneID, Sindex = SceneID };
-                    area.Scen.Add(scene);
-                }
-                scene.light = LevelList == null ? null : LevelList.ToList();
-                scene.Time = Time;
-            }
-            return true;
+            return ZoneSceneCommands.SaveScene<Area, Scene>(Areas, SubnetID, DeviceID, DeviceType, DevicestrIP, arayZoneChnInfo, ZoneID, SceneID, LevelList, Time, false, 0);
         }
 
         /// <summary>Writes a scene's remark and keeps it in the zone's scene list.</summary>
         public bool SysSceneRemark(byte SubnetID, byte DeviceID, int DeviceType, byte ZoneID, byte SceneID, string Remark)
         {
-            if (!ZoneSceneCommands.WriteSceneRemark(SubnetID, DeviceID, DeviceType, DevicestrIP, ZoneID, SceneID, Remark)) return false;
-            Area area = Areas == null ? null : Areas.Where(p => p.ID == ZoneID).FirstOrDefault();
-            Scene scene = (area == null || area.Scen == null) ? null : area.Scen.Where(p => p.ID == SceneID).FirstOrDefault();
-            if (scene != null) scene.Remark = Remark;
-            return true;
+            return ZoneSceneCommands.SaveSceneRemark<Area, Scene>(Areas, SubnetID, DeviceID, DeviceType, DevicestrIP, ZoneID, SceneID, Remark);
         }
 
         /// <summary>
@@ -186,9 +128,7 @@ namespace ZalteRo
             }
             if (ReadFromDevice)
             {
-                byte sub, dev; int type;
-                if (!ZoneSceneCommands.FindOnline(DIndex, out sub, out dev, out type)) return false;
-                string remark = ZoneSceneCommands.ReadChannelRemark(sub, dev, type, DevicestrIP, ChannelID);
+                string remark = ZoneSceneCommands.ReadOnlineChannelRemark(DIndex, DevicestrIP, ChannelID);
                 if (remark == null) return false;
                 ch.Remark = remark;
                 ch.Bln_IsRead = true;

@@ -245,6 +245,105 @@ namespace ZalteRo
         }
 
         /// <summary>
+        /// The areas of a zone table: one per zone used by a channel, each starting with no scenes;
+        /// an area of old whose zone is still used is kept with its scenes.
+        /// </summary>
+        internal static List<TArea> AreasOfZones<TArea, TScene>(byte[] zoneTable, List<TArea> old)
+            where TArea : ZoneArea<TScene>, new() where TScene : ZoneScene, new()
+        {
+            List<TArea> areas = new List<TArea>();
+            foreach (byte z in ZonesOf(zoneTable))
+            {
+                TArea a = old == null ? null : old.Where(p => p.ID == z).FirstOrDefault();
+                if (a == null) a = new TArea { ID = z, Scen = new List<TScene>() };
+                if (a.Scen == null) a.Scen = new List<TScene>();
+                areas.Add(a);
+            }
+            return areas;
+        }
+
+        /// <summary>
+        /// Reads the zone table into zoneTable and rebuilds areas from it (AreasOfZones); false
+        /// when the device does not answer, and then both stay as they are.
+        /// </summary>
+        internal static bool ReadZone<TArea, TScene>(byte subnetID, byte deviceID, int deviceType, string devIP, ref byte[] zoneTable, ref List<TArea> areas)
+            where TArea : ZoneArea<TScene>, new() where TScene : ZoneScene, new()
+        {
+            byte[] zones = ReadZoneTable(subnetID, deviceID, deviceType, devIP);
+            if (zones == null) return false;
+            zoneTable = zones;
+            areas = AreasOfZones<TArea, TScene>(zones, areas);
+            return true;
+        }
+
+        private static TArea AreaOf<TArea, TScene>(List<TArea> areas, byte zoneID)
+            where TArea : ZoneArea<TScene>, new() where TScene : ZoneScene, new()
+        {
+            return areas == null ? null : areas.Where(p => p.ID == zoneID).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Reads one scene of a zone (levels and run time) into the zone's scene list, adding the
+        /// scene when it is missing. False when the zone is unknown or the device does not answer.
+        /// </summary>
+        internal static bool ReadScene<TArea, TScene>(List<TArea> areas, byte subnetID, byte deviceID, int deviceType, string devIP, byte[] zoneTable, byte zoneID, int sceneID)
+            where TArea : ZoneArea<TScene>, new() where TScene : ZoneScene, new()
+        {
+            TArea area = AreaOf<TArea, TScene>(areas, zoneID);
+            if (area == null) return false;
+            List<byte> levels = ReadSceneLevels(subnetID, deviceID, deviceType, devIP, zoneTable, zoneID, sceneID);
+            if (levels == null) return false;
+            int dali;
+            int time = ReadSceneTime(subnetID, deviceID, deviceType, devIP, zoneID, sceneID, out dali);
+            if (time < 0) return false;
+            TScene scene = area.SceneOf(sceneID);
+            scene.light = levels;
+            scene.Time = time;
+            return true;
+        }
+
+        /// <summary>
+        /// Writes a scene's levels and its run time (with the DALI fade time when withDali is set),
+        /// then stores them in the zone's scene list.
+        /// </summary>
+        internal static bool SaveScene<TArea, TScene>(List<TArea> areas, byte subnetID, byte deviceID, int deviceType, string devIP, byte[] zoneTable, byte zoneID, int sceneID, List<byte> levels, int time, bool withDali, int dali)
+            where TArea : ZoneArea<TScene>, new() where TScene : ZoneScene, new()
+        {
+            if (!WriteSceneLevels(subnetID, deviceID, deviceType, devIP, zoneTable, zoneID, sceneID, levels)) return false;
+            if (!WriteSceneTime(subnetID, deviceID, deviceType, devIP, zoneID, sceneID, time, withDali, dali)) return false;
+            TArea area = AreaOf<TArea, TScene>(areas, zoneID);
+            if (area != null)
+            {
+                TScene scene = area.SceneOf(sceneID);
+                scene.light = levels == null ? null : levels.ToList();
+                scene.Time = time;
+            }
+            return true;
+        }
+
+        /// <summary>Writes a scene's remark and keeps it in the zone's scene list.</summary>
+        internal static bool SaveSceneRemark<TArea, TScene>(List<TArea> areas, byte subnetID, byte deviceID, int deviceType, string devIP, byte zoneID, int sceneID, string remark)
+            where TArea : ZoneArea<TScene>, new() where TScene : ZoneScene, new()
+        {
+            if (!WriteSceneRemark(subnetID, deviceID, deviceType, devIP, zoneID, sceneID, remark)) return false;
+            TArea area = AreaOf<TArea, TScene>(areas, zoneID);
+            TScene scene = (area == null || area.Scen == null) ? null : area.Scen.Where(p => p.ID == sceneID).FirstOrDefault();
+            if (scene != null) scene.Remark = remark;
+            return true;
+        }
+
+        /// <summary>
+        /// Reads one channel's remark from the device found online by its index; null when it is
+        /// not online or does not answer.
+        /// </summary>
+        internal static string ReadOnlineChannelRemark(int dIndex, string devIP, int channelID)
+        {
+            byte sub, dev; int type;
+            if (!FindOnline(dIndex, out sub, out dev, out type)) return null;
+            return ReadChannelRemark(sub, dev, type, devIP, channelID);
+        }
+
+        /// <summary>
         /// Finds the subnet, device and type of an online device by its index; false when it is not
         /// online.
         /// </summary>
