@@ -7,7 +7,8 @@
 //   - what a request sends is kept per device and opcode; a later request two opcodes below it
 //     (the read of that write; or the read the devices file pairs with it by "pair <read> <write>")
 //     whose payload is the start of a kept one gets the latest such kept payload back, so Save
-//     then Read gives back what was saved;
+//     then Read gives back what was saved; for the read opcodes the devices file lists with "gap"
+//     one zero byte is put into the kept payload at the given position;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
 //   - 0x2049 (hotel search) is answered with 0x204A by every device;
@@ -49,6 +50,7 @@ namespace BusDevice
         static readonly List<Device> devices = new List<Device>();
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
         static readonly Dictionary<int, int> pairs = new Dictionary<int, int>();
+        static readonly Dictionary<int, int> gapOpcodes = new Dictionary<int, int>();
         static readonly Dictionary<string, List<byte[]>> store = new Dictionary<string, List<byte[]>>();
         static readonly object gate = new object();
         static Socket busSocket, hotelSocket;
@@ -129,6 +131,9 @@ namespace BusDevice
                         break;
                     case "pair":
                         pairs[ParseNumber(w[1])] = ParseNumber(w[2]);
+                        break;
+                    case "gap":
+                        gapOpcodes[ParseNumber(w[1])] = ParseNumber(w[2]);
                         break;
                     case "device":
                         devices.Add(new Device
@@ -297,7 +302,12 @@ namespace BusDevice
                     {
                         byte[] w = kept[i];
                         if (w.Length > payload.Length && StartsWith(w, payload))
+                        {
+                            int gap;
+                            if (gapOpcodes.TryGetValue(opcode, out gap) && gap <= w.Length)
+                                w = w.Take(gap).Concat(new byte[1]).Concat(w.Skip(gap)).ToArray();
                             return Pad(w);
+                        }
                     }
                 }
                 if (payload.Length > 0)
