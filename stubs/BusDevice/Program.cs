@@ -4,10 +4,11 @@
 // It listens on the bus port (and the hotel search port) at a loopback address, keeps the devices
 // listed in its devices file, and answers every request frame addressed to one of them (or to all,
 // 255/255) with the request's opcode + 1 sent from that device:
-//   - what a request sends is kept per device and opcode; a later request two opcodes below it
-//     (the read of that write; or the read the devices file pairs with it by "pair <read> <write>")
-//     whose payload is the start of a kept one gets the latest such kept payload back, so Save
-//     then Read gives back what was saved; for the read opcodes the devices file lists with "gap"
+//   - what a request sends is kept per device and opcode; a later request that reads it (the read
+//     the devices file pairs with it by "pair <read> <write>"; else the request two opcodes below
+//     it, as a read X pairs with the write X + 2; failing that the one two above, for reads that
+//     sit above their write) and whose payload is the start of a kept one gets the latest such
+//     kept payload back, so Save then Read gives back what was saved; for the read opcodes the devices file lists with "gap"
 //     one zero byte is put into the kept payload at the given position;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
@@ -290,14 +291,17 @@ namespace BusDevice
         {
             lock (gate)
             {
-                // The write that goes with this read: the opcode two above it, or the one the
-                // devices file pairs with it. Its latest kept payload that starts with what the
-                // read asks for (nothing, or the index of a record) is the answer.
-                int partner;
-                if (!pairs.TryGetValue(opcode, out partner)) partner = opcode + 2;
-                List<byte[]> kept;
-                if (store.TryGetValue(Key(d, partner), out kept))
+                // The write that goes with this read: the one the devices file pairs with it, else
+                // the opcode two above it (a read X pairs with the write X + 2), else, for the
+                // devices whose read sits above its write, the one two below. The latest kept
+                // payload of that write that starts with what the read asks for (nothing, or the
+                // index of a record) is the answer.
+                int paired;
+                int[] partners = pairs.TryGetValue(opcode, out paired) ? new[] { paired } : new[] { opcode + 2, opcode - 2 };
+                foreach (int partner in partners)
                 {
+                    List<byte[]> kept;
+                    if (!store.TryGetValue(Key(d, partner), out kept)) continue;
                     for (int i = kept.Count - 1; i >= 0; i--)
                     {
                         byte[] w = kept[i];
