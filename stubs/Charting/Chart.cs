@@ -34,7 +34,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         // Where the last painting put each point, for the tips.
         private readonly List<KeyValuePair<RectangleF, DataPoint>> pointRects = new List<KeyValuePair<RectangleF, DataPoint>>();
-        private readonly ToolTip toolTip = new ToolTip();
+        private ToolTip toolTip;
         private DataPoint tipPoint;
 
         public Chart()
@@ -289,12 +289,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (hit == tipPoint) return;
             tipPoint = hit;
             string tip = hit != null && hit.series != null && hit.series.ToolTip.Length > 0 ? hit.series.Format(hit.series.ToolTip, hit) : null;
+            if (toolTip == null)
+            {
+                if (tip == null) return;
+                toolTip = new ToolTip();
+            }
             toolTip.SetToolTip(this, tip);
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) toolTip.Dispose();
+            if (disposing && toolTip != null) toolTip.Dispose();
             base.Dispose(disposing);
         }
     }
