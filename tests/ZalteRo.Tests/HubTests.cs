@@ -233,6 +233,9 @@ namespace ZalteRo.Tests
             {
                 main.Close();
                 main.Dispose();
+                // Let the closed windows' last messages (deactivation, destroy) run before the next
+                // test shows a dialog, which takes the active window as its owner.
+                Application.DoEvents();
             }
         }
     }
