@@ -61,12 +61,23 @@ namespace ZalteRo.Tests
         [Fact]
         public void HotelSearchOnTheHotelSocketIsAnswered()
         {
-            UDPReceive.receiveSeachBufferForHotel.Clear();
-            CsConst.mySends.AddBufToSndList2(null, 0x2049, 0xff, 0xff, false);
-            DateTime until = DateTime.Now.AddSeconds(3);
-            while (UDPReceive.receiveSeachBufferForHotel.Count == 0 && DateTime.Now < until) Thread.Sleep(50);
-            Assert.NotEmpty(UDPReceive.receiveSeachBufferForHotel);
-            byte[] answer = UDPReceive.receiveSeachBufferForHotel.Dequeue().arayTmp;
+            // A hotel list form left open by another test may take answers from the same queue:
+            // the search is sent again until an answer comes to this test.
+            byte[] answer = null;
+            DateTime until = DateTime.Now.AddSeconds(5);
+            while (answer == null && DateTime.Now < until)
+            {
+                UDPReceive.receiveSeachBufferForHotel.Clear();
+                CsConst.mySends.AddBufToSndList2(null, 0x2049, 0xff, 0xff, false);
+                DateTime again = DateTime.Now.AddMilliseconds(500);
+                while (answer == null && DateTime.Now < again)
+                {
+                    try { if (UDPReceive.receiveSeachBufferForHotel.Count > 0) answer = UDPReceive.receiveSeachBufferForHotel.Dequeue().arayTmp; }
+                    catch (InvalidOperationException) { }
+                    Thread.Sleep(20);
+                }
+            }
+            Assert.NotNull(answer);
             Assert.Equal(0x204A, answer[21] * 256 + answer[22]);
         }
     }
