@@ -10,7 +10,31 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class BaseTests
     {
-        public BaseTests(BusStandIn fixture) { }
+        readonly BusStandIn bus;
+
+        public BaseTests(BusStandIn fixture) { bus = fixture; }
+
+        /// <summary>The device remark written by ModifyDeviceMainRemark is read back by ReadDeviceMainRemark.</summary>
+        [Fact]
+        public void DeviceRemarkSavedIsReadBack()
+        {
+            Assert.True(RENVETOSysPF.ModifyDeviceMainRemark(1, 30, "Lobby panel", 800));
+            string remark = "";
+            Assert.True(RENVETOSysPF.ReadDeviceMainRemark(1, 30, ref remark));
+            Assert.Equal("Lobby panel", remark);
+        }
+
+        /// <summary>ReadDeviceVersion gives the text the device holds, and CsConst.mstrUnRead when no device answers.</summary>
+        [Fact]
+        public void DeviceVersionIsRead()
+        {
+            bus.HoldOn(1, 30, 0xEFFD, System.Text.Encoding.ASCII.GetBytes("PNL_V2.05"));
+            Assert.Equal("PNL_V2.05", RENVETOSysPF.ReadDeviceVersion(1, 30, false));
+            int saved = HDLUDP.ReplyTimeOut;
+            HDLUDP.ReplyTimeOut = 200;
+            try { Assert.Equal(CsConst.mstrUnRead, RENVETOSysPF.ReadDeviceVersion(9, 9, false)); }
+            finally { HDLUDP.ReplyTimeOut = saved; }
+        }
 
         [Fact]
         public void KeyTargetsSavedAreReadBack()
