@@ -26,6 +26,7 @@ namespace ZalteRo
     ///          in CsConst.TargetsBuf (key, ID, type, subnet, device, param1..param4) are sent with cmd;
     ///   9      [subnet, device, cmdH, cmdL, ..., 30-byte header, payload]: each payload is sent with
     ///          its cmd.
+    /// The modes 11, 12, 15 and 17 work on what the constructor was given (FrmDownloadShow.Jobs.cs).
     /// </summary>
     public partial class FrmDownloadShow : Form
     {
@@ -132,6 +133,7 @@ namespace ZalteRo
                 TaskEvent5((byte)myArgs[0], (byte)myArgs[1], myPanel as System.Windows.Forms.Panel);
                 return;
             }
+            if (RunGivenJob(CsConst.MyUpload2Down)) return;
             RunQueuedRequests(CsConst.MyUpload2Down);
         }
 

@@ -14,9 +14,11 @@ namespace ZalteRo.Tests
     public class DialogsTests : System.IDisposable
     {
         readonly List<ControlTypeInfo> controlTypes = ButtonControlType.myPublicControlType;
+        readonly BusStandIn bus;
 
         public DialogsTests(BusStandIn fixture)
         {
+            bus = fixture;
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             // The control types the start loads from the database; the target rows name them.
             ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
@@ -169,6 +171,54 @@ namespace ZalteRo.Tests
             Assert.Equal(21, device.logic[1].NoSetUp[1].DeviceID);
             Assert.Empty(device.logic[1].SetUp);
             Assert.Empty(device.logic[0].NoSetUp);
+        }
+
+        [Fact]
+        public void DownloadShowGivesTheHotelHostsTheMask()
+        {
+            // What host 1-60 holds (0x2040 by its machine code): address, IP, gateway, MAC, remark, mask 255.0.0.0.
+            byte[] code = { 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x0F, 0x10, 0x11 };
+            byte[] held = new byte[48];
+            code.CopyTo(held, 0);
+            held[8] = 1; held[9] = 60;
+            new byte[] { 192, 168, 1, 60 }.CopyTo(held, 10);
+            new byte[] { 192, 168, 1, 1 }.CopyTo(held, 14);
+            new byte[] { 255, 0, 0, 0 }.CopyTo(held, 44);
+            bus.HoldOn(1, 60, 0x2040, held);
+            CsConst.isRestore = false;
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                new DevOnLine { bytSub = 1, bytDev = 60, DeviceType = 3500, intDIndex = 90, strIP = "", DevName = "1-60\\Room host 201", MAC = "0A.0B.0C.0D.0E.0F.10.11" },
+                new DevOnLine { bytSub = 1, bytDev = 10, DeviceType = 600, intDIndex = 91, strIP = "", DevName = "1-10\\Relay 12ch" },
+            };
+            CsConst.myHostLists = new List<HotelModule>();
+            CsConst.MyUpload2Down = 17;
+            using (FrmDownloadShow frm = new FrmDownloadShow("255.255.255.0")) frm.ShowDialog();
+
+            Assert.Equal(90, CsConst.myHostLists.Single().DIndex);
+            HotelModule read = new HotelModule { bSubNetId = 1, bDeviceId = 60, sMachineCode = code, DevicestrIP = "" };
+            Assert.True(read.ReadNetWorkInformation(false));
+            Assert.Equal(new byte[] { 255, 255, 255, 0 }, read.MaskIp);
+            Assert.Equal(new byte[] { 192, 168, 1, 60 }, read.IpAddress);
+        }
+
+        static AdvanceGateway.DeviceFileInfo LogicFile(string uid, bool isNeedDelete, bool isNewAdd)
+        {
+            AdvanceGateway.UIDInfo info = new AdvanceGateway.UIDInfo { strUID = uid, strFileName = uid + ".json", isNeedDelete = isNeedDelete, isNewAdd = isNewAdd };
+            return new AdvanceGateway.DeviceFileInfo { myUIDInfo = info };
+        }
+
+        [Fact]
+        public void DownloadShowDeletesTheMarkedLogicFilesOfTheGateway()
+        {
+            AdvanceGateway gateway = new AdvanceGateway { DevicestrIP = "" };
+            gateway.logicLists.fileNameList = new List<AdvanceGateway.DeviceFileInfo>
+            {
+                LogicFile("30010001", true, false), LogicFile("30010002", false, false), LogicFile("30010003", false, true),
+            };
+            CsConst.MyUpload2Down = 0xf;
+            using (FrmDownloadShow frm = new FrmDownloadShow(gateway, 3, 1)) frm.ShowDialog();
+            Assert.Equal(new[] { "30010002" }, gateway.logicLists.fileNameList.Select(p => p.myUIDInfo.strUID));
         }
     }
 }
