@@ -7,7 +7,8 @@
 //   127.0.0.1:8093  the cloud API (/api/<Name>: accounts, homes, gateways, devices, scenes, rooms,
 //                   kept in memory; a wrong password is refused);
 //   127.0.0.1:8092  the firmware-list SOAP service (Download lists the file names of firmware.txt).
-// Usage: dotnet run --project stubs/AppServers [-- account=email:password ...]
+// Usage: dotnet run --project stubs/AppServers [-- account=email:password ...] [--listen 127.x.y.z]
+//   (--listen takes another loopback address instead of 127.0.0.1, as the tests do)
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
@@ -20,6 +21,8 @@ foreach (var a in args.Where(a => a.StartsWith("account=")))
     var p = a.Substring(8).Split(':', 2);
     accounts[p[0]] = p[1];
 }
+int at = Array.IndexOf(args, "--listen");
+string ip = at >= 0 && at + 1 < args.Length ? args[at + 1] : "127.0.0.1";
 var firmwareFile = Path.Combine(AppContext.BaseDirectory, "firmware.txt");
 var store = new Dictionary<string, string>();           // gateway files, goform and SolbeVio bodies
 var cloud = new Cloud(accounts);
@@ -27,9 +30,9 @@ object gate = new();
 
 var listener = new HttpListener();
 foreach (var port in new[] { 6001, 8290, 8080, 8093, 8092 })
-    listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+    listener.Prefixes.Add($"http://{ip}:{port}/");
 listener.Start();
-Console.WriteLine("AppServers on 127.0.0.1: 6001 gateway, 8290 goform, 8080 SolbeVio, 8093 cloud, 8092 firmware list");
+Console.WriteLine($"AppServers on {ip}: 6001 gateway, 8290 goform, 8080 SolbeVio, 8093 cloud, 8092 firmware list");
 
 while (true)
 {
