@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using ZalteRo.offlinemode;
+using Xunit;
+
+namespace ZalteRo.Tests
+{
+    /// <summary>
+    /// The app jobs against stubs/AppServers (AppServersStandIn): the cloud account (log-in, and
+    /// a home with its gateway and device read back), the app project's .dat, the gateway's HTTP
+    /// upload and download, the offline-mode JSON and the firmware-list check. Each goes through
+    /// the program's own code the way its form calls it; what a test writes beside
+    /// Application.StartupPath (the test host's folder) it removes again.
+    /// </summary>
+    [Collection("AppServers")]
+    public class AppTests
+    {
+        const string Account = "user@example.com", Password = "123456";
+        readonly AppServersStandIn servers;
+
+        public AppTests(AppServersStandIn servers)
+        {
+            this.servers = servers;
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
+        }
+
+        static object Member(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        /// <summary>Closes the message boxes the program shows (from any thread) and returns how many.</summary>
+        static int CloseMessageBoxes()
+        {
+            int closed = 0;
+            List<Form> forms;
+            try { forms = Application.OpenForms.Cast<Form>().ToList(); } catch { return 0; }
+            foreach (Form f in forms)
+            {
+                if (f.GetType().Name != "MessageBoxForm") continue;
+                try { f.BeginInvoke((Action)f.Close); closed++; } catch { }
+            }
+            return closed;
+        }
+
+        /// <summary>FrmProject's log-in button with the account typed in; true when it reports success.</summary>
+        static bool LogIn(FrmProject start, string email, string password, out int messages)
+        {
+            ((TextBox)Member(start, "txtEmail")).Text = email;
+            ((TextBox)Member(start, "txtPassword")).Text = password;
+            start.btnLogin_Click(start.btnLogin, EventArgs.Empty);
+            messages = 0;
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!start.btnLogin.Enabled && DateTime.Now < until)
+            {
+                messages += CloseMessageBoxes();
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(start.btnLogin.Enabled, "the log-in did not finish");
+            return (bool)Member(start, "isLoginSuccee");
+        }
+
+        /// <summary>Logs the account in through HTTPTransfer the way FrmProject does and returns its CloudInfo.</summary>
+        static ElriTia.CloudInfo LoggedIn()
+        {
+            string url;
+            using (FrmProject start = new FrmProject(true)) url = (string)Member(start, "strLoginURL");
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(true, url, JsonConvert.SerializeObject(new { Account = Account, Password = Password }), Account, Password));
+            return CsConst.myCloundInfo.Single(c => c.strEmail == Account);
+        }
+
+        [Fact]
+        public void CloudLogInRefusesAWrongPasswordAndKeepsTheAccount()
+        {
+            CsConst.myCloundInfo = new List<ElriTia.CloudInfo>();
+            using (FrmProject start = new FrmProject(true))
+            {
+                int messages;
+                Assert.False(LogIn(start, Account, "wrong", out messages));
+                Assert.Equal(1, messages);
+                Assert.Empty(CsConst.myCloundInfo);
+
+                Assert.True(LogIn(start, Account, Password, out messages));
+                Assert.Equal(0, messages);
+                ElriTia.CloudInfo info = Assert.Single(CsConst.myCloundInfo);
+                Assert.True(info.isLogin);
+                Assert.Equal(Account, info.strEmail);
+                Assert.Equal(Account, info.LoginInfo.Account);
+                Assert.False(string.IsNullOrEmpty(info.LoginInfo.Token));
+                Assert.NotNull(info.myZoneInfo);
+            }
+        }
+
+        [Fact]
+        public void CloudHomeGatewayAndDeviceComeBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            using (FrmRENVETOClound cloud = new FrmRENVETOClound(Account, RENVETOSysPF.UserMd5(Password), info))
+            {
+                string home = "Home" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(cloud.strAddZoneUrl, JsonConvert.SerializeObject(new { Name = home }), true, info));
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound((string)Member(cloud, "strGetHomeListURL"), info, true));
+                int zone = info.myZoneInfo.FindIndex(z => z.RegionName == home);
+                Assert.True(zone >= 0);
+                int region = info.myZoneInfo[zone].RegionID;
+
+                ElriTia.Devices gateway = new ElriTia.Devices { Gateway = new ElriTia.Gateway { MAC = "12.34.56.78", Password = "gw", ProjectName = home, RegionID = region, UserName = "admin" } };
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(cloud.strUploadDeviceUrl, gateway, info));
+                ElriTia.Devices device = new ElriTia.Devices { Device = new ElriTia.Device { DeviceName = "Lamp", DeviceType = "Light", LoopID = 3, MAC = "1,2", RegionID = region, isNewAdd = true } };
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(cloud.strUploadDeviceUrl, device, info));
+
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(cloud.strGetGateWayUrl, info, true, false, false, false, false, zone, 0));
+                ElriTia.Gateway g = Assert.Single(info.myZoneInfo[zone].myGatewayList);
+                Assert.Equal("12345678", g.MAC);
+                Assert.Equal("gw", g.Password);
+                Assert.Equal(region, g.RegionID);
+
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(cloud.strGetDeviceListUrl, info, false, true, false, false, false, zone, 0));
+                ElriTia.Device d = Assert.Single(info.myZoneInfo[zone].myDeviceList);
+                Assert.Equal("Lamp", d.DeviceName);
+                Assert.Equal(3, d.LoopID);
+                Assert.Equal("12", d.MAC);
+                Assert.False(d.isNewAdd);
+            }
+        }
+
+        [Fact]
+        public void AppProjectIsSavedAndReloaded()
+        {
+            string folder = Path.Combine(Application.StartupPath, "iLifeData");
+            bool madeFolder = !Directory.Exists(folder);
+            Directory.CreateDirectory(folder);
+            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dat = Path.Combine(folder, name + ".dat");
+            try
+            {
+                // A new project from ProjectList opens its frmThirdApp; two rooms are added and
+                // closing the window saves the project.
+                using (ProjectList list = new ProjectList(0))
+                {
+                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
+                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
+                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
+                }
+                frmThirdApp app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                app.Close();
+                app.Dispose();
+                Assert.True(File.Exists(dat));
+
+                // ProjectList lists it and opens it again with its rooms.
+                using (ProjectList list = new ProjectList(0))
+                {
+                    Call(list, "DisPlayProjectToDataGridView");
+                    DataGridView rows = (DataGridView)Member(list, "dgvProjectList");
+                    int row = Enumerable.Range(0, rows.RowCount).Single(i => rows[2, i].Value.ToString() == name);
+                    rows.CurrentCell = rows[2, row];
+                    Call(list, "runProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                }
+                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                try
+                {
+                    List<ProjectInformation> projects = (List<ProjectInformation>)Member(app, "myProjectList");
+                    Assert.Equal(new[] { "Room1", "Room2" }, Assert.Single(projects).RoomsList.Select(r => r.sRoomName));
+                }
+                finally { app.Close(); app.Dispose(); }
+            }
+            finally
+            {
+                if (File.Exists(dat)) File.Delete(dat);
+                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
+            }
+        }
+
+        [Fact]
+        public void GatewayUploadComesBackOnDownload()
+        {
+            AdTouchPanle up = new AdTouchPanle { DevicestrIP = servers.IP };
+            up.rcuinfo.subnetid = 1;
+            up.rcuinfo.deviceid = 20;
+            up.rcuinfo.remark = "Hall";
+            AdTouchPanle.ParamObject page = new AdTouchPanle.ParamObject();
+            page.light.Add(new AdTouchPanle.DeviceParam(1, 30, 2, "Lamp"));
+            up.objects.Add(page);
+            Assert.True(up.saveAdTouchPanleInfo());
+
+            AdTouchPanle down = new AdTouchPanle { DevicestrIP = servers.IP };
+            Assert.True(down.readAdTouchPanleInfo());
+            Assert.Equal(20, down.rcuinfo.deviceid);
+            Assert.Equal("Hall", down.rcuinfo.remark);
+            AdTouchPanle.DeviceParam lamp = Assert.Single(Assert.Single(down.objects).light);
+            Assert.Equal(30, lamp.deviceid);
+            Assert.Equal(2, lamp.channel);
+            Assert.Equal("Lamp", lamp.remark);
+        }
+
+        static object Prop(object o, string name) { return o.GetType().GetProperty(name).GetValue(o, null); }
+
+        [Fact]
+        public void OfflineJsonRoundTrip()
+        {
+            RunJSON run = new RunJSON();
+            JsonOfWrite.Root write = (JsonOfWrite.Root)RunJSON.JsonToObject(run.sendWriteJson("light1", 75), new JsonOfWrite.Root());
+            Assert.Equal("write", write.cmd);
+            Assert.Equal("light1", Assert.Single(write.device.objects).sid);
+            Assert.Equal(75, write.device.objects[0].value);
+
+            // JsonOfEvent is internal to the program: its root type is taken by name.
+            object root = Activator.CreateInstance(typeof(RunJSON).Assembly.GetType("ZalteRo.offlinemode.JsonOfEvent+Root"));
+            object ev = RunJSON.JsonToObject(run.sendEventJson(21, "player1", 30, "setVolume", "any"), root);
+            Assert.Equal("event", Prop(ev, "cmd"));
+            object item = ((System.Collections.IList)Prop(Prop(ev, "device"), "objects"))[0];
+            Assert.Equal("player1", Prop(item, "sid"));
+            object e = Prop(item, "event");
+            Assert.Equal("setVolume", Prop(e, "cmd"));
+            Assert.Equal("music", Prop(e, "type"));
+            Assert.Equal(30, Prop(Prop(e, "cmdData"), "volume"));
+        }
+
+        /// <summary>Runs in a domain of its own whose config is the program's, at this run's address.</summary>
+        static void CheckFirmwareList()
+        {
+            AutoUpgradeFunctionsList.renvetoHardwareLists = null;
+            bool added = AutoUpgradeFunctionsList.DownloadNewFirmwaresAndCheckIfNeedUpgrade();
+            AppDomain.CurrentDomain.SetData("added", added);
+            AppDomain.CurrentDomain.SetData("list", string.Join("|", AutoUpgradeFunctionsList.renvetoHardwareLists
+                .Select(v => v.sModel + "," + v.sVersion + "," + v.sHardwareInformation + "," + v.sFirmwareName)));
+        }
+
+        [Fact]
+        public void FirmwareListComesFromTheService()
+        {
+            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = servers.FirmwareConfig };
+            AppDomain domain = AppDomain.CreateDomain("FirmwareList", null, setup);
+            try
+            {
+                domain.DoCallBack(CheckFirmwareList);
+                Assert.Equal("MPL8,RENVETO-V3.2,HW1,X_MPL8_V3.2_HW1.bin|DDP,RENVETO-V2.1,HW2_B,X_DDP_V2.1_HW2_B.bin", domain.GetData("list"));
+                Assert.True((bool)domain.GetData("added"));
+            }
+            finally { AppDomain.Unload(domain); }
+        }
+    }
+}
