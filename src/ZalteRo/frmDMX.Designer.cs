@@ -204,8 +204,6 @@ namespace ZalteRo
                 cl7, clChnSelect });
             DgChns.CellClick += new DataGridViewCellEventHandler(DgChns_CellClick);
             DgChns.CellValueChanged += new DataGridViewCellEventHandler(DgChns_CellValueChanged);
-            DgChns.Scroll += new ScrollEventHandler(DgChns_Scroll);
-            DgChns.SelectionChanged += new EventHandler(DgChns_SelectionChanged);
             DgChns.DataError += new DataGridViewDataErrorEventHandler(Grid_DataError);
             txtRemark = new TextBox(); txtRemark.Visible = false; txtRemark.MaxLength = 20;
             txtRemark.TextChanged += new EventHandler(txtRemark_TextChanged);
@@ -297,8 +295,6 @@ namespace ZalteRo
             dgvScenes.CellClick += new DataGridViewCellEventHandler(dgvScenes_CellClick);
             dgvScenes.CellValueChanged += new DataGridViewCellEventHandler(dgvScenes_CellValueChanged);
             dgvScenes.CurrentCellDirtyStateChanged += new EventHandler(dgvScenes_CurrentCellDirtyStateChanged);
-            dgvScenes.Scroll += new ScrollEventHandler(dgvScenes_Scroll);
-            dgvScenes.SelectionChanged += new EventHandler(dgvScenes_SelectionChanged);
             txtSceneFor512 = new TextBox(); txtSceneFor512.Visible = false;
             txtSceneFor512.TextChanged += new EventHandler(txtSceneFor512_TextChanged);
             txtSceneFor512.KeyPress += new KeyPressEventHandler(txtMaxLevel_KeyPress);
@@ -309,8 +305,6 @@ namespace ZalteRo
             dgScene.CellClick += new DataGridViewCellEventHandler(dgScene_CellClick);
             dgScene.CellValueChanged += new DataGridViewCellEventHandler(dgScene_CellValueChanged);
             dgScene.CurrentCellDirtyStateChanged += new EventHandler(dgScene_CurrentCellDirtyStateChanged);
-            dgScene.Scroll += new ScrollEventHandler(dgScene_Scroll);
-            dgScene.SelectionChanged += new EventHandler(dgScene_SelectionChanged);
             cmsScene = new ContextMenuStrip(this.components);
             tsmScenes = new ToolStripMenuItem("Copy levels");
             tsmScenes.Click += new EventHandler(tsmScenes_Click);
@@ -350,7 +344,6 @@ namespace ZalteRo
             dgvSequence.CellClick += new DataGridViewCellEventHandler(dgvSequence_CellClick);
             dgvSequence.CellValueChanged += new DataGridViewCellEventHandler(dgvSequence_CellValueChanged);
             dgvSequence.CurrentCellDirtyStateChanged += new EventHandler(dgvSequence_CurrentCellDirtyStateChanged);
-            dgvSequence.Scroll += new ScrollEventHandler(dgvSequence_Scroll);
             dgvSequence.DataError += new DataGridViewDataErrorEventHandler(Grid_DataError);
             DgvSeries = NewGrid(false);
             DgvSeries.Dock = DockStyle.Fill;
@@ -359,8 +352,6 @@ namespace ZalteRo
             DgvSeries.CellClick += new DataGridViewCellEventHandler(DgvSeries_CellClick);
             DgvSeries.CellValueChanged += new DataGridViewCellEventHandler(DgvSeries_CellValueChanged);
             DgvSeries.CurrentCellDirtyStateChanged += new EventHandler(DgvSeries_CurrentCellDirtyStateChanged);
-            DgvSeries.Scroll += new ScrollEventHandler(DgvSeries_Scroll);
-            DgvSeries.SelectionChanged += new EventHandler(DgvSeries_SelectionChanged);
             DgvSeries.DataError += new DataGridViewDataErrorEventHandler(Grid_DataError);
             txtSeries = new TextBox(); txtSeries.Visible = false;
             txtSeries.TextChanged += new EventHandler(txtSeries_TextChanged);
@@ -441,6 +432,16 @@ namespace ZalteRo
             this.Controls.Add(pnlBottom);
             this.Name = "frmDMX";
             this.Text = "DMX";
+            // the grids' hide-the-editors handlers are hooked once all editors exist (Mono raises Scroll while the grids are laid out)
+            DgChns.Scroll += new ScrollEventHandler(DgChns_Scroll);
+            DgChns.SelectionChanged += new EventHandler(DgChns_SelectionChanged);
+            dgvScenes.Scroll += new ScrollEventHandler(dgvScenes_Scroll);
+            dgvScenes.SelectionChanged += new EventHandler(dgvScenes_SelectionChanged);
+            dgScene.Scroll += new ScrollEventHandler(dgScene_Scroll);
+            dgScene.SelectionChanged += new EventHandler(dgScene_SelectionChanged);
+            dgvSequence.Scroll += new ScrollEventHandler(dgvSequence_Scroll);
+            DgvSeries.Scroll += new ScrollEventHandler(DgvSeries_Scroll);
+            DgvSeries.SelectionChanged += new EventHandler(DgvSeries_SelectionChanged);
             this.Load += new EventHandler(frmDMX_Load);
             this.Shown += new EventHandler(frmDMX_Shown);
             this.ResumeLayout(false);
