@@ -282,9 +282,6 @@ namespace ZalteRo
         private System.Windows.Forms.ToolStripStatusLabel tsl2;
         private System.Windows.Forms.ToolStripStatusLabel tsl3;
         private System.Windows.Forms.Timer timer1;
-        private System.Drawing.Size ClientSize;
-        private System.Drawing.Font Font;
-        private System.Windows.Forms.Padding Margin;
         private System.Windows.Forms.Timer TimerReflashStateInfo;
 
         private byte SubNetID;
