@@ -55,12 +55,24 @@ namespace ZalteRo.Tests
             madeIniDir = !Directory.Exists(iniDir);
             Directory.CreateDirectory(iniDir);
             iniBefore = File.Exists(iniFile) ? File.ReadAllText(iniFile) : null;
-            new IniFile(iniFile).IniWriteValue("Cloud", "Server", "http://" + IP + ":8093");
+            PointCloudHere();
 
             FirmwareConfig = Path.Combine(Path.GetTempPath(), "ZalteRo.AppTests." + Guid.NewGuid().ToString("N") + ".config");
             string config = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalteRo.exe.config"));
             File.WriteAllText(FirmwareConfig, config.Replace("127.0.0.1:8092", IP + ":8092"), Encoding.UTF8);
         }
+
+        /// <summary>
+        /// Sets [Cloud] Server to this run's stand-in. The file is shared by every test run on the
+        /// machine (the test host's folder), so each test sets it again before it reaches the cloud.
+        /// </summary>
+        public void PointCloudHere()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(iniFile));
+            new IniFile(iniFile).IniWriteValue("Cloud", "Server", CloudServer);
+        }
+
+        string CloudServer { get { return "http://" + IP + ":8093"; } }
 
         public void Dispose()
         {
@@ -73,8 +85,12 @@ namespace ZalteRo.Tests
             try { if (!standIn.WaitForExit(5000)) standIn.Kill(); } catch { }
             try
             {
-                if (iniBefore != null) File.WriteAllText(iniFile, iniBefore);
-                else if (File.Exists(iniFile)) File.Delete(iniFile);
+                // Left alone when another run has pointed it at its own stand-in since.
+                if (File.Exists(iniFile) && new IniFile(iniFile).IniReadValue("Cloud", "Server", "") == CloudServer)
+                {
+                    if (iniBefore != null) File.WriteAllText(iniFile, iniBefore);
+                    else File.Delete(iniFile);
+                }
                 if (madeIniDir && Directory.GetFileSystemEntries(Path.GetDirectoryName(iniFile)).Length == 0) Directory.Delete(Path.GetDirectoryName(iniFile));
             }
             catch { }

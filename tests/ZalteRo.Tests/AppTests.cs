@@ -19,16 +19,25 @@ namespace ZalteRo.Tests
     /// Application.StartupPath (the test host's folder) it removes again.
     /// </summary>
     [Collection("AppServers")]
-    public class AppTests
+    public class AppTests : IDisposable
     {
         const string Account = "user@example.com", Password = "123456";
         readonly AppServersStandIn servers;
+        readonly System.Threading.Timer closer;
 
         public AppTests(AppServersStandIn servers)
         {
             this.servers = servers;
+            servers.PointCloudHere();
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
+            // A failed request shows a message box on the thread that made it (the test's own for
+            // most calls): it is closed so that the test fails instead of waiting for a click.
+            closer = new System.Threading.Timer(o => CloseMessageBoxes(), null, 200, 200);
         }
+
+        public void Dispose() { closer.Dispose(); }
+
+        static readonly HashSet<Form> closedBoxes = new HashSet<Form>();
 
         static object Member(object target, string name)
         {
@@ -40,18 +49,20 @@ namespace ZalteRo.Tests
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
-        /// <summary>Closes the message boxes the program shows (from any thread) and returns how many.</summary>
+        /// <summary>Closes the message boxes the program shows (from any thread); returns how many have been closed so far.</summary>
         static int CloseMessageBoxes()
         {
-            int closed = 0;
             List<Form> forms;
-            try { forms = Application.OpenForms.Cast<Form>().ToList(); } catch { return 0; }
-            foreach (Form f in forms)
+            try { forms = Application.OpenForms.Cast<Form>().ToList(); } catch { forms = new List<Form>(); }
+            lock (closedBoxes)
             {
-                if (f.GetType().Name != "MessageBoxForm") continue;
-                try { f.BeginInvoke((Action)f.Close); closed++; } catch { }
+                foreach (Form f in forms)
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !closedBoxes.Add(f)) continue;
+                    try { f.BeginInvoke((Action)f.Close); } catch { }
+                }
+                return closedBoxes.Count;
             }
-            return closed;
         }
 
         /// <summary>FrmProject's log-in button with the account typed in; true when it reports success.</summary>
@@ -59,15 +70,15 @@ namespace ZalteRo.Tests
         {
             ((TextBox)Member(start, "txtEmail")).Text = email;
             ((TextBox)Member(start, "txtPassword")).Text = password;
+            int before = CloseMessageBoxes();
             start.btnLogin_Click(start.btnLogin, EventArgs.Empty);
-            messages = 0;
             DateTime until = DateTime.Now.AddSeconds(30);
             while (!start.btnLogin.Enabled && DateTime.Now < until)
             {
-                messages += CloseMessageBoxes();
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
+            messages = CloseMessageBoxes() - before;
             Assert.True(start.btnLogin.Enabled, "the log-in did not finish");
             return (bool)Member(start, "isLoginSuccee");
         }
@@ -106,6 +117,7 @@ namespace ZalteRo.Tests
         [Fact]
         public void CloudHomeGatewayAndDeviceComeBack()
         {
+            int before = CloseMessageBoxes();
             ElriTia.CloudInfo info = LoggedIn();
             using (FrmRENVETOClound cloud = new FrmRENVETOClound(Account, RENVETOSysPF.UserMd5(Password), info))
             {
@@ -134,6 +146,7 @@ namespace ZalteRo.Tests
                 Assert.Equal("12", d.MAC);
                 Assert.False(d.isNewAdd);
             }
+            Assert.Equal(before, CloseMessageBoxes());
         }
 
         [Fact]
