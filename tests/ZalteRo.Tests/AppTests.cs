@@ -86,9 +86,12 @@ namespace ZalteRo.Tests
         /// <summary>Logs the account in through HTTPTransfer the way FrmProject does and returns its CloudInfo.</summary>
         static ElriTia.CloudInfo LoggedIn()
         {
+            // As at the program's start: a stored entry of the account (another test's) would be
+            // reused with its own password for the home list that the log-in fetches.
+            CsConst.myCloundInfo = new List<ElriTia.CloudInfo>();
             string url;
             using (FrmProject start = new FrmProject(true)) url = (string)Member(start, "strLoginURL");
-            Assert.True(HTTPTransfer.PostMothsRENVETOCound(true, url, JsonConvert.SerializeObject(new { Account = Account, Password = Password }), Account, Password));
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(true, url, JsonConvert.SerializeObject(new { Account = Account, Password = Password }), Account, Password), "log-in at " + CsConst.CloudUrl(url));
             return CsConst.myCloundInfo.Single(c => c.strEmail == Account);
         }
 
