@@ -617,7 +617,7 @@ namespace ZalteRo
 
         private void dgvTJ_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvTJ.CurrentRow == null) return;
+            if (dgvTJ.CurrentRow == null || Disposing) return; // Mono raises it while the closed form disposes its grid
             // The editor is loaded with the selected row's count, limited to its own range of 0 to
             // 65535.
             numCount.Value = Convert.ToInt32(HDLPF.IsNumStringMode(dgvTJ[3, dgvTJ.CurrentRow.Index].Value.ToString(), 0, 65535));
