@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,6 +18,7 @@ namespace ZalteRo.Tests
         public DoorTests(BusStandIn fixture)
         {
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
+            CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>
             {
                 Device(40, 3084, "Door panel"), Device(41, 3076, "Card reader"), Device(42, 4504, "Card lock interface"),
@@ -49,6 +52,27 @@ namespace ZalteRo.Tests
             Assert.IsType<FrmVingcard>(Open(42, 4504));
             Assert.IsType<FrmSecurity>(Open(43, 922));
             Assert.IsType<FrmWirelessReceiver>(Open(44, 325));
+        }
+
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+
+        /// <summary>Calls the form's event handler of that name as its control would.</summary>
+        static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
+
+        static void Raise(Form frm, string evt)
+        {
+            frm.GetType().GetMethods(Any).First(m => m.Name.StartsWith("Frm") && m.Name.EndsWith(evt)).Invoke(frm, new object[] { frm, EventArgs.Empty });
+        }
+
+        /// <summary>The family form of device 1-dev as the hub opens it, loaded (and its first read done when shown).</summary>
+        static T Form<T>(byte dev, int type, bool shown = false) where T : Form
+        {
+            T frm = (T)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-" + dev + "\\" + CsConst.myOnlines.Find(d => d.bytDev == dev).Remark, type, dev);
+            Raise(frm, "_Load");
+            if (shown) Raise(frm, "_Shown");
+            return frm;
         }
 
         static Form Open(byte dev, int type)
@@ -137,6 +161,62 @@ namespace ZalteRo.Tests
             rcv.ArrayAdress = new byte[16];
             Run(0, 44, 325, 1, 0, 8);
             Assert.Equal(addresses, rcv.ArrayAdress);
+        }
+    
+        [Fact]
+        public void CardLockBasicSettingsSavedAreReadBack()
+        {
+            using (FrmVingcard frm = Form<FrmVingcard>(42, 4504, true))
+            {
+                Field<CheckBox>(frm, "chbCycle").Checked = true;
+                Field<TextBox>(frm, "txtCycle").Text = "7";
+                Call(frm, "txtCycle_Leave");
+                Call(frm, "btnSave_Click");
+                Field<CheckBox>(frm, "chbCycle").Checked = false;
+                Field<TextBox>(frm, "txtCycle").Text = "1";
+                Call(frm, "txtCycle_Leave");
+                Call(frm, "btnRef_Click");
+                Assert.True(Field<CheckBox>(frm, "chbCycle").Checked);
+                Assert.Equal("7", Field<TextBox>(frm, "txtCycle").Text);
+            }
+        }
+
+        [Fact]
+        public void DoorPanelClockSavedIsReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                Field<DateTimePicker>(frm, "DatePicker").Value = new DateTime(2024, 3, 5);
+                Field<NumericUpDown>(frm, "numTime1").Value = 13;
+                Field<NumericUpDown>(frm, "numTime2").Value = 45;
+                Call(frm, "btnSaveSysTime_Click");
+                Field<DateTimePicker>(frm, "DatePicker").Value = new DateTime(2020, 1, 1);
+                Field<NumericUpDown>(frm, "numTime1").Value = 0;
+                Field<NumericUpDown>(frm, "numTime2").Value = 0;
+                Call(frm, "btnReadSysTime_Click");
+                Assert.Equal(new DateTime(2024, 3, 5), Field<DateTimePicker>(frm, "DatePicker").Value.Date);
+                Assert.Equal(13, Field<NumericUpDown>(frm, "numTime1").Value);
+                Assert.Equal(45, Field<NumericUpDown>(frm, "numTime2").Value);
+            }
+        }
+
+        [Fact]
+        public void SecurityDaylightSavingSavedIsReadBack()
+        {
+            using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+            {
+                Field<CheckBox>(frm, "chkDaylightSavingEnable").Checked = true;
+                Field<ComboBox>(frm, "cbM1").SelectedIndex = 2;
+                Field<ComboBox>(frm, "cbD2").SelectedIndex = 9;
+                Call(frm, "btnSaveDayLightSaving_Click");
+                Field<CheckBox>(frm, "chkDaylightSavingEnable").Checked = false;
+                Field<ComboBox>(frm, "cbM1").SelectedIndex = 0;
+                Field<ComboBox>(frm, "cbD2").SelectedIndex = 0;
+                Call(frm, "btnRefDayLightSaving_Click");
+                Assert.True(Field<CheckBox>(frm, "chkDaylightSavingEnable").Checked);
+                Assert.Equal(2, Field<ComboBox>(frm, "cbM1").SelectedIndex);
+                Assert.Equal(9, Field<ComboBox>(frm, "cbD2").SelectedIndex);
+            }
         }
     }
 }
