@@ -218,5 +218,55 @@ namespace ZalteRo.Tests
                 Assert.Equal(9, Field<ComboBox>(frm, "cbD2").SelectedIndex);
             }
         }
+    
+        // The receiver's key modes and dimming flags are written as [one byte per key..., address]
+        // and read by [address]; the stand-in answers a read from the write that starts with the
+        // read's bytes, so these tests use address 1 (0) with its first key left at 0. Key remarks
+        // ([key, text, address] read by [key, address]) do not come back from the stand-in.
+
+        [Fact]
+        public void WirelessReceiverKeysOfAPageSavedAreReadBack()
+        {
+            ButtonMode.LoadButtonModeFromDatabaseToPublicClass();
+            using (FrmWirelessReceiver frm = Form<FrmWirelessReceiver>(44, 325, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabWirelessReceiver");
+                tab.SelectedTab = tab.TabPages["tabButtonAssignment"];
+                Call(frm, "tabWirelessReceiver_SelectedIndexChanged");
+                Field<ComboBox>(frm, "cmbAddress").SelectedIndex = 0;
+                Field<ComboBox>(frm, "cmbPage").SelectedIndex = 1;
+                DataGridView keys = Field<DataGridView>(frm, "dgvKey");
+                DataGridViewComboBoxColumn modes = Field<DataGridViewComboBoxColumn>(frm, "clK3");
+                keys[2, 2].Value = modes.Items[1];
+                Call(frm, "btnSaveKey_Click");
+                keys[2, 2].Value = modes.Items[0];
+                Call(frm, "btnRefresh_Click");
+                Assert.Equal(modes.Items[1], keys[2, 2].Value);
+                Assert.Equal(modes.Items[0], keys[2, 1].Value);
+            }
+        }
+
+        [Fact]
+        public void WirelessReceiverButtonStatusSavedIsReadBack()
+        {
+            WirelessReceiver rcv = new WirelessReceiver { DIndex = 44 };
+            CsConst.myWirelessReceivers.RemoveAll(p => p.DIndex == 44);
+            CsConst.myWirelessReceivers.Add(rcv);
+            Run(0, 44, 325, 2, 0, 1);
+            using (FrmWireLessReceiverButtonStatus frm = new FrmWireLessReceiverButtonStatus(rcv, "1-44\\Wireless receiver", 0, 1, 325))
+            {
+                Call(frm, "FrmWireLessReceiverButtonStatus_Shown");
+                DataGridView list = Field<DataGridView>(frm, "dgvListA");
+                list[2, 3].Value = true;
+                list[1, 5].Value = true;
+                Call(frm, "btnUpdateA_Click");
+            }
+            rcv.MyAddress[0].WirelessReceiverKey[3].IsDimmer = 0;
+            rcv.MyAddress[0].WirelessReceiverKey[5].SaveDimmer = 0;
+            Run(0, 44, 325, 2, 0, 1);
+            Assert.Equal(1, rcv.MyAddress[0].WirelessReceiverKey[3].IsDimmer);
+            Assert.Equal(1, rcv.MyAddress[0].WirelessReceiverKey[5].SaveDimmer);
+            Assert.Equal(0, rcv.MyAddress[0].WirelessReceiverKey[4].IsDimmer);
+        }
     }
 }
