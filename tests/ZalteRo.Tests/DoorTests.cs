@@ -268,5 +268,93 @@ namespace ZalteRo.Tests
             Assert.Equal(1, rcv.MyAddress[0].WirelessReceiverKey[5].SaveDimmer);
             Assert.Equal(0, rcv.MyAddress[0].WirelessReceiverKey[4].IsDimmer);
         }
+    
+        /// <summary>A fresh security model of 1-43 as the form keeps it, read once on the given page (area 1).</summary>
+        static Security SecurityRead(int page, params byte[] extra)
+        {
+            Security sec = new Security { DIndex = 43 };
+            CsConst.mySecurities.RemoveAll(p => p.DIndex == 43);
+            CsConst.mySecurities.Add(sec);
+            Run(0, 43, 922, page, extra);
+            return sec;
+        }
+
+        [Fact]
+        public void SecurityArmingModesSavedAreReadBack()
+        {
+            Security sec = SecurityRead(3, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].MyAreaModeParameters[2].AreaModeParametersTemp = new byte[] { 1, 5, 0, 9 };
+            Run(1, 43, 922, 3, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].MyAreaModeParameters[2].AreaModeParametersTemp = new byte[4];
+            Run(0, 43, 922, 3, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(new byte[] { 1, 5, 0, 9 }, sec.MyArea[0].MyAreaModeParameters[2].AreaModeParametersTemp);
+        }
+
+        [Fact]
+        public void SecurityVacationSavedIsReadBack()
+        {
+            Security sec = SecurityRead(5, 0, 0, 0, 0, 0, 0);
+            byte[] vacation = { 1, 7, 15, 8, 30, 17, 45 };
+            sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime = (byte[])vacation.Clone();
+            Run(1, 43, 922, 5, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime = new byte[7];
+            Run(0, 43, 922, 5, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(vacation, sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime);
+        }
+
+        [Fact]
+        public void SecurityBypassZoneSavedInItsDialogIsReadBack()
+        {
+            Security sec = SecurityRead(6, 0, 5, 5, 0, 0, 0);
+            Security.SecurityArea.AlarmByPassParameters zone = sec.MyArea[0].MyAlarmByPassParameters[0];
+            zone.ID = 5; zone.AlarmByPassSubnetID = 1; zone.AlarmByPassDeviceID = 70; zone.AlarmByPassChannelID = 3;
+            using (FrmAlarmByPassMode frm = new FrmAlarmByPassMode(zone, 1, 922, 1, 43))
+            {
+                Call(frm, "FrmAlarmByPassMode_Load");
+                Field<CheckBox>(frm, "chkMode2").Checked = true;
+                Field<NumericUpDown>(frm, "numNormal").Value = 1;
+                Field<NumericUpDown>(frm, "numEntryDelay").Value = 12;
+                Call(frm, "btnSave_Click");
+            }
+            Run(0, 43, 922, 6, 0, 5, 5, 0, 0, 0);
+            zone = sec.MyArea[0].MyAlarmByPassParameters[0];
+            Assert.Equal(70, zone.AlarmByPassDeviceID);
+            Assert.Equal(3, zone.AlarmByPassChannelID);
+            Assert.Equal(1 << 2, zone.AlarmByPassAlarm & (1 << 2));
+            Assert.Equal(1, zone.AlarmByPassNormal);
+            Assert.Equal(12, zone.AlarmByPassEntryDelayTimes);
+        }
+
+        [Fact]
+        public void SecurityDialOutGPRSAndTargetsSavedAreReadBack()
+        {
+            Security sec = SecurityRead(8, 0, 0, 0, 0, 0, 0);
+            Security.SecurityArea area = sec.MyArea[0];
+            area.MyAutoDialOutMode[4].AutoDialOutModeParameters = Enumerable.Range(1, 24).Select(i => (byte)i).ToArray();
+            area.GPRSSubID = 2; area.GPRSDevID = 77;
+            area.MyAutoDialOutParametersTargets[1] = new UVCMD.ControlTargets { ID = 2, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 3, Param2 = 100 };
+            Run(1, 43, 922, 8, 0, 0, 0, 0, 0, 0);
+            area.MyAutoDialOutMode[4].AutoDialOutModeParameters = new byte[24];
+            area.GPRSSubID = 0; area.GPRSDevID = 0;
+            Run(0, 43, 922, 8, 0, 0, 0, 0, 0, 0);
+            area = sec.MyArea[0];
+            Assert.Equal(Enumerable.Range(1, 24).Select(i => (byte)i).ToArray(), area.MyAutoDialOutMode[4].AutoDialOutModeParameters);
+            Assert.Equal(2, area.GPRSSubID);
+            Assert.Equal(77, area.GPRSDevID);
+            Assert.Equal(89, area.MyAutoDialOutParametersTargets[1].Type);
+            Assert.Equal(10, area.MyAutoDialOutParametersTargets[1].DeviceID);
+            Assert.Equal(100, area.MyAutoDialOutParametersTargets[1].Param2);
+        }
+
+        [Fact]
+        public void SecurityZoneParametersSavedAreReadBack()
+        {
+            Security sec = SecurityRead(9, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].AdvancedParameters = new byte[] { 1, 0, 30, 2, 1, 0, 45, 1, 0, 9 };
+            Run(1, 43, 922, 9, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].AdvancedParameters = new byte[10];
+            Run(0, 43, 922, 9, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(new byte[] { 1, 0, 30, 2, 1, 0, 45, 1, 0, 9 }, sec.MyArea[0].AdvancedParameters);
+        }
     }
 }
