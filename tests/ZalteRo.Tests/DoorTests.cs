@@ -22,7 +22,7 @@ namespace ZalteRo.Tests
             CsConst.myOnlines = new List<DevOnLine>
             {
                 Device(40, 3084, "Door panel"), Device(41, 3076, "Card reader"), Device(42, 4504, "Card lock interface"),
-                Device(43, 922, "Security module"), Device(44, 325, "Wireless receiver"),
+                Device(43, 922, "Security module"), Device(44, 325, "Wireless receiver"), Device(45, 3091, "Touch doorbell"),
             };
         }
 
@@ -184,7 +184,7 @@ namespace ZalteRo.Tests
         [Fact]
         public void DoorPanelClockSavedIsReadBack()
         {
-            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
             {
                 Field<DateTimePicker>(frm, "DatePicker").Value = new DateTime(2024, 3, 5);
                 Field<NumericUpDown>(frm, "numTime1").Value = 13;
