@@ -75,6 +75,21 @@ namespace ZalteRo.Tests
             return frm;
         }
 
+        /// <summary>Answers the modal dialog T the next handler shows, as the user would, once it is open.</summary>
+        static void AnswerDialog<T>(Action<T> answer) where T : Form
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
         static Form Open(byte dev, int type)
         {
             Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("", type, dev, true, false);
@@ -355,6 +370,25 @@ namespace ZalteRo.Tests
             sec.MyArea[0].AdvancedParameters = new byte[10];
             Run(0, 43, 922, 9, 0, 0, 0, 0, 0, 0);
             Assert.Equal(new byte[] { 1, 0, 30, 2, 1, 0, 45, 1, 0, 9 }, sec.MyArea[0].AdvancedParameters);
+        }
+    
+        [Fact]
+        public void DoorPanelCardAddedIsReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabList");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView cards = Field<DataGridView>(frm, "dgvCard");
+                cards.Rows.Clear();
+                AnswerDialog<FrmInputCardNum>(dialog => { Field<TextBox>(dialog, "txtInput").Text = "12AB34"; Call(dialog, "btnOK_Click"); });
+                Call(frm, "btnCard2_Click");
+                cards.Rows.Clear();
+                Call(frm, "btnCard1_Click");
+                Assert.Equal(1, cards.RowCount);
+                Assert.Equal("12AB34", cards[2, 0].Value);
+            }
         }
     }
 }
