@@ -686,9 +686,8 @@ namespace ZalteRo
             numTime1.Value = Convert.ToDecimal(_day.Hour);
             numTime2.Value = Convert.ToDecimal(_day.Minute);
             numTime3.Value = Convert.ToDecimal(_day.Second);
-            // The date is set through Text, so only the parsed date part takes effect. The time
-            // goes into the number boxes.
-            DatePicker.Text = _day.ToString();
+            // The date goes into the picker, the time into the number boxes.
+            DatePicker.Value = _day.Date;
         }
 
         private void chbOption_CheckedChanged(object sender, EventArgs e)

@@ -418,7 +418,7 @@ namespace ZalteRo
                 numTimeHour.Value = Convert.ToDecimal(dte.Hour);
                 numTimeMinute.Value = Convert.ToDecimal(dte.Minute);
                 numTimeSecond.Value = Convert.ToDecimal(dte.Second);
-                DatePicker.Text = dte.ToString();
+                DatePicker.Value = dte.Date;
                 DatePicker_ValueChanged(null, null);
             }
             catch

@@ -197,21 +197,22 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void DoorPanelClockSavedIsReadBack()
+        public void DoorPanelClockSetToPCTimeIsReadBack()
         {
             using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
             {
-                Field<DateTimePicker>(frm, "DatePicker").Value = new DateTime(2024, 3, 5);
-                Field<NumericUpDown>(frm, "numTime1").Value = 13;
-                Field<NumericUpDown>(frm, "numTime2").Value = 45;
+                Call(frm, "btnPC_Click");
+                DateTime date = Field<DateTimePicker>(frm, "DatePicker").Value.Date;
+                decimal hour = Field<NumericUpDown>(frm, "numTime1").Value, minute = Field<NumericUpDown>(frm, "numTime2").Value;
+                Assert.Equal(DateTime.Today, date);
                 Call(frm, "btnSaveSysTime_Click");
                 Field<DateTimePicker>(frm, "DatePicker").Value = new DateTime(2020, 1, 1);
-                Field<NumericUpDown>(frm, "numTime1").Value = 0;
-                Field<NumericUpDown>(frm, "numTime2").Value = 0;
+                Field<NumericUpDown>(frm, "numTime1").Value = (hour + 1) % 24;
+                Field<NumericUpDown>(frm, "numTime2").Value = (minute + 1) % 60;
                 Call(frm, "btnReadSysTime_Click");
-                Assert.Equal(new DateTime(2024, 3, 5), Field<DateTimePicker>(frm, "DatePicker").Value.Date);
-                Assert.Equal(13, Field<NumericUpDown>(frm, "numTime1").Value);
-                Assert.Equal(45, Field<NumericUpDown>(frm, "numTime2").Value);
+                Assert.Equal(date, Field<DateTimePicker>(frm, "DatePicker").Value.Date);
+                Assert.Equal(hour, Field<NumericUpDown>(frm, "numTime1").Value);
+                Assert.Equal(minute, Field<NumericUpDown>(frm, "numTime2").Value);
             }
         }
 
@@ -377,6 +378,10 @@ namespace ZalteRo.Tests
         {
             using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
             {
+                // The card page lists nothing while the device's clock reads as no date (month 0,
+                // as from a stand-in device whose clock was never set), so the clock is set first.
+                Call(frm, "btnPC_Click");
+                Call(frm, "btnSaveSysTime_Click");
                 TabControl tab = Field<TabControl>(frm, "tabDLP");
                 tab.SelectedTab = Field<TabPage>(frm, "tabList");
                 Call(frm, "tabDLP_SelectedIndexChanged");
