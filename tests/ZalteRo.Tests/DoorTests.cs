@@ -395,5 +395,36 @@ namespace ZalteRo.Tests
                 Assert.Equal("12AB34", cards[2, 0].Value);
             }
         }
+    
+        [Fact]
+        public void SecurityAlarmCommandsSavedAreReadBack()
+        {
+            Security sec = SecurityRead(4, 0, 2, 1, 4, 0, 0);
+            Security.SecurityArea.SecurityAlarmingSetting alarm = sec.MyArea[0].MySecurityAlarmingSetting.Find(a => a.TypeID == 3);
+            alarm.AlarmingWarns[1] = new UVCMD.ControlTargets { ID = 2, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 4, Param2 = 100, Param3 = 0, Param4 = 5 };
+            Run(1, 43, 922, 4, 0, 2, 1, 4, 0, 0);
+            alarm.AlarmingWarns[1] = new UVCMD.ControlTargets { ID = 2 };
+            Run(0, 43, 922, 4, 0, 2, 1, 4, 0, 0);
+            UVCMD.ControlTargets read = sec.MyArea[0].MySecurityAlarmingSetting.Find(a => a.TypeID == 3).AlarmingWarns[1];
+            Assert.Equal(89, read.Type);
+            Assert.Equal(10, read.DeviceID);
+            Assert.Equal(100, read.Param2);
+            Assert.Equal(5, read.Param4);
+        }
+
+        [Fact]
+        public void SecurityBypassArmingSavedIsReadBack()
+        {
+            Security sec = SecurityRead(7, 0, 2, 3, 0, 0, 0);
+            Security.SecurityArea.ByPassSettingArming zone = sec.MyArea[0].MyByPassSettingArming[1];
+            zone.ID = 3; zone.SubnetID = 1; zone.DeviceID = 71; zone.Remark = "Hall";
+            Run(1, 43, 922, 7, 0, 2, 3, 0, 0, 0);
+            sec.MyArea[0].MyByPassSettingArming[1] = new Security.SecurityArea.ByPassSettingArming();
+            Run(0, 43, 922, 7, 0, 2, 3, 0, 0, 0);
+            zone = sec.MyArea[0].MyByPassSettingArming[1];
+            Assert.Equal(3, zone.ID);
+            Assert.Equal(71, zone.DeviceID);
+            Assert.Equal("Hall", zone.Remark);
+        }
     }
 }
