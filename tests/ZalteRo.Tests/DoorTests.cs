@@ -426,5 +426,31 @@ namespace ZalteRo.Tests
             Assert.Equal(71, zone.DeviceID);
             Assert.Equal("Hall", zone.Remark);
         }
+    
+        [Fact]
+        public void CardLockKeyTargetsSavedAreReadBack()
+        {
+            string scene = RENVETOSysPF.InquireKeyFunTypeStringFromDB(89);
+            using (FrmVingcard frm = Form<FrmVingcard>(42, 4504, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tab");
+                tab.SelectedTab = Field<TabPage>(frm, "tabKeys");
+                Call(frm, "tab_SelectedIndexChanged");
+                DataGridView keys = Field<DataGridView>(frm, "dgvKey");
+                keys.CurrentCell = keys[0, 0];
+                Call(frm, "btnTargets_Click");
+                using (FrmPanelKeyTarget targets = Application.OpenForms.OfType<FrmPanelKeyTarget>().Single())
+                {
+                    DataGridView grid = Field<TargetsView>(targets, "myTargetsView").dgvTarget;
+                    grid[1, 2].Value = "1"; grid[2, 2].Value = "10"; grid[3, 2].Value = scene; grid[5, 2].Value = "100";
+                    Call(targets, "btnSave_Click");
+                    grid[2, 2].Value = "0"; grid[3, 2].Value = ""; grid[5, 2].Value = "0";
+                    Call(targets, "btnRead_Click");
+                    Assert.Equal("10", grid[2, 2].Value);
+                    Assert.Equal(scene, grid[3, 2].Value);
+                    Assert.Equal("100", grid[5, 2].Value);
+                }
+            }
+        }
     }
 }
