@@ -211,7 +211,9 @@ namespace ZalteRo
 		/// </summary>
 		private static bool ParamsMatch(byte[] frame)
 		{
-			int at = 25;
+			// A big packet that starts with the length of what follows it (the advanced gateway's
+			// file replies) is checked after those two bytes.
+			int at = frame[16] == 0xFF && frame.Length > 28 && frame[25] * 256 + frame[26] == frame.Length - 29 ? 27 : 25;
 			if (CsConst.isCheckF5orF8)
 			{
 				if (frame.Length <= at + 2 || (frame[at] != 0xF8 && frame[at] != 0xF5)) return false;

@@ -73,6 +73,9 @@ namespace ZalteRo
 				case 0x014B:
 					target = receiveQueueForScurity;
 					break;
+				case 0xAEAE:
+					CsConst.TakeAdvGatewayFileRequest(frame);
+					return;
 			}
 			if (target == null) return;
 			myQueueDefine item = new myQueueDefine();

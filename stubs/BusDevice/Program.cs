@@ -13,6 +13,8 @@
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
 //   - 0x2049 (hotel search) is answered with 0x204A by every device;
+//   - 0xAEAE (the advanced gateway's files) keeps the files written to a device and gives them
+//     back (GatewayFile below);
 //   - 0xE5F5 (read the address of the device whose button is pressed) is not answered: type
 //     "press <subnet> <device>" to press a button; 0xE5F7 then moves that device to a new address
 //     and answers 0xE5F8, again for each repeated 0xE5F7, until the next 0xE5F5 starts a new round.
@@ -280,6 +282,11 @@ namespace BusDevice
                 Console.WriteLine("device moved to {0}-{1}", d.Subnet, d.DeviceId);
                 return;
             }
+            if (opcode == 0xAEAE && !toAll)
+            {
+                foreach (Device d in targets) GatewayFile(s, to, d, frame[17], frame[18], payload);
+                return;
+            }
             foreach (Device d in targets)
             {
                 byte[] reply = opcode == 0x2049 ? HotelAnswer(d) : Reply(d, opcode, payload);
@@ -329,6 +336,157 @@ namespace BusDevice
             return Pad(payload);
         }
 
+        // The advanced gateway's files (0xAEAE, the first payload byte the command), kept per
+        // device by path. Its answers (0xAEAF) are big packets whose first two bytes give the
+        // length of what follows:
+        //   0 <size:4> <path>\0      a file is written: answered 0 <size>; the device then asks
+        //                            for it part by part, 0xAEAE 1 <offset:4> <length:2> (up to
+        //                            1024 bytes), keeps each part it gets (1 <offset> <length>
+        //                            <bytes>, answered 0 <offset> <length>) and, when it has them
+        //                            all, sends 0xAEAE 2 <size:4> and keeps the file
+        //   3 0000 <path>\0          open for reading: 3 <size:4> <path> (size 0: no such file)
+        //   4 <offset:4> <length:2>  a part of the opened file: the request, then the bytes
+        //   5                        close
+        //   6 <index:2> 00 00 <folder>\0   index 0: the request with the number of files in the
+        //                            folder at bytes 3-4; index n: the request, then the names
+        //                            from the n-th on, one a line, as many as fit one answer
+        //   8 55 55 55 55 <path>\0   delete; anything else (9, 10, 11) is echoed
+        class Upload { public string Path; public byte[] Data; public int Next; }
+        static readonly Dictionary<string, SortedDictionary<string, byte[]>> files = new Dictionary<string, SortedDictionary<string, byte[]>>();
+        static readonly Dictionary<string, Upload> uploads = new Dictionary<string, Upload>();
+        static readonly Dictionary<string, byte[]> opened = new Dictionary<string, byte[]>();
+        const int FilePart = 1024;
+
+        static void GatewayFile(Socket s, IPEndPoint to, Device d, byte toSub, byte toDev, byte[] p)
+        {
+            if (p.Length == 0) return;
+            string key = d.Subnet + "-" + d.DeviceId;
+            byte[] reply;
+            Upload asking = null;
+            lock (gate)
+            {
+                SortedDictionary<string, byte[]> mine;
+                if (!files.TryGetValue(key, out mine)) files[key] = mine = new SortedDictionary<string, byte[]>(StringComparer.Ordinal);
+                byte[] f;
+                switch (p[0])
+                {
+                    case 0:
+                        if (p.Length < 6) return;
+                        asking = new Upload { Path = Text(p, 5), Data = new byte[Number(p, 1, 4)] };
+                        uploads[key] = asking;
+                        reply = p.Take(5).ToArray();
+                        break;
+                    case 1:
+                        {
+                            if (p.Length < 7 || !uploads.TryGetValue(key, out asking)) return;
+                            int offset = Number(p, 1, 4);
+                            int n = Math.Max(0, Math.Min(Math.Min(Number(p, 5, 2), p.Length - 7), asking.Data.Length - offset));
+                            if (n > 0) Array.Copy(p, 7, asking.Data, offset, n);
+                            if (offset == asking.Next) asking.Next = offset + Math.Max(n, 1);
+                            reply = new byte[] { 0 }.Concat(p.Skip(1).Take(6)).ToArray();
+                            break;
+                        }
+                    case 3:
+                        if (p.Length < 6) return;
+                        opened[key] = f = mine.TryGetValue(Text(p, 5), out f) ? f : new byte[0];
+                        reply = p.ToArray();
+                        reply[1] = (byte)(f.Length >> 24); reply[2] = (byte)(f.Length >> 16); reply[3] = (byte)(f.Length >> 8); reply[4] = (byte)f.Length;
+                        break;
+                    case 4:
+                        {
+                            if (p.Length < 7) return;
+                            if (!opened.TryGetValue(key, out f)) f = new byte[0];
+                            int offset = Number(p, 1, 4);
+                            int n = Math.Max(0, Math.Min(Number(p, 5, 2), f.Length - offset));
+                            reply = p.Take(7).Concat(f.Skip(offset).Take(n)).ToArray();
+                            break;
+                        }
+                    case 6:
+                        {
+                            if (p.Length < 6) return;
+                            string folder = Text(p, 5) + "/";
+                            List<string> names = mine.Keys.Where(k => k.StartsWith(folder, StringComparison.Ordinal) && k.IndexOf('/', folder.Length) < 0)
+                                .Select(k => k.Substring(folder.Length)).ToList();
+                            int index = Number(p, 1, 2);
+                            reply = p.ToArray();
+                            if (index == 0)
+                            {
+                                reply[3] = (byte)(names.Count >> 8); reply[4] = (byte)names.Count;
+                            }
+                            else
+                            {
+                                var page = new List<string>();
+                                int bytes = 0;
+                                foreach (string name in names.Skip(index - 1))
+                                {
+                                    if (page.Count > 0 && bytes + name.Length + 1 > 900) break;
+                                    page.Add(name);
+                                    bytes += name.Length + 1;
+                                }
+                                reply = reply.Concat(Encoding.ASCII.GetBytes(string.Join("\n", page))).ToArray();
+                            }
+                            break;
+                        }
+                    case 8:
+                        if (p.Length < 6) return;
+                        mine.Remove(Text(p, 5));
+                        reply = p.ToArray();
+                        break;
+                    default:
+                        reply = p.ToArray();
+                        break;
+                }
+            }
+            Send(s, to, d, 0xAEAF, toSub, toDev, Big(reply), true);
+            if (asking != null) new Thread(() => AskNext(s, to, d, toSub, toDev, key, asking)) { IsBackground = true }.Start();
+        }
+
+        // After its answer, the gateway asks for the next part of the file being written, or keeps
+        // the file and says it is complete.
+        static void AskNext(Socket s, IPEndPoint to, Device d, byte toSub, byte toDev, string key, Upload u)
+        {
+            Thread.Sleep(50);
+            byte[] ask;
+            lock (gate)
+            {
+                int size = u.Data.Length;
+                if (u.Next >= size)
+                {
+                    files[key][u.Path] = u.Data;
+                    uploads.Remove(key);
+                    ask = new byte[] { 2, (byte)(size >> 24), (byte)(size >> 16), (byte)(size >> 8), (byte)size };
+                    Console.WriteLine("file {0} ({1} bytes) kept on {2}", u.Path, size, key);
+                }
+                else
+                {
+                    int n = Math.Min(FilePart, size - u.Next);
+                    ask = new byte[] { 1, (byte)(u.Next >> 24), (byte)(u.Next >> 16), (byte)(u.Next >> 8), (byte)u.Next, (byte)(n >> 8), (byte)n };
+                }
+            }
+            Send(s, to, d, 0xAEAE, toSub, toDev, Big(ask), true);
+        }
+
+        static int Number(byte[] p, int at, int count)
+        {
+            int v = 0;
+            for (int i = at; i < at + count && i < p.Length; i++) v = (v << 8) | p[i];
+            return v;
+        }
+
+        // The NUL-ended text from position at.
+        static string Text(byte[] p, int at)
+        {
+            int end = at;
+            while (end < p.Length && p[end] != 0) end++;
+            return end > at ? Encoding.ASCII.GetString(p, at, end - at) : "";
+        }
+
+        // A big packet's payload: the length of what follows, then it.
+        static byte[] Big(byte[] body)
+        {
+            return new[] { (byte)(body.Length >> 8), (byte)body.Length }.Concat(body).ToArray();
+        }
+
         static string Key(Device d, int opcode)
         {
             return d.Subnet + "-" + d.DeviceId + "-" + opcode;
@@ -349,14 +507,14 @@ namespace BusDevice
             return r;
         }
 
-        static void Send(Socket s, IPEndPoint to, Device from, int opcode, byte toSub, byte toDev, byte[] payload)
+        static void Send(Socket s, IPEndPoint to, Device from, int opcode, byte toSub, byte toDev, byte[] payload, bool big = false)
         {
             if (!IPAddress.IsLoopback(to.Address)) return;
             int n = payload.Length;
             byte[] f = new byte[27 + n];
             Array.Copy(listenIP.GetAddressBytes(), 0, f, 0, 4);
             Array.Copy(Marker, 0, f, 4, Marker.Length);
-            f[16] = n + 11 >= 0xFF ? (byte)0xFF : (byte)(n + 11);
+            f[16] = big || n + 11 >= 0xFF ? (byte)0xFF : (byte)(n + 11);
             f[17] = from.Subnet; f[18] = from.DeviceId;
             f[19] = (byte)(from.Type >> 8); f[20] = (byte)from.Type;
             f[21] = (byte)(opcode >> 8); f[22] = (byte)opcode;

@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,8 +10,8 @@ namespace ZalteRo.Tests
 {
     /// <summary>
     /// Jobs of the gateway, energy, meter and IR family against the bus-device stand-in (devices
-    /// 3-3 energy module, 3-4 electric meter, 3-5 IR AC of stubs/BusDevice/devices.txt): each
-    /// saves through the model's own code and reads it back.
+    /// 3-1 advanced gateway, 3-3 energy module, 3-4 electric meter, 3-5 IR AC of
+    /// stubs/BusDevice/devices.txt): each saves through the program's own code and reads it back.
     /// </summary>
     [Collection("Bus")]
     public class GatewayTests
@@ -62,6 +66,55 @@ namespace ZalteRo.Tests
             Assert.True(iracc.DownloadIRACCInfoFrmDevice("3-5\\IR AC", 980, 1));
             Assert.Single(iracc.myAC);
             Assert.Equal(ac, iracc.myAC[0]);
+        }
+
+        static object Member(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        static void Call(object target, string name)
+        {
+            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>The request frmGateway.btnUpload_Click queues for its tab, run as the download dialog runs it (mode 0 reads, 1 saves).</summary>
+        static void RunGatewayRequest(int mode, byte sub, byte dev, int type, int page, int dindex)
+        {
+            CsConst.MyUPload2DownLists = new List<byte[]> { new byte[] { sub, dev, (byte)(type / 256), (byte)(type % 256), (byte)page, (byte)(dindex / 256), (byte)(dindex % 256), 1, 0 } };
+            CsConst.MyUpload2Down = mode;
+            using (FrmDownloadShow frm = new FrmDownloadShow())
+                frm.RunQueuedRequests(mode);
+        }
+
+        [Fact]
+        public void AdvancedGatewayWritesADeviceFileAndReadsItBack()
+        {
+            // The program's folder holds uidFileList (the build makes it), where the files are
+            // written before they go to the gateway.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1301))
+            {
+                Assert.IsType<frmGateway>(frm);
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1301);
+                // Its first tab reads the gateway's lists when the form is shown.
+                RunGatewayRequest(0, 3, 1, 960, 1, 1301);
+                using (FrmAddDeviceForAdvGateway add = new FrmAddDeviceForAdvGateway(gateway))
+                {
+                    ((TextBox)Member(add, "txtMSub")).Text = "1";
+                    ((TextBox)Member(add, "txtMDev")).Text = "10";
+                    ((TextBox)Member(add, "txtMName")).Text = "Hall relay";
+                    Call(add, "btnManual_Click");
+                    Call(add, "btnSure_Click");
+                }
+                RunGatewayRequest(1, 3, 1, 960, 1, 1301);
+
+                gateway.deviceLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 1, 1301);
+                AdvanceGateway.UIDInfo read = gateway.deviceLists.fileNameList.Single().myUIDInfo;
+                Assert.Equal("1001010A", read.strUID);
+                Assert.Equal("Hall relay", read.name);
+            }
         }
     }
 }
