@@ -161,6 +161,13 @@ namespace ZalteRo
             });
             families.Add(new DeviceFamily
             {
+                Name = "RENVETO_Modbus",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<RENVETO_Modbus>(dindex),
+                Read = (m, name, type, page, n1, n2) => ((RENVETO_Modbus)m).DownloadConfig(type, name, page),
+                Write = (m, name, type, page, n1, n2) => ((RENVETO_Modbus)m).UploadConfig(type, name, page),
+            });
+            families.Add(new DeviceFamily
+            {
                 Name = "IRACC",
                 Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<IRACC>(dindex),
                 Read = (m, name, type, page, n1, n2) => ((IRACC)m).DownloadIRACCInfoFrmDevice(name, type, page),

@@ -70,6 +70,7 @@ namespace ZalteRo
                 if (frm == null) OpenEnergyForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenDigitalElectricMeterForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenIRACCForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenModbusForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenNewBusRCUForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenFourInchPanelForm(strName, intDeviceType, intDIndex, ref frm);
 
@@ -108,6 +109,7 @@ namespace ZalteRo
         static partial void OpenEnergyForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenDigitalElectricMeterForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenIRACCForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenModbusForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenNewBusRCUForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenFourInchPanelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
 

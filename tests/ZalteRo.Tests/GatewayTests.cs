@@ -116,5 +116,26 @@ namespace ZalteRo.Tests
                 Assert.Equal("Hall relay", read.name);
             }
         }
+
+        [Fact]
+        public void ModbusModuleSavesAnACAddressAndReadsItBack()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-6\\Modbus module", 1076, 1306))
+            {
+                Assert.IsType<frmRENVETO_Modbus>(frm);
+                RENVETO_Modbus modbus = RENVETOSysPF.FindDeviceModel<RENVETO_Modbus>(1306);
+                modbus.ModbusDevice = new List<RENVETO_Modbus.ModbusDeviceInfo>
+                {
+                    new RENVETO_Modbus.ModbusDeviceInfo { sRemark = "Office AC", bHDLACNo = 0, bIndoorAddress = 300, RegisterList = new byte[20] }
+                };
+                Assert.True(modbus.UploadModbusDevice(1, 3, 6));
+                modbus.ModbusDevice = new List<RENVETO_Modbus.ModbusDeviceInfo>();
+                Assert.True(modbus.ReadModbusDevice(1, 3, 6));
+                RENVETO_Modbus.ModbusDeviceInfo read = modbus.ModbusDevice.Single();
+                Assert.Equal(1, read.bChannelNo);
+                Assert.Equal("Office AC", read.sRemark);
+                Assert.Equal(300, read.bIndoorAddress);
+            }
+        }
     }
 }
