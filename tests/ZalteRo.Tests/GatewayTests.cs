@@ -78,6 +78,26 @@ namespace ZalteRo.Tests
             target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Runs a handler that shows a dialog of type T, filling that dialog as a user would (fill)
+        /// once it is open; the timer ticks in the dialog's own message loop.
+        /// </summary>
+        static void WithDialog<T>(Action handler, Action<T> fill) where T : Form
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    fill(dialog);
+                };
+                timer.Start();
+                handler();
+            }
+        }
+
         /// <summary>The request frmGateway.btnUpload_Click queues for its tab, run as the download dialog runs it (mode 0 reads, 1 saves).</summary>
         static void RunGatewayRequest(int mode, byte sub, byte dev, int type, int page, int dindex)
         {
@@ -135,6 +155,83 @@ namespace ZalteRo.Tests
                 Assert.Equal(1, read.bChannelNo);
                 Assert.Equal("Office AC", read.sRemark);
                 Assert.Equal(300, read.bIndoorAddress);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewayWritesItsScenesAndLogicAndReadsThemBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1311))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1311);
+                RunGatewayRequest(0, 3, 1, 960, 2, 1311);
+                ComboBox cbZone = (ComboBox)Member(frm, "cbZone");
+                cbZone.Items.Add("2");
+                cbZone.SelectedIndex = 0;
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "btnAddScene_Click"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 7;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Evening";
+                    Call(dialog, "btnOK_Click");
+                });
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 5;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Night lights";
+                    Call(dialog, "btnOK_Click");
+                });
+                RunGatewayRequest(1, 3, 1, 960, 2, 1311);
+                RunGatewayRequest(1, 3, 1, 960, 4, 1311);
+
+                gateway.scenesLists.fileNameList.Clear();
+                gateway.logicLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 2, 1311);
+                RunGatewayRequest(0, 3, 1, 960, 4, 1311);
+                AdvanceGateway.UIDInfo scene = gateway.scenesLists.fileNameList.Single().myUIDInfo;
+                Assert.Equal("Evening", scene.name);
+                Assert.Equal(2, scene.bytZoneID);
+                Assert.Equal(7, scene.bytScenID);
+                AdvanceGateway.UIDInfo logic = gateway.logicLists.fileNameList.Single().myUIDInfo;
+                Assert.Equal("Night lights", logic.name);
+                Assert.Equal(5, logic.intLogicID);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewaySavesItsDriversAndPlaceAndReadsThemBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1321))
+                {
+                    AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1321);
+                    // Shown, it reads its first tab; choosing the basic-information tab reads that one
+                    // (the download dialog runs and closes itself) and shows the drivers.
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    TabControl tabs = (TabControl)Member(frm, "tabControl1");
+                    tabs.SelectedTab = (TabPage)Member(frm, "tabPage3");
+                    CheckedListBox drivers = ((GroupBox)Member(frm, "grpDriver")).Controls.OfType<UserDriverList>().Single().Controls.OfType<CheckedListBox>().Single();
+                    drivers.SetItemChecked(drivers.Items.IndexOf("knx"), true);
+                    ((TextBox)Member(frm, "txtJD")).Text = "114.5";
+                    ((TextBox)Member(frm, "txtWD")).Text = "22.25";
+                    Call(frm, "btnImport_Click");
+
+                    gateway.driverList.Clear();
+                    Array.Clear(gateway.arayJW, 0, gateway.arayJW.Length);
+                    Call(frm, "btnGetAllDeviceList_Click");
+                    Assert.Equal(new[] { "buspro", "knx" }, gateway.driverList);
+                    Assert.Equal("114.5", ((TextBox)Member(frm, "txtJD")).Text);
+                    Assert.Equal("22.25", ((TextBox)Member(frm, "txtWD")).Text);
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
             }
         }
     }
