@@ -234,5 +234,37 @@ namespace ZalteRo.Tests
                 CsConst.MyEditMode = editMode;
             }
         }
+
+        [Fact]
+        public void SixPortGatewaySavesAPortRangeAndReadsItBack()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-2\\Six-port gateway", 4500, 1302))
+                {
+                    SixPortGateway gateway = RENVETOSysPF.FindDeviceModel<SixPortGateway>(1302);
+                    // Shown, it reads its ports through the download dialog, which closes itself.
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    DataGridView ports = (DataGridView)Member(frm, "dgvPortSetting");
+                    ports[1, 1].Value = "5";
+                    ports[2, 1].Value = "60";
+                    Call(frm, "btnSave1_Click");
+
+                    gateway.mySinglePortGateway[1].bStartDeviceNum = 0;
+                    gateway.mySinglePortGateway[1].bEndDeviceNum = 0;
+                    Call(frm, "btnRef1_Click");
+                    Assert.Equal(5, gateway.mySinglePortGateway[1].bStartDeviceNum);
+                    Assert.Equal(60, gateway.mySinglePortGateway[1].bEndDeviceNum);
+                    Assert.Equal("60", ports[2, 1].Value.ToString());
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
     }
 }
