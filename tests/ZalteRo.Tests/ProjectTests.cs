@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -190,6 +192,208 @@ namespace ZalteRo.Tests
             chb.Checked = true;
             Assert.True(CsConst.isAllwaysShowChooseProject);
             Assert.Equal("True", ini.IniReadValue("WizardSetup", "isAllwaysShowChooseProject", ""));
+        }
+    
+        // ---- The project page (FrmProjectDetail) as FrmProject opens it, in work mode 0 ----
+
+        private static object Get(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>A project of the given zones made current, as opening it from the chooser leaves it.</summary>
+        private static string MakeProject(params ZoneProperty[] zones)
+        {
+            CsConst.strProjectName = UniqueName();
+            Directory.CreateDirectory(ProjectRoot + CsConst.strProjectName);
+            CsConst.myZoneList = new ObservableCollection<ZoneProperty>(zones);
+            CsConst.myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
+            CsConst.myOnlines = new List<DevOnLine>();
+            CsConst.myGloableSceneList = new ObservableCollection<Scene>();
+            CsConst.myGloableSysLedPanelList = new ObservableCollection<GloableSysLedPanelList>();
+            CsConst.mstrINIDefault = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "LAN0.ini"));
+            return CsConst.strProjectName;
+        }
+
+        private static ZoneProperty Zone(string name, params FloorInfo[] floors)
+        {
+            ZoneProperty zone = new ZoneProperty();
+            zone.strZoneName = name;
+            zone.FloorList.AddRange(floors);
+            return zone;
+        }
+
+        private static FloorInfo Floor(string name, params RoomInfo[] rooms)
+        {
+            FloorInfo floor = new FloorInfo();
+            floor.strFloorName = name;
+            floor.RoomList.AddRange(rooms);
+            return floor;
+        }
+
+        private static RoomInfo Room(string name, params DeviceForProject[] devices)
+        {
+            RoomInfo room = new RoomInfo();
+            room.strRoomName = name;
+            room.myDeviceList.AddRange(devices);
+            return room;
+        }
+
+        /// <summary>What closing the page does (saveProjectAllData), then the chooser's load of the project.</summary>
+        private static void SaveAndReopen(string name)
+        {
+            RENVETOSysPF.saveProjectAllData();
+            CsConst.myZoneList = new ObservableCollection<ZoneProperty>();
+            CsConst.myGloableSceneList = new ObservableCollection<Scene>();
+            CsConst.strProjectName = name;
+            Call(new FrmProject(true), "getProjectData");
+        }
+
+        /// <summary>
+        /// FrmProjectDetail in its border as FrmProject shows it. Its close handler ends the process
+        /// after saving; the tests take it off so closing the page leaves the test host running.
+        /// </summary>
+        private static FrmProjectDetail OpenPage()
+        {
+            FrmProjectDetail frm = new FrmProjectDetail();
+            frm.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), frm, "FrmProjectDetail_FormClosed");
+            FrmBorder border = new FrmBorder(frm);
+            border.SetPicMain();
+            border.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static void ClosePage(FrmProjectDetail frm)
+        {
+            Form border = frm.Parent == null ? null : frm.Parent.Parent as Form;
+            frm.Close();
+            if (border != null) { border.Close(); border.Dispose(); }
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs a handler that shows modal dialogs; each new dialog is given to answer from the
+        /// dialog's own message loop. Returns the type names of the dialogs seen.
+        /// </summary>
+        private static List<string> Answering(Action act, Action<Form> answer)
+        {
+            HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            List<string> seen = new List<string>();
+            Timer timer = new Timer { Interval = 150 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || !known.Add(f)) continue;
+                    seen.Add(f.GetType().Name);
+                    answer(f);
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        /// <summary>Types a name into FrmInputCardNum and presses its OK button.</summary>
+        private static void TypeName(Form f, string text)
+        {
+            if (!(f is FrmInputCardNum)) { f.Close(); return; }
+            ((TextBox)Get(f, "txtInput")).Text = text;
+            Call(f, "btnOK_Click", null, EventArgs.Empty);
+        }
+
+        private static void Click(UserZoneItem item) { Call(item, "Item_Click", item, EventArgs.Empty); }
+
+        private static UserZoneItem ZoneItem(FrmProjectDetail frm, string name)
+        {
+            UserZone zone = (UserZone)Get(frm, "ZoneTmp");
+            return zone.P3.Controls.OfType<UserZoneItem>().Single(z => z.lbName.Text == name);
+        }
+
+        private static UserFloor FloorOf(FrmProjectDetail frm, string name)
+        {
+            return frm.pnlFloor2.Controls.OfType<UserFloor>().Single(f => f.FloorTmp.lbName.Text == name);
+        }
+
+        private static UserZoneItem RoomOf(UserFloor floor, string name)
+        {
+            return floor.pnlRoom2.Controls.OfType<UserZoneItem>().Single(r => r.lbName.Text == name);
+        }
+
+        private static List<string> Names(UserProjectTable table)
+        {
+            return table.dgvTable.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[table.NameIndex].Value)).ToList();
+        }
+
+        private static DeviceForProject Device(string name, string controlType)
+        {
+            DeviceForProject device = new DeviceForProject();
+            device.strName = name;
+            device.strControlType = controlType;
+            return device;
+        }
+
+        [Fact]
+        public void BrowsingZoneFloorAndRoomShowsTheRoomsDevices()
+        {
+            string name = MakeProject(
+                Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Lamp", "Dimmer")))),
+                Zone("Zone B", Floor("Floor 2", Room("Room 201", Device("Fan coil", "Fan")), Room("Room 202", Device("Blind", "Curtain")))));
+            FrmProjectDetail frm = OpenPage();
+            try
+            {
+                Click(ZoneItem(frm, "Zone B"));
+                UserFloor floor = FloorOf(frm, "Floor 2");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 202"));
+                Assert.Equal(new[] { "Blind" }, Names(frm.UserProjectTableTmp));
+            }
+            finally { ClosePage(frm); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
+        public void FloorAndRoomAddedOnThePageAreSavedWithTheProject()
+        {
+            string name = MakeProject(Zone("Zone A"));
+            FrmProjectDetail frm = OpenPage();
+            try
+            {
+                Click(ZoneItem(frm, "Zone A"));
+                Answering(() => Call(frm, "btnAddFloor_Click", null, EventArgs.Empty), f => TypeName(f, "Floor 9"));
+                Click(FloorOf(frm, "Floor 9").FloorTmp);
+                Answering(() => Call(frm, "btnAddRoom_Click", null, EventArgs.Empty), f => TypeName(f, "Room 901"));
+                Assert.NotNull(RoomOf(FloorOf(frm, "Floor 9"), "Room 901"));
+                SaveAndReopen(name);
+                Assert.Equal("Floor 9", CsConst.myZoneList[0].FloorList.Single().strFloorName);
+                Assert.Equal("Room 901", CsConst.myZoneList[0].FloorList[0].RoomList.Single().strRoomName);
+            }
+            finally { ClosePage(frm); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
+        public void RoomFloorAndZoneDeletedOnThePageStayDeleted()
+        {
+            string name = MakeProject(
+                Zone("Zone A", Floor("Floor 1", Room("Room 101"), Room("Room 102")), Floor("Floor 2")),
+                Zone("Zone B"));
+            FrmProjectDetail frm = OpenPage();
+            try
+            {
+                Click(ZoneItem(frm, "Zone A"));
+                UserFloor floor = FloorOf(frm, "Floor 1");
+                Call(RoomOf(floor, "Room 101"), "btnDelete_Click", null, EventArgs.Empty);
+                Call(FloorOf(frm, "Floor 2").FloorTmp, "btnDelete_Click", null, EventArgs.Empty);
+                Click(ZoneItem(frm, "Zone B"));
+                Call(Get(frm, "ZoneTmp"), "deleteSelectedZoneToolStripMenuItem_Click", null, EventArgs.Empty);
+                SaveAndReopen(name);
+                ZoneProperty zone = CsConst.myZoneList.Single();
+                Assert.Equal("Zone A", zone.strZoneName);
+                Assert.Equal("Floor 1", zone.FloorList.Single().strFloorName);
+                Assert.Equal("Room 102", zone.FloorList[0].RoomList.Single().strRoomName);
+            }
+            finally { ClosePage(frm); Remove(ProjectRoot + name); }
         }
     }
 }
