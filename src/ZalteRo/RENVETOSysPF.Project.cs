@@ -98,12 +98,15 @@ namespace ZalteRo
         /// <summary>
         /// 保存工程所有数据: writes the whole current project into ProjectData\&lt;name&gt;\, the files
         /// that FrmProject reads when the project is opened and the device families that
-        /// GetProjectData reads, and notes the save time in myProgramDataList.dat.
+        /// GetProjectData reads, and notes the save time in myProgramDataList.dat. The project is
+        /// noted in ini\Default.ini ([WizardSetup] ProjectName) as the one the next start opens when
+        /// the chooser is not always shown (ReadInfoFromIniFile).
         /// </summary>
         public static void saveProjectAllData()
         {
             if (CsConst.strProjectName == null || CsConst.strProjectName.Trim() == "") return;
             if (!Directory.Exists(ProjectFolder())) Directory.CreateDirectory(ProjectFolder());
+            new IniFile(Application.StartupPath + @"\ini\Default.ini").IniWriteValue("WizardSetup", "ProjectName", CsConst.strProjectName);
 
             SaveProjectFile("List.dat", CsConst.myOnlines);
             SaveProjectFile("OFFlineData.dat", CsConst.myOFFlineData);

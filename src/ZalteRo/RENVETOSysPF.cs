@@ -1284,7 +1284,8 @@ namespace ZalteRo
         #region 启动设置
         /// <summary>
         /// Reads the start-up preferences of ini\Default.ini (beside the program) into CsConst:
-        /// [WizardSetup] SetupMode (edit mode, 0 or 1) and isAllwaysShowChooseProject,
+        /// [WizardSetup] SetupMode (edit mode, 0 or 1), isAllwaysShowChooseProject and ProjectName
+        /// (the last saved project, opened at the start when the chooser is not always shown),
         /// [UserInformation] isAutoLogin, UserEmail and UserPassword, the keys FrmProject writes
         /// back. Missing or unreadable values keep the current ones.
         /// </summary>
@@ -1303,6 +1304,7 @@ namespace ZalteRo
             bool b;
             if (bool.TryParse(ini.IniReadValue("WizardSetup", "isAllwaysShowChooseProject", ""), out b))
                 CsConst.isAllwaysShowChooseProject = b;
+            CsConst.strProjectName = ini.IniReadValue("WizardSetup", "ProjectName", CsConst.strProjectName ?? "");
             if (bool.TryParse(ini.IniReadValue("UserInformation", "isAutoLogin", ""), out b))
                 CsConst.isAutoLogin = b;
             CsConst.strUserEmail = ini.IniReadValue("UserInformation", "UserEmail", CsConst.strUserEmail ?? "");

@@ -395,5 +395,96 @@ namespace ZalteRo.Tests
             }
             finally { ClosePage(frm); Remove(ProjectRoot + name); }
         }
+    
+        /// <summary>Runs a job that writes ini\Default.ini beside the program and gives the file back afterwards.</summary>
+        private static void KeepingDefaultIni(Action job)
+        {
+            string path = Path.Combine(Application.StartupPath, "ini", "Default.ini");
+            string saved = File.Exists(path) ? File.ReadAllText(path) : null;
+            try { job(); }
+            finally { if (saved != null) File.WriteAllText(path, saved); else File.Delete(path); }
+        }
+
+        [Fact]
+        public void RegisteredAccountIsTakenForTheLogIn()
+        {
+            KeepingDefaultIni(() =>
+            {
+                FrmProject frm = NewChooser();
+                List<string> seen = Answering(() => Call(frm, "btnRegiste_Click", null, EventArgs.Empty), f =>
+                {
+                    UserRegister reg = f.Controls.Find("UserRegister", true).OfType<UserRegister>().FirstOrDefault();
+                    if (reg == null) { f.Close(); return; }
+                    ((TextBox)Get(reg, "txtEmail")).Text = "new@example.com";
+                    ((TextBox)Get(reg, "txtPassword")).Text = "secret";
+                    ((TextBox)Get(reg, "txtPassword2")).Text = "secret";
+                    Call(reg, "btnOK_Click", null, EventArgs.Empty);
+                });
+                // The log-in it starts runs in the background (no cloud here: it tells so in a message
+                // box, closed here); its end turns the button on again.
+                HashSet<Form> closed = new HashSet<Form>();
+                DateTime until = DateTime.Now.AddSeconds(30);
+                while (!frm.btnLogin.Enabled && DateTime.Now < until)
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name == "MessageBoxForm" && closed.Add(f)) f.BeginInvoke((Action)f.Close);
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.True(frm.btnLogin.Enabled);
+                Assert.Contains("FrmBorder", seen);
+                IniFile ini = new IniFile(Application.StartupPath + @"\ini\Default.ini");
+                Assert.Equal("new@example.com", ini.IniReadValue("UserInformation", "UserEmail", ""));
+                Assert.Equal("secret", ini.IniReadValue("UserInformation", "UserPassword", ""));
+            });
+        }
+
+        [Fact]
+        public void StartOpensTheLastProjectWhenTheChooserIsNotAlwaysShown()
+        {
+            string localIP = CsConst.myLocalIP, busIP = HDLUDP.BroadcastIP;
+            int busPort = HDLUDP.BusUDPPort;
+            IniFile texts = CsConst.mstrINIDefault;
+            string name = MakeProject(Zone("Zone S", Floor("Floor S")));
+            KeepingDefaultIni(() =>
+            {
+                try
+                {
+                    IniFile ini = new IniFile(Application.StartupPath + @"\ini\Default.ini");
+                    ini.IniWriteValue("WizardSetup", "SetupMode", "0");
+                    ini.IniWriteValue("WizardSetup", "isAllwaysShowChooseProject", "True");
+                    // The project was last opened and saved on closing its page (always show still on).
+                    RENVETOSysPF.saveProjectAllData();
+                    ini.IniWriteValue("WizardSetup", "isAllwaysShowChooseProject", "False");
+                    CsConst.myZoneList = new ObservableCollection<ZoneProperty>();
+                    CsConst.strProjectName = "";
+
+                    using (FrmProject start = new FrmProject())
+                    {
+                        start.Show();
+                        Application.DoEvents();
+                        FrmProjectDetail page = Application.OpenForms.OfType<FrmBorder>()
+                            .SelectMany(b => b.Controls.Find("FrmProjectDetail", true)).OfType<FrmProjectDetail>().FirstOrDefault();
+                        if (page != null) page.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), page, "FrmProjectDetail_FormClosed");
+                        try
+                        {
+                            Assert.NotNull(page);
+                            Assert.Equal(name, CsConst.strProjectName);
+                            Assert.Equal("Floor S", CsConst.myZoneList.Single().FloorList.Single().strFloorName);
+                        }
+                        finally { if (page != null) ClosePage(page); }
+                    }
+                }
+                finally
+                {
+                    CsConst.myLocalIP = localIP;
+                    HDLUDP.BroadcastIP = busIP;
+                    HDLUDP.BusUDPPort = busPort;
+                    CsConst.mstrINIDefault = texts;
+                    if (localIP != null) CsConst.mySends.IniTheSocket(localIP);
+                    Remove(ProjectRoot + name);
+                }
+            });
+        }
     }
 }
