@@ -486,5 +486,109 @@ namespace ZalteRo.Tests
                 }
             });
         }
+    
+        /// <summary>The wizard (FrmNewProject) the page's back button shows; null when none opened.</summary>
+        private static FrmNewProject OpenWizard(FrmProjectDetail page)
+        {
+            Call(page, "btnBack_Click", null, EventArgs.Empty);
+            Application.DoEvents();
+            return Application.OpenForms.OfType<FrmBorder>()
+                .SelectMany(b => b.Controls.Find("FrmNewProject", true)).OfType<FrmNewProject>().FirstOrDefault();
+        }
+
+        private static void CloseWizard(FrmNewProject wizard)
+        {
+            Form border = wizard.Parent == null ? null : wizard.Parent.Parent as Form;
+            if (border != null) border.Close(); else wizard.Close();
+            Application.DoEvents();
+        }
+
+        /// <summary>The wizard with its first zone, the floor and the room chosen as a user clicks them.</summary>
+        private static void ChooseRoom(FrmNewProject wizard, string zone, string floor, string room)
+        {
+            Click(wizard.ZoneTmp.P3.Controls.OfType<UserZoneItem>().Single(z => z.lbName.Text == zone));
+            UserFloor f = wizard.pnlFloor2.Controls.OfType<UserFloor>().Single(x => x.FloorTmp.lbName.Text == floor);
+            Click(f.FloorTmp);
+            Click(RoomOf(f, room));
+        }
+
+        [Fact]
+        public void ZoneAddedInTheWizardShowsOnThePageAndIsSaved()
+        {
+            string name = MakeProject(Zone("Zone A"));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                Assert.NotNull(wizard);
+                Answering(() => Call(wizard.ZoneTmp, "btnAdd_Click", null, EventArgs.Empty), f => TypeName(f, "Zone W"));
+                CloseWizard(wizard);
+                Assert.NotNull(ZoneItem(page, "Zone W"));
+                SaveAndReopen(name);
+                Assert.Equal(new[] { "Zone A", "Zone W" }, CsConst.myZoneList.Select(z => z.strZoneName));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
+        public void DeviceRowsPastedNamedTypedAndDeletedInTheWizardAreSaved()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101"))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "Room 101");
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                Clipboard.SetText("Lamp\r\nFan\r\nSpare\r\n");
+                Call(table, "improtFromToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Lamp", "Fan", "Spare" }, Names(table));
+
+                DataGridView dgv = table.dgvTable;
+                dgv.ClearSelection();
+                dgv.Rows[0].Selected = true;
+                dgv[table.NameIndex, 0].Value = "Hall lamp";
+                dgv[table.OFFlineControlTypeIndex, 0].Value = "Dimmer";
+                dgv.ClearSelection();
+                dgv.Rows[2].Selected = true;
+                Call(table, "deleteSelectedToolStripMenuItem_Click", null, EventArgs.Empty);
+                CloseWizard(wizard);
+
+                SaveAndReopen(name);
+                List<DeviceForProject> devices = CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList;
+                Assert.Equal(new[] { "Hall lamp", "Fan" }, devices.Select(d => d.strName));
+                Assert.Equal("Dimmer", devices[0].strControlType);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
+        public void DeviceChosenForARowGivesItsTypeToTheRow()
+        {
+            DeviceForProject placed = Device("Dimmer 1", "");
+            placed.DeviceType = DimmerDeviceTypeList.RENVETODimmerDeviceTypeList[0];
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("New light", "")), Room("Room 102", placed))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "Room 101");
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                Answering(() => Call(table, "dgvTable_CellContentClick", table.dgvTable, new DataGridViewCellEventArgs(table.ChooseDeviceIndex, 0)), f =>
+                {
+                    UserChooseDevice choose = f.Controls.Find("UserChooseDevice", true).OfType<UserChooseDevice>().FirstOrDefault();
+                    if (choose == null) { f.Close(); return; }
+                    UserFloor floor = choose.pnlPro2.Controls.OfType<UserFloor>().Single();
+                    Click(RoomOf(floor, "Room 102"));
+                    Call(floor, "tmp_UserControlClick", choose.pnlPro3.Controls.OfType<UserDevice>().Single(), EventArgs.Empty);
+                    Call(choose, "btnOK_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal(placed.DeviceType.ToString(), table.dgvTable[table.DeviceTypeIndex, 0].Value.ToString());
+                CloseWizard(wizard);
+                SaveAndReopen(name);
+                Assert.Equal(placed.DeviceType, CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList[0].DeviceType);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
     }
 }
