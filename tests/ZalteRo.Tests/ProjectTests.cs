@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -587,6 +588,118 @@ namespace ZalteRo.Tests
                 CloseWizard(wizard);
                 SaveAndReopen(name);
                 Assert.Equal(placed.DeviceType, CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList[0].DeviceType);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+    
+        /// <summary>A drop at the middle of a grid row, as the drag of another grid ends there.</summary>
+        private static DragEventArgs DropOn(DataGridView from, DataGridView target, int row, int column)
+        {
+            Rectangle cell = target.GetCellDisplayRectangle(column, row, false);
+            Point at = target.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            return new DragEventArgs(new DataObject(from), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+        }
+
+        [Fact]
+        public void ModuleDroppedOnARoomDeviceIsBoundToIt()
+        {
+            DeviceForProject lamp = Device("Lamp", "Dimmer");
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", lamp))));
+            int dimmer = DimmerDeviceTypeList.RENVETODimmerDeviceTypeList[0];
+            CsConst.myOFFlineData.Add(new RenvetoDeviceBackupAndRestore { bytSubnetID = 1, bytDeviceID = 10, intDeviceType = dimmer, intOFFlineDeviceIndex = 5, strRemark = "", strModel = "DIM" });
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                Call(page, "btnBinded_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                DataGridView rows = page.UserProjectTableTmp.dgvTable, modules = page.UserDeviceTableTmp.dgvTable;
+                Assert.Equal(1, modules.RowCount);
+                rows.ClearSelection();
+                rows.Rows[0].Selected = true;
+                Call(page, "DeviceType_DragDrop", modules, DropOn(rows, modules, 0, page.UserDeviceTableTmp.NameIndex));
+                Assert.Equal("10", rows[page.UserProjectTableTmp.DeviceIDIndex, 0].Value.ToString());
+                SaveAndReopen(name);
+                DeviceForProject bound = CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList[0];
+                Assert.Equal(5, bound.DeviceDataIndex);
+                Assert.Equal(dimmer, bound.DeviceType);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
+        public void SceneAddedAndNamedInSceneInfoIsSaved()
+        {
+            string name = MakeProject(Zone("Zone A"));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                List<string> seen = Answering(() => Call(page, "btnTarget_Click", Get(page, "btnTarget"), EventArgs.Empty), f =>
+                {
+                    FrmSetSceneInfo scenes = f.Controls.Find("FrmSetSceneInfo", true).OfType<FrmSetSceneInfo>().FirstOrDefault();
+                    if (scenes != null)
+                    {
+                        Call(scenes, "btnAdd_Click", null, EventArgs.Empty);
+                        DataGridView dgv = (DataGridView)Get(scenes, "dgvScene");
+                        dgv[1, 0].Value = "Welcome";
+                        dgv[2, 0].Value = "30";
+                    }
+                    f.Close();
+                });
+                Assert.Contains("FrmBorder", seen);
+                SaveAndReopen(name);
+                Assert.Equal("Welcome", CsConst.myGloableSceneList.Single().Remark);
+                Assert.Equal(30, CsConst.myGloableSceneList[0].time);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
+        public void KeyRemarkEditedInCommonButtonsIsSaved()
+        {
+            string name = MakeProject(Zone("Zone A"));
+            Panel panel = new Panel { DeviceName = "Hall panel" };
+            panel.PanelKey.Add(new RENVETOButton { ID = 1, Mode = 1, Remark = "" });
+            panel.PanelKey.Add(new RENVETOButton { ID = 2, Mode = 1, Remark = "" });
+            CsConst.myPanels = new List<Panel> { panel };
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                Answering(() => Call(page, "btnLED_Click", Get(page, "btnLED"), EventArgs.Empty), f =>
+                {
+                    UserButtonCommon keys = f.Controls.Find("UserButtonCommon", true).OfType<UserButtonCommon>().FirstOrDefault();
+                    if (keys != null) ((DataGridView)Get(keys, "dgvKeys"))[3, 1].Value = "Curtain open";
+                    f.Close();
+                });
+                SaveAndReopen(name);
+                Assert.Equal(new[] { "", "Curtain open" }, CsConst.myPanels.Single().PanelKey.Select(k => k.Remark));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); CsConst.myPanels = new List<Panel>(); }
+        }
+
+        [Fact]
+        public void DeviceViewOpensTheHubInPlaceOfThePage()
+        {
+            string name = MakeProject(Zone("Zone A"));
+            FrmProjectDetail page = OpenPage();
+            Form border = (Form)page.Parent.Parent;
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            try
+            {
+                Call(page, "btnDevice_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                frmMain hub = Application.OpenForms.OfType<frmMain>().Except(before.OfType<frmMain>()).SingleOrDefault();
+                if (hub != null)
+                {
+                    hub.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), hub, "frmMain_FormClosed");
+                    hub.Close();
+                    hub.Dispose();
+                }
+                Assert.NotNull(hub);
+                Assert.False(border.Visible);
             }
             finally { ClosePage(page); Remove(ProjectRoot + name); }
         }
