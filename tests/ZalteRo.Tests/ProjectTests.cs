@@ -703,5 +703,55 @@ namespace ZalteRo.Tests
             }
             finally { ClosePage(page); Remove(ProjectRoot + name); }
         }
+    
+        [Fact]
+        public void TargetDroppedOnADryContactKeyBecomesItsTarget()
+        {
+            int dry = MS04DeviceTypeList.HDLMS04DeviceTypeList[0];
+            DeviceForProject keys = Device("Key board", "Dry contact");
+            keys.DeviceType = dry;
+            keys.DeviceDataIndex = 5;
+            keys.CurDIndex = 7;
+            keys.Channel = 2;
+            DeviceForProject lamp = Device("Lamp", "Dimmer");
+            lamp.SubnetID = 1;
+            lamp.DeviceID = 20;
+            lamp.Channel = 3;
+            lamp.bytState = 80;
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", keys, lamp))));
+            CsConst.myOFFlineData.Add(new RenvetoDeviceBackupAndRestore { bytSubnetID = 1, bytDeviceID = 30, intDeviceType = dry, intOFFlineDeviceIndex = 5, myDeviceName = "1-30\\Keys", strRemark = "Keys" });
+            MS04 module = new MS04 { DIndex = 5, MSKeys = new List<MS04Key> { new MS04Key { ID = 1 }, new MS04Key { ID = 2 } } };
+            CsConst.myDrys = new List<MS04> { module };
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                Call(page, "btnList_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                DataGridView targets = page.UserTableTmp.dgvTable, rows = page.UserProjectTableTmp.dgvTable;
+                // The control-type tiles of the project's devices; the user picks the dimmers.
+                UserTitle tiles = (UserTitle)Get(page, "UserTitltmp");
+                Label dimmers = ((Control)Get(tiles, "pnlView")).Controls.OfType<Label>().Single(l => (string)l.Tag == "Dimmer");
+                Call(tiles, "temp_Click", dimmers, EventArgs.Empty);
+                Assert.Equal(new[] { "Lamp" }, Names(page.UserTableTmp));
+                targets.Rows[0].Selected = true;
+                int keyRow = Names(page.UserProjectTableTmp).IndexOf("Key board");
+                Call(page, "dgvTable_DragDrop", rows, DropOn(targets, rows, keyRow, page.UserProjectTableTmp.NameIndex));
+                SaveAndReopen(name);
+                UVCMD.ControlTargets target = CsConst.myDrys.Single().MSKeys[1].KeyTargets.Single();
+                Assert.Equal(new byte[] { 1, 20, 3, 80 }, new[] { target.SubnetID, target.DeviceID, target.Param1, target.Param2 });
+                Assert.Empty(CsConst.myDrys[0].MSKeys[0].KeyTargets ?? new List<UVCMD.ControlTargets>());
+            }
+            finally
+            {
+                ClosePage(page);
+                foreach (Form f in Application.OpenForms.OfType<frmMS04>().ToList()) f.Dispose();
+                Remove(ProjectRoot + name);
+                CsConst.myDrys = new List<MS04>();
+            }
+        }
     }
 }
