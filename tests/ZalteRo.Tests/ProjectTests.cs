@@ -129,7 +129,7 @@ namespace ZalteRo.Tests
             floor.RoomList.Add(room);
             zone.FloorList.Add(floor);
             CsConst.myZoneList.Add(zone);
-            RENVETOSysPF.saveProjectAllData();
+            KeepingDefaultIni(RENVETOSysPF.saveProjectAllData);
 
             CsConst.myZoneList = new ObservableCollection<ZoneProperty>();
             string name = CsConst.strProjectName;
@@ -243,7 +243,8 @@ namespace ZalteRo.Tests
         /// <summary>What closing the page does (saveProjectAllData), then the chooser's load of the project.</summary>
         private static void SaveAndReopen(string name)
         {
-            RENVETOSysPF.saveProjectAllData();
+            // The save notes the project in ini\Default.ini beside the program (shared by every run).
+            KeepingDefaultIni(RENVETOSysPF.saveProjectAllData);
             CsConst.myZoneList = new ObservableCollection<ZoneProperty>();
             CsConst.myGloableSceneList = new ObservableCollection<Scene>();
             CsConst.strProjectName = name;
