@@ -266,5 +266,37 @@ namespace ZalteRo.Tests
                 CsConst.MyEditMode = editMode;
             }
         }
+
+        [Fact]
+        public void AdvancedGatewaySavesItsWirelessSettingsAndReadsThemBack()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1331))
+                {
+                    AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1331);
+                    ((ComboBox)Member(frm, "cboCF")).SelectedIndex = 1;
+                    ((ComboBox)Member(frm, "cboChn")).SelectedIndex = 7;
+                    ((TextBox)Member(frm, "tbPSK")).Text = "HomeKey123";
+                    Call(frm, "btnModify_Click");
+
+                    gateway.bytCFre = 0;
+                    gateway.bytChns = 0;
+                    gateway.bytPWD = new byte[16];
+                    ((TextBox)Member(frm, "tbPSK")).Text = "";
+                    Call(frm, "btnRead_Click");
+                    Assert.Equal(1, gateway.bytCFre);
+                    Assert.Equal(7, gateway.bytChns);
+                    Assert.Equal(7, ((ComboBox)Member(frm, "cboChn")).SelectedIndex);
+                    Assert.Equal("HomeKey123", ((TextBox)Member(frm, "tbPSK")).Text);
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
     }
 }
