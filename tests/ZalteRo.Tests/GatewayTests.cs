@@ -298,5 +298,37 @@ namespace ZalteRo.Tests
                 CsConst.MyEditMode = editMode;
             }
         }
+
+        [Fact]
+        public void AdvancedGatewayFileOfSeveralPartsComesBackWhole()
+        {
+            string folder = Path.Combine(Application.StartupPath, "uidFileList");
+            Directory.CreateDirectory(folder);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1341))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1341);
+                RunGatewayRequest(0, 3, 1, 960, 1, 1341);
+                AdvanceGateway.UIDInfo info = new AdvanceGateway.UIDInfo { module = "", name = "Long relay", isSave = true, objects = new List<AdvanceGateway.UIDObjectInfo>() };
+                info.strUID = "10010114";
+                for (int j = 1; j <= 40; j++)
+                {
+                    AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
+                    function.sid = "10010114" + "01" + "00" + j.ToString("X4");
+                    info.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-" + j, type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
+                }
+                gateway.deviceLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = info });
+                RunGatewayRequest(1, 3, 1, 960, 1, 1341);
+                // Three parts and a short last one (the gateway asks for at most 1024 bytes).
+                long size = new FileInfo(Path.Combine(folder, "10010114.json")).Length;
+                Assert.True(size > 2048 && size % 1024 != 0, "file of " + size + " bytes");
+
+                gateway.deviceLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 1, 1341);
+                AdvanceGateway.UIDInfo read = gateway.deviceLists.fileNameList.Single().myUIDInfo;
+                Assert.Equal(40, read.objects.Count);
+                Assert.Equal("Channel-40", read.objects[39].name);
+                Assert.Equal("10010114010000" + "28", read.objects[39].function[0].sid);
+            }
+        }
     }
 }
