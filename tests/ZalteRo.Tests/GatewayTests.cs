@@ -10,8 +10,10 @@ namespace ZalteRo.Tests
 {
     /// <summary>
     /// Jobs of the gateway, energy, meter and IR family against the bus-device stand-in (devices
-    /// 3-1 advanced gateway, 3-3 energy module, 3-4 electric meter, 3-5 IR AC of
+    /// 3-1 advanced gateway, 3-2 six-port gateway, 3-3 energy module, 3-4 electric meter, 3-5 IR AC,
+    /// 3-6 Modbus module of
     /// stubs/BusDevice/devices.txt): each saves through the program's own code and reads it back.
+    /// The advanced gateway keeps the files of every test of the run, so each test looks for its own.
     /// </summary>
     [Collection("Bus")]
     public class GatewayTests
@@ -131,7 +133,7 @@ namespace ZalteRo.Tests
 
                 gateway.deviceLists.fileNameList.Clear();
                 RunGatewayRequest(0, 3, 1, 960, 1, 1301);
-                AdvanceGateway.UIDInfo read = gateway.deviceLists.fileNameList.Single().myUIDInfo;
+                AdvanceGateway.UIDInfo read = gateway.deviceLists.fileNameList.Single(p => p.myUIDInfo.strUID == "1001010A").myUIDInfo;
                 Assert.Equal("1001010A", read.strUID);
                 Assert.Equal("Hall relay", read.name);
             }
@@ -188,11 +190,11 @@ namespace ZalteRo.Tests
                 gateway.logicLists.fileNameList.Clear();
                 RunGatewayRequest(0, 3, 1, 960, 2, 1311);
                 RunGatewayRequest(0, 3, 1, 960, 4, 1311);
-                AdvanceGateway.UIDInfo scene = gateway.scenesLists.fileNameList.Single().myUIDInfo;
+                AdvanceGateway.UIDInfo scene = gateway.scenesLists.fileNameList.Single(p => p.myUIDInfo.bytZoneID == 2 && p.myUIDInfo.bytScenID == 7).myUIDInfo;
                 Assert.Equal("Evening", scene.name);
                 Assert.Equal(2, scene.bytZoneID);
                 Assert.Equal(7, scene.bytScenID);
-                AdvanceGateway.UIDInfo logic = gateway.logicLists.fileNameList.Single().myUIDInfo;
+                AdvanceGateway.UIDInfo logic = gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 5).myUIDInfo;
                 Assert.Equal("Night lights", logic.name);
                 Assert.Equal(5, logic.intLogicID);
             }
@@ -324,10 +326,38 @@ namespace ZalteRo.Tests
 
                 gateway.deviceLists.fileNameList.Clear();
                 RunGatewayRequest(0, 3, 1, 960, 1, 1341);
-                AdvanceGateway.UIDInfo read = gateway.deviceLists.fileNameList.Single().myUIDInfo;
+                AdvanceGateway.UIDInfo read = gateway.deviceLists.fileNameList.Single(p => p.myUIDInfo.strUID == "10010114").myUIDInfo;
                 Assert.Equal(40, read.objects.Count);
                 Assert.Equal("Channel-40", read.objects[39].name);
                 Assert.Equal("10010114010000" + "28", read.objects[39].function[0].sid);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewaySavesALogicTimeListAndReadsItBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1351))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1351);
+                RunGatewayRequest(0, 3, 1, 960, 4, 1351);
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 9;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Morning";
+                    Call(dialog, "btnOK_Click");
+                });
+                WithDialog<FrmAddNewTime>(() => Call(frm, "btnAddTime_Click"), dialog =>
+                {
+                    ((DateTimePicker)Member(dialog, "dtpTime")).Value = DateTime.Today.AddHours(18).AddMinutes(30);
+                    Call(dialog, "btnOK_Click");
+                });
+                RunGatewayRequest(1, 3, 1, 960, 4, 1351);
+
+                gateway.logicLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 4, 1351);
+                AdvanceGateway.UIDInfo logic = gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 9).myUIDInfo;
+                Assert.Equal(new[] { "18:30:00" }, logic.time);
             }
         }
     }
