@@ -100,6 +100,18 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>Lets the program's message loop run until done() holds (at most 10 s).</summary>
+        static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
         /// <summary>The request frmGateway.btnUpload_Click queues for its tab, run as the download dialog runs it (mode 0 reads, 1 saves).</summary>
         static void RunGatewayRequest(int mode, byte sub, byte dev, int type, int page, int dindex)
         {
@@ -358,6 +370,62 @@ namespace ZalteRo.Tests
                 RunGatewayRequest(0, 3, 1, 960, 4, 1351);
                 AdvanceGateway.UIDInfo logic = gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 9).myUIDInfo;
                 Assert.Equal(new[] { "18:30:00" }, logic.time);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewayBindsADeviceToASceneAndReadsItBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1361))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1361);
+                RunGatewayRequest(0, 3, 1, 960, 2, 1361);
+                // A two-channel device of the gateway, as the add-device dialog makes it.
+                AdvanceGateway.UIDInfo device = new AdvanceGateway.UIDInfo { module = "", name = "Lobby dimmer", objects = new List<AdvanceGateway.UIDObjectInfo>() };
+                device.strUID = "10010320";
+                for (int j = 1; j <= 2; j++)
+                {
+                    AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
+                    function.sid = "10010320" + "01" + "01" + j.ToString("X4");
+                    device.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-" + j, type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
+                }
+                gateway.deviceLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = device });
+                ComboBox cbZone = (ComboBox)Member(frm, "cbZone");
+                cbZone.Items.Add("4");
+                cbZone.SelectedItem = "4";
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "btnAddScene_Click"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 3;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Lobby scene";
+                    Call(dialog, "btnOK_Click");
+                });
+                DataGridView scenes = (DataGridView)Member(frm, "dgvScenes");
+                scenes.CurrentCell = scenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[2].Value.ToString() == "Lobby scene").Cells[1];
+
+                string sid = null;
+                WithDialog<FrmBindGatewayDevice>(() => Call(frm, "btnAddDeviceToScene_Click"), dialog =>
+                {
+                    DataGridView online = (DataGridView)Member(dialog, "dgOnline");
+                    WaitFor(() => online.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[4].Value.ToString() == "10010320"));
+                    online.CurrentCell = online.Rows.Cast<DataGridViewRow>().First(r => r.Cells[4].Value.ToString() == "10010320").Cells[0];
+                    AdvGatewaySceneTable table = (AdvGatewaySceneTable)Member(dialog, "myScene");
+                    WaitFor(() => table.dgvTable.RowCount == 2);
+                    table.dgvTable[0, 1].Value = true;
+                    table.dgvTable[table.ValueIndex, 1].Value = "0,0,0,80";
+                    sid = table.dgvTable[table.SidIndex, 1].Value.ToString();
+                    Call(dialog, "btnBind_Click");
+                    Call(dialog, "btnClose_Click");
+                });
+                Assert.Equal("1001032001010002", sid);
+                RunGatewayRequest(1, 3, 1, 960, 2, 1361);
+
+                gateway.scenesLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 2, 1361);
+                AdvanceGateway.UIDInfo scene = gateway.scenesLists.fileNameList.Single(p => p.myUIDInfo.bytZoneID == 4 && p.myUIDInfo.bytScenID == 3).myUIDInfo;
+                AdvanceGateway.UIDObjectInfo bound = scene.objects.Single();
+                Assert.Equal(sid, bound.sid);
+                Assert.Equal(80, bound.value);
             }
         }
     }
