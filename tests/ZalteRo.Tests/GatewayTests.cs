@@ -428,5 +428,25 @@ namespace ZalteRo.Tests
                 Assert.Equal(80, bound.value);
             }
         }
+
+        [Fact]
+        public void ElectricMeterSavesAnAlarmLogicAndReadsItBack()
+        {
+            DigitalElectricMeterData meter = new DigitalElectricMeterData();
+            Assert.True(meter.ReadLogic(3, 4, 895));
+            meter.myLogicInfo[2].Enable = 1;
+            meter.myLogicInfo[2].Remark = "Over voltage";
+            meter.myLogicCondition[2].isAPhaseV = true;
+            meter.myLogicCondition[2].intAV1 = 2400;
+            meter.myLogicCondition[2].TrueDelay = 90;
+            Assert.True(meter.SaveLogic(3, 4, 895, 2));
+
+            Assert.True(meter.ReadLogic(3, 4, 895));
+            Assert.Equal(1, meter.myLogicInfo[2].Enable);
+            Assert.Equal("Over voltage", meter.myLogicInfo[2].Remark);
+            Assert.True(meter.myLogicCondition[2].isAPhaseV);
+            Assert.Equal(2400, meter.myLogicCondition[2].intAV1);
+            Assert.Equal(90, meter.myLogicCondition[2].TrueDelay);
+        }
     }
 }
