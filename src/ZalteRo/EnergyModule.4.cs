@@ -371,8 +371,8 @@ namespace ZalteRo
                 // give 100.
                 oTmpChannelInfo.alarmPreset.iAlarmValue1 = CsConst.myReceiveTmp.myRevBuf[29]*0x100 + CsConst.myReceiveTmp.myRevBuf[30];
                 oTmpChannelInfo.alarmPreset.iAlarmValue2 = CsConst.myReceiveTmp.myRevBuf[32]*0x100 + CsConst.myReceiveTmp.myRevBuf[33];
-                oTmpChannelInfo.alarmPreset.iAlarmValue2 = CsConst.myReceiveTmp.myRevBuf[35]*0x100 + CsConst.myReceiveTmp.myRevBuf[36];
-                oTmpChannelInfo.alarmPreset.iAlarmValue2 = CsConst.myReceiveTmp.myRevBuf[38]*0x100 + CsConst.myReceiveTmp.myRevBuf[39];
+                oTmpChannelInfo.alarmPreset.iAlarmValue3 = CsConst.myReceiveTmp.myRevBuf[35]*0x100 + CsConst.myReceiveTmp.myRevBuf[36];
+                oTmpChannelInfo.alarmPreset.iAlarmValue4 = CsConst.myReceiveTmp.myRevBuf[38]*0x100 + CsConst.myReceiveTmp.myRevBuf[39];
                 return true;
             }
             return false;

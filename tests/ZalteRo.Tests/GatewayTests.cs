@@ -18,8 +18,11 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class GatewayTests
     {
+        readonly BusStandIn bus;
+
         public GatewayTests(BusStandIn fixture)
         {
+            bus = fixture;
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
         }
 
@@ -447,6 +450,18 @@ namespace ZalteRo.Tests
             Assert.True(meter.myLogicCondition[2].isAPhaseV);
             Assert.Equal(2400, meter.myLogicCondition[2].intAV1);
             Assert.Equal(90, meter.myLogicCondition[2].TrueDelay);
+        }
+
+        [Fact]
+        public void EnergyModuleReadsTheFourAlarmThresholdsOfAChannel()
+        {
+            // What the module holds for Modbus channel 1: count, then each threshold after a gap byte.
+            bus.HoldOn(3, 3, 0x3597, EnergyType.Modbus, 1, 4, 0, 0, 100, 0, 0, 200, 0, 0x01, 0x2C, 0, 0x01, 0x90);
+            EnergyModule em = new EnergyModule();
+            em.LoadChanneltoEnergyStruct();
+            Assert.True(em.ReadEachChannelAlarmPreset(new byte[] { EnergyType.Modbus, 1 }, EnergyType.Modbus, 3, 3, 0));
+            var preset = em.oModbus[0].channelInfo.alarmPreset;
+            Assert.Equal(new[] { 100, 200, 300, 400 }, new[] { preset.iAlarmValue1, preset.iAlarmValue2, preset.iAlarmValue3, preset.iAlarmValue4 });
         }
     }
 }
