@@ -86,7 +86,7 @@ namespace ZalteRo
             families.Add(new DeviceFamily
             {
                 Name = "MSOUT",
-                Find = (type, dindex) => MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(type) ? CsConst.myOutdoorSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Find = (type, dindex) => RENVETOSysPF.IsMSOUTFormDeviceType(type) ? CsConst.myOutdoorSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
                 Read = (m, name, type, page, n1, n2) => ((MSOUT)m).DownloadSensorInfosToDevice(name, type, page, n1, n2),
                 Write = (m, name, type, page, n1, n2) => ((MSOUT)m).UploadSensorInfosToDevice(name, type, page, n1, n2),
             });

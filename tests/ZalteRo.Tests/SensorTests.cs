@@ -15,15 +15,17 @@ namespace ZalteRo.Tests
     public class SensorTests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        readonly BusStandIn bus;
 
         public SensorTests(BusStandIn fixture)
         {
+            bus = fixture;
             CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
             CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>
             {
                 Device(2, 1, 1501, 201, "Motion"), Device(2, 2, 331, 202, "Wind"), Device(2, 3, 330, 203, "Outdoor"),
-                Device(2, 4, 0xE295, 204, "Third"), Device(2, 5, 4508, 205, "SH5106BG"),
+                Device(2, 4, 0xE295, 204, "Third"), Device(2, 5, 4508, 205, "SH5106BG"), Device(2, 6, 317, 207, "Multi"),
             };
         }
 
@@ -52,6 +54,50 @@ namespace ZalteRo.Tests
             using (Form f = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-3\\Outdoor", 330, 203)) Assert.IsType<frmMSOUT>(f);
             using (Form f = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-4\\Third", 0xE295, 204)) Assert.IsType<FrmThirdSensor>(f);
             using (Form f = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-5\\SH5106BG", 4508, 205)) Assert.IsType<FrmSH5106BG>(f);
+            // Types whose models (MSPU, MiniSensor) have no form, and the seven-in-one sensors:
+            // the outdoor sensor's form, which speaks their protocol.
+            foreach (int type in new[] { 317, 1500, 310, 328 })
+                using (Form f = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-6\\Multi", type, 207)) Assert.IsType<frmMSOUT>(f);
+        }
+
+        [Fact]
+        public void MultiSensorWithoutFormSavedAndReadThroughItsFamilyForm()
+        {
+            RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-6\\Multi", 317, 207).Dispose();
+            MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 207);
+            oModel.ReadDefaultInfo();
+            for (int i = 0; i < 9; i++) oModel.EnableSensors[i] = 1;
+            Run(1, 2, 6, 317, 1, 207);
+            oModel.EnableSensors = new byte[15];
+            Run(0, 2, 6, 317, 1, 207);
+            Assert.Equal(1, oModel.EnableSensors[0]);
+            Assert.True(oModel.MyRead2UpFlags[0]);
+        }
+
+        [Fact]
+        public void OutdoorSensorLiveStatusPolled()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-3\\Outdoor", 330, 203))
+            {
+                // 0x1604: [0], temperature + 40, lux high, lux low, humidity.
+                bus.HoldOn(2, 3, 0x1604, 0, 65, 1, 44, 55);
+                Call(frm, "timerSensor_Tick");
+                Assert.Equal("25 C", Field<Label>(frm, "lbStatusValue1").Text);
+                Assert.Equal("300 Lux", Field<Label>(frm, "lbStatusValue2").Text);
+                Assert.Equal("55%RH", Field<Label>(frm, "lbStatusValue3").Text);
+            }
+        }
+
+        [Fact]
+        public void WindAdjustmentSentAndReadBack()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                Field<TextBox>(frm, "txtWindTest").Text = "3.25";
+                Call(frm, "btnAdjustWind_Click");
+            }
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[0], 0x16B3, 2, 2, false, true, true, false));
+            Assert.Equal(325, CsConst.myReceiveTmp.myRevBuf[25] * 256 + CsConst.myReceiveTmp.myRevBuf[26]);
         }
 
         [Fact]
