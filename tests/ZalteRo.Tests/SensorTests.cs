@@ -75,16 +75,26 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void OutdoorSensorLiveStatusPolled()
+        public void LiveStatusPolledByTheSensorForms()
         {
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-3\\Outdoor", 330, 203))
             {
-                // 0x1604: [0], temperature + 40, lux high, lux low, humidity.
+                // 0x1604 of the outdoor sensor: [0], temperature + 40, lux (2 bytes), humidity.
                 bus.HoldOn(2, 3, 0x1604, 0, 65, 1, 44, 55);
                 Call(frm, "timerSensor_Tick");
                 Assert.Equal("25 C", Field<Label>(frm, "lbStatusValue1").Text);
                 Assert.Equal("300 Lux", Field<Label>(frm, "lbStatusValue2").Text);
                 Assert.Equal("55%RH", Field<Label>(frm, "lbStatusValue3").Text);
+            }
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                // 0x1604 of the wind and rain sensor: lux in 4 bytes, wind in hundredths of m/s at [14].
+                bus.HoldOn(2, 2, 0x1604, 0, 65, 0, 0, 1, 44, 55, 0, 0, 0, 0, 0, 0, 0, 1, 69);
+                Call(frm, "timerSensor_Tick");
+                Assert.Equal("25C", Field<Label>(frm, "lvSV1").Text);
+                Assert.Equal("300Lux", Field<Label>(frm, "lvSV2").Text);
+                Assert.Equal("55%RH", Field<Label>(frm, "lvSV5").Text);
+                Assert.Equal("3.25M/S", Field<Label>(frm, "lvSV3").Text);
             }
         }
 
