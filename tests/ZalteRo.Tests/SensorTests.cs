@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -66,11 +67,11 @@ namespace ZalteRo.Tests
             RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-6\\Multi", 317, 207).Dispose();
             MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 207);
             oModel.ReadDefaultInfo();
-            for (int i = 0; i < 9; i++) oModel.EnableSensors[i] = 1;
+            oModel.ParamSensors[0] = 3;
             Run(1, 2, 6, 317, 1, 207);
-            oModel.EnableSensors = new byte[15];
+            oModel.ParamSensors = new byte[15];
             Run(0, 2, 6, 317, 1, 207);
-            Assert.Equal(1, oModel.EnableSensors[0]);
+            Assert.Equal(3, oModel.ParamSensors[0]);
             Assert.True(oModel.MyRead2UpFlags[0]);
         }
 
@@ -157,13 +158,14 @@ namespace ZalteRo.Tests
             RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202).Dispose();
             MSW oModel = CsConst.myWindRainSensors.Find(x => x.DIndex == 202);
             oModel.ReadDefaultInfo();
-            // The device answers its reads one byte further on (after a leading byte), so every
-            // flag gets the same value and the read is checked by value.
-            for (int i = 0; i < 8; i++) oModel.EnableSensors[i] = 1;
+            oModel.EnableSensors[1] = 1;
+            oModel.ParamSensors[0] = 3;
             Run(1, 2, 2, 331, 1, 202);
             oModel.EnableSensors = new byte[15];
+            oModel.ParamSensors = new byte[15];
             Run(0, 2, 2, 331, 1, 202);
-            Assert.Equal(1, oModel.EnableSensors[0]);
+            Assert.Equal(new byte[] { 0, 1, 0 }, oModel.EnableSensors.Take(3));
+            Assert.Equal(3, oModel.ParamSensors[0]);
             Assert.True(oModel.MyRead2UpFlags[0]);
         }
 
@@ -190,11 +192,17 @@ namespace ZalteRo.Tests
             RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-3\\Outdoor", 330, 203).Dispose();
             MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 203);
             oModel.ReadDefaultInfo();
-            for (int i = 0; i < 9; i++) oModel.EnableSensors[i] = 1;
+            oModel.ONLEDs[1] = 1;
+            oModel.EnableSensors[1] = 1;
+            oModel.ParamSensors[0] = 3;
             Run(1, 2, 3, 330, 1, 203);
+            oModel.ONLEDs = new byte[5];
             oModel.EnableSensors = new byte[15];
+            oModel.ParamSensors = new byte[15];
             Run(0, 2, 3, 330, 1, 203);
-            Assert.Equal(1, oModel.EnableSensors[0]);
+            Assert.Equal(new byte[] { 0, 1 }, oModel.ONLEDs.Take(2));
+            Assert.Equal(new byte[] { 0, 1, 0 }, oModel.EnableSensors.Take(3));
+            Assert.Equal(3, oModel.ParamSensors[0]);
             Assert.True(oModel.MyRead2UpFlags[0]);
         }
 
