@@ -123,12 +123,12 @@ namespace ZalteRo
                                     if (HotelMixModuleDeviceType.RENVETOMxRCUDevieTypeLists.Contains(devOnLineDim.DeviceType)) oldArayZoneChnInfoLength = 20;
                                 }
                                 var DIndex = devOnLineDim.intDIndex;
-                                // When CurDeviceType is not 0x0002, only a device whose Areas is
-                                // still null is chosen here. Devices that already have Areas fall
-                                // through to the next collection.
-                                if (CsConst.myDimmers.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).Count() > 0)
+                                // When CurDeviceType is not 0x0002, only a device whose zones
+                                // were read (Areas set) is chosen here. Other devices fall through
+                                // to the next collection.
+                                if (CsConst.myDimmers.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).Count() > 0)
                                 {
-                                    var CurDimmer = CsConst.myDimmers.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).FirstOrDefault();
+                                    var CurDimmer = CsConst.myDimmers.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).FirstOrDefault();
                                     // The zone is read first because SysrunTime is given the
                                     // device's levels and zones. A failed read ends the whole
                                     // pass.
@@ -141,9 +141,9 @@ namespace ZalteRo
                                     if (temp.isSaveSceneRuntime) curTempScene.Time = temp.SceneRuntime;
                                     else if (temp.isSaveDALITime) curTempScene.DaLiTime = temp.DALITime;
                                 }
-                                else if (CsConst.myRelays.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).Count() > 0)
+                                else if (CsConst.myRelays.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).Count() > 0)
                                 {
-                                    var CurRelay = CsConst.myRelays.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).FirstOrDefault();
+                                    var CurRelay = CsConst.myRelays.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).FirstOrDefault();
                                     if (CurRelay.arayZoneChnInfo == null || CurRelay.arayZoneChnInfo.Length != oldArayZoneChnInfoLength || CurRelay.Areas == null)
                                         if (!CurRelay.ReadZone(temp.SubnetID, temp.DeviceID, temp.DeviceType)) return;
                                     if (!CurRelay.SysrunTime(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, curTempScene.LevelList, temp.SceneRuntime)) return;
@@ -151,25 +151,25 @@ namespace ZalteRo
                                     // isSaveDALITime selected this entry.
                                     curTempScene.Time = temp.SceneRuntime;
                                 }
-                                else if (CsConst.myDmxs.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).Count() > 0)
+                                else if (CsConst.myDmxs.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).Count() > 0)
                                 {
-                                    var CurDMX = CsConst.myDmxs.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).FirstOrDefault();
+                                    var CurDMX = CsConst.myDmxs.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).FirstOrDefault();
                                     if (CurDMX.arayZoneChnInfo == null || CurDMX.arayZoneChnInfo.Length != oldArayZoneChnInfoLength || CurDMX.Areas == null)
                                         if (!CurDMX.ReadZone(temp.SubnetID, temp.DeviceID, temp.DeviceType)) return;
                                     if (!CurDMX.SysrunTime(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, temp.SceneID, curTempScene.LevelList, temp.SceneRuntime)) return;
                                     curTempScene.Time = temp.SceneRuntime;
                                 }
-                                else if (CsConst.myRcuMixModules.Where(x => x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null)).Count() > 0)
+                                else if (CsConst.myRcuMixModules.Where(x => x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null)).Count() > 0)
                                 {
-                                    var  CurMRHCU = CsConst.myRcuMixModules.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).FirstOrDefault();
+                                    var  CurMRHCU = CsConst.myRcuMixModules.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).FirstOrDefault();
                                     if (CurMRHCU.arayZoneChnInfo == null || CurMRHCU.arayZoneChnInfo.Length != oldArayZoneChnInfoLength || CurMRHCU.Areas == null)
                                         if (!CurMRHCU.ReadZone(temp.SubnetID, temp.DeviceID, temp.DeviceType)) return;
                                     if (!CurMRHCU.SysrunTime(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, curTempScene.LevelList, temp.SceneRuntime)) return;
                                     curTempScene.Time = temp.SceneRuntime;
                                 }
-                                else if (CsConst.myDrys.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).Count() > 0)
+                                else if (CsConst.myDrys.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).Count() > 0)
                                 {
-                                    MixHotelModuleWithZone CurDry = CsConst.myDrys.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas == null))).FirstOrDefault()as MixHotelModuleWithZone;
+                                    MixHotelModuleWithZone CurDry = CsConst.myDrys.Where(x => (x.intDIndex == DIndex && (CurDeviceType == 0x0002 || x.Areas != null))).FirstOrDefault()as MixHotelModuleWithZone;
                                     if (CurDry.arayZoneChnInfo == null || CurDry.arayZoneChnInfo.Length != oldArayZoneChnInfoLength || CurDry.Areas == null)
                                         if (!CurDry.ReadZone(temp.SubnetID, temp.DeviceID, temp.DeviceType)) return;
                                     if (!CurDry.SysrunTime(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, curTempScene.LevelList, temp.SceneRuntime)) return;

@@ -40,6 +40,16 @@ namespace ZalteRo.Tests
                 new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 2, strIP = "" },
             };
             CsConst.myDimmers = new List<Dimmer> { NewDimmer(1), NewDimmer(2) };
+            CsConst.myDimmers[0].bytSubnet = 1; CsConst.myDimmers[0].bytDevice = 10;
+            CsConst.myDimmers[1].bytSubnet = 1; CsConst.myDimmers[1].bytDevice = 11;
+            CsConst.myGloableScene = new List<GloableScen>();
+
+            using (FrmGloableScene frm = new FrmGloableScene())
+            {
+                // The zones are read when each device is chosen on the form, before its run times are saved.
+                Assert.True(frm.readZoneInfo(1, 10));
+                Assert.True(frm.readZoneInfo(1, 11));
+            }
 
             GloableScen zone = new GloableScen();
             zone.ZoneID = 1;
