@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZalteRo.Tests
@@ -136,6 +138,27 @@ namespace ZalteRo.Tests
             Assert.True(Common.WritePrivateProfileString("DataGridViewRowIndex", "dgvTarget", "4", file));
             Assert.Equal(4u, Common.GetPrivateProfileInt("DataGridViewRowIndex", "dgvTarget", 9999, file));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void LogicTableLinkedInTheConnectDialogIsReadBack()
+        {
+            // The logic module 4-5 (type 950): block 1 with tables 1 and 2; table 1's input 2 is linked to table 2.
+            Logic logic = new Logic { DevicestrIP = "" };
+            logic.MyDesign[0] = new Logic.LogicBlock();
+            logic.MyDesign[0].TableIDs.AddRange(new byte[] { 1, 2 });
+            using (FrmConnectLogicTable frm = new FrmConnectLogicTable(logic, "4-5\\Logic", 0, 0, 1))
+            {
+                typeof(FrmConnectLogicTable).GetMethod("FrmConnectLogicTable_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                ((RadioButton)frm.Controls.Find("rb2", true)[0]).Checked = true;
+                typeof(FrmConnectLogicTable).GetMethod("btnConfirm_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+            }
+            // The pin table read 0xDA18 [0, block, table] answers [0, block, table, 50 pin bytes].
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 0, 1, 1 }, 0xDA18, 4, 5, false, true, true, false, ""));
+            byte[] pins = CsConst.myReceiveTmp.myRevBuf.Skip(25 + 3).Take(50).ToArray();
+            Assert.Equal((byte)1, pins[0x1A]);
+            Assert.Equal((byte)2, pins[0x1B]);
+            Assert.Equal((byte)0, pins[0x12]);
         }
     }
 }
