@@ -139,8 +139,9 @@ namespace ZalteRo
         {
             try
             {
-                // Same rule as RowsAdded: during a template load nothing is renumbered or saved.
-                if (isClick) return;
+                // Same rule as RowsAdded: during a template load nothing is renumbered or saved;
+                // nor while the form disposes (Mono clears the grid's rows then).
+                if (isClick || Disposing) return;
                 for (int i = 0; i < myTagetsView.dgvTarget.RowCount; i++)
                 {
                     myTagetsView.dgvTarget[0, i].Value = (i + 1).ToString();
