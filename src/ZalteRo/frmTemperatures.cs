@@ -92,8 +92,7 @@ namespace ZalteRo
                                                         ch.ID,
                                                         bySubnetID,
                                                         byDeviceID,
-                                                        "",
-                                                        iDeviceIndex };
+                                                        "" };
                         this.dgTemperature.Rows.Add(oStr);
                         // The stripe index is shared by every device and by both lists, and
                         // nothing resets it, so colours keep alternating across device boundaries.
@@ -153,8 +152,7 @@ namespace ZalteRo
                                                         ch.ID,
                                                         bySubnetID,
                                                         byDeviceID,
-                                                        "",
-                                                        iDeviceIndex };
+                                                        "" };
                         this.dgTemperature.Rows.Add(oStr);
                         this.dgTemperature.Rows[this.dgTemperature.RowCount - 1].DefaultCellStyle.BackColor = colorAry[iCurrentColorId];
                         this.iCurrentColorId = (iCurrentColorId + 1) % 2;
