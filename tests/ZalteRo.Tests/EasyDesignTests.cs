@@ -91,5 +91,54 @@ namespace ZalteRo.Tests
             }
             Assert.Equal(data, panel.myIconInfo[0].ImageData);
         }
+
+        [Fact]
+        public void CommandTemplateMadeAndSavedIsShownAgainWhenReopened()
+        {
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            CsConst.myTemplates = new List<ControlTemplates>();
+            MethodInfo load = typeof(frmCmdTemplates).GetMethod("frmUpgrade_Load", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo show = typeof(frmCmdTemplates).GetMethod("DisplayCMDToDataGrid", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (frmCmdTemplates frm = new frmCmdTemplates())
+            {
+                load.Invoke(frm, new object[] { frm, EventArgs.Empty });
+                ((TextBox)frm.Controls.Find("txtName", true)[0]).Text = "Evening";
+                frm.btnSavetemplate_Click(null, EventArgs.Empty);
+                show.Invoke(frm, new object[] { new UVCMD.ControlTargets { ID = 1, Type = 0x59, SubnetID = 1, DeviceID = 11, Param1 = 2, Param2 = 80, Param3 = 0, Param4 = 0 } });
+                frm.btnUpdateA_Click(null, EventArgs.Empty);
+            }
+            UVCMD.ControlTargets saved = CsConst.myTemplates.Single().GpCMD.Single();
+            Assert.Equal(0x59, saved.Type);
+            Assert.Equal(2, saved.Param1);
+            Assert.Equal(80, saved.Param2);
+            using (frmCmdTemplates frm = new frmCmdTemplates())
+            {
+                load.Invoke(frm, new object[] { frm, EventArgs.Empty });
+                frm.showTvTempLates();
+                DataGridView targets = frm.myTagetsView.dgvTarget;
+                Assert.Equal("Evening", ((DataGridView)frm.Controls.Find("LvTemplates", true)[0])[1, 0].Value);
+                Assert.Equal(1, targets.RowCount);
+                Assert.Equal("1", targets[1, 0].Value.ToString());
+                Assert.Equal("11", targets[2, 0].Value.ToString());
+            }
+        }
+
+        [Fact]
+        public void TemperaturesListsTheChannelsOfTheProjectDimmers()
+        {
+            Dimmer dimmer = new Dimmer { DIndex = 1, DeviceName = "1-11\\Dimmer", DevicestrIP = "" };
+            dimmer.Chans = new List<Dimmer.Channel> { new Dimmer.Channel { ID = 1, Remark = "Hall" }, new Dimmer.Channel { ID = 2, Remark = "Spots" } };
+            CsConst.myDimmers = new List<Dimmer> { dimmer };
+            CsConst.myRelays = new List<Relay>();
+            using (frmTemperatures frm = new frmTemperatures())
+            {
+                typeof(frmTemperatures).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                DataGridView dgv = (DataGridView)typeof(frmTemperatures).GetField("dgTemperature", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                Assert.Equal(2, dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("Spots", dgv[2, 1].Value);
+                Assert.Equal("1", dgv[4, 1].Value.ToString());
+                Assert.Equal("11", dgv[5, 1].Value.ToString());
+            }
+        }
     }
 }
