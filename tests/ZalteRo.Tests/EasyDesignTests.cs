@@ -140,5 +140,31 @@ namespace ZalteRo.Tests
                 Assert.Equal("11", dgv[5, 1].Value.ToString());
             }
         }
+
+        [Fact]
+        public void FunctionTemplateDraggedFromAChannelRowMakesItsTarget()
+        {
+            Dimmer dimmer = new Dimmer { DIndex = 1, DeviceName = "1-11\\Dimmer", DevicestrIP = "" };
+            dimmer.Chans = new List<Dimmer.Channel> { new Dimmer.Channel { ID = 1, Remark = "Hall" }, new Dimmer.Channel { ID = 2, Remark = "Spots" } };
+            CsConst.myDimmers = new List<Dimmer> { dimmer };
+            CsConst.myRelays = new List<Relay>();
+            using (frmTemplate frm = new frmTemplate())
+            {
+                typeof(frmTemplate).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                DataGridView dgv = (DataGridView)typeof(frmTemplate).GetField("dgList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                dgv.ClearSelection();
+                dgv.Rows[1].Selected = true;
+                // The drag the grid starts on itself: its rows become the targets on entering.
+                DragEventArgs drag = new DragEventArgs(new DataObject(dgv), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+                typeof(frmTemplate).GetMethod("dgvTarget_DragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { dgv, drag });
+            }
+            UVCMD.ControlTargets target = CsConst.copyCMDGroup.Single();
+            Assert.Equal(89, target.Type);
+            Assert.Equal(1, target.SubnetID);
+            Assert.Equal(11, target.DeviceID);
+            Assert.Equal(2, target.Param1);
+            Assert.Equal(100, target.Param2);
+            Assert.Equal("Spots", target.Hint);
+        }
     }
 }
