@@ -151,17 +151,21 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void SecurityAreaDelaysSavedAreReadBack()
+        public void SecurityAreaNameEnableAndDelaysSavedAreReadBack()
         {
             Security sec = new Security { DIndex = 43 };
             CsConst.mySecurities.RemoveAll(p => p.DIndex == 43);
             CsConst.mySecurities.Add(sec);
             Run(0, 43, 922, 2, 0, 0, 0, 0, 0, 0);
             sec.MyArea[0].AreaDelayParameters = new byte[] { 0, 30, 0, 60, 1, 44 };
+            sec.MyArea[0].AreaName = "Garage"; sec.MyArea[0].AreaEnable = true;
             Run(1, 43, 922, 2, 0, 0, 0, 0, 0, 0);
             sec.MyArea[0].AreaDelayParameters = new byte[6];
+            sec.MyArea[0].AreaName = ""; sec.MyArea[0].AreaEnable = false;
             Run(0, 43, 922, 2, 0, 0, 0, 0, 0, 0);
             Assert.Equal(new byte[] { 0, 30, 0, 60, 1, 44 }, sec.MyArea[0].AreaDelayParameters);
+            Assert.Equal("Garage", sec.MyArea[0].AreaName);
+            Assert.True(sec.MyArea[0].AreaEnable);
         }
 
         [Fact]
@@ -450,6 +454,27 @@ namespace ZalteRo.Tests
                     Assert.Equal(scene, grid[3, 2].Value);
                     Assert.Equal("100", grid[5, 2].Value);
                 }
+            }
+        }
+    
+        [Fact]
+        public void DoorPanelKeysSavedAreReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabKeys");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView keys = Field<DataGridView>(frm, "dgvKey");
+                string mode = CsConst.mstrINIDefault.IniReadValue("keyMode", "00002", "");
+                keys[1, 1].Value = "Bell";
+                keys[2, 1].Value = mode;
+                Call(frm, "btnSaveBasic_Click");
+                keys[1, 1].Value = "";
+                keys[2, 1].Value = CsConst.mstrINIDefault.IniReadValue("keyMode", "00000", "");
+                Call(frm, "tmRead_Click");
+                Assert.Equal("Bell", keys[1, 1].Value);
+                Assert.Equal(mode, keys[2, 1].Value);
             }
         }
     }
