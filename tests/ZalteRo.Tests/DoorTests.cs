@@ -472,9 +472,32 @@ namespace ZalteRo.Tests
                 Call(frm, "btnSaveBasic_Click");
                 keys[1, 1].Value = "";
                 keys[2, 1].Value = CsConst.mstrINIDefault.IniReadValue("keyMode", "00000", "");
+                Field<MHBRF>(frm, "MyMHBRF").PanelKey[1].Remark = "";
+                Field<MHBRF>(frm, "MyMHBRF").PanelKey[1].Mode = 0;
                 Call(frm, "tmRead_Click");
                 Assert.Equal("Bell", keys[1, 1].Value);
                 Assert.Equal(mode, keys[2, 1].Value);
+            }
+        }
+    
+        [Fact]
+        public void DoorPanelLEDColoursSavedAreReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabOther");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView colours = Field<DataGridView>(frm, "dgvOther");
+                colours[1, 0].Style.BackColor = System.Drawing.Color.FromArgb(10, 20, 30);
+                colours[2, 0].Style.BackColor = System.Drawing.Color.FromArgb(200, 100, 50);
+                Call(frm, "btnSaveBasic_Click");
+                colours[1, 0].Style.BackColor = colours[2, 0].Style.BackColor = System.Drawing.Color.Black;
+                Array.Clear(Field<MHBRF>(frm, "MyMHBRF").arayButtonColor, 0, 6);
+                Call(frm, "tmRead_Click");
+                colours = Field<DataGridView>(frm, "dgvOther");
+                Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), colours[1, 0].Style.BackColor.ToArgb());
+                Assert.Equal(System.Drawing.Color.FromArgb(200, 100, 50).ToArgb(), colours[2, 0].Style.BackColor.ToArgb());
             }
         }
     }
