@@ -76,6 +76,10 @@ namespace ZalteRo
 				case 0xAEAE:
 					CsConst.TakeAdvGatewayFileRequest(frame);
 					return;
+				case 0x5717:
+					// A card lock interface reports its lock status (the end of FrmVingcard's refresh).
+					CsConst.isReadVingcardLockStatusSucess = true;
+					return;
 			}
 			if (target == null) return;
 			myQueueDefine item = new myQueueDefine();

@@ -15,8 +15,11 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class DoorTests
     {
+        readonly BusStandIn bus;
+
         public DoorTests(BusStandIn fixture)
         {
+            bus = fixture;
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>
@@ -76,12 +79,12 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>Answers the modal dialog T the next handler shows, as the user would, once it is open.</summary>
-        static void AnswerDialog<T>(Action<T> answer) where T : Form
+        static void AnswerDialog<T>(Action<T> answer, string typeName = null) where T : Form
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => typeName == null || f.GetType().Name == typeName);
                 if (dialog == null) return;
                 timer.Stop();
                 timer.Dispose();
@@ -498,6 +501,23 @@ namespace ZalteRo.Tests
                 colours = Field<DataGridView>(frm, "dgvOther");
                 Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), colours[1, 0].Style.BackColor.ToArgb());
                 Assert.Equal(System.Drawing.Color.FromArgb(200, 100, 50).ToArgb(), colours[2, 0].Style.BackColor.ToArgb());
+            }
+        }
+    
+        [Fact]
+        public void CardLockStatusRefreshedIsReadBack()
+        {
+            using (FrmVingcard frm = Form<FrmVingcard>(42, 4504, true))
+            {
+                bus.HoldOn(1, 42, 0x5716, 1, 0, 1, 1, 0, 1, 0);
+                AnswerDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick(), "MessageBoxForm");
+                Call(frm, "btnRefresh_Click");
+                Assert.False(frm.Enabled);
+                bus.Command("send 1 42 0x5717 1 0 1 1 0 1 0");
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (!frm.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.True(frm.Enabled);
+                Assert.Equal(new byte[] { 1, 0, 1, 1, 0, 1, 0 }, Field<Vingcard>(frm, "myVingcard").arayLockStatus.Take(7).ToArray());
             }
         }
     }
