@@ -677,7 +677,6 @@ namespace ZalteRo
             this.btnSwitch.Tag = "0";
             this.btnSwitch.Text = "Switch view";
             this.btnSwitch.UseVisualStyleBackColor = true;
-            this.btnSwitch.Visible = false;
             this.btnSwitch.Click += new System.EventHandler(this.tsbTarget_Click);
             // 
             // btnSysRuntime
