@@ -294,7 +294,9 @@ namespace ZalteRo
 
         /// <summary>
         /// A channel dropped from the channel list joins the zone: it gets the zone number in the
-        /// device's zone table and a row in the open scene.
+        /// device's zone table, the table is written to the device and read back (readZoneInfo, so
+        /// the model knows the zone when its scenes are saved), and the channel gets a row in the
+        /// open scene.
         /// </summary>
         private void pnlScene2_DragDrop(object sender, DragEventArgs e)
         {
@@ -307,7 +309,12 @@ namespace ZalteRo
                 if (pnlScene2.Controls.OfType<UserChannel>().Any(P => P.ChannelID == src.ChannelID)) return;
 
                 byte[] zones = GetZoneTable();
-                if (zones != null && src.ChannelID >= 1 && src.ChannelID <= zones.Length) zones[src.ChannelID - 1] = GloableScenTmp.ZoneID;
+                if (zones != null && src.ChannelID >= 1 && src.ChannelID <= zones.Length)
+                {
+                    zones[src.ChannelID - 1] = GloableScenTmp.ZoneID;
+                    if (!ZoneSceneCommands.WriteZoneTable(CurSubnetID, CurDeviceID, CurDeviceType, CurDevicestrIP, zones)) return;
+                    if (!readZoneInfo(CurSubnetID, CurDeviceID)) return;
+                }
                 AddSceneChannel(src.ChannelID, CurSceneID).chkSelect.Checked = true;
                 src.Visible = false;
                 pnlChannel4_SizeChanged(pnlChannel4, null);

@@ -12,7 +12,8 @@ namespace ZalteRo
     /// Opcodes and layouts:
     ///   channel remark  read 0xF00E [chn] -> [chn, 20 bytes]; write 0xF010 [chn, 20 bytes]
     ///                   (as MS04GenerationOneD reads and writes its channel names)
-    ///   zone table      read 0xF012 [] -> one zone number per channel, channel 1 first
+    ///   zone table      read 0xF012 [] -> one zone number per channel, channel 1 first;
+    ///                   write 0xF014 [the same] (as DMX writes its zone table)
     ///   scene levels    read 0xF072 [zone, scene] -> [zone, scene, levels]; write 0xF074
     ///                   [zone, scene, levels] (the layout FrmGloableScene sends); the levels are
     ///                   those of the zone's channels in device channel order. 512-channel DMX
@@ -27,6 +28,7 @@ namespace ZalteRo
         internal const int ReadChannelRemarkCmd = 0xF00E;
         internal const int WriteChannelRemarkCmd = 0xF010;
         internal const int ReadZoneCmd = 0xF012;
+        internal const int WriteZoneCmd = 0xF014;
         internal const int ReadSceneCmd = 0xF072;
         internal const int WriteSceneCmd = 0xF074;
         internal const int ReadSceneTimeCmd = 0xF078;
@@ -75,6 +77,14 @@ namespace ZalteRo
                 return zones;
             }
             return null;
+        }
+
+        /// <summary>Writes the zone number of every channel; false when the device does not answer.</summary>
+        internal static bool WriteZoneTable(byte subnetID, byte deviceID, int deviceType, string devIP, byte[] zones)
+        {
+            bool ok = CsConst.mySends.AddBufToSndList(zones, WriteZoneCmd, subnetID, deviceID, false, true, true, IsWireless(deviceType), devIP);
+            HDLUDP.TimeBetwnNext(20);
+            return ok;
         }
 
         /// <summary>
