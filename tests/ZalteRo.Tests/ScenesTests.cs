@@ -160,5 +160,25 @@ namespace ZalteRo.Tests
             Assert.Equal((byte)2, pins[0x1B]);
             Assert.Equal((byte)0, pins[0x12]);
         }
+
+        static void Call(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        [Fact]
+        public void ClockSavedFromAPanelKeyIsReadBack()
+        {
+            // The clock dialog as the key views open it for a panel key (btnClock_Click).
+            using (FrmEditClock clock = new FrmEditClock("1-12\\Panel", new RENVETOButton { ID = 2, Remark = "Clock" }, 250, 2, ""))
+            {
+                DateTimePicker picker = (DateTimePicker)typeof(FrmEditClock).GetField("dtpTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(clock);
+                picker.Value = new DateTime(2026, 3, 4, 5, 6, 7);
+                Call(clock, "btnSave_Click", null, EventArgs.Empty);
+                picker.Value = new DateTime(2020, 1, 1);
+                Call(clock, "btnRead_Click", null, EventArgs.Empty);
+                Assert.Equal(new DateTime(2026, 3, 4, 5, 6, 7), picker.Value);
+            }
+        }
     }
 }
