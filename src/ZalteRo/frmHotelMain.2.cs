@@ -193,6 +193,7 @@ namespace ZalteRo
             {
                 if (myHotelModule == null) return;
                 if (myHotelModule.ChnList == null) return;
+                bIsReading = true;
                 DgChns.Rows.Clear();
                 foreach (HotelModule.Channel myChn in myHotelModule.ChnList)
                 {
@@ -207,6 +208,7 @@ namespace ZalteRo
                 }
             }
             catch { }
+            bIsReading = false;
         }
 
         private void tsbDown_Click(byte bytTag)

@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZalteRo.Tests
@@ -15,6 +19,59 @@ namespace ZalteRo.Tests
         static HotelModule Host()
         {
             return new HotelModule { bSubNetId = 1, bDeviceId = 60, DIndex = 60, Devname = "1-60\\Room host 201", DevicestrIP = "" };
+        }
+
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        static T Member<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Room host, lighting page: the channels saved with the form's Save button come back into
+        /// the channel grid with its Read button, each in its own row, and filling the grid changes
+        /// no channel (nor sends anything to the device).
+        /// </summary>
+        [Fact]
+        public void RoomChannelsSavedAreReadBackIntoTheGrid()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            CsConst.myHostLists.RemoveAll(h => h.DIndex == 60);
+            using (frmHotelMain frm = (frmHotelMain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\Room host 201", 3500, 60))
+            {
+                try
+                {
+                    HotelModule host = CsConst.myHostLists.Single(h => h.DIndex == 60);
+                    host.MyRead2UpFlags[0] = true;      // the form opens on the page without reading it
+                    frm.Show();
+                    Application.DoEvents();
+                    host.ChnList = Enumerable.Range(1, 48).Select(i => new HotelModule.Channel
+                    {
+                        ID = i, Remark = "Lamp " + i, isSaveRemark = true,
+                        MinValue = i, MaxValue = 50 + i, MaxLevel = 40 + i, PowerOnDelay = i + 2, ProtectDealy = (byte)(i % 60),
+                    }).ToList();
+                    Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                    host.ChnList = null;
+                    Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+
+                    DataGridView grid = Member<DataGridView>(frm, "DgChns");
+                    Assert.Equal(48, grid.RowCount);
+                    for (int r = 0; r < 48; r++)
+                    {
+                        int i = r + 1;
+                        Assert.Equal(new object[] { i, "Lamp " + i, i, 50 + i, 40 + i, i + 2, i % 60 }.Select(v => v.ToString()),
+                                     new[] { 0, 1, 3, 4, 5, 6, 7 }.Select(c => grid[c, r].Value.ToString()));
+                        Assert.Equal("Lamp " + i, host.ChnList[r].Remark);
+                        Assert.Equal(i, host.ChnList[r].MinValue);
+                    }
+                }
+                finally { CsConst.MyEditMode = editMode; }
+            }
         }
 
         [Fact]
