@@ -166,6 +166,14 @@ namespace ZalteRo
                 Read = (m, name, type, page, n1, n2) => ((IRACC)m).DownloadIRACCInfoFrmDevice(name, type, page),
                 Write = (m, name, type, page, n1, n2) => ((IRACC)m).UploadIRACCInfoToDevice(name, type, page),
             });
+            families.Add(new DeviceFamily
+            {
+                Name = "NewBusRCU",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<NewBusRCU>(dindex),
+                // FrmNewBusRCU queues the group and part after the DIndex.
+                Read = (m, name, type, page, n1, n2) => { ((NewBusRCU)m).DownloadMHRCUInforsFrmDevice(name, type, page, n1, n2); return true; },
+                Write = (m, name, type, page, n1, n2) => { ((NewBusRCU)m).UploadPanelInfosToDevice(name, type, page, n1, n2); return true; },
+            });
         }
 
         /// <summary>

@@ -16,6 +16,7 @@ namespace ZalteRo
             NewBusRCU oModel = GetDeviceModel(intDIndex, () => new NewBusRCU());
             oModel.DIndex = intDIndex;
             oModel.Devname = strName;
+            oModel.intDeviceType = intDeviceType;   // the model reads its key count by it
             string strIP = GetDeviceIPByDIndex(intDIndex);
             if (strIP != "") oModel.DevicestrIP = strIP;
             frm = new FrmNewBusRCU(oModel, strName, intDIndex, intDeviceType);

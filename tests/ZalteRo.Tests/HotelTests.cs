@@ -14,7 +14,10 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class HotelTests
     {
-        public HotelTests(BusStandIn fixture) { }
+        public HotelTests(BusStandIn fixture)
+        {
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
+        }
 
         static HotelModule Host()
         {
@@ -154,6 +157,40 @@ namespace ZalteRo.Tests
             Assert.Equal(1, read.bSubNetId);
             Assert.Equal(60, read.bDeviceId);
             Assert.Equal(17, read.bStartAddress);
+        }
+
+        /// <summary>
+        /// New-bus RCU, keys page: a key's remark and on delay typed into the key grid and saved
+        /// come back into the grid with Read.
+        /// </summary>
+        [Fact]
+        public void BusRCUKeysSavedAreReadBackIntoTheGrid()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    TabControl tabs = Member<TabControl>(frm, "tabControl");
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage3");   // reads the keys
+                    DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                    Assert.True(keys.RowCount > 3);
+                    keys.ClearSelection();
+                    keys.Rows[2].Selected = true;
+                    keys[1, 2].Value = "Bed left";
+                    keys[3, 2].Value = "01:05";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    keys[1, 2].Value = "changed";
+                    Call(frm, "btnRef_Click", null, EventArgs.Empty);
+                    Assert.Equal("Bed left", keys[1, 2].Value);
+                    Assert.Equal("01:05", keys[3, 2].Value);
+                    Assert.NotEqual("Bed left", keys[1, 1].Value);
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
         }
 
         [Fact]
