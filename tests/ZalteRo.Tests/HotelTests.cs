@@ -218,6 +218,43 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// Hotel AC panel, AC page: the AC function set on the page and saved with its Save button
+        /// comes back onto the page with Read.
+        /// </summary>
+        [Fact]
+        public void HotelACPanelACSettingSavedIsReadBackIntoTheForm()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmHotelACPanel frm = (FrmHotelACPanel)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-61\\Hotel AC panel", 261, 61))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Member<TabControl>(frm, "tabDLP").SelectedTab = Member<TabPage>(frm, "tabAC");   // reads the AC page
+                    CheckBox enable = Member<CheckBox>(frm, "chbFunction");
+                    NumericUpDown dev = Member<NumericUpDown>(frm, "NumHVACDev"), no = Member<NumericUpDown>(frm, "NumAC");
+                    enable.Checked = true;
+                    Member<NumericUpDown>(frm, "NumHVACSub").Value = 1;
+                    dev.Value = 99;
+                    no.Value = 3;
+                    Member<ComboBox>(frm, "cbACType").SelectedIndex = 1;
+                    Call(frm, "btnSaveAC_Click", null, EventArgs.Empty);
+                    enable.Checked = false;
+                    dev.Value = 5;
+                    no.Value = 1;
+                    Call(frm, "tmRead_Click", null, EventArgs.Empty);
+                    Assert.True(enable.Checked);
+                    Assert.Equal(99, dev.Value);
+                    Assert.Equal(3, no.Value);
+                    Assert.Equal(1, Member<ComboBox>(frm, "cbACType").SelectedIndex);
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+        }
+
         [Fact]
         public void HotelACPanelBasicSavedIsReadBack()
         {
