@@ -191,6 +191,7 @@ namespace ZalteRo
                                     tmpOnline.intDIndex = searchIndex;
                                     CsConst.myOnlines.Add(tmpOnline);
                                     RENVETOSysPF.AddItsDefaultSettings(tmpOnline.DeviceType, tmpOnline.intDIndex, tmpOnline.DevName, tmpOnline.strIP, tmpOnline.MAC);
+                                    AddSearchInformationToHotelHostList(tmpOnline.intDIndex, tmpOnline.DevName, vData);
 
                                     Object[] obj = new Object[] { ZalteRo.Properties.Resources.OK, tmpOnline.bytSub, tmpOnline.bytDev, 
                                         tmpOnline.strRoomNum, tmpOnline.strIP, 1, 1, tmpOnline.strVersion, tmpOnline.MAC, tmpOnline.intDIndex.ToString()};

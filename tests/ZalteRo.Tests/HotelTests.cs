@@ -193,6 +193,45 @@ namespace ZalteRo.Tests
             finally { CsConst.MyEditMode = editMode; }
         }
 
+        /// <summary>
+        /// Host list: the room host found by the form's search is selected; its network settings
+        /// typed in and saved come back into the fields with Refresh.
+        /// </summary>
+        [Fact]
+        public void HotelListFindsHostAndItsNetworkSettingsSavedAreReadBack()
+        {
+            CsConst.myOnlines = new List<DevOnLine>();
+            using (FrmHotelList frm = new FrmHotelList())
+            {
+                frm.Show();                                     // starts the search
+                DataGridView grid = Member<DataGridView>(frm, "dgOnline");
+                int row = -1;
+                for (DateTime until = DateTime.Now.AddSeconds(10); row < 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    row = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Value.ToString() == "1" && r.Cells[2].Value.ToString() == "60").Select(r => r.Index).DefaultIfEmpty(-1).First();
+                }
+                Assert.True(row >= 0);
+                grid.CurrentCell = grid[1, row];
+                Call(frm, "dgOnline_CellClick", grid, new DataGridViewCellEventArgs(1, row));
+                IPAddressNew ip = Member<IPAddressNew>(frm, "IpAddress"), mask = Member<IPAddressNew>(frm, "MaskIp"), route = Member<IPAddressNew>(frm, "RouteIp");
+                TextBox room = Member<TextBox>(frm, "tbRoom");
+                ip.UserControlText = "192.168.10.61";
+                mask.UserControlText = "255.255.0.0";
+                route.UserControlText = "192.168.10.254";
+                room.Text = "Room 305";
+                Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                ip.UserControlText = "0.0.0.0";
+                room.Text = "";
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal("192.168.10.61", ip.UserControlText);
+                Assert.Equal("255.255.0.0", mask.UserControlText);
+                Assert.Equal("192.168.10.254", route.UserControlText);
+                Assert.Equal("Room 305", room.Text);
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void BusRCUGroupTargetsSavedAreReadBack()
         {
