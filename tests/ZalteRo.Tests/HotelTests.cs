@@ -14,8 +14,11 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class HotelTests
     {
+        readonly BusStandIn bus;
+
         public HotelTests(BusStandIn fixture)
         {
+            bus = fixture;
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
         }
 
@@ -201,6 +204,10 @@ namespace ZalteRo.Tests
         public void HotelListFindsHostAndItsNetworkSettingsSavedAreReadBack()
         {
             CsConst.myOnlines = new List<DevOnLine>();
+            // What the room host answers for its network settings before any save: its MAC, its
+            // address, IP, route, MAC and room.
+            bus.HoldOn(1, 60, 0x2040, new byte[] { 2, 0, 0, 0, 0, 0, 1, 60, 1, 60, 192, 168, 1, 60, 192, 168, 1, 1, 2, 0, 0, 0, 1, 60 }
+                .Concat(System.Text.Encoding.ASCII.GetBytes("Room 201".PadRight(20, '\0'))).Concat(new byte[] { 255, 255, 255, 0 }).ToArray());
             using (FrmHotelList frm = new FrmHotelList())
             {
                 frm.Show();                                     // starts the search
@@ -216,6 +223,7 @@ namespace ZalteRo.Tests
                 Call(frm, "dgOnline_CellClick", grid, new DataGridViewCellEventArgs(1, row));
                 IPAddressNew ip = Member<IPAddressNew>(frm, "IpAddress"), mask = Member<IPAddressNew>(frm, "MaskIp"), route = Member<IPAddressNew>(frm, "RouteIp");
                 TextBox room = Member<TextBox>(frm, "tbRoom");
+                Assert.Equal("192.168.1.60", ip.UserControlText);   // read from the host on its selection
                 ip.UserControlText = "192.168.10.61";
                 mask.UserControlText = "255.255.0.0";
                 route.UserControlText = "192.168.10.254";
