@@ -764,6 +764,7 @@ namespace ZalteRo
             {
                 if (this.myHotelModule == null) return;
                 if (this.myHotelModule.sceneLists == null) return;
+                bIsReading = true;
                 this.dgScene.Rows.Clear();
                 for (int i = 0; i < this.myHotelModule.sceneLists.Length; i++)
                 {
@@ -777,6 +778,7 @@ namespace ZalteRo
             catch
             {
             }
+            bIsReading = false;
         }
 
         private void ShowKeysInformationPanel()
@@ -785,6 +787,7 @@ namespace ZalteRo
             {
                 if (this.myHotelModule == null) return;
                 if (this.myHotelModule.MSKeys == null) return;
+                bIsReading = true;
                 this.dgvKey.Rows.Clear();
                 int iIndex = 0;
                 for (int i = 0; i < myHotelModule.MSKeys.Count; i++)
@@ -858,6 +861,7 @@ namespace ZalteRo
 
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
             }
+            bIsReading = false;
         }
 
 

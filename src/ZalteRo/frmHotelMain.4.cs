@@ -782,6 +782,7 @@ namespace ZalteRo
         {
             try
             {
+                bIsReading = true;
                 dgAcPanelList.Rows.Clear();
                 HotelModule.AC ac = myHotelModule.AcLists[e.RowIndex];
                 // Each AC entry has three panel links, read three bytes at a time from
@@ -793,6 +794,7 @@ namespace ZalteRo
                 }
             }
             catch { }
+            bIsReading = false;
         }
         #endregion
 

@@ -80,6 +80,44 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// Room host, scenes and dry-contact pages: each row shows its own scene or key, and
+        /// filling the grids changes none of them.
+        /// </summary>
+        [Fact]
+        public void RoomHostPagesShowEachRowAsHeld()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            CsConst.myHostLists.RemoveAll(h => h.DIndex == 60);
+            using (frmHotelMain frm = (frmHotelMain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\Room host 201", 3500, 60))
+            {
+                try
+                {
+                    HotelModule host = CsConst.myHostLists.Single(h => h.DIndex == 60);
+                    for (int i = 0; i < host.MyRead2UpFlags.Length; i++) host.MyRead2UpFlags[i] = true;   // pages only redrawn
+                    host.sceneLists = Enumerable.Range(1, 50).Select(i => new HotelModule.sceneInHost { enable = i % 2 == 1, Remark = "Scene " + i }).ToArray();
+                    host.MSKeys = Enumerable.Range(1, 8).Select(i => new MS04Key { Remark = "Key " + i, bytEnable = 1 }).ToList();
+                    frm.Show();
+                    Application.DoEvents();
+                    TabControl tabs = Member<TabControl>(frm, "tabHotel");
+
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabScene");
+                    DataGridView scenes = Member<DataGridView>(frm, "dgScene");
+                    Assert.Equal(Enumerable.Range(1, 50).Select(i => i + " Scene " + i + " " + (i % 2 == 1)),
+                                 scenes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[2].Value + " " + r.Cells[1].Value));
+                    Assert.Equal("Scene 1", host.sceneLists[0].Remark);
+                    Assert.True(host.sceneLists[0].enable);
+
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabDry");
+                    DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                    Assert.Equal(Enumerable.Range(1, 8).Select(i => "Key " + i), keys.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                    Assert.Equal("Key 1", host.MSKeys[0].Remark);
+                }
+                finally { CsConst.MyEditMode = editMode; }
+            }
+        }
+
         [Fact]
         public void RoomSceneSavedIsReadBack()
         {
