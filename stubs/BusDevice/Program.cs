@@ -115,6 +115,7 @@ namespace BusDevice
 
         static void ReadDevicesFile(string path)
         {
+            var holds = new List<string>();
             foreach (string raw in File.ReadAllLines(path))
             {
                 string line = raw.Trim();
@@ -138,6 +139,9 @@ namespace BusDevice
                     case "gap":
                         gapOpcodes[ParseNumber(w[1])] = ParseNumber(w[2]);
                         break;
+                    case "hold":
+                        holds.Add(line);
+                        break;
                     case "device":
                         devices.Add(new Device
                         {
@@ -149,6 +153,8 @@ namespace BusDevice
                         break;
                 }
             }
+            // "hold" lines, as typed on the console, once the devices they name are known.
+            foreach (string h in holds) Command(h);
         }
 
         static int ParseNumber(string s)
