@@ -86,7 +86,7 @@ namespace ZalteRo
             families.Add(new DeviceFamily
             {
                 Name = "MSOUT",
-                Find = (type, dindex) => MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(type) ? CsConst.myOutdoorSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Find = (type, dindex) => RENVETOSysPF.IsMSOUTFormDeviceType(type) ? CsConst.myOutdoorSensors.FirstOrDefault(p => p.DIndex == dindex) : null,
                 Read = (m, name, type, page, n1, n2) => ((MSOUT)m).DownloadSensorInfosToDevice(name, type, page, n1, n2),
                 Write = (m, name, type, page, n1, n2) => ((MSOUT)m).UploadSensorInfosToDevice(name, type, page, n1, n2),
             });
@@ -161,10 +161,25 @@ namespace ZalteRo
             });
             families.Add(new DeviceFamily
             {
+                Name = "RENVETO_Modbus",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<RENVETO_Modbus>(dindex),
+                Read = (m, name, type, page, n1, n2) => ((RENVETO_Modbus)m).DownloadConfig(type, name, page),
+                Write = (m, name, type, page, n1, n2) => ((RENVETO_Modbus)m).UploadConfig(type, name, page),
+            });
+            families.Add(new DeviceFamily
+            {
                 Name = "IRACC",
                 Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<IRACC>(dindex),
                 Read = (m, name, type, page, n1, n2) => ((IRACC)m).DownloadIRACCInfoFrmDevice(name, type, page),
                 Write = (m, name, type, page, n1, n2) => ((IRACC)m).UploadIRACCInfoToDevice(name, type, page),
+            });
+            families.Add(new DeviceFamily
+            {
+                Name = "NewBusRCU",
+                Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<NewBusRCU>(dindex),
+                // FrmNewBusRCU queues the group and part after the DIndex.
+                Read = (m, name, type, page, n1, n2) => { ((NewBusRCU)m).DownloadMHRCUInforsFrmDevice(name, type, page, n1, n2); return true; },
+                Write = (m, name, type, page, n1, n2) => { ((NewBusRCU)m).UploadPanelInfosToDevice(name, type, page, n1, n2); return true; },
             });
         }
 
