@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,13 +15,17 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class DoorTests
     {
+        readonly BusStandIn bus;
+
         public DoorTests(BusStandIn fixture)
         {
+            bus = fixture;
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
+            CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>
             {
                 Device(40, 3084, "Door panel"), Device(41, 3076, "Card reader"), Device(42, 4504, "Card lock interface"),
-                Device(43, 922, "Security module"), Device(44, 325, "Wireless receiver"),
+                Device(43, 922, "Security module"), Device(44, 325, "Wireless receiver"), Device(45, 3091, "Touch doorbell"),
             };
         }
 
@@ -49,6 +55,42 @@ namespace ZalteRo.Tests
             Assert.IsType<FrmVingcard>(Open(42, 4504));
             Assert.IsType<FrmSecurity>(Open(43, 922));
             Assert.IsType<FrmWirelessReceiver>(Open(44, 325));
+        }
+
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+
+        /// <summary>Calls the form's event handler of that name as its control would.</summary>
+        static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
+
+        static void Raise(Form frm, string evt)
+        {
+            frm.GetType().GetMethods(Any).First(m => m.Name.StartsWith("Frm") && m.Name.EndsWith(evt)).Invoke(frm, new object[] { frm, EventArgs.Empty });
+        }
+
+        /// <summary>The family form of device 1-dev as the hub opens it, loaded (and its first read done when shown).</summary>
+        static T Form<T>(byte dev, int type, bool shown = false) where T : Form
+        {
+            T frm = (T)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-" + dev + "\\" + CsConst.myOnlines.Find(d => d.bytDev == dev).Remark, type, dev);
+            Raise(frm, "_Load");
+            if (shown) Raise(frm, "_Shown");
+            return frm;
+        }
+
+        /// <summary>Answers the modal dialog T the next handler shows, as the user would, once it is open.</summary>
+        static void AnswerDialog<T>(Action<T> answer, string typeName = null) where T : Form
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => typeName == null || f.GetType().Name == typeName);
+                if (dialog == null) return;
+                timer.Stop();
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
         }
 
         static Form Open(byte dev, int type)
@@ -112,17 +154,21 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void SecurityAreaDelaysSavedAreReadBack()
+        public void SecurityAreaNameEnableAndDelaysSavedAreReadBack()
         {
             Security sec = new Security { DIndex = 43 };
             CsConst.mySecurities.RemoveAll(p => p.DIndex == 43);
             CsConst.mySecurities.Add(sec);
             Run(0, 43, 922, 2, 0, 0, 0, 0, 0, 0);
             sec.MyArea[0].AreaDelayParameters = new byte[] { 0, 30, 0, 60, 1, 44 };
+            sec.MyArea[0].AreaName = "Garage"; sec.MyArea[0].AreaEnable = true;
             Run(1, 43, 922, 2, 0, 0, 0, 0, 0, 0);
             sec.MyArea[0].AreaDelayParameters = new byte[6];
+            sec.MyArea[0].AreaName = ""; sec.MyArea[0].AreaEnable = false;
             Run(0, 43, 922, 2, 0, 0, 0, 0, 0, 0);
             Assert.Equal(new byte[] { 0, 30, 0, 60, 1, 44 }, sec.MyArea[0].AreaDelayParameters);
+            Assert.Equal("Garage", sec.MyArea[0].AreaName);
+            Assert.True(sec.MyArea[0].AreaEnable);
         }
 
         [Fact]
@@ -137,6 +183,342 @@ namespace ZalteRo.Tests
             rcv.ArrayAdress = new byte[16];
             Run(0, 44, 325, 1, 0, 8);
             Assert.Equal(addresses, rcv.ArrayAdress);
+        }
+    
+        [Fact]
+        public void CardLockBasicSettingsSavedAreReadBack()
+        {
+            using (FrmVingcard frm = Form<FrmVingcard>(42, 4504, true))
+            {
+                Field<CheckBox>(frm, "chbCycle").Checked = true;
+                Field<TextBox>(frm, "txtCycle").Text = "7";
+                Call(frm, "txtCycle_Leave");
+                Call(frm, "btnSave_Click");
+                Field<CheckBox>(frm, "chbCycle").Checked = false;
+                Field<TextBox>(frm, "txtCycle").Text = "1";
+                Call(frm, "txtCycle_Leave");
+                Call(frm, "btnRef_Click");
+                Assert.True(Field<CheckBox>(frm, "chbCycle").Checked);
+                Assert.Equal("7", Field<TextBox>(frm, "txtCycle").Text);
+            }
+        }
+
+        [Fact]
+        public void DoorPanelClockSetToPCTimeIsReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
+            {
+                Call(frm, "btnPC_Click");
+                DateTime date = Field<DateTimePicker>(frm, "DatePicker").Value.Date;
+                decimal hour = Field<NumericUpDown>(frm, "numTime1").Value, minute = Field<NumericUpDown>(frm, "numTime2").Value;
+                Assert.Equal(DateTime.Today, date);
+                Call(frm, "btnSaveSysTime_Click");
+                Field<DateTimePicker>(frm, "DatePicker").Value = new DateTime(2020, 1, 1);
+                Field<NumericUpDown>(frm, "numTime1").Value = (hour + 1) % 24;
+                Field<NumericUpDown>(frm, "numTime2").Value = (minute + 1) % 60;
+                Call(frm, "btnReadSysTime_Click");
+                Assert.Equal(date, Field<DateTimePicker>(frm, "DatePicker").Value.Date);
+                Assert.Equal(hour, Field<NumericUpDown>(frm, "numTime1").Value);
+                Assert.Equal(minute, Field<NumericUpDown>(frm, "numTime2").Value);
+            }
+        }
+
+        [Fact]
+        public void SecurityDaylightSavingSavedIsReadBack()
+        {
+            using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+            {
+                Field<CheckBox>(frm, "chkDaylightSavingEnable").Checked = true;
+                Field<ComboBox>(frm, "cbM1").SelectedIndex = 2;
+                Field<ComboBox>(frm, "cbD2").SelectedIndex = 9;
+                Call(frm, "btnSaveDayLightSaving_Click");
+                Field<CheckBox>(frm, "chkDaylightSavingEnable").Checked = false;
+                Field<ComboBox>(frm, "cbM1").SelectedIndex = 0;
+                Field<ComboBox>(frm, "cbD2").SelectedIndex = 0;
+                Call(frm, "btnRefDayLightSaving_Click");
+                Assert.True(Field<CheckBox>(frm, "chkDaylightSavingEnable").Checked);
+                Assert.Equal(2, Field<ComboBox>(frm, "cbM1").SelectedIndex);
+                Assert.Equal(9, Field<ComboBox>(frm, "cbD2").SelectedIndex);
+            }
+        }
+    
+        // The receiver's key modes and dimming flags are written as [one byte per key..., address]
+        // and read by [address]; the stand-in answers a read from the write that starts with the
+        // read's bytes, so these tests use address 1 (0) with its first key left at 0. Key remarks
+        // ([key, text, address] read by [key, address]) do not come back from the stand-in.
+
+        [Fact]
+        public void WirelessReceiverKeysOfAPageSavedAreReadBack()
+        {
+            ButtonMode.LoadButtonModeFromDatabaseToPublicClass();
+            using (FrmWirelessReceiver frm = Form<FrmWirelessReceiver>(44, 325, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabWirelessReceiver");
+                tab.SelectedTab = tab.TabPages["tabButtonAssignment"];
+                Call(frm, "tabWirelessReceiver_SelectedIndexChanged");
+                Field<ComboBox>(frm, "cmbAddress").SelectedIndex = 0;
+                Field<ComboBox>(frm, "cmbPage").SelectedIndex = 1;
+                DataGridView keys = Field<DataGridView>(frm, "dgvKey");
+                DataGridViewComboBoxColumn modes = Field<DataGridViewComboBoxColumn>(frm, "clK3");
+                keys[2, 2].Value = modes.Items[1];
+                Call(frm, "btnSaveKey_Click");
+                keys[2, 2].Value = modes.Items[0];
+                Call(frm, "btnRefresh_Click");
+                Assert.Equal(modes.Items[1], keys[2, 2].Value);
+                Assert.Equal(modes.Items[0], keys[2, 1].Value);
+            }
+        }
+
+        [Fact]
+        public void WirelessReceiverButtonStatusSavedIsReadBack()
+        {
+            WirelessReceiver rcv = new WirelessReceiver { DIndex = 44 };
+            CsConst.myWirelessReceivers.RemoveAll(p => p.DIndex == 44);
+            CsConst.myWirelessReceivers.Add(rcv);
+            Run(0, 44, 325, 2, 0, 1);
+            using (FrmWireLessReceiverButtonStatus frm = new FrmWireLessReceiverButtonStatus(rcv, "1-44\\Wireless receiver", 0, 1, 325))
+            {
+                Call(frm, "FrmWireLessReceiverButtonStatus_Shown");
+                DataGridView list = Field<DataGridView>(frm, "dgvListA");
+                list[2, 3].Value = true;
+                list[1, 5].Value = true;
+                Call(frm, "btnUpdateA_Click");
+            }
+            rcv.MyAddress[0].WirelessReceiverKey[3].IsDimmer = 0;
+            rcv.MyAddress[0].WirelessReceiverKey[5].SaveDimmer = 0;
+            Run(0, 44, 325, 2, 0, 1);
+            Assert.Equal(1, rcv.MyAddress[0].WirelessReceiverKey[3].IsDimmer);
+            Assert.Equal(1, rcv.MyAddress[0].WirelessReceiverKey[5].SaveDimmer);
+            Assert.Equal(0, rcv.MyAddress[0].WirelessReceiverKey[4].IsDimmer);
+        }
+    
+        /// <summary>A fresh security model of 1-43 as the form keeps it, read once on the given page (area 1).</summary>
+        static Security SecurityRead(int page, params byte[] extra)
+        {
+            Security sec = new Security { DIndex = 43 };
+            CsConst.mySecurities.RemoveAll(p => p.DIndex == 43);
+            CsConst.mySecurities.Add(sec);
+            Run(0, 43, 922, page, extra);
+            return sec;
+        }
+
+        [Fact]
+        public void SecurityArmingModesSavedAreReadBack()
+        {
+            Security sec = SecurityRead(3, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].MyAreaModeParameters[2].AreaModeParametersTemp = new byte[] { 1, 5, 0, 9 };
+            Run(1, 43, 922, 3, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].MyAreaModeParameters[2].AreaModeParametersTemp = new byte[4];
+            Run(0, 43, 922, 3, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(new byte[] { 1, 5, 0, 9 }, sec.MyArea[0].MyAreaModeParameters[2].AreaModeParametersTemp);
+        }
+
+        [Fact]
+        public void SecurityVacationSavedIsReadBack()
+        {
+            Security sec = SecurityRead(5, 0, 0, 0, 0, 0, 0);
+            byte[] vacation = { 1, 7, 15, 8, 30, 17, 45 };
+            sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime = (byte[])vacation.Clone();
+            Run(1, 43, 922, 5, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime = new byte[7];
+            Run(0, 43, 922, 5, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(vacation, sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime);
+        }
+
+        [Fact]
+        public void SecurityBypassZoneSavedInItsDialogIsReadBack()
+        {
+            Security sec = SecurityRead(6, 0, 5, 5, 0, 0, 0);
+            Security.SecurityArea.AlarmByPassParameters zone = sec.MyArea[0].MyAlarmByPassParameters[0];
+            zone.ID = 5; zone.AlarmByPassSubnetID = 1; zone.AlarmByPassDeviceID = 70; zone.AlarmByPassChannelID = 3;
+            using (FrmAlarmByPassMode frm = new FrmAlarmByPassMode(zone, 1, 922, 1, 43))
+            {
+                Call(frm, "FrmAlarmByPassMode_Load");
+                Field<CheckBox>(frm, "chkMode2").Checked = true;
+                Field<NumericUpDown>(frm, "numNormal").Value = 1;
+                Field<NumericUpDown>(frm, "numEntryDelay").Value = 12;
+                Call(frm, "btnSave_Click");
+            }
+            Run(0, 43, 922, 6, 0, 5, 5, 0, 0, 0);
+            zone = sec.MyArea[0].MyAlarmByPassParameters[0];
+            Assert.Equal(70, zone.AlarmByPassDeviceID);
+            Assert.Equal(3, zone.AlarmByPassChannelID);
+            Assert.Equal(1 << 2, zone.AlarmByPassAlarm & (1 << 2));
+            Assert.Equal(1, zone.AlarmByPassNormal);
+            Assert.Equal(12, zone.AlarmByPassEntryDelayTimes);
+        }
+
+        [Fact]
+        public void SecurityDialOutGPRSAndTargetsSavedAreReadBack()
+        {
+            Security sec = SecurityRead(8, 0, 0, 0, 0, 0, 0);
+            Security.SecurityArea area = sec.MyArea[0];
+            area.MyAutoDialOutMode[4].AutoDialOutModeParameters = Enumerable.Range(1, 24).Select(i => (byte)i).ToArray();
+            area.GPRSSubID = 2; area.GPRSDevID = 77;
+            area.MyAutoDialOutParametersTargets[1] = new UVCMD.ControlTargets { ID = 2, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 3, Param2 = 100 };
+            Run(1, 43, 922, 8, 0, 0, 0, 0, 0, 0);
+            area.MyAutoDialOutMode[4].AutoDialOutModeParameters = new byte[24];
+            area.GPRSSubID = 0; area.GPRSDevID = 0;
+            Run(0, 43, 922, 8, 0, 0, 0, 0, 0, 0);
+            area = sec.MyArea[0];
+            Assert.Equal(Enumerable.Range(1, 24).Select(i => (byte)i).ToArray(), area.MyAutoDialOutMode[4].AutoDialOutModeParameters);
+            Assert.Equal(2, area.GPRSSubID);
+            Assert.Equal(77, area.GPRSDevID);
+            Assert.Equal(89, area.MyAutoDialOutParametersTargets[1].Type);
+            Assert.Equal(10, area.MyAutoDialOutParametersTargets[1].DeviceID);
+            Assert.Equal(100, area.MyAutoDialOutParametersTargets[1].Param2);
+        }
+
+        [Fact]
+        public void SecurityZoneParametersSavedAreReadBack()
+        {
+            Security sec = SecurityRead(9, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].AdvancedParameters = new byte[] { 1, 0, 30, 2, 1, 0, 45, 1, 0, 9 };
+            Run(1, 43, 922, 9, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].AdvancedParameters = new byte[10];
+            Run(0, 43, 922, 9, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(new byte[] { 1, 0, 30, 2, 1, 0, 45, 1, 0, 9 }, sec.MyArea[0].AdvancedParameters);
+        }
+    
+        [Fact]
+        public void DoorPanelCardAddedIsReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
+            {
+                // The card page lists nothing while the device's clock reads as no date (month 0,
+                // as from a stand-in device whose clock was never set), so the clock is set first.
+                Call(frm, "btnPC_Click");
+                Call(frm, "btnSaveSysTime_Click");
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabList");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView cards = Field<DataGridView>(frm, "dgvCard");
+                cards.Rows.Clear();
+                AnswerDialog<FrmInputCardNum>(dialog => { Field<TextBox>(dialog, "txtInput").Text = "12AB34"; Call(dialog, "btnOK_Click"); });
+                Call(frm, "btnCard2_Click");
+                cards.Rows.Clear();
+                Call(frm, "btnCard1_Click");
+                Assert.Equal(1, cards.RowCount);
+                Assert.Equal("12AB34", cards[2, 0].Value);
+            }
+        }
+    
+        [Fact]
+        public void SecurityAlarmCommandsSavedAreReadBack()
+        {
+            Security sec = SecurityRead(4, 0, 2, 1, 4, 0, 0);
+            Security.SecurityArea.SecurityAlarmingSetting alarm = sec.MyArea[0].MySecurityAlarmingSetting.Find(a => a.TypeID == 3);
+            alarm.AlarmingWarns[1] = new UVCMD.ControlTargets { ID = 2, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 4, Param2 = 100, Param3 = 0, Param4 = 5 };
+            Run(1, 43, 922, 4, 0, 2, 1, 4, 0, 0);
+            alarm.AlarmingWarns[1] = new UVCMD.ControlTargets { ID = 2 };
+            Run(0, 43, 922, 4, 0, 2, 1, 4, 0, 0);
+            UVCMD.ControlTargets read = sec.MyArea[0].MySecurityAlarmingSetting.Find(a => a.TypeID == 3).AlarmingWarns[1];
+            Assert.Equal(89, read.Type);
+            Assert.Equal(10, read.DeviceID);
+            Assert.Equal(100, read.Param2);
+            Assert.Equal(5, read.Param4);
+        }
+
+        [Fact]
+        public void SecurityBypassArmingSavedIsReadBack()
+        {
+            Security sec = SecurityRead(7, 0, 2, 3, 0, 0, 0);
+            Security.SecurityArea.ByPassSettingArming zone = sec.MyArea[0].MyByPassSettingArming[1];
+            zone.ID = 3; zone.SubnetID = 1; zone.DeviceID = 71; zone.Remark = "Hall";
+            Run(1, 43, 922, 7, 0, 2, 3, 0, 0, 0);
+            sec.MyArea[0].MyByPassSettingArming[1] = new Security.SecurityArea.ByPassSettingArming();
+            Run(0, 43, 922, 7, 0, 2, 3, 0, 0, 0);
+            zone = sec.MyArea[0].MyByPassSettingArming[1];
+            Assert.Equal(3, zone.ID);
+            Assert.Equal(71, zone.DeviceID);
+            Assert.Equal("Hall", zone.Remark);
+        }
+    
+        [Fact]
+        public void CardLockKeyTargetsSavedAreReadBack()
+        {
+            string scene = RENVETOSysPF.InquireKeyFunTypeStringFromDB(89);
+            using (FrmVingcard frm = Form<FrmVingcard>(42, 4504, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tab");
+                tab.SelectedTab = Field<TabPage>(frm, "tabKeys");
+                Call(frm, "tab_SelectedIndexChanged");
+                DataGridView keys = Field<DataGridView>(frm, "dgvKey");
+                keys.CurrentCell = keys[0, 0];
+                Call(frm, "btnTargets_Click");
+                using (FrmPanelKeyTarget targets = Application.OpenForms.OfType<FrmPanelKeyTarget>().Single())
+                {
+                    DataGridView grid = Field<TargetsView>(targets, "myTargetsView").dgvTarget;
+                    grid[1, 2].Value = "1"; grid[2, 2].Value = "10"; grid[3, 2].Value = scene; grid[5, 2].Value = "100";
+                    Call(targets, "btnSave_Click");
+                    grid[2, 2].Value = "0"; grid[3, 2].Value = ""; grid[5, 2].Value = "0";
+                    Call(targets, "btnRead_Click");
+                    Assert.Equal("10", grid[2, 2].Value);
+                    Assert.Equal(scene, grid[3, 2].Value);
+                    Assert.Equal("100", grid[5, 2].Value);
+                }
+            }
+        }
+    
+        [Fact]
+        public void DoorPanelKeysSavedAreReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabKeys");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView keys = Field<DataGridView>(frm, "dgvKey");
+                string mode = CsConst.mstrINIDefault.IniReadValue("keyMode", "00002", "");
+                keys[1, 1].Value = "Bell";
+                keys[2, 1].Value = mode;
+                Call(frm, "btnSaveBasic_Click");
+                keys[1, 1].Value = "";
+                keys[2, 1].Value = CsConst.mstrINIDefault.IniReadValue("keyMode", "00000", "");
+                Field<MHBRF>(frm, "MyMHBRF").PanelKey[1].Remark = "";
+                Field<MHBRF>(frm, "MyMHBRF").PanelKey[1].Mode = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal("Bell", keys[1, 1].Value);
+                Assert.Equal(mode, keys[2, 1].Value);
+            }
+        }
+    
+        [Fact]
+        public void DoorPanelLEDColoursSavedAreReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabOther");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView colours = Field<DataGridView>(frm, "dgvOther");
+                colours[1, 0].Style.BackColor = System.Drawing.Color.FromArgb(10, 20, 30);
+                colours[2, 0].Style.BackColor = System.Drawing.Color.FromArgb(200, 100, 50);
+                Call(frm, "btnSaveBasic_Click");
+                colours[1, 0].Style.BackColor = colours[2, 0].Style.BackColor = System.Drawing.Color.Black;
+                Array.Clear(Field<MHBRF>(frm, "MyMHBRF").arayButtonColor, 0, 6);
+                Call(frm, "tmRead_Click");
+                colours = Field<DataGridView>(frm, "dgvOther");
+                Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), colours[1, 0].Style.BackColor.ToArgb());
+                Assert.Equal(System.Drawing.Color.FromArgb(200, 100, 50).ToArgb(), colours[2, 0].Style.BackColor.ToArgb());
+            }
+        }
+    
+        [Fact]
+        public void CardLockStatusRefreshedIsReadBack()
+        {
+            using (FrmVingcard frm = Form<FrmVingcard>(42, 4504, true))
+            {
+                bus.HoldOn(1, 42, 0x5716, 1, 0, 1, 1, 0, 1, 0);
+                AnswerDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick(), "MessageBoxForm");
+                Call(frm, "btnRefresh_Click");
+                Assert.False(frm.Enabled);
+                bus.Command("send 1 42 0x5717 1 0 1 1 0 1 0");
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (!frm.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.True(frm.Enabled);
+                Assert.Equal(new byte[] { 1, 0, 1, 1, 0, 1, 0 }, Field<Vingcard>(frm, "myVingcard").arayLockStatus.Take(7).ToArray());
+            }
         }
     }
 }
