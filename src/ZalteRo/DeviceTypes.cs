@@ -161,6 +161,7 @@ namespace ZalteRo
             new DeviceTypeRow(405, "RLY-405", "Relay module", 6, "RLY"),
             new DeviceTypeRow(406, "RLY-406", "Relay module", 2, "RLY"),
             new DeviceTypeRow(407, "RLY-407", "Relay module", 8, "RLY"),
+            new DeviceTypeRow(485, "RLY-485", "Relay module with current measurement", 4, "RLY"),
             new DeviceTypeRow(600, "DIM-600", "Dimmer module", 4, "DIM"),
             new DeviceTypeRow(601, "DIM-601", "Dimmer module", 6, "DIM"),
             new DeviceTypeRow(602, "DIM-602", "Dimmer module", 12, "DIM"),

@@ -120,6 +120,13 @@ namespace ZalteRo
             });
             families.Add(new DeviceFamily
             {
+                Name = "MS04",
+                Find = (type, dindex) => MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(type) ? CsConst.myDrys.FirstOrDefault(p => p.DIndex == dindex) : null,
+                Read = (m, name, type, page, n1, n2) => { if (!(m is MS04GenerationOneD)) return ((MS04)m).DownLoadInformationFrmDevice(name, type, page, n1, n2); ((MS04GenerationOneD)m).DownLoadMS04GenerationOneD(name, type, page, n1, n2); return true; },
+                Write = (m, name, type, page, n1, n2) => { if (!(m is MS04GenerationOneD)) return ((MS04)m).UploadMS04ToDevice(name, type, page, n1, n2); ((MS04GenerationOneD)m).UploadMS04GenerationOneD(name, type, page, n1, n2); return true; },
+            });
+            families.Add(new DeviceFamily
+            {
                 Name = "Curtain",
                 Find = (type, dindex) => CurtainDeviceType.RENVETOCurtainModuleDeviceType.Contains(type) ? RENVETOSysPF.KeptDeviceModel<Curtain>(dindex) : null,
                 Read = (m, name, type, page, n1, n2) => ((Curtain)m).DownloadCurtainInfosFrmDevice(name, type, page),

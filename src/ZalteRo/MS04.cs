@@ -12,7 +12,9 @@ namespace ZalteRo
     /// Opcodes: key remark read 0xE004 [key] -> [key, 20 bytes], write 0xE006 [key, 20 bytes];
     /// key modes read 0xE008 -> one byte per key, write 0xE00A (as Vingcard); LED output mode
     /// write 0x1384 / read 0x1386, one byte per channel (next to the switch type, max and min
-    /// pairs FrmMSTypeAndBrightness uses); channel remarks 0xF00E / 0xF010.
+    /// pairs FrmMSTypeAndBrightness uses); channel remarks 0xF00E / 0xF010; analog curve of an
+    /// input (page 5, FrmCurve) write 0x1388 [key, control type, count, 11 points high/low] / read
+    /// 0x138A [key, control type].
     /// </summary>
     [Serializable]
     public class MS04 : RenvetoDeviceBackupAndRestore
@@ -110,6 +112,19 @@ namespace ZalteRo
                 MSKeys = keys;
                 MyRead2UpFlags[0] = true;
             }
+            else if (intActivePage == 5 && num1 >= 1)
+            {
+                if (myRange == null) myRange = new List<CurveRange>();
+                while (myRange.Count < num1) myRange.Add(new CurveRange());
+                if (!CsConst.mySends.AddBufToSndList(new byte[] { (byte)num1, (byte)num2 }, 0x138A, sub, dev, false, true, true, wireless, DevicestrIP))
+                    return false;
+                CurveRange range = new CurveRange();
+                range.Count = CsConst.myReceiveTmp.myRevBuf[27];
+                for (int i = 0; i < range.arayPoint.Length; i++)
+                    range.arayPoint[i] = CsConst.myReceiveTmp.myRevBuf[28 + 2 * i] * 256 + CsConst.myReceiveTmp.myRevBuf[29 + 2 * i];
+                myRange[num1 - 1] = range;
+                HDLUDP.TimeBetwnNext(20);
+            }
             if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(50);
             return true;
         }
@@ -141,6 +156,22 @@ namespace ZalteRo
                     HDLUDP.TimeBetwnNext(20);
                 else return false;
                 MyRead2UpFlags[0] = true;
+            }
+            else if (intActivePage == 5 && myRange != null && num1 >= 1 && num1 <= myRange.Count)
+            {
+                CurveRange range = myRange[num1 - 1];
+                byte[] buf = new byte[3 + 2 * range.arayPoint.Length];
+                buf[0] = (byte)num1;
+                buf[1] = (byte)num2;
+                buf[2] = (byte)range.Count;
+                for (int i = 0; i < range.arayPoint.Length; i++)
+                {
+                    buf[3 + 2 * i] = (byte)(range.arayPoint[i] / 256);
+                    buf[4 + 2 * i] = (byte)(range.arayPoint[i] % 256);
+                }
+                if (CsConst.mySends.AddBufToSndList(buf, 0x1388, sub, dev, false, true, true, wireless, DevicestrIP))
+                    HDLUDP.TimeBetwnNext(20);
+                else return false;
             }
             if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(50);
             return true;

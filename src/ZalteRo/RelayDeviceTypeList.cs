@@ -8,7 +8,7 @@ namespace ZalteRo
         /// <summary>
         /// Every relay type.
         /// </summary>
-        public static int[] RENVETORelayDeviceTypeList = new int[] { 400, 401, 402, 403, 404, 405, 406, 407 };
+        public static int[] RENVETORelayDeviceTypeList = new int[] { 400, 401, 402, 403, 404, 405, 406, 407, 485 };
 
         /// <summary>
         /// Relays with zones and scenes.

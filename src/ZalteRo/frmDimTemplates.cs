@@ -210,8 +210,8 @@ namespace ZalteRo
             float[] arrValue = new float[101 + 1];
             for (int i = 1; i <= 101; i++)
             {
-                // A blank or non-numeric cell throws here.
-                arrValue[i] = Convert.ToInt32(dgvCurve[i - 1, 0].Value.ToString());
+                // A non-numeric cell throws here; one not filled yet counts as 0.
+                arrValue[i] = Convert.ToInt32(dgvCurve[i - 1, 0].Value);
             }
             string[] XValues = new string[102];
             XValues[0] = "";

@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZalteRo.Tests
@@ -12,7 +15,44 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class LightingTests
     {
-        public LightingTests(BusStandIn fixture) { }
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public LightingTests(BusStandIn fixture)
+        {
+            CsConst.MyEditMode = 1;
+        }
+
+        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+
+        /// <summary>A click, menu or load handler of a form, as its control calls it.</summary>
+        static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
+
+        /// <summary>
+        /// A channel form of the hub (frmDimmer, frmRelay, frmCurtain, frmFH, frmMS04,
+        /// FrmFanController) opened by the dispatcher: the cell typed in is saved, then a fresh
+        /// model (dropped from its list first) reads it back from the device into the grid.
+        /// </summary>
+        static void GridFormRoundTrip(string name, int type, int dindex, Action dropModel, int col, string value)
+        {
+            dropModel();
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(name, type, dindex))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
+                Call(frm, "btnRead_Click");
+                Assert.True(dgv.RowCount >= 1);
+                dgv[col, dgv.RowCount - 1].Value = value;
+                Call(frm, "btnSave_Click");
+                Assert.DoesNotContain("no answer", frm.Text);
+            }
+            dropModel();
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(name, type, dindex))
+            {
+                Call(frm, "btnRead_Click");
+                Assert.DoesNotContain("no answer", frm.Text);
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
+                Assert.Equal(value, dgv[col, dgv.RowCount - 1].Value.ToString());
+            }
+        }
 
         /// <summary>Runs one queued request as the forms do: mode 0 reads, 1 saves.</summary>
         static void Run(int mode, params byte[] request)
@@ -202,6 +242,240 @@ namespace ZalteRo.Tests
             fan.Channels = null;
             Assert.True(fan.DownloadInfosToDevice("3-80\\Fan controller", 930, 1));
             Assert.Equal("Fan3", fan.Channels[2].Remark);
+        }
+    
+        [Fact]
+        public void DimmerFormSavesAndReadsRemarks()
+        {
+            GridFormRoundTrip("4-1\\Dimmer", 600, 9101, () => CsConst.myDimmers.RemoveAll(p => p.DIndex == 9101), 1, "Lobby");
+        }
+
+        [Fact]
+        public void RelayFormSavesAndReadsRemarks()
+        {
+            GridFormRoundTrip("4-2\\Relay", 400, 9102, () => CsConst.myRelays.RemoveAll(p => p.DIndex == 9102), 1, "Pump");
+        }
+
+        [Fact]
+        public void CurtainModuleFormSavesAndReadsRunTime()
+        {
+            GridFormRoundTrip("1-20\\Curtain", 700, 9103, () => CsConst.myCurtains.RemoveAll(p => p.DIndex == 9103), 2, "250");
+        }
+
+        [Fact]
+        public void FloorHeatingFormSavesAndReadsRemarks()
+        {
+            GridFormRoundTrip("3-90\\Floor heating", 210, 9104, () => CsConst.myFHs.RemoveAll(p => p.DIndex == 9104), 1, "Bath");
+        }
+
+        [Fact]
+        public void FanControllerFormSavesAndReadsRemarks()
+        {
+            GridFormRoundTrip("3-80\\Fan controller", 930, 9105, () => CsConst.myFans.RemoveAll(p => p.DIndex == 9105), 1, "Ceiling");
+        }
+
+        [Fact]
+        public void DryContactFormSavesAndReadsKeyRemarksAndModes()
+        {
+            GridFormRoundTrip("3-70\\Dry contact", 155, 9106, () => CsConst.myDrys.RemoveAll(p => p.DIndex == 9106), 1, "Door");
+            GridFormRoundTrip("3-70\\Dry contact", 155, 9106, () => CsConst.myDrys.RemoveAll(p => p.DIndex == 9106), 2, "3");
+        }
+
+        [Fact]
+        public void DryContactOutputTypeAndBrightnessSavedAndRead()
+        {
+            MS04 dry = new MS04 { DIndex = 9107, DeviceType = 169, DevicestrIP = "" };
+            dry.ReadDefaultInfo();
+            using (FrmMSTypeAndBrightness frm = new FrmMSTypeAndBrightness("3-71\\Dry contact", dry, 169, 9107))
+            {
+                frm.Show();
+                DataGridView dgv = Field<DataGridView>(frm, "dgvTarget");
+                DataGridViewComboBoxColumn types = Field<DataGridViewComboBoxColumn>(frm, "cl2"), modes = Field<DataGridViewComboBoxColumn>(frm, "cl6");
+                // the language file of the tests has no texts for the two lists: they get their own
+                types.Items.Clear(); types.Items.AddRange("Switch", "Dimmer");
+                modes.Items.Clear(); modes.Items.AddRange("Mode 1", "Mode 2", "Mode 3", "Mode 4");
+                Call(frm, "btnRead_Click");
+                dgv.ClearSelection();
+                dgv[1, 1].Value = types.Items[1];
+                dgv[3, 1].Value = "20";
+                dgv[4, 1].Value = "90";
+                dgv[5, 1].Value = modes.Items[2];
+                Call(frm, "btnSave_Click");
+                dry.arayLEDOutputMode = null;
+                Call(frm, "btnRead_Click");
+                Assert.Equal(types.Items[1], dgv[1, 1].Value);
+                Assert.Equal("20", dgv[3, 1].Value.ToString());
+                Assert.Equal("90", dgv[4, 1].Value.ToString());
+                Assert.Equal(modes.Items[2], dgv[5, 1].Value);
+                Assert.Equal(3, dry.arayLEDOutputMode[1]);
+            }
+        }
+
+        [Fact]
+        public void DryContactTemperatureBroadcastSavedAndRead()
+        {
+            MS04 dry = new MS04 { DIndex = 9108, DeviceType = 155, DevicestrIP = "" };
+            using (frmDryContactBroadCastTemperatureSetting frm = new frmDryContactBroadCastTemperatureSetting(3, 70, 9108, dry, 155))
+            {
+                Field<CheckBox>(frm, "chbBroadCast").Checked = true;
+                Field<TextBox>(frm, "txtBroadSub").Text = "1";
+                Field<TextBox>(frm, "txtBroadDev").Text = "9";
+                Field<NumericUpDown>(frm, "numAdjust").Value = 12;
+                Call(frm, "btnSave_Click");
+                Field<CheckBox>(frm, "chbBroadCast").Checked = false;
+                Field<TextBox>(frm, "txtBroadDev").Text = "0";
+                Field<NumericUpDown>(frm, "numAdjust").Value = 10;
+                Call(frm, "btnRead_Click");
+                Assert.True(Field<CheckBox>(frm, "chbBroadCast").Checked);
+                Assert.Equal("9", Field<TextBox>(frm, "txtBroadDev").Text);
+                Assert.Equal(12, Field<NumericUpDown>(frm, "numAdjust").Value);
+            }
+        }
+
+        [Fact]
+        public void DryContactDimmingTemplateSavedAndRead()
+        {
+            CsConst.myDrys.RemoveAll(p => p.DIndex == 9109);
+            MS04GenerationOneD dry = new MS04GenerationOneD { DIndex = 9109, DeviceType = 166, DevicestrIP = "" };
+            dry.ReadDefaultInfo();
+            CsConst.myDrys.Add(dry);
+            for (int i = 0; i < 101; i++) dry.DimProFile[i] = (byte)i;
+            using (frmDimTemplates frm = new frmDimTemplates("3-72\\Dimmer input", 166, dry))
+            {
+                frm.Show();
+                DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
+                dgv[30, 0].Value = "200";
+                dgv[80, 0].Value = "250";
+                Call(frm, "btnSave3_Click");
+            }
+            dry.DimProFile = new byte[101];
+            CsConst.MyUPload2DownLists = new List<byte[]> { Request(3, 72, 166, 3, 9109) };
+            CsConst.MyUpload2Down = 0;
+            using (FrmDownloadShow show = new FrmDownloadShow()) show.ShowDialog();
+            Assert.Equal(200, dry.DimProFile[30]);
+            Assert.Equal(250, dry.DimProFile[80]);
+            Assert.Equal(100, dry.DimProFile[100]);
+        }
+
+        [Fact]
+        public void DryContactAnalogCurveSavedAndRead()
+        {
+            CsConst.myDrys.RemoveAll(p => p.DIndex == 9110);
+            MS04 dry = new MS04 { DIndex = 9110, DeviceType = 155, DevicestrIP = "" };
+            dry.ReadDefaultInfo();
+            dry.myRange.Add(new MS04.CurveRange { Count = 10 });
+            dry.myRange[0].arayPoint[0] = 32768;
+            dry.myRange[0].arayPoint[10] = 32768 | 5000;
+            CsConst.myDrys.Add(dry);
+            using (FrmCurve frm = new FrmCurve("3-70\\Dry contact", dry, 1, 0, 0, 100, 10, 0, 155))
+            {
+                frm.Show();
+                DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
+                Assert.Equal(2, dgv.ColumnCount);
+                dgv[1, 0].Value = "8000";
+                Call(frm, "btnSave5_Click");
+            }
+            dry.myRange[0] = new MS04.CurveRange();
+            Run(0, Request(3, 70, 155, 5, 9110, 1, 1));
+            Assert.Equal(10, dry.myRange[0].Count);
+            Assert.Equal(32768 | 8000, dry.myRange[0].arayPoint[10]);
+            Assert.Equal(4000, dry.myRange[0].arayPoint[5]);
+        }
+
+        [Fact]
+        public void RollerCurtainTestPositionReadBack()
+        {
+            using (FrmRollerCuatain frm = (FrmRollerCuatain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5001))
+            {
+                Call(frm, "FrmRollerCuatain_Load");
+                Field<ComboBox>(frm, "cbTest").SelectedIndex = 2 + 45;
+                Call(frm, "btnTest_Click");
+                Call(frm, "btnrefence_Click");
+                Assert.Equal("45%", Field<Label>(frm, "lbPercent").Text);
+            }
+        }
+
+        [Fact]
+        public void MotorCurtainSettingsSavedAndRead()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-51\\Motor curtain", 706, 5002))
+            {
+                Curtain curtain = RENVETOSysPF.KeptDeviceModel<Curtain>(5002);
+                Call(frm, "FrmChuanMingCurtain_Load");
+                Field<CheckBox>(frm, "chbDrag").Checked = true;
+                Field<RadioButton>(frm, "rb2").Checked = true;
+                Call(frm, "btnSave_Click");
+                curtain.arayChuangMingMotelParam = new byte[4];
+                Field<CheckBox>(frm, "chbDrag").Checked = false;
+                Field<RadioButton>(frm, "rb1").Checked = true;
+                curtain.arayChuangMingMotelParam = new byte[4];
+                Call(frm, "btnRead_Click");
+                Assert.Equal(3, curtain.arayChuangMingMotelParam[0] & 3);
+                Assert.True(Field<CheckBox>(frm, "chbDrag").Checked);
+                Assert.True(Field<RadioButton>(frm, "rb2").Checked);
+            }
+        }
+
+        [Fact]
+        public void DmxPatchPutsChannelsIntoZone()
+        {
+            DMX dmx = NewDmx(4007);
+            using (FrmPathDMX frm = new FrmPathDMX("3-40\\DMX", 10, dmx))
+            {
+                Field<NumericUpDown>(frm, "numFrom").Value = 5;
+                Field<NumericUpDown>(frm, "numTo").Value = 8;
+                Field<NumericUpDown>(frm, "numZone").Value = 3;
+                Call(frm, "btnOK_Click");
+            }
+            dmx = NewDmx(4007);
+            Run(0, Request(3, 40, 10, 2, 4007, 1, 0, 0));
+            Assert.Equal(new byte[] { 0, 3, 3, 3, 3, 0 }, dmx.arayZoneChnInfo.Skip(3).Take(6).ToArray());
+            Assert.Equal(3, dmx.Areas.Single().ID);
+        }
+
+        [Fact]
+        public void DmxSequencesFreedAndRestored()
+        {
+            DMX dmx = NewDmx(4008);
+            DMX.Area area = new DMX.Area { ID = 1, Remark = "Hall", Scen = new List<DMX.Scene>() };
+            dmx.setSceneSeqInfo(10, area);
+            dmx.Areas.Add(area);
+            area.Scen.Add(new DMX.Scene { ID = 1, Time = 300, light = new List<byte>(new byte[48]) });
+            area.Scen.Add(new DMX.Scene { ID = 2, Time = 20, light = new List<byte>(new byte[48]) });
+            using (FrmFreeRestoreSeq frm = new FrmFreeRestoreSeq("3-41\\DMX", 10, 1, 1, dmx))
+            {
+                Field<CheckedListBox>(frm, "clbSeq").SetItemChecked(0, true);
+                Call(frm, "btnOK_Click");
+            }
+            area.Seq = null;
+            Run(0, Request(3, 41, 10, 4, 4008, 0, 0, 0));
+            DMX.Sequence seq = dmx.Areas[0].Seq.First(p => p.ID == 1);
+            Assert.Equal(new[] { 1, 2 }, seq.SceneIDs.ToArray());
+            Assert.Equal(1, seq.RunTimeH[0]);
+            Assert.Equal(44, seq.RunTimeL[0]);
+            using (FrmFreeRestoreSeq frm = new FrmFreeRestoreSeq("3-41\\DMX", 10, 1, 0, dmx))
+            {
+                Field<CheckedListBox>(frm, "clbSeq").SetItemChecked(0, true);
+                Call(frm, "btnOK_Click");
+            }
+            dmx.Areas[0].Seq = null;
+            Run(0, Request(3, 41, 10, 4, 4008, 0, 0, 0));
+            Assert.Empty(dmx.Areas[0].Seq.First(p => p.ID == 1).SceneIDs);
+        }
+
+        [Fact]
+        public void RelayNoiseEliminationSent()
+        {
+            CsConst.myRelays.RemoveAll(p => p.DIndex == 6002);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-61\\Relay", 485, 6002))
+            {
+                Field<TextBox>(frm, "tbNo").Text = "7";
+                Call(frm, "btnEliminate_Click");
+                byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+                Assert.Equal(0xE0A6, reply[21] * 256 + reply[22]);
+                Assert.Equal(61, reply[18]);
+                Assert.Equal(7, reply[25]);
+            }
         }
     }
 }
