@@ -198,16 +198,18 @@ namespace ZalteRo.Tests
         public void RollerCurtainRoundTrip()
         {
             Assert.Null(RENVETOSysPF.KeptDeviceModel<Curtain>(5001));
-            System.Windows.Forms.Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5001);
-            Curtain curtain = RENVETOSysPF.KeptDeviceModel<Curtain>(5001);
-            Assert.NotNull(curtain);
-            curtain.bytInvert = 1;
-            Run(1, Request(3, 50, 704, 0, 5001));
-            curtain.bytInvert = 0;
-            Run(0, Request(3, 50, 704, 0, 5001));
-            Assert.Equal(1, curtain.bytInvert);
-            Assert.IsType<FrmRollerCuatain>(frm);
-            frm.Dispose();
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5001))
+            {
+                Assert.IsType<FrmRollerCuatain>(frm);
+                Curtain curtain = RENVETOSysPF.KeptDeviceModel<Curtain>(5001);
+                Field<RadioButton>(frm, "rb2").Checked = true;      // reversed
+                Call(frm, "btnSaveOther_Click");
+                Field<RadioButton>(frm, "rb1").Checked = true;
+                Assert.Equal(0, curtain.bytInvert);
+                Call(frm, "tmRead_Click");
+                Assert.Equal(1, curtain.bytInvert);
+                Assert.True(Field<RadioButton>(frm, "rb2").Checked);
+            }
         }
 
         [Fact]
@@ -385,7 +387,7 @@ namespace ZalteRo.Tests
         [Fact]
         public void RollerCurtainTestPositionReadBack()
         {
-            using (FrmRollerCuatain frm = (FrmRollerCuatain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5001))
+            using (FrmRollerCuatain frm = (FrmRollerCuatain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5003))
             {
                 Call(frm, "FrmRollerCuatain_Load");
                 Field<ComboBox>(frm, "cbTest").SelectedIndex = 2 + 45;
@@ -475,6 +477,112 @@ namespace ZalteRo.Tests
                 Assert.Equal(0xE0A6, reply[21] * 256 + reply[22]);
                 Assert.Equal(61, reply[18]);
                 Assert.Equal(7, reply[25]);
+            }
+        }
+    
+        [Fact]
+        public void DmxSceneCopiedAndPastedIntoAnother()
+        {
+            DMX dmx = NewDmx(4009);
+            dmx.arayZoneChnInfo[0] = 1; dmx.arayZoneChnInfo[1] = 1;
+            DMX.Scene first = new DMX.Scene { ID = 1, Remark = "Warm", Time = 5, light = new List<byte>(new byte[48]) };
+            DMX.Scene second = new DMX.Scene { ID = 2, Remark = "Copy", Time = 5, light = new List<byte>(new byte[48]) };
+            first.light[0] = 40; first.light[1] = 60;
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = new List<DMX.Scene> { first, second } });
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-40\\DMX", 10, 4009))
+            {
+                Call(frm, "frmDMX_Load");
+                Field<TextBox>(frm, "txtScene1").Text = "1";
+                Field<TextBox>(frm, "txtScene2").Text = "2";
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabScene");
+                frm.GetType().GetMethod("showSceneInfo", Any).Invoke(frm, null);
+                DataGridView scenes = Field<DataGridView>(frm, "dgvScenes"), levels = Field<DataGridView>(frm, "dgScene");
+                scenes.CurrentCell = scenes[0, 0];
+                Call(frm, "tsmScenes_Click");
+                scenes.CurrentCell = scenes[0, 1];
+                frm.GetType().GetMethod("dgvScenes_CellClick", Any).Invoke(frm, new object[] { scenes, new DataGridViewCellEventArgs(0, 1) });
+                levels.ClearSelection();
+                levels.Rows[0].Selected = true;
+                Call(frm, "tsmPasteScenes_Click");
+                Call(frm, "btnSave4_Click");
+            }
+            second.light[0] = second.light[1] = 0;
+            Run(0, Request(3, 40, 10, 3, 4009, 0, 2, 2));
+            DMX.Scene back = dmx.Areas[0].Scen.Single(p => p.ID == 2);
+            Assert.Equal(40, back.light[0]);
+            Assert.Equal(60, back.light[1]);
+        }
+    
+        /// <summary>
+        /// Answers the message boxes the form shows while action runs with their OK button;
+        /// returns how many there were.
+        /// </summary>
+        static int AnsweringMessageBoxes(Action action)
+        {
+            int shown = 0;
+            HashSet<Form> seen = new HashSet<Form>();
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name != "MessageBoxForm" || !seen.Add(f)) continue;
+                        shown++;
+                        Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                        if (ok != null) ok.PerformClick(); else f.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void RollerCurtainLimitsSetStepByStep()
+        {
+            using (FrmRollerCuatain frm = (FrmRollerCuatain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5004))
+            {
+                Call(frm, "FrmRollerCuatain_Load");
+                int boxes = AnsweringMessageBoxes(() =>
+                {
+                    Call(frm, "btnStart_Click");
+                    Assert.True(Field<Button>(frm, "btnOpen").Enabled);
+                    Call(frm, "btnOpen_Click");
+                    Assert.True(Field<Button>(frm, "btnSopen").Enabled);
+                    Call(frm, "btnSopen_Click");
+                    Assert.True(Field<Button>(frm, "btnOff").Enabled);
+                    Call(frm, "btnOff_Click");
+                    Assert.True(Field<Button>(frm, "btnSOff").Enabled);
+                    Call(frm, "btnSOff_Click");
+                });
+                Assert.Equal(1, boxes);                         // only "start ranging?"
+                Assert.True(Field<Button>(frm, "btnStart").Enabled);
+                Assert.False(Field<Button>(frm, "btnOpen").Enabled);
+                Assert.False(Field<Button>(frm, "btnSOff").Enabled);
+            }
+        }
+
+        [Fact]
+        public void RollerCurtainMomentaryJogSent()
+        {
+            using (FrmRollerCuatain frm = (FrmRollerCuatain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5005))
+            {
+                Call(frm, "FrmRollerCuatain_Load");
+                lock (UDPReceive.receiveQueueForCurtain) UDPReceive.receiveQueueForCurtain.Clear();
+                Field<ComboBox>(frm, "cbMomentary").SelectedIndex = 1;
+                Call(frm, "btnMomentary_Click");
+                byte[] reply = null;
+                for (DateTime until = DateTime.Now.AddSeconds(3); reply == null && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                    while (reply == null && UDPReceive.receiveQueueForCurtain.Count > 0)
+                    {
+                        byte[] f = UDPReceive.receiveQueueForCurtain.Dequeue().arayTmp;
+                        if (f[18] == 50 && f[25] == 0x21) reply = f;
+                    }
+                Assert.NotNull(reply);
+                Assert.Equal(2, reply[26]);
             }
         }
     }
