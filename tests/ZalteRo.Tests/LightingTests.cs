@@ -585,5 +585,25 @@ namespace ZalteRo.Tests
                 Assert.Equal(2, reply[26]);
             }
         }
+    
+        [Fact]
+        public void DryContactKeyTargetsSavedAndRead()
+        {
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            MS04 dry = new MS04 { DIndex = 9111, DeviceType = 155, DevicestrIP = "" };
+            dry.ReadDefaultInfo();
+            dry.MSKeys[1].KeyTargets = new List<UVCMD.ControlTargets> { new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 3, Param2 = 80 } };
+            // as the dry-contact control's target button opens it for the second input
+            using (FrmPanelKeyTarget frm = new FrmPanelKeyTarget("3-70\\Dry contact", dry, 0, 1, 155, 0))
+            {
+                Call(frm, "btnSave_Click");
+                dry.MSKeys[1].KeyTargets = null;
+                Call(frm, "btnRead_Click");
+            }
+            UVCMD.ControlTargets t = dry.MSKeys[1].KeyTargets.First(p => p.ID == 1);
+            Assert.Equal(89, t.Type);
+            Assert.Equal(10, t.DeviceID);
+            Assert.Equal(80, t.Param2);
+        }
     }
 }
