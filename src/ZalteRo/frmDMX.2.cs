@@ -201,6 +201,8 @@ namespace ZalteRo
         {
             try
             {
+                // isRead blocks this handler while the grid is being filled by code.
+                if (isRead) return;
                 if (cbScene.SelectedIndex < 0) return;
                 if (oDMX == null) return;
                 if (oDMX.Areas == null || oDMX.Areas.Count == 0) return;

@@ -605,5 +605,38 @@ namespace ZalteRo.Tests
             Assert.Equal(10, t.DeviceID);
             Assert.Equal(80, t.Param2);
         }
+    
+        /// <summary>
+        /// Showing a zone's scenes (and a scene's levels) fills the grids row by row; neither the
+        /// rows' texts nor the model may be changed by it (Mono raises the cell-change handlers for
+        /// each cell the grid fills).
+        /// </summary>
+        [Fact]
+        public void DmxSceneListShownAsRead()
+        {
+            DMX dmx = NewDmx(4010);
+            dmx.arayZoneChnInfo[0] = 1; dmx.arayZoneChnInfo[1] = 1;
+            List<DMX.Scene> scenes = Enumerable.Range(0, 3).Select(i => new DMX.Scene { ID = (byte)i, Remark = "S" + i, Time = i * 10, light = new List<byte>(new byte[48]) }).ToList();
+            scenes[1].light[0] = 40; scenes[1].light[1] = 60;
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = scenes });
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-40\\DMX", 10, 4010))
+            {
+                Call(frm, "frmDMX_Load");
+                Field<TextBox>(frm, "txtScene1").Text = "0";
+                Field<TextBox>(frm, "txtScene2").Text = "2";
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabScene");
+                frm.GetType().GetMethod("showSceneInfo", Any).Invoke(frm, null);
+                DataGridView list = Field<DataGridView>(frm, "dgvScenes"), levels = Field<DataGridView>(frm, "dgScene");
+                Assert.Equal(new[] { "0", "1", "2" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray());
+                Assert.Equal(0, scenes[0].Time);
+                Assert.False(scenes[0].isSaveLightValue);
+                frm.GetType().GetMethod("dgvScenes_CellClick", Any).Invoke(frm, new object[] { list, new DataGridViewCellEventArgs(0, 1) });
+                Assert.Equal(new[] { "40", "60" }, levels.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToArray());
+                Assert.Equal(new byte[] { 40, 60 }, scenes[1].light.Take(2).ToArray());
+                Assert.Equal(new byte[] { 0, 0 }, scenes[0].light.Take(2).ToArray());
+                Assert.False(scenes[0].isSaveLightValue);
+            }
+        }
     }
 }
