@@ -203,6 +203,12 @@ namespace ZalteRo
         {
             if (!SetAddress(strDevName, intDeviceType)) return false;
             if (Chans == null || Areas == null || DimProFile1 == null) ReadDefaultInfo();
+            // the scene and sequence pages are per zone: with no zone known yet they are read first
+            if ((intActivePage == 3 || intActivePage == 0xFE || intActivePage == 4) && Areas.Count == 0)
+            {
+                if (!ReadZonePage()) return false;
+                MyRead2UpFlags[1] = true;
+            }
             bool ok;
             switch (intActivePage)
             {

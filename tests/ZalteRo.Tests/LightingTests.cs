@@ -638,5 +638,18 @@ namespace ZalteRo.Tests
                 Assert.False(scenes[0].isSaveLightValue);
             }
         }
+    
+        [Fact]
+        public void DmxScenePageOfAFreshFormReadsItsZonesFirst()
+        {
+            DMX dmx = NewDmx(4011);
+            dmx.arayZoneChnInfo[0] = 1; dmx.arayZoneChnInfo[1] = 1;
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = new List<DMX.Scene>() });
+            Run(1, Request(3, 41, 10, 2, 4011, 1, 0, 0));
+            dmx = NewDmx(4011);                          // as a form opened on its scene page
+            Run(0, Request(3, 41, 10, 3, 4011, 0, 1, 1));
+            Assert.Equal("Hall", dmx.Areas.Single().Remark);
+            Assert.Equal(1, dmx.Areas[0].Scen.Single().ID);
+        }
     }
 }
