@@ -113,9 +113,9 @@ namespace ZalteRo
                 if (txtDurative.Visible)
                 {
                     // The text is clamped to 0..0x7fffffff before it is written into the Duration
-                    // cell.
+                    // cell, as the number the cell's Duration property holds.
                     txtDurative.Text = HDLPF.IsNumStringMode(txtDurative.Text, 0, 0x7fffffff);
-                    dgvCurrent.Rows[dgvCurrent.CurrentRow.Index].Cells["Duration"].Value = txtDurative.Text;
+                    dgvCurrent.Rows[dgvCurrent.CurrentRow.Index].Cells["Duration"].Value = Convert.ToInt32(txtDurative.Text);
                 }
             }
             catch { }
@@ -326,6 +326,9 @@ namespace ZalteRo
                 // several rows can be set at once.
                 for (int i = 0; i < dgvCurrent.SelectedRows.Count; i++)
                 {
+                    // A row already holding the value is left alone: setting a bound cell raises
+                    // this handler again even when the value does not change.
+                    if (!Equals(dgvCurrent.SelectedRows[i].Cells[e.ColumnIndex].Value, dgvCurrent[e.ColumnIndex, e.RowIndex].Value))
                     dgvCurrent.SelectedRows[i].Cells[e.ColumnIndex].Value = dgvCurrent[e.ColumnIndex, e.RowIndex].Value;
                 }
                 if (e.ColumnIndex == dgvCurrent.Columns["Duration"].Index)
@@ -369,6 +372,7 @@ namespace ZalteRo
                     return;
                 for (int i = 0; i < dgvAlarmSetting.SelectedRows.Count; i++)
                 {
+                    if (!Equals(dgvAlarmSetting.SelectedRows[i].Cells[e.ColumnIndex].Value, dgvAlarmSetting[e.ColumnIndex, e.RowIndex].Value))
                     dgvAlarmSetting.SelectedRows[i].Cells[e.ColumnIndex].Value = dgvAlarmSetting[e.ColumnIndex, e.RowIndex].Value;
                 }
             }

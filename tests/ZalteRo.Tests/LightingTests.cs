@@ -651,5 +651,25 @@ namespace ZalteRo.Tests
             Assert.Equal("Hall", dmx.Areas.Single().Remark);
             Assert.Equal(1, dmx.Areas[0].Scen.Single().ID);
         }
+    
+        [Fact]
+        public void RelayCurrentDurationTypedInTheFormIsSaved()
+        {
+            CsConst.myRelays.RemoveAll(p => p.DIndex == 6003);
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-60\\Relay", 406, 6003);
+            frm.Show();                                       // its Shown reads page 8
+            Relay relay = CsConst.myRelays.Single(p => p.DIndex == 6003);
+            DataGridView dgv = Field<DataGridView>(frm, "dgvCurrent");
+            int col = dgv.Columns["Duration"].Index;
+            dgv.CurrentCell = dgv[col, 1];
+            frm.GetType().GetMethod("dgvCurrent_CellClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(col, 1) });
+            Field<TextBox>(frm, "txtDurative").Text = "450";  // the duration editor over the cell
+            Call(frm, "btnSave1_Click");
+            relay.CurrentInfoList[1].Duration = 0;
+            Call(frm, "btnRef1_Click");
+            Assert.Equal(450, relay.CurrentInfoList[1].Duration);
+            Assert.Equal("450", dgv[col, 1].Value.ToString());
+            frm.Dispose();
+        }
     }
 }
