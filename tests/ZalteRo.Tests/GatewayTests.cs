@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,14 +10,19 @@ namespace ZalteRo.Tests
 {
     /// <summary>
     /// Jobs of the gateway, energy, meter and IR family against the bus-device stand-in (devices
-    /// 3-3 energy module, 3-4 electric meter, 3-5 IR AC of stubs/BusDevice/devices.txt): each
-    /// saves through the model's own code and reads it back.
+    /// 3-1 advanced gateway, 3-2 six-port gateway, 3-3 energy module, 3-4 electric meter, 3-5 IR AC,
+    /// 3-6 Modbus module of
+    /// stubs/BusDevice/devices.txt): each saves through the program's own code and reads it back.
+    /// The advanced gateway keeps the files of every test of the run, so each test looks for its own.
     /// </summary>
     [Collection("Bus")]
     public class GatewayTests
     {
+        readonly BusStandIn bus;
+
         public GatewayTests(BusStandIn fixture)
         {
+            bus = fixture;
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
         }
 
@@ -62,6 +71,397 @@ namespace ZalteRo.Tests
             Assert.True(iracc.DownloadIRACCInfoFrmDevice("3-5\\IR AC", 980, 1));
             Assert.Single(iracc.myAC);
             Assert.Equal(ac, iracc.myAC[0]);
+        }
+
+        static object Member(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        static void Call(object target, string name)
+        {
+            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs a handler that shows a dialog of type T, filling that dialog as a user would (fill)
+        /// once it is open; the timer ticks in the dialog's own message loop.
+        /// </summary>
+        static void WithDialog<T>(Action handler, Action<T> fill) where T : Form
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    fill(dialog);
+                };
+                timer.Start();
+                handler();
+            }
+        }
+
+        /// <summary>Lets the program's message loop run until done() holds (at most 10 s).</summary>
+        static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>The request frmGateway.btnUpload_Click queues for its tab, run as the download dialog runs it (mode 0 reads, 1 saves).</summary>
+        static void RunGatewayRequest(int mode, byte sub, byte dev, int type, int page, int dindex)
+        {
+            CsConst.MyUPload2DownLists = new List<byte[]> { new byte[] { sub, dev, (byte)(type / 256), (byte)(type % 256), (byte)page, (byte)(dindex / 256), (byte)(dindex % 256), 1, 0 } };
+            CsConst.MyUpload2Down = mode;
+            using (FrmDownloadShow frm = new FrmDownloadShow())
+                frm.RunQueuedRequests(mode);
+        }
+
+        [Fact]
+        public void AdvancedGatewayWritesADeviceFileAndReadsItBack()
+        {
+            // The program's folder holds uidFileList (the build makes it), where the files are
+            // written before they go to the gateway.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1301))
+            {
+                Assert.IsType<frmGateway>(frm);
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1301);
+                // Its first tab reads the gateway's lists when the form is shown.
+                RunGatewayRequest(0, 3, 1, 960, 1, 1301);
+                using (FrmAddDeviceForAdvGateway add = new FrmAddDeviceForAdvGateway(gateway))
+                {
+                    ((TextBox)Member(add, "txtMSub")).Text = "1";
+                    ((TextBox)Member(add, "txtMDev")).Text = "10";
+                    ((TextBox)Member(add, "txtMName")).Text = "Hall relay";
+                    Call(add, "btnManual_Click");
+                    Call(add, "btnSure_Click");
+                }
+                RunGatewayRequest(1, 3, 1, 960, 1, 1301);
+
+                gateway.deviceLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 1, 1301);
+                AdvanceGateway.UIDInfo read = gateway.deviceLists.fileNameList.Single(p => p.myUIDInfo.strUID == "1001010A").myUIDInfo;
+                Assert.Equal("1001010A", read.strUID);
+                Assert.Equal("Hall relay", read.name);
+            }
+        }
+
+        [Fact]
+        public void ModbusModuleSavesAnACAddressAndReadsItBack()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-6\\Modbus module", 1076, 1306))
+            {
+                Assert.IsType<frmRENVETO_Modbus>(frm);
+                RENVETO_Modbus modbus = RENVETOSysPF.FindDeviceModel<RENVETO_Modbus>(1306);
+                modbus.ModbusDevice = new List<RENVETO_Modbus.ModbusDeviceInfo>
+                {
+                    new RENVETO_Modbus.ModbusDeviceInfo { sRemark = "Office AC", bHDLACNo = 0, bIndoorAddress = 300, RegisterList = new byte[20] }
+                };
+                Assert.True(modbus.UploadModbusDevice(1, 3, 6));
+                modbus.ModbusDevice = new List<RENVETO_Modbus.ModbusDeviceInfo>();
+                Assert.True(modbus.ReadModbusDevice(1, 3, 6));
+                RENVETO_Modbus.ModbusDeviceInfo read = modbus.ModbusDevice.Single();
+                Assert.Equal(1, read.bChannelNo);
+                Assert.Equal("Office AC", read.sRemark);
+                Assert.Equal(300, read.bIndoorAddress);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewayWritesItsScenesAndLogicAndReadsThemBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1311))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1311);
+                RunGatewayRequest(0, 3, 1, 960, 2, 1311);
+                ComboBox cbZone = (ComboBox)Member(frm, "cbZone");
+                cbZone.Items.Add("2");
+                cbZone.SelectedIndex = 0;
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "btnAddScene_Click"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 7;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Evening";
+                    Call(dialog, "btnOK_Click");
+                });
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 5;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Night lights";
+                    Call(dialog, "btnOK_Click");
+                });
+                RunGatewayRequest(1, 3, 1, 960, 2, 1311);
+                RunGatewayRequest(1, 3, 1, 960, 4, 1311);
+
+                gateway.scenesLists.fileNameList.Clear();
+                gateway.logicLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 2, 1311);
+                RunGatewayRequest(0, 3, 1, 960, 4, 1311);
+                AdvanceGateway.UIDInfo scene = gateway.scenesLists.fileNameList.Single(p => p.myUIDInfo.bytZoneID == 2 && p.myUIDInfo.bytScenID == 7).myUIDInfo;
+                Assert.Equal("Evening", scene.name);
+                Assert.Equal(2, scene.bytZoneID);
+                Assert.Equal(7, scene.bytScenID);
+                AdvanceGateway.UIDInfo logic = gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 5).myUIDInfo;
+                Assert.Equal("Night lights", logic.name);
+                Assert.Equal(5, logic.intLogicID);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewaySavesItsDriversAndPlaceAndReadsThemBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1321))
+                {
+                    AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1321);
+                    // Shown, it reads its first tab; choosing the basic-information tab reads that one
+                    // (the download dialog runs and closes itself) and shows the drivers.
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    TabControl tabs = (TabControl)Member(frm, "tabControl1");
+                    tabs.SelectedTab = (TabPage)Member(frm, "tabPage3");
+                    CheckedListBox drivers = ((GroupBox)Member(frm, "grpDriver")).Controls.OfType<UserDriverList>().Single().Controls.OfType<CheckedListBox>().Single();
+                    drivers.SetItemChecked(drivers.Items.IndexOf("knx"), true);
+                    ((TextBox)Member(frm, "txtJD")).Text = "114.5";
+                    ((TextBox)Member(frm, "txtWD")).Text = "22.25";
+                    Call(frm, "btnImport_Click");
+
+                    gateway.driverList.Clear();
+                    Array.Clear(gateway.arayJW, 0, gateway.arayJW.Length);
+                    Call(frm, "btnGetAllDeviceList_Click");
+                    Assert.Equal(new[] { "buspro", "knx" }, gateway.driverList);
+                    Assert.Equal("114.5", ((TextBox)Member(frm, "txtJD")).Text);
+                    Assert.Equal("22.25", ((TextBox)Member(frm, "txtWD")).Text);
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
+        public void SixPortGatewaySavesAPortRangeAndReadsItBack()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-2\\Six-port gateway", 4500, 1302))
+                {
+                    SixPortGateway gateway = RENVETOSysPF.FindDeviceModel<SixPortGateway>(1302);
+                    // Shown, it reads its ports through the download dialog, which closes itself.
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    DataGridView ports = (DataGridView)Member(frm, "dgvPortSetting");
+                    ports[1, 1].Value = "5";
+                    ports[2, 1].Value = "60";
+                    Call(frm, "btnSave1_Click");
+
+                    gateway.mySinglePortGateway[1].bStartDeviceNum = 0;
+                    gateway.mySinglePortGateway[1].bEndDeviceNum = 0;
+                    Call(frm, "btnRef1_Click");
+                    Assert.Equal(5, gateway.mySinglePortGateway[1].bStartDeviceNum);
+                    Assert.Equal(60, gateway.mySinglePortGateway[1].bEndDeviceNum);
+                    Assert.Equal("60", ports[2, 1].Value.ToString());
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewaySavesItsWirelessSettingsAndReadsThemBack()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1331))
+                {
+                    AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1331);
+                    ((ComboBox)Member(frm, "cboCF")).SelectedIndex = 1;
+                    ((ComboBox)Member(frm, "cboChn")).SelectedIndex = 7;
+                    ((TextBox)Member(frm, "tbPSK")).Text = "HomeKey123";
+                    Call(frm, "btnModify_Click");
+
+                    gateway.bytCFre = 0;
+                    gateway.bytChns = 0;
+                    gateway.bytPWD = new byte[16];
+                    ((TextBox)Member(frm, "tbPSK")).Text = "";
+                    Call(frm, "btnRead_Click");
+                    Assert.Equal(1, gateway.bytCFre);
+                    Assert.Equal(7, gateway.bytChns);
+                    Assert.Equal(7, ((ComboBox)Member(frm, "cboChn")).SelectedIndex);
+                    Assert.Equal("HomeKey123", ((TextBox)Member(frm, "tbPSK")).Text);
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewayFileOfSeveralPartsComesBackWhole()
+        {
+            string folder = Path.Combine(Application.StartupPath, "uidFileList");
+            Directory.CreateDirectory(folder);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1341))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1341);
+                RunGatewayRequest(0, 3, 1, 960, 1, 1341);
+                AdvanceGateway.UIDInfo info = new AdvanceGateway.UIDInfo { module = "", name = "Long relay", isSave = true, objects = new List<AdvanceGateway.UIDObjectInfo>() };
+                info.strUID = "10010114";
+                for (int j = 1; j <= 40; j++)
+                {
+                    AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
+                    function.sid = "10010114" + "01" + "00" + j.ToString("X4");
+                    info.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-" + j, type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
+                }
+                gateway.deviceLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = info });
+                RunGatewayRequest(1, 3, 1, 960, 1, 1341);
+                // Three parts and a short last one (the gateway asks for at most 1024 bytes).
+                long size = new FileInfo(Path.Combine(folder, "10010114.json")).Length;
+                Assert.True(size > 2048 && size % 1024 != 0, "file of " + size + " bytes");
+
+                gateway.deviceLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 1, 1341);
+                AdvanceGateway.UIDInfo read = gateway.deviceLists.fileNameList.Single(p => p.myUIDInfo.strUID == "10010114").myUIDInfo;
+                Assert.Equal(40, read.objects.Count);
+                Assert.Equal("Channel-40", read.objects[39].name);
+                Assert.Equal("10010114010000" + "28", read.objects[39].function[0].sid);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewaySavesALogicTimeListAndReadsItBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1351))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1351);
+                RunGatewayRequest(0, 3, 1, 960, 4, 1351);
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 9;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Morning";
+                    Call(dialog, "btnOK_Click");
+                });
+                WithDialog<FrmAddNewTime>(() => Call(frm, "btnAddTime_Click"), dialog =>
+                {
+                    ((DateTimePicker)Member(dialog, "dtpTime")).Value = DateTime.Today.AddHours(18).AddMinutes(30);
+                    Call(dialog, "btnOK_Click");
+                });
+                RunGatewayRequest(1, 3, 1, 960, 4, 1351);
+
+                gateway.logicLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 4, 1351);
+                AdvanceGateway.UIDInfo logic = gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 9).myUIDInfo;
+                Assert.Equal(new[] { "18:30:00" }, logic.time);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewayBindsADeviceToASceneAndReadsItBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1361))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1361);
+                RunGatewayRequest(0, 3, 1, 960, 2, 1361);
+                // A two-channel device of the gateway, as the add-device dialog makes it.
+                AdvanceGateway.UIDInfo device = new AdvanceGateway.UIDInfo { module = "", name = "Lobby dimmer", objects = new List<AdvanceGateway.UIDObjectInfo>() };
+                device.strUID = "10010320";
+                for (int j = 1; j <= 2; j++)
+                {
+                    AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
+                    function.sid = "10010320" + "01" + "01" + j.ToString("X4");
+                    device.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-" + j, type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
+                }
+                gateway.deviceLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = device });
+                ComboBox cbZone = (ComboBox)Member(frm, "cbZone");
+                cbZone.Items.Add("4");
+                cbZone.SelectedItem = "4";
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "btnAddScene_Click"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 3;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Lobby scene";
+                    Call(dialog, "btnOK_Click");
+                });
+                DataGridView scenes = (DataGridView)Member(frm, "dgvScenes");
+                scenes.CurrentCell = scenes.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[2].Value.ToString() == "Lobby scene").Cells[1];
+
+                string sid = null;
+                WithDialog<FrmBindGatewayDevice>(() => Call(frm, "btnAddDeviceToScene_Click"), dialog =>
+                {
+                    DataGridView online = (DataGridView)Member(dialog, "dgOnline");
+                    WaitFor(() => online.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[4].Value.ToString() == "10010320"));
+                    online.CurrentCell = online.Rows.Cast<DataGridViewRow>().First(r => r.Cells[4].Value.ToString() == "10010320").Cells[0];
+                    AdvGatewaySceneTable table = (AdvGatewaySceneTable)Member(dialog, "myScene");
+                    WaitFor(() => table.dgvTable.RowCount == 2);
+                    table.dgvTable[0, 1].Value = true;
+                    table.dgvTable[table.ValueIndex, 1].Value = "0,0,0,80";
+                    sid = table.dgvTable[table.SidIndex, 1].Value.ToString();
+                    Call(dialog, "btnBind_Click");
+                    Call(dialog, "btnClose_Click");
+                });
+                Assert.Equal("1001032001010002", sid);
+                RunGatewayRequest(1, 3, 1, 960, 2, 1361);
+
+                gateway.scenesLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 2, 1361);
+                AdvanceGateway.UIDInfo scene = gateway.scenesLists.fileNameList.Single(p => p.myUIDInfo.bytZoneID == 4 && p.myUIDInfo.bytScenID == 3).myUIDInfo;
+                AdvanceGateway.UIDObjectInfo bound = scene.objects.Single();
+                Assert.Equal(sid, bound.sid);
+                Assert.Equal(80, bound.value);
+            }
+        }
+
+        [Fact]
+        public void ElectricMeterSavesAnAlarmLogicAndReadsItBack()
+        {
+            DigitalElectricMeterData meter = new DigitalElectricMeterData();
+            Assert.True(meter.ReadLogic(3, 4, 895));
+            meter.myLogicInfo[2].Enable = 1;
+            meter.myLogicInfo[2].Remark = "Over voltage";
+            meter.myLogicCondition[2].isAPhaseV = true;
+            meter.myLogicCondition[2].intAV1 = 2400;
+            meter.myLogicCondition[2].TrueDelay = 90;
+            Assert.True(meter.SaveLogic(3, 4, 895, 2));
+
+            Assert.True(meter.ReadLogic(3, 4, 895));
+            Assert.Equal(1, meter.myLogicInfo[2].Enable);
+            Assert.Equal("Over voltage", meter.myLogicInfo[2].Remark);
+            Assert.True(meter.myLogicCondition[2].isAPhaseV);
+            Assert.Equal(2400, meter.myLogicCondition[2].intAV1);
+            Assert.Equal(90, meter.myLogicCondition[2].TrueDelay);
+        }
+
+        [Fact]
+        public void EnergyModuleReadsTheFourAlarmThresholdsOfAChannel()
+        {
+            // What the module holds for Modbus channel 1: count, then each threshold after a gap byte.
+            bus.HoldOn(3, 3, 0x3597, EnergyType.Modbus, 1, 4, 0, 0, 100, 0, 0, 200, 0, 0x01, 0x2C, 0, 0x01, 0x90);
+            EnergyModule em = new EnergyModule();
+            em.LoadChanneltoEnergyStruct();
+            Assert.True(em.ReadEachChannelAlarmPreset(new byte[] { EnergyType.Modbus, 1 }, EnergyType.Modbus, 3, 3, 0));
+            var preset = em.oModbus[0].channelInfo.alarmPreset;
+            Assert.Equal(new[] { 100, 200, 300, 400 }, new[] { preset.iAlarmValue1, preset.iAlarmValue2, preset.iAlarmValue3, preset.iAlarmValue4 });
         }
     }
 }
