@@ -39,6 +39,7 @@ namespace ZalteRo
             int count = DeviceTypeList.GetMaxValueFromPublicModeGroup(wdDeviceType);
             for (int i = 1; i <= count; i++) oDimmer.readChannelRemark(false, true, i);
             Shown += btnRead_Click;
+            LEDConfigurationHost.Add(this, oDimmer, SubNetID, DevID, wdDeviceType);
         }
 
         private void ShowChannels()

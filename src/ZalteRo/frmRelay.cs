@@ -39,6 +39,7 @@ namespace ZalteRo
             int count = DeviceTypeList.GetMaxValueFromPublicModeGroup(wdDeviceType);
             for (int i = 1; i <= count; i++) oRelay.readChannelRemark(false, true, i);
             Shown += btnRead_Click;
+            LEDConfigurationHost.Add(this, oRelay, SubNetID, DevID, wdDeviceType);
         }
 
         private void ShowChannels()

@@ -93,6 +93,50 @@ namespace ZalteRo.Tests
             }
         }
 
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// A relay module's panel lights (1-51 type 400): frmRelay, opened by the dispatcher,
+        /// hosts UserLEDConfigurationControl; what the user sets there is written by the form's
+        /// Save and comes back into the control when the form is opened again on a fresh model.
+        /// </summary>
+        [Fact]
+        public void RelayPanelLightsSavedAreReadBackIntoTheLEDControl()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 51, DeviceType = 400, intDIndex = 51, strIP = "" } };
+            CsConst.myRelays = new List<Relay>();
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-51\\Relay", 400, 51))
+            {
+                Assert.IsType<frmRelay>(frm);
+                frm.Show();
+                Application.DoEvents();
+                Find<HScrollBar>(frm, "sb1").Value = 60;
+                Find<HScrollBar>(frm, "sb2").Value = 40;
+                Find<RadioButton>(frm, "rb4").Checked = true;
+                Find<NumericUpDown>(frm, "tbLCDelay").Value = 30;
+                Find<HScrollBar>(frm, "sb3").Value = 7;
+                Find<Button>(frm, "btnSave").PerformClick();
+                Assert.DoesNotContain("no answer", frm.Text);
+            }
+
+            CsConst.myRelays = new List<Relay>();
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-51\\Relay", 400, 51))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal((byte)60, CsConst.myRelays.Single().Backlight);
+                Assert.Equal(60, Find<HScrollBar>(frm, "sb1").Value);
+                Assert.Equal(40, Find<HScrollBar>(frm, "sb2").Value);
+                Assert.True(Find<RadioButton>(frm, "rb4").Checked);
+                Assert.Equal(30, Find<NumericUpDown>(frm, "tbLCDelay").Value);
+                Assert.Equal(7, Find<HScrollBar>(frm, "sb3").Value);
+            }
+        }
+
         static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control c in parent.Controls)
