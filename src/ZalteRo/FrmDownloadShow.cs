@@ -269,6 +269,8 @@ namespace ZalteRo
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (CsConst.calculationWorker == worker) CsConst.calculationWorker = null;
+            // The job has ended: the callers' workers that drain CsConst.TargetsBuf until this is set stop.
+            CsConst.isStopDealReadTargets = true;
             if (e.Error != null) System.Diagnostics.Debug.WriteLine(e.Error.ToString());
             this.DialogResult = isCancelled ? DialogResult.Cancel : DialogResult.OK;
             this.Close();

@@ -72,6 +72,7 @@ namespace ZalteRo
                 if (frm == null) OpenIRACCForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenNewBusRCUForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenFourInchPanelForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenPanelKeysForm(strName, intDeviceType, intDIndex, ref frm);
 
                 if (frm != null && isShow)
                     FormShow(frm, strName);
@@ -110,6 +111,7 @@ namespace ZalteRo
         static partial void OpenIRACCForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenNewBusRCUForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenFourInchPanelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenPanelKeysForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
 
         /// <summary>
         /// Shows a form built by OpenRightFormAccordingItsDeviceType. If a form of the same kind is

@@ -137,6 +137,112 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// The button panel 1-52 (type 252, three keys) as the dispatcher opens it: FrmPanelKeys
+        /// with one UserKeyControl per key, after the form's read on a fresh model.
+        /// </summary>
+        static Form OpenButtonPanel()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 52, DeviceType = 252, intDIndex = 52, strIP = "" } };
+            CsConst.myPanels = new List<Panel>();
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-52\\Button panel", 252, 52);
+            Assert.IsType<FrmPanelKeys>(frm);
+            frm.Show();
+            Application.DoEvents();
+            Assert.EndsWith("Read done", Find<Label>(frm, "lbStatus").Text);
+            return frm;
+        }
+
+        static UserKeyControl Key(Form frm, byte id)
+        {
+            return AllControls(frm).OfType<UserKeyControl>().Single(k => k.ButtonID == id);
+        }
+
+        /// <summary>Lets the key control's target read (its worker filling the grid) finish.</summary>
+        static void WaitForTargets(UserKeyControl key)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (key.isReadTarget && DateTime.Now < end) Pump(50);
+        }
+
+        static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void ButtonPanelKeyModeChosenIsReadBack()
+        {
+            string strMode;
+            using (Form frm = OpenButtonPanel())
+            {
+                Assert.Equal(3, AllControls(frm).OfType<UserKeyControl>().Count());
+                ComboBox cbMode = Find<ComboBox>(Key(frm, 2), "cbMode");
+                cbMode.SelectedIndex = (cbMode.SelectedIndex + 2) % cbMode.Items.Count;
+                strMode = cbMode.Text;
+            }
+            using (Form frm = OpenButtonPanel())
+            {
+                Assert.Equal(ButtonMode.ConvertorKeyModesToPublicModeGroup(strMode), CsConst.myPanels.Single().PanelKey.Single(k => k.ID == 2).Mode);
+                Assert.Equal(strMode, Find<ComboBox>(Key(frm, 2), "cbMode").Text);
+            }
+        }
+
+        [Fact]
+        public void ButtonPanelKeyRemarkTypedIsReadBack()
+        {
+            using (Form frm = OpenButtonPanel())
+            {
+                Key(frm, 1).txtRemark.Text = "Entrance";
+                Pump(3000);
+            }
+            using (Form frm = OpenButtonPanel())
+            {
+                Assert.Equal("Entrance", CsConst.myPanels.Single().PanelKey.Single(k => k.ID == 1).Remark);
+                Assert.Equal("Entrance", Key(frm, 1).txtRemark.Text);
+            }
+        }
+
+        [Fact]
+        public void ButtonPanelKeyTargetSavedIsReadBack()
+        {
+            // The control types the program loads at its start (the grid shows them by name).
+            List<ControlTypeInfo> controlTypes = ButtonControlType.myPublicControlType;
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
+            try
+            {
+                RunButtonPanelKeyTarget();
+            }
+            finally
+            {
+                ButtonControlType.myPublicControlType = controlTypes;
+            }
+        }
+
+        void RunButtonPanelKeyTarget()
+        {
+            using (Form frm = OpenButtonPanel())
+            {
+                UserKeyControl key = Key(frm, 3);
+                Find<ComboBox>(key, "cbMode").SelectedIndex = 1;
+                key.btnTarget.PerformClick();
+                WaitForTargets(key);
+                DataGridView dgv = key.myTagetsView.dgvTarget;
+                dgv.Rows.Clear();
+                dgv.Rows.Add("1", "1", "10", "85", "1", "2", "0", "0");
+                byte[] saved = RENVETOSysPF.GetReadyCMDDataFromDataGrid(dgv, 0, 252);
+                key.btnSave_Click(key.btnSave, EventArgs.Empty);
+                dgv.Rows.Clear();
+                key.btnSure.PerformClick();
+                WaitForTargets(key);
+                Assert.Equal(1, dgv.RowCount);
+                Assert.Equal("10", dgv[2, 0].Value.ToString());
+                Assert.Equal(saved, RENVETOSysPF.GetReadyCMDDataFromDataGrid(dgv, 0, 252));
+            }
+        }
+
         static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control c in parent.Controls)
