@@ -106,7 +106,7 @@ namespace ZalteRo
                         upLoadBackgroundWorker.ReportProgress(20);
                         upLoadBackgroundWorker.ReportProgress(30);
                         upLoadBackgroundWorker.ReportProgress(40);
-                        if (!UpLoadGlobalScene())
+                        if (!UpLoadGlobalSceneList() || !UpLoadGlobalScene())
                         {
                             DialogResult dRsult = MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99504"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                             return;
@@ -117,9 +117,6 @@ namespace ZalteRo
                     else if (bUploadOrDownload == 1)
                     {
                         DownloadSettingFromApp();
-                        // DialogResult is set from the worker thread, and it is set even when
-                        // DownloadSettingFromApp stopped early.
-                        DialogResult = DialogResult.OK;
                     }
                 }
                 else if (CurrentSelectIndex == 2)
@@ -453,6 +450,9 @@ namespace ZalteRo
             {
                 btnOK.Enabled = true;
                 btnDownload.Enabled = true;
+                // The app download ends the dialog with OK once its worker has finished, even when
+                // DownloadSettingFromApp stopped early.
+                if (CurrentSelectIndex == 1 && bUploadOrDownload == 1) DialogResult = DialogResult.OK;
             }
             catch { }
         }

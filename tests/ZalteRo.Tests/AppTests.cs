@@ -223,6 +223,105 @@ namespace ZalteRo.Tests
             Assert.Equal("Lamp", lamp.remark);
         }
 
+        /// <summary>
+        /// frmThirdApp's third-party button with a new app project (from ProjectList) holding a
+        /// light channel and a scene: frmTirdPart, opened by it as a dialog, is pointed at the
+        /// stand-in with the target chosen (index 0 the third-party host's goform services on
+        /// port 8290, 1 the app gateway on 6001), uploads, then downloads; the project the app
+        /// shows afterwards is what came back.
+        /// </summary>
+        ProjectInformation ThirdPartyRoundTrip(int target, out int messages)
+        {
+            string folder = Path.Combine(Application.StartupPath, "iLifeData");
+            bool madeFolder = !Directory.Exists(folder);
+            Directory.CreateDirectory(folder);
+            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dat = Path.Combine(folder, name + ".dat");
+            frmThirdApp app = null;
+            try
+            {
+                using (ProjectList list = new ProjectList(0))
+                {
+                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
+                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
+                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
+                }
+                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                ProjectInformation project = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
+                RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
+                // The channel is marked for the app (its second status byte 0xF8, as the app page leaves it).
+                dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = "Lamp", curStatus = new byte[] { 0, 0xF8 } });
+                project.RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
+                ControlTemplates evening = new ControlTemplates { ID = 1, Name = "Evening" };
+                evening.GpCMD.Add(new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 30, Param1 = 2, Param2 = 60 });
+                project.ScenesList = new List<ControlTemplates> { evening };
+
+                int before = CloseMessageBoxes();
+                // Drives the dialog from its own message loop, one step a tick (its buttons come
+                // back when an upload or download has ended), until it has closed.
+                System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
+                int step = 0;
+                drive.Tick += (o, e) =>
+                {
+                    frmTirdPart tp = Application.OpenForms.OfType<frmTirdPart>().FirstOrDefault();
+                    if (tp == null || !tp.Visible || !((Button)Member(tp, "btnOK")).Enabled) return;
+                    if (step == 0)
+                    {
+                        ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = target;
+                        ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP;
+                        Call(tp, "btnOK_Click", null, EventArgs.Empty);
+                    }
+                    else if (step == 1)
+                        Call(tp, "btnDownload_Click", null, EventArgs.Empty);
+                    step++;
+                };
+                drive.Start();
+                Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
+                drive.Dispose();
+                messages = CloseMessageBoxes() - before;
+
+                ProjectInformation back = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
+                Assert.NotSame(project, back);
+                return back;
+            }
+            finally
+            {
+                if (app != null) { app.Close(); app.Dispose(); }
+                if (File.Exists(dat)) File.Delete(dat);
+                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
+            }
+        }
+
+        static void AssertLampAndEvening(ProjectInformation back)
+        {
+            RenvetoSimpleLights light = (RenvetoSimpleLights)Assert.Single(back.RoomsList.SelectMany(r => r.DevicesList));
+            Assert.Equal(30, light.deviceID);
+            DimmerChannel lamp = Assert.Single(light.sumLightChns);
+            Assert.Equal(2, lamp.id);
+            Assert.Equal("Lamp", lamp.remark);
+            ControlTemplates scene = Assert.Single(back.ScenesList);
+            Assert.Equal("Evening", scene.Name);
+            UVCMD.ControlTargets target = Assert.Single(scene.GpCMD);
+            Assert.Equal(new byte[] { 1, 30, 2, 60 }, new[] { target.SubnetID, target.DeviceID, target.Param1, target.Param2 });
+        }
+
+        [Fact]
+        public void ThirdPartyHostGivesBackTheUploadedProject()
+        {
+            int messages;
+            AssertLampAndEvening(ThirdPartyRoundTrip(0, out messages));
+            Assert.Equal(1, messages);
+        }
+
+        [Fact]
+        public void AppGatewayGivesBackTheUploadedProject()
+        {
+            int messages;
+            AssertLampAndEvening(ThirdPartyRoundTrip(1, out messages));
+            Assert.Equal(0, messages);
+        }
+
         static object Prop(object o, string name) { return o.GetType().GetProperty(name).GetValue(o, null); }
 
         [Fact]
