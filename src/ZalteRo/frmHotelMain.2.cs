@@ -193,6 +193,7 @@ namespace ZalteRo
             {
                 if (myHotelModule == null) return;
                 if (myHotelModule.ChnList == null) return;
+                bIsReading = true;
                 DgChns.Rows.Clear();
                 foreach (HotelModule.Channel myChn in myHotelModule.ChnList)
                 {
@@ -207,6 +208,7 @@ namespace ZalteRo
                 }
             }
             catch { }
+            bIsReading = false;
         }
 
         private void tsbDown_Click(byte bytTag)
@@ -762,6 +764,7 @@ namespace ZalteRo
             {
                 if (this.myHotelModule == null) return;
                 if (this.myHotelModule.sceneLists == null) return;
+                bIsReading = true;
                 this.dgScene.Rows.Clear();
                 for (int i = 0; i < this.myHotelModule.sceneLists.Length; i++)
                 {
@@ -775,6 +778,7 @@ namespace ZalteRo
             catch
             {
             }
+            bIsReading = false;
         }
 
         private void ShowKeysInformationPanel()
@@ -783,6 +787,7 @@ namespace ZalteRo
             {
                 if (this.myHotelModule == null) return;
                 if (this.myHotelModule.MSKeys == null) return;
+                bIsReading = true;
                 this.dgvKey.Rows.Clear();
                 int iIndex = 0;
                 for (int i = 0; i < myHotelModule.MSKeys.Count; i++)
@@ -856,6 +861,7 @@ namespace ZalteRo
 
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
             }
+            bIsReading = false;
         }
 
 
