@@ -265,24 +265,37 @@ namespace ZalteRo.Tests
                 drive.Tick += (o, e) =>
                 {
                     frmTirdPart tp = Application.OpenForms.OfType<frmTirdPart>().FirstOrDefault();
-                    if (tp == null || !tp.Visible || !((Button)Member(tp, "btnOK")).Enabled) return;
+                    if (tp == null || !tp.Visible) return;
                     if (step == 0)
                     {
+                        step++;
                         ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = target;
                         ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP;
                         Call(tp, "btnOK_Click", null, EventArgs.Empty);
+                        // The SolbeVio upload has no download: the dialog is left with its exit button.
+                        if (target == 2) Call(tp, "btnExit_Click", null, EventArgs.Empty);
                     }
-                    else if (step == 1)
+                    else if (step == 1 && ((Button)Member(tp, "btnOK")).Enabled)
+                    {
+                        step++;
                         Call(tp, "btnDownload_Click", null, EventArgs.Empty);
-                    step++;
+                    }
                 };
+                // The SolbeVio target asks for its device list in a dialog of its own first: OK.
+                System.Threading.Timer okSolbeVio = new System.Threading.Timer(o =>
+                {
+                    frmSolbeVio sv;
+                    try { sv = Application.OpenForms.OfType<frmSolbeVio>().FirstOrDefault(); } catch { return; }
+                    if (sv != null) try { sv.BeginInvoke((Action)(() => { if (sv.Visible) ((Button)Member(sv, "btnOK")).PerformClick(); })); } catch { }
+                }, null, 300, 300);
                 drive.Start();
                 Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
                 drive.Dispose();
+                okSolbeVio.Dispose();
                 messages = CloseMessageBoxes() - before;
 
                 ProjectInformation back = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
-                Assert.NotSame(project, back);
+                Assert.Equal(target == 2, ReferenceEquals(project, back));
                 return back;
             }
             finally
@@ -320,6 +333,26 @@ namespace ZalteRo.Tests
             int messages;
             AssertLampAndEvening(ThirdPartyRoundTrip(1, out messages));
             Assert.Equal(0, messages);
+        }
+
+        [Fact]
+        public void SolbeVioHostTakesTheMarkedChannels()
+        {
+            int messages;
+            ThirdPartyRoundTrip(2, out messages);
+            Assert.Equal(0, messages);
+            // What the host keeps (its GET gives back the last upload).
+            string kept;
+            using (System.Net.WebClient web = new System.Net.WebClient())
+                kept = web.DownloadString("http://" + servers.IP + ":8080/uploadRenvetoDevices");
+            Newtonsoft.Json.Linq.JArray devices = (Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(kept)["devices"];
+            Newtonsoft.Json.Linq.JToken lamp = devices.Single(d => (string)d["method"] == "common");
+            Assert.Equal("Lamp", (string)lamp["name"]);
+            Assert.Equal((1 << 16) + (30 << 8) + 2, (int)lamp["address"]);
+            // The scenes go in the one special entry, each with its actions.
+            Newtonsoft.Json.Linq.JToken scene = devices.Single(d => (string)d["method"] == "special")["properties"][0]["control"].Single();
+            Assert.Equal("Evening", (string)scene["name"]);
+            Assert.Equal((int)lamp["address"], (int)scene["actions"].Single()["address"]);
         }
 
         static object Prop(object o, string name) { return o.GetType().GetProperty(name).GetValue(o, null); }
