@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZalteRo.Tests
@@ -10,11 +14,108 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class HotelTests
     {
-        public HotelTests(BusStandIn fixture) { }
+        readonly BusStandIn bus;
+
+        public HotelTests(BusStandIn fixture)
+        {
+            bus = fixture;
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
+        }
 
         static HotelModule Host()
         {
             return new HotelModule { bSubNetId = 1, bDeviceId = 60, DIndex = 60, Devname = "1-60\\Room host 201", DevicestrIP = "" };
+        }
+
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        static T Member<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Room host, lighting page: the channels saved with the form's Save button come back into
+        /// the channel grid with its Read button, each in its own row, and filling the grid changes
+        /// no channel (nor sends anything to the device).
+        /// </summary>
+        [Fact]
+        public void RoomChannelsSavedAreReadBackIntoTheGrid()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            CsConst.myHostLists.RemoveAll(h => h.DIndex == 60);
+            using (frmHotelMain frm = (frmHotelMain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\Room host 201", 3500, 60))
+            {
+                try
+                {
+                    HotelModule host = CsConst.myHostLists.Single(h => h.DIndex == 60);
+                    host.MyRead2UpFlags[0] = true;      // the form opens on the page without reading it
+                    frm.Show();
+                    Application.DoEvents();
+                    host.ChnList = Enumerable.Range(1, 48).Select(i => new HotelModule.Channel
+                    {
+                        ID = i, Remark = "Lamp " + i, isSaveRemark = true,
+                        MinValue = i, MaxValue = 50 + i, MaxLevel = 40 + i, PowerOnDelay = i + 2, ProtectDealy = (byte)(i % 60),
+                    }).ToList();
+                    Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                    host.ChnList = null;
+                    Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+
+                    DataGridView grid = Member<DataGridView>(frm, "DgChns");
+                    Assert.Equal(48, grid.RowCount);
+                    for (int r = 0; r < 48; r++)
+                    {
+                        int i = r + 1;
+                        Assert.Equal(new object[] { i, "Lamp " + i, i, 50 + i, 40 + i, i + 2, i % 60 }.Select(v => v.ToString()),
+                                     new[] { 0, 1, 3, 4, 5, 6, 7 }.Select(c => grid[c, r].Value.ToString()));
+                        Assert.Equal("Lamp " + i, host.ChnList[r].Remark);
+                        Assert.Equal(i, host.ChnList[r].MinValue);
+                    }
+                }
+                finally { CsConst.MyEditMode = editMode; }
+            }
+        }
+
+        /// <summary>
+        /// Room host, scenes and dry-contact pages: each row shows its own scene or key, and
+        /// filling the grids changes none of them.
+        /// </summary>
+        [Fact]
+        public void RoomHostPagesShowEachRowAsHeld()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            CsConst.myHostLists.RemoveAll(h => h.DIndex == 60);
+            using (frmHotelMain frm = (frmHotelMain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\Room host 201", 3500, 60))
+            {
+                try
+                {
+                    HotelModule host = CsConst.myHostLists.Single(h => h.DIndex == 60);
+                    for (int i = 0; i < host.MyRead2UpFlags.Length; i++) host.MyRead2UpFlags[i] = true;   // pages only redrawn
+                    host.sceneLists = Enumerable.Range(1, 50).Select(i => new HotelModule.sceneInHost { enable = i % 2 == 1, Remark = "Scene " + i }).ToArray();
+                    host.MSKeys = Enumerable.Range(1, 8).Select(i => new MS04Key { Remark = "Key " + i, bytEnable = 1 }).ToList();
+                    frm.Show();
+                    Application.DoEvents();
+                    TabControl tabs = Member<TabControl>(frm, "tabHotel");
+
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabScene");
+                    DataGridView scenes = Member<DataGridView>(frm, "dgScene");
+                    Assert.Equal(Enumerable.Range(1, 50).Select(i => i + " Scene " + i + " " + (i % 2 == 1)),
+                                 scenes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[2].Value + " " + r.Cells[1].Value));
+                    Assert.Equal("Scene 1", host.sceneLists[0].Remark);
+                    Assert.True(host.sceneLists[0].enable);
+
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabDry");
+                    DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                    Assert.Equal(Enumerable.Range(1, 8).Select(i => "Key " + i), keys.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                    Assert.Equal("Key 1", host.MSKeys[0].Remark);
+                }
+                finally { CsConst.MyEditMode = editMode; }
+            }
         }
 
         [Fact]
@@ -99,6 +200,84 @@ namespace ZalteRo.Tests
             Assert.Equal(17, read.bStartAddress);
         }
 
+        /// <summary>
+        /// New-bus RCU, keys page: a key's remark and on delay typed into the key grid and saved
+        /// come back into the grid with Read.
+        /// </summary>
+        [Fact]
+        public void BusRCUKeysSavedAreReadBackIntoTheGrid()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    TabControl tabs = Member<TabControl>(frm, "tabControl");
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage3");   // reads the keys
+                    DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                    Assert.True(keys.RowCount > 3);
+                    keys.ClearSelection();
+                    keys.Rows[2].Selected = true;
+                    keys[1, 2].Value = "Bed left";
+                    keys[3, 2].Value = "01:05";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    keys[1, 2].Value = "changed";
+                    Call(frm, "btnRef_Click", null, EventArgs.Empty);
+                    Assert.Equal("Bed left", keys[1, 2].Value);
+                    Assert.Equal("01:05", keys[3, 2].Value);
+                    Assert.NotEqual("Bed left", keys[1, 1].Value);
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+        }
+
+        /// <summary>
+        /// Host list: the room host found by the form's search is selected; its network settings
+        /// typed in and saved come back into the fields with Refresh.
+        /// </summary>
+        [Fact]
+        public void HotelListFindsHostAndItsNetworkSettingsSavedAreReadBack()
+        {
+            CsConst.myOnlines = new List<DevOnLine>();
+            // What the room host answers for its network settings before any save: its MAC, its
+            // address, IP, route, MAC and room.
+            bus.HoldOn(1, 60, 0x2040, new byte[] { 2, 0, 0, 0, 0, 0, 1, 60, 1, 60, 192, 168, 1, 60, 192, 168, 1, 1, 2, 0, 0, 0, 1, 60 }
+                .Concat(System.Text.Encoding.ASCII.GetBytes("Room 201".PadRight(20, '\0'))).Concat(new byte[] { 255, 255, 255, 0 }).ToArray());
+            using (FrmHotelList frm = new FrmHotelList())
+            {
+                frm.Show();                                     // starts the search
+                DataGridView grid = Member<DataGridView>(frm, "dgOnline");
+                int row = -1;
+                for (DateTime until = DateTime.Now.AddSeconds(10); row < 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    row = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Value.ToString() == "1" && r.Cells[2].Value.ToString() == "60").Select(r => r.Index).DefaultIfEmpty(-1).First();
+                }
+                Assert.True(row >= 0);
+                grid.CurrentCell = grid[1, row];
+                Call(frm, "dgOnline_CellClick", grid, new DataGridViewCellEventArgs(1, row));
+                IPAddressNew ip = Member<IPAddressNew>(frm, "IpAddress"), mask = Member<IPAddressNew>(frm, "MaskIp"), route = Member<IPAddressNew>(frm, "RouteIp");
+                TextBox room = Member<TextBox>(frm, "tbRoom");
+                Assert.Equal("192.168.1.60", ip.UserControlText);   // read from the host on its selection
+                ip.UserControlText = "192.168.10.61";
+                mask.UserControlText = "255.255.0.0";
+                route.UserControlText = "192.168.10.254";
+                room.Text = "Room 305";
+                Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                ip.UserControlText = "0.0.0.0";
+                room.Text = "";
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal("192.168.10.61", ip.UserControlText);
+                Assert.Equal("255.255.0.0", mask.UserControlText);
+                Assert.Equal("192.168.10.254", route.UserControlText);
+                Assert.Equal("Room 305", room.Text);
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void BusRCUGroupTargetsSavedAreReadBack()
         {
@@ -122,6 +301,43 @@ namespace ZalteRo.Tests
                 Assert.Equal(new[] { a.Type, a.SubnetID, a.DeviceID, a.Param1, a.Param2, a.Param3, a.Param4 },
                              new[] { b.Type, b.SubnetID, b.DeviceID, b.Param1, b.Param2, b.Param3, b.Param4 });
             }
+        }
+
+        /// <summary>
+        /// Hotel AC panel, AC page: the AC function set on the page and saved with its Save button
+        /// comes back onto the page with Read.
+        /// </summary>
+        [Fact]
+        public void HotelACPanelACSettingSavedIsReadBackIntoTheForm()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmHotelACPanel frm = (FrmHotelACPanel)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-61\\Hotel AC panel", 261, 61))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Member<TabControl>(frm, "tabDLP").SelectedTab = Member<TabPage>(frm, "tabAC");   // reads the AC page
+                    CheckBox enable = Member<CheckBox>(frm, "chbFunction");
+                    NumericUpDown dev = Member<NumericUpDown>(frm, "NumHVACDev"), no = Member<NumericUpDown>(frm, "NumAC");
+                    enable.Checked = true;
+                    Member<NumericUpDown>(frm, "NumHVACSub").Value = 1;
+                    dev.Value = 99;
+                    no.Value = 3;
+                    Member<ComboBox>(frm, "cbACType").SelectedIndex = 1;
+                    Call(frm, "btnSaveAC_Click", null, EventArgs.Empty);
+                    enable.Checked = false;
+                    dev.Value = 5;
+                    no.Value = 1;
+                    Call(frm, "tmRead_Click", null, EventArgs.Empty);
+                    Assert.True(enable.Checked);
+                    Assert.Equal(99, dev.Value);
+                    Assert.Equal(3, no.Value);
+                    Assert.Equal(1, Member<ComboBox>(frm, "cbACType").SelectedIndex);
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
         }
 
         [Fact]
