@@ -166,5 +166,100 @@ namespace ZalteRo.Tests
             Assert.Equal(100, target.Param2);
             Assert.Equal("Spots", target.Hint);
         }
-    }
+    
+        /// <summary>The easy design form as the hub opens it, shown (drops land by screen position), with the panel 1-33 and the dimmer 1-11 online.</summary>
+        static FrmEasyDesign OpenWithPanel(params byte[] keyModes)
+        {
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 1, strIP = "", DevName = "1-11\\Hall", isHasSimpleDesign = true, bytSimpleParam = new byte[] { 1, 0, 4 } },
+                new DevOnLine { bytSub = 1, bytDev = 33, DeviceType = 261, intDIndex = 33, strIP = "", DevName = "1-33\\Easy panel" },
+            };
+            Panel panel = new Panel { DIndex = 33, DeviceName = "1-33\\Easy panel", DevicestrIP = "", intDeviceType = 261 };
+            for (int i = 0; i < keyModes.Length; i++) panel.PanelKey.Add(new RENVETOButton { ID = (byte)(i + 1), Mode = keyModes[i] });
+            CsConst.myPanels = new List<Panel> { panel };
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            FrmEasyDesign frm = new FrmEasyDesign();
+            // The questions the form asks on its way (read all remarks when shown, read a key's
+            // targets before filling it) are answered "not now", as the user may.
+            Timer answer = new Timer { Interval = 150 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f is FrmHintDialog) f.DialogResult = DialogResult.Cancel;
+                    else if (f.GetType().Name == "MessageBoxForm" && f.Visible) f.Close();
+            };
+            answer.Start();
+            frm.Disposed += (s, e) => answer.Dispose();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        static T Field<T>(object frm, string name)
+        {
+            return (T)frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+        }
+
+        /// <summary>Drops the grid source onto key row <paramref name="row"/> of the panel grid, as the mouse does.</summary>
+        static void DropOnKey(FrmEasyDesign frm, int row, DataGridView source)
+        {
+            Field<TabControl>(frm, "tabDevice").SelectedIndex = 2;
+            Application.DoEvents();
+            DataGridView keys = Field<DataGridView>(frm, "dgvButton");
+            System.Drawing.Rectangle cell = keys.GetCellDisplayRectangle(0, row, false);
+            System.Drawing.Point at = keys.PointToScreen(new System.Drawing.Point(cell.X + 3, cell.Y + 3));
+            DragEventArgs drop = new DragEventArgs(new DataObject(source), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+            typeof(FrmEasyDesign).GetMethod("dgvButton_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { keys, drop });
+        }
+
+        static UVCMD.ControlTargets ReadKeyTarget(byte key, byte slot)
+        {
+            RENVETOButton button = new RENVETOButton { ID = key };
+            Assert.True(button.readTargetInfo(1, 33, 261, false, 0, slot, ""), "read back");
+            return button.KeyTargets.Single(t => t.ID == slot);
+        }
+
+        [Fact]
+        public void DimmerChannelMadeATargetAndDroppedOnAKeyIsWrittenToThePanel()
+        {
+            using (FrmEasyDesign frm = OpenWithPanel(1))
+            {
+                DataGridView lighting = Field<DataGridView>(frm, "dgvLighting");
+                lighting.ClearSelection();
+                lighting.Rows[2].Selected = true;
+                typeof(FrmEasyDesign).GetMethod("creatTargetInformationToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                DropOnKey(frm, 0, Field<frmCmdTemplates>(frm, "TargetTemplates").myTagetsView.dgvTarget);
+            }
+            UVCMD.ControlTargets target = ReadKeyTarget(1, 1);
+            Assert.Equal(0x59, target.Type);
+            Assert.Equal(1, target.SubnetID);
+            Assert.Equal(11, target.DeviceID);
+            Assert.Equal(3, target.Param1);
+        }
+
+        [Fact]
+        public void CommandTemplateDroppedOnAKeyIsWrittenToThePanel()
+        {
+            ControlTemplates evening = new ControlTemplates { Name = "Evening", GpCMD = new List<UVCMD.ControlTargets>
+            {
+                new UVCMD.ControlTargets { ID = 1, Type = 0x59, SubnetID = 1, DeviceID = 11, Param1 = 1, Param2 = 40 },
+                new UVCMD.ControlTargets { ID = 2, Type = 0x59, SubnetID = 1, DeviceID = 11, Param1 = 4, Param2 = 60 },
+            } };
+            CsConst.myTemplates = new List<ControlTemplates> { evening };
+            using (FrmEasyDesign frm = OpenWithPanel(1, 4))
+            {
+                frmCmdTemplates templates = Field<frmCmdTemplates>(frm, "TargetTemplates");
+                templates.showTvTempLates();
+                DataGridView list = (DataGridView)templates.Controls.Find("LvTemplates", true)[0];
+                list.CurrentCell = list[1, 0];
+                DropOnKey(frm, 1, list);
+            }
+            UVCMD.ControlTargets first = ReadKeyTarget(2, 1), second = ReadKeyTarget(2, 2);
+            Assert.Equal(1, first.Param1);
+            Assert.Equal(40, first.Param2);
+            Assert.Equal(4, second.Param1);
+            Assert.Equal(60, second.Param2);
+        }
+}
 }
