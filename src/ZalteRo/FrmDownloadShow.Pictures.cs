@@ -16,6 +16,8 @@ namespace ZalteRo
         public const int PictureReadOpcode = 0x19F0;
         public const int PictureWriteOpcode = 0x19F2;
         public const int PictureBlock = 64;
+        /// <summary>Where a DLP keeps its four pages of key pictures (OFF pages, then ON pages); the user icons sit at 0x41DB0.</summary>
+        public const long DLPPagesAddress = 0;
 
         private void ReadOrWritePictures(byte[] head, bool isWrite)
         {
@@ -35,7 +37,20 @@ namespace ZalteRo
                     Report((i + 1) * 100 / icons.Count);
                 }
             }
-            else if (oEnviro != null && oEnviro.myPicInfo != null)
+            if (oPanel != null && DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(intDeviceType) && !DLPPanelDeviceTypeList.minColorDLPDeviceType.Contains(intDeviceType)
+                && (oPanel.IconOFF != null || !isWrite))
+            {
+                // The key pages the picture editor builds in IconOFF/IconON (four pages and the four flags).
+                if (oPanel.IconOFF == null)
+                {
+                    int intLength = 5124;
+                    oPanel.IconOFF = new byte[intLength];
+                    oPanel.IconON = new byte[intLength];
+                }
+                if (isWrite ? !WritePicture(head, DLPPagesAddress, oPanel.IconOFF, isWireless) || !WritePicture(head, DLPPagesAddress + oPanel.IconOFF.Length, oPanel.IconON, isWireless)
+                            : !ReadPicture(head, DLPPagesAddress, oPanel.IconOFF, isWireless) || !ReadPicture(head, DLPPagesAddress + oPanel.IconOFF.Length, oPanel.IconON, isWireless)) return;
+            }
+            if (oPanel == null && oEnviro != null && oEnviro.myPicInfo != null)
             {
                 for (int i = 0; i < oEnviro.myPicInfo.Count && !isCancelled; i++)
                 {

@@ -9,6 +9,9 @@ namespace ZalteRo
         private DataGridView dgvDevice;
         private FlowLayoutPanel flLeft;
         private Button btnDownload;
+        // Read from / write to the ticked panels: btnDownload_Click takes the direction from Tag (0 read, 1 write).
+        private Button btnRead;
+        private Button btnWrite;
         private CheckBox chbSelect;
         private CheckBox chbAllIcons;
         private CheckBox chbOption;
@@ -455,6 +458,8 @@ namespace ZalteRo
             this.dgvDevice = new DataGridView();
             this.flLeft = new FlowLayoutPanel();
             this.btnDownload = new Button();
+            this.btnRead = new Button();
+            this.btnWrite = new Button();
             this.chbSelect = new CheckBox();
             this.chbAllIcons = new CheckBox();
             this.chbOption = new CheckBox();
@@ -911,6 +916,15 @@ namespace ZalteRo
             this.btnDownload.Name = "btnDownload";
             this.btnDownload.Text = "btnDownload";
             this.btnDownload.AutoSize = true;
+            this.btnDownload.Tag = 1;
+            this.btnRead.Name = "btnRead";
+            this.btnRead.Text = "btnRead";
+            this.btnRead.AutoSize = true;
+            this.btnRead.Tag = 0;
+            this.btnWrite.Name = "btnWrite";
+            this.btnWrite.Text = "btnWrite";
+            this.btnWrite.AutoSize = true;
+            this.btnWrite.Tag = 1;
             this.chbSelect.Name = "chbSelect";
             this.chbSelect.Text = "chbSelect";
             this.chbSelect.AutoSize = true;
@@ -1769,6 +1783,11 @@ namespace ZalteRo
             this.fltabkeluger.Dock = DockStyle.Fill;
             this.fltabkeluger.AutoScroll = true;
             this.tabkeluger.Text = "tabkeluger";
+            // Blank key pictures (nothing drawn) until a picture is put on a key; the page conversion draws every one of them.
+            this.pag1OFF1.Image = new System.Drawing.Bitmap(80, 32); this.pag1OFF2.Image = new System.Drawing.Bitmap(80, 32); this.pag1OFF3.Image = new System.Drawing.Bitmap(80, 32); this.pag1OFF4.Image = new System.Drawing.Bitmap(80, 32); this.pag1ON1.Image = new System.Drawing.Bitmap(80, 32); this.pag1ON2.Image = new System.Drawing.Bitmap(80, 32); this.pag1ON3.Image = new System.Drawing.Bitmap(80, 32); this.pag1ON4.Image = new System.Drawing.Bitmap(80, 32);
+            this.pag2OFF1.Image = new System.Drawing.Bitmap(80, 32); this.pag2OFF2.Image = new System.Drawing.Bitmap(80, 32); this.pag2OFF3.Image = new System.Drawing.Bitmap(80, 32); this.pag2OFF4.Image = new System.Drawing.Bitmap(80, 32); this.pag2ON1.Image = new System.Drawing.Bitmap(80, 32); this.pag2ON2.Image = new System.Drawing.Bitmap(80, 32); this.pag2ON3.Image = new System.Drawing.Bitmap(80, 32); this.pag2ON4.Image = new System.Drawing.Bitmap(80, 32);
+            this.pag3OFF1.Image = new System.Drawing.Bitmap(80, 32); this.pag3OFF2.Image = new System.Drawing.Bitmap(80, 32); this.pag3OFF3.Image = new System.Drawing.Bitmap(80, 32); this.pag3OFF4.Image = new System.Drawing.Bitmap(80, 32); this.pag3ON1.Image = new System.Drawing.Bitmap(80, 32); this.pag3ON2.Image = new System.Drawing.Bitmap(80, 32); this.pag3ON3.Image = new System.Drawing.Bitmap(80, 32); this.pag3ON4.Image = new System.Drawing.Bitmap(80, 32);
+            this.pag4OFF1.Image = new System.Drawing.Bitmap(80, 32); this.pag4OFF2.Image = new System.Drawing.Bitmap(80, 32); this.pag4OFF3.Image = new System.Drawing.Bitmap(80, 32); this.pag4OFF4.Image = new System.Drawing.Bitmap(80, 32); this.pag4ON1.Image = new System.Drawing.Bitmap(80, 32); this.pag4ON2.Image = new System.Drawing.Bitmap(80, 32); this.pag4ON3.Image = new System.Drawing.Bitmap(80, 32); this.pag4ON4.Image = new System.Drawing.Bitmap(80, 32);
             this.pnl1OFF1.Size = new System.Drawing.Size(80, 32); this.pnl1OFF1.AllowDrop = true; this.pag1OFF1.Dock = DockStyle.Fill; this.pag1OFF1.Tag = 1;
             this.pnl1OFF2.Size = new System.Drawing.Size(80, 32); this.pnl1OFF2.AllowDrop = true; this.pag1OFF2.Dock = DockStyle.Fill; this.pag1OFF2.Tag = 2;
             this.pnl1OFF3.Size = new System.Drawing.Size(80, 32); this.pnl1OFF3.AllowDrop = true; this.pag1OFF3.Dock = DockStyle.Fill; this.pag1OFF3.Tag = 3;
@@ -1901,6 +1920,8 @@ namespace ZalteRo
             this.splitMain.Panel1.Controls.Add(this.pnlLeft);
             this.pnlLeft.Controls.Add(this.dgvDevice);
             this.pnlLeft.Controls.Add(this.flLeft);
+            this.flLeft.Controls.Add(this.btnRead);
+            this.flLeft.Controls.Add(this.btnWrite);
             this.flLeft.Controls.Add(this.btnDownload);
             this.flLeft.Controls.Add(this.chbSelect);
             this.flLeft.Controls.Add(this.chbAllIcons);
@@ -2331,6 +2352,8 @@ namespace ZalteRo
             this.numColor.ValueChanged += new System.EventHandler(this.numColor_ValueChanged);
             this.chbSelect.CheckedChanged += new System.EventHandler(this.chbSelect_CheckedChanged);
             this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
+            this.btnRead.Click += new System.EventHandler(this.btnDownload_Click);
+            this.btnWrite.Click += new System.EventHandler(this.btnDownload_Click);
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             this.btnPaste.Click += new System.EventHandler(this.btnPaste_Click);

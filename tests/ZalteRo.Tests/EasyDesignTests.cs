@@ -261,5 +261,41 @@ namespace ZalteRo.Tests
             Assert.Equal(4, second.Param1);
             Assert.Equal(60, second.Param2);
         }
+
+        [Fact]
+        public void DLPKeyPageEditedInThePictureEditorIsWrittenAndReadBack()
+        {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 34, DeviceType = 272, intDIndex = 34, strIP = "", DevName = "1-34\\DLP panel" } };
+            // Its pages as read from it before (blank), shown when the panel is picked.
+            Panel panel = new Panel { DIndex = 34, DeviceName = "1-34\\DLP panel", DevicestrIP = "", intDeviceType = 272, IconOFF = new byte[5124], IconON = new byte[5124] };
+            CsConst.myPanels = new List<Panel> { panel };
+            byte[] written;
+            using (FrmEditPanlePicture frm = new FrmEditPanlePicture())
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
+                devices.CurrentCell = devices[1, 0];
+                devices[0, 0].Value = true;
+                // A picture put on the first key of page 1 (OFF state): its left half black.
+                PictureBox key = Field<PictureBox>(frm, "pag1OFF1");
+                System.Drawing.Bitmap image = new System.Drawing.Bitmap(key.Width, key.Height);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, key.Width / 2, key.Height);
+                }
+                key.Image = image;
+                MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
+                Assert.NotNull(panel.IconOFF);
+                written = (byte[])panel.IconOFF.Clone();
+                panel.IconOFF = new byte[5124];
+                panel.IconON = new byte[5124];
+                click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+            }
+            Assert.Contains(written, b => b != 0);
+            Assert.Equal(written, panel.IconOFF);
+        }
 }
 }
