@@ -1362,7 +1362,13 @@ namespace ZalteRo
             this.dgvKeluger.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvKeluger_c0", HeaderText = "0" });
             this.dgvKeluger.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvKeluger_c1", HeaderText = "1" });
             this.dgvKeluger.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvKeluger_c2", HeaderText = "2" });
+            // Each row: number, name, size "w*h", the picture and its address (cbKeluger_SelectedIndexChanged).
+            this.dgvKeluger.Columns.Add(new DataGridViewImageColumn { Name = "dgvKeluger_c3", HeaderText = "3" });
+            this.dgvKeluger.Columns.Add(new DataGridViewTextBoxColumn { Name = "dgvKeluger_c4", HeaderText = "4" });
             this.cbType.Name = "cbType";
+            // The picture sizes cbType_SelectedIndexChanged sets out, in its order.
+            this.cbType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbType.Items.AddRange(new object[] { "40*32", "80*32", "40*48", "80*48" });
             this.pnlOLED2.Name = "pnlOLED2";
             this.pnlOLED4.Name = "pnlOLED4";
             this.pnlOLED6.Name = "pnlOLED6";
@@ -2292,7 +2298,7 @@ namespace ZalteRo
             this.cmsU.Items.Add(this.tsm1);
             this.cmsU.Items.Add(this.toolStripMenuItem1);
             this.tabBtn.Controls.Add(this.flTools);
-            this.dgvDevice.SelectionChanged += new System.EventHandler(this.dgvDevice_SelectionChanged);
+            this.dgvDevice.SelectionChanged += new System.EventHandler(this.dgvDevice_CurrentRowChanged);
             this.hScrollBar2.ValueChanged += new System.EventHandler(this.hScrollBar2_ValueChanged);
             this.sbC2.ValueChanged += new System.EventHandler(this.sbC2_ValueChanged);
             this.btnC1.Click += new System.EventHandler(this.btnC1_Click);

@@ -71,5 +71,20 @@ namespace ZalteRo
                 }
             }
         }
-    }
+    
+        private DataGridViewRow lastDeviceRow;
+
+        /// <summary>
+        /// The panel is picked (dgvDevice_SelectionChanged) when another row becomes current. Mono also
+        /// raises SelectionChanged when CurrentCell is set to the row it already is on, as
+        /// btnDownload_Click does before writing; that reloaded the pages over the edits.
+        /// </summary>
+        private void dgvDevice_CurrentRowChanged(object sender, EventArgs e)
+        {
+            DataGridViewRow row = dgvDevice.CurrentRow;
+            if (row == null || row == lastDeviceRow) return;
+            lastDeviceRow = row;
+            dgvDevice_SelectionChanged(sender, e);
+        }
+}
 }

@@ -275,7 +275,8 @@ namespace ZalteRo.Tests
                 frm.Show();
                 Application.DoEvents();
                 DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
-                devices.CurrentCell = devices[1, 0];
+                // The panel's row picked and ticked (its tick box clicked).
+                devices.CurrentCell = devices[0, 0];
                 devices[0, 0].Value = true;
                 // A picture put on the first key of page 1 (OFF state): its left half black.
                 PictureBox key = Field<PictureBox>(frm, "pag1OFF1");
