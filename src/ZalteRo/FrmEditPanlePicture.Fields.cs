@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -84,6 +85,18 @@ namespace ZalteRo
             DataGridViewRow row = dgvDevice.CurrentRow;
             if (row == null || row == lastDeviceRow) return;
             lastDeviceRow = row;
+            // Devices found or added on the hub are only in the online list: a panel picked here
+            // the first time gets its model in CsConst.myPanels, where the editor looks for it.
+            int intType, intDIndex;
+            if (int.TryParse(Convert.ToString(row.Cells[7].Value), out intType) && int.TryParse(Convert.ToString(row.Cells[8].Value), out intDIndex)
+                && (DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(intType) || NormalPanelDeviceTypeList.WirelessSimpleFloorHeatingDeviceTypeList.Contains(intType)
+                    || NormalPanelDeviceTypeList.minWirelessOLEDDeviceType.Contains(intType))
+                && !CsConst.myPanels.Exists(p => p.DIndex == intDIndex))
+            {
+                DevOnLine online = CsConst.myOnlines.Find(d => d.intDIndex == intDIndex);
+                CsConst.myPanels.Add(new Panel { DIndex = intDIndex, intDeviceType = intType,
+                    DeviceName = online == null ? "" : online.DevName, DevicestrIP = online == null ? "" : online.strIP });
+            }
             dgvDevice_SelectionChanged(sender, e);
         }
 }
