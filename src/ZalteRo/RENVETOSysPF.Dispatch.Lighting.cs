@@ -56,7 +56,9 @@ namespace ZalteRo
         {
             if (!MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(intDeviceType))
                 return;
-            MS04 oModel = GetDeviceModel(CsConst.myDrys, intDIndex, x => x.DIndex, () => new MS04());
+            // the types with a dimming curve keep it (and their dimmer channels) in MS04GenerationOneD
+            MS04 oModel = GetDeviceModel(CsConst.myDrys, intDIndex, x => x.DIndex,
+                () => MS04DeviceTypeList.WirelessMS04WithDimmerCurve.Contains(intDeviceType) ? new MS04GenerationOneD() : new MS04());
             string strIP = GetDeviceIPByDIndex(intDIndex);
             if (strIP != "") oModel.DevicestrIP = strIP;
             frm = new frmMS04(oModel, strName, intDIndex, intDeviceType);

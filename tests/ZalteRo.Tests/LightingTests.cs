@@ -276,112 +276,178 @@ namespace ZalteRo.Tests
             GridFormRoundTrip("3-80\\Fan controller", 930, 9105, () => CsConst.myFans.RemoveAll(p => p.DIndex == 9105), 1, "Ceiling");
         }
 
-        [Fact]
-        public void DryContactFormSavesAndReadsKeyRemarksAndModes()
+        /// <summary>
+        /// The dry-contact module form as the hub opens it (the dispatcher, its model dropped from
+        /// CsConst.myDrys first), shown and its keys read into its UserDryContactControl.
+        /// </summary>
+        static Form OpenDryContact(string name, int type, int dindex)
         {
-            GridFormRoundTrip("3-70\\Dry contact", 155, 9106, () => CsConst.myDrys.RemoveAll(p => p.DIndex == 9106), 1, "Door");
-            GridFormRoundTrip("3-70\\Dry contact", 155, 9106, () => CsConst.myDrys.RemoveAll(p => p.DIndex == 9106), 2, "3");
+            CsConst.myDrys.RemoveAll(p => p.DIndex == dindex);
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(name, type, dindex);
+            Assert.IsType<frmMS04>(frm);
+            frm.Show();
+            Application.DoEvents();
+            Call(frm, "btnRead_Click");
+            Assert.DoesNotContain("no answer", frm.Text);
+            return frm;
+        }
+
+        static UserDryContactControl DryControl(Form frm) { return Field<UserDryContactControl>(frm, "myDryContact"); }
+
+        static DataGridView DryKeys(Form frm) { return Field<DataGridView>(DryControl(frm), "dgvKey"); }
+
+        /// <summary>The last window of this kind the handler just opened (modeless).</summary>
+        static T Opened<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
+
+        /// <summary>
+        /// Runs act on the modal dialog of kind T once its loop is idle, then closes it (the
+        /// handler that opens it with ShowDialog returns then).
+        /// </summary>
+        static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dlg == null) return;
+                Application.Idle -= idle;
+                try { act(dlg); } finally { dlg.Close(); }
+            };
+            Application.Idle += idle;
+        }
+
+        [Fact]
+        public void DryContactKeyRemarkAndModeSavedAndReadBack()
+        {
+            string mode;
+            using (Form frm = OpenDryContact("3-70\\Dry contact", 155, 9106))
+            {
+                DataGridView keys = DryKeys(frm);
+                mode = Field<DataGridViewComboBoxColumn>(DryControl(frm), "clK3").Items[3].ToString();
+                keys.ClearSelection();
+                keys[1, 2].Value = "Door";
+                keys[2, 2].Value = mode;
+                Call(frm, "btnSave_Click");
+                Assert.DoesNotContain("no answer", frm.Text);
+            }
+            using (Form frm = OpenDryContact("3-70\\Dry contact", 155, 9106))
+            {
+                DataGridView keys = DryKeys(frm);
+                Assert.Equal("Door", keys[1, 2].Value);
+                Assert.Equal(mode, keys[2, 2].Value);
+                Assert.Equal(3, CsConst.myDrys.Single(p => p.DIndex == 9106).MSKeys[2].Mode);
+            }
         }
 
         [Fact]
         public void DryContactOutputTypeAndBrightnessSavedAndRead()
         {
-            MS04 dry = new MS04 { DIndex = 9107, DeviceType = 169, DevicestrIP = "" };
-            dry.ReadDefaultInfo();
-            using (FrmMSTypeAndBrightness frm = new FrmMSTypeAndBrightness("3-71\\Dry contact", dry, 169, 9107))
+            using (Form host = OpenDryContact("3-71\\Dry contact with outputs", 169, 9107))
             {
-                frm.Show();
-                DataGridView dgv = Field<DataGridView>(frm, "dgvTarget");
-                DataGridViewComboBoxColumn types = Field<DataGridViewComboBoxColumn>(frm, "cl2"), modes = Field<DataGridViewComboBoxColumn>(frm, "cl6");
-                // the language file of the tests has no texts for the two lists: they get their own
-                types.Items.Clear(); types.Items.AddRange("Switch", "Dimmer");
-                modes.Items.Clear(); modes.Items.AddRange("Mode 1", "Mode 2", "Mode 3", "Mode 4");
-                Call(frm, "btnRead_Click");
-                dgv.ClearSelection();
-                dgv[1, 1].Value = types.Items[1];
-                dgv[3, 1].Value = "20";
-                dgv[4, 1].Value = "90";
-                dgv[5, 1].Value = modes.Items[2];
-                Call(frm, "btnSave_Click");
-                dry.arayLEDOutputMode = null;
-                Call(frm, "btnRead_Click");
-                Assert.Equal(types.Items[1], dgv[1, 1].Value);
-                Assert.Equal("20", dgv[3, 1].Value.ToString());
-                Assert.Equal("90", dgv[4, 1].Value.ToString());
-                Assert.Equal(modes.Items[2], dgv[5, 1].Value);
-                Assert.Equal(3, dry.arayLEDOutputMode[1]);
+                Call(DryControl(host), "btnMS38_Click");
+                MS04 dry = CsConst.myDrys.Single(p => p.DIndex == 9107);
+                using (FrmMSTypeAndBrightness frm = Opened<FrmMSTypeAndBrightness>())
+                {
+                    DataGridView dgv = Field<DataGridView>(frm, "dgvTarget");
+                    DataGridViewComboBoxColumn types = Field<DataGridViewComboBoxColumn>(frm, "cl2"), modes = Field<DataGridViewComboBoxColumn>(frm, "cl6");
+                    // the language file of the tests has no texts for the two lists: they get their own
+                    types.Items.Clear(); types.Items.AddRange("Switch", "Dimmer");
+                    modes.Items.Clear(); modes.Items.AddRange("Mode 1", "Mode 2", "Mode 3", "Mode 4");
+                    Call(frm, "btnRead_Click");
+                    dgv.ClearSelection();
+                    dgv[1, 1].Value = types.Items[1];
+                    dgv[3, 1].Value = "20";
+                    dgv[4, 1].Value = "90";
+                    dgv[5, 1].Value = modes.Items[2];
+                    Call(frm, "btnSave_Click");
+                    dry.arayLEDOutputMode = null;
+                    Call(frm, "btnRead_Click");
+                    Assert.Equal(types.Items[1], dgv[1, 1].Value);
+                    Assert.Equal("20", dgv[3, 1].Value.ToString());
+                    Assert.Equal("90", dgv[4, 1].Value.ToString());
+                    Assert.Equal(modes.Items[2], dgv[5, 1].Value);
+                    Assert.Equal(3, dry.arayLEDOutputMode[1]);
+                }
             }
         }
 
         [Fact]
         public void DryContactTemperatureBroadcastSavedAndRead()
         {
-            MS04 dry = new MS04 { DIndex = 9108, DeviceType = 155, DevicestrIP = "" };
-            using (frmDryContactBroadCastTemperatureSetting frm = new frmDryContactBroadCastTemperatureSetting(3, 70, 9108, dry, 155))
+            bool broadcast = false; string dev = null; decimal adjust = 0;
+            using (Form host = OpenDryContact("3-73\\Dry contact with temperature", 159, 9108))
             {
-                Field<CheckBox>(frm, "chbBroadCast").Checked = true;
-                Field<TextBox>(frm, "txtBroadSub").Text = "1";
-                Field<TextBox>(frm, "txtBroadDev").Text = "9";
-                Field<NumericUpDown>(frm, "numAdjust").Value = 12;
-                Call(frm, "btnSave_Click");
-                Field<CheckBox>(frm, "chbBroadCast").Checked = false;
-                Field<TextBox>(frm, "txtBroadDev").Text = "0";
-                Field<NumericUpDown>(frm, "numAdjust").Value = 10;
-                Call(frm, "btnRead_Click");
-                Assert.True(Field<CheckBox>(frm, "chbBroadCast").Checked);
-                Assert.Equal("9", Field<TextBox>(frm, "txtBroadDev").Text);
-                Assert.Equal(12, Field<NumericUpDown>(frm, "numAdjust").Value);
+                WhenShown<frmDryContactBroadCastTemperatureSetting>(frm =>
+                {
+                    Field<CheckBox>(frm, "chbBroadCast").Checked = true;
+                    Field<TextBox>(frm, "txtBroadSub").Text = "1";
+                    Field<TextBox>(frm, "txtBroadDev").Text = "9";
+                    Field<NumericUpDown>(frm, "numAdjust").Value = 12;
+                    Call(frm, "btnSave_Click");
+                    Field<CheckBox>(frm, "chbBroadCast").Checked = false;
+                    Field<TextBox>(frm, "txtBroadDev").Text = "0";
+                    Field<NumericUpDown>(frm, "numAdjust").Value = 10;
+                    Call(frm, "btnRead_Click");
+                    broadcast = Field<CheckBox>(frm, "chbBroadCast").Checked;
+                    dev = Field<TextBox>(frm, "txtBroadDev").Text;
+                    adjust = Field<NumericUpDown>(frm, "numAdjust").Value;
+                });
+                Call(DryControl(host), "btnBroadcastTemp_Click");
             }
+            Assert.True(broadcast);
+            Assert.Equal("9", dev);
+            Assert.Equal(12, adjust);
         }
 
         [Fact]
         public void DryContactDimmingTemplateSavedAndRead()
         {
-            CsConst.myDrys.RemoveAll(p => p.DIndex == 9109);
-            MS04GenerationOneD dry = new MS04GenerationOneD { DIndex = 9109, DeviceType = 166, DevicestrIP = "" };
-            dry.ReadDefaultInfo();
-            CsConst.myDrys.Add(dry);
-            for (int i = 0; i < 101; i++) dry.DimProFile[i] = (byte)i;
-            using (frmDimTemplates frm = new frmDimTemplates("3-72\\Dimmer input", 166, dry))
+            using (Form host = OpenDryContact("3-72\\Wireless dry contact with dimmer", 166, 9109))
             {
-                frm.Show();
-                DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
-                dgv[30, 0].Value = "200";
-                dgv[80, 0].Value = "250";
-                Call(frm, "btnSave3_Click");
+                MS04GenerationOneD dry = Assert.IsType<MS04GenerationOneD>(CsConst.myDrys.Single(p => p.DIndex == 9109));
+                Call(host, "btnDimTemplates_Click");
+                using (frmDimTemplates frm = Opened<frmDimTemplates>())
+                {
+                    DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
+                    dgv[30, 0].Value = "200";
+                    dgv[80, 0].Value = "250";
+                    Call(frm, "btnSave3_Click");
+                }
+                dry.DimProFile = new byte[101];
+                Call(host, "btnDimTemplates_Click");
+                using (frmDimTemplates frm = Opened<frmDimTemplates>())
+                {
+                    DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
+                    Assert.Equal("200", dgv[30, 0].Value.ToString());
+                    Assert.Equal("250", dgv[80, 0].Value.ToString());
+                }
             }
-            dry.DimProFile = new byte[101];
-            CsConst.MyUPload2DownLists = new List<byte[]> { Request(3, 72, 166, 3, 9109) };
-            CsConst.MyUpload2Down = 0;
-            using (FrmDownloadShow show = new FrmDownloadShow()) show.ShowDialog();
-            Assert.Equal(200, dry.DimProFile[30]);
-            Assert.Equal(250, dry.DimProFile[80]);
-            Assert.Equal(100, dry.DimProFile[100]);
         }
 
         [Fact]
         public void DryContactAnalogCurveSavedAndRead()
         {
-            CsConst.myDrys.RemoveAll(p => p.DIndex == 9110);
-            MS04 dry = new MS04 { DIndex = 9110, DeviceType = 155, DevicestrIP = "" };
-            dry.ReadDefaultInfo();
-            dry.myRange.Add(new MS04.CurveRange { Count = 10 });
-            dry.myRange[0].arayPoint[0] = 32768;
-            dry.myRange[0].arayPoint[10] = 32768 | 5000;
-            CsConst.myDrys.Add(dry);
-            using (FrmCurve frm = new FrmCurve("3-70\\Dry contact", dry, 1, 0, 0, 100, 10, 0, 155))
+            using (Form host = OpenDryContact("3-70\\Dry contact", 155, 9110))
             {
-                frm.Show();
-                DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
-                Assert.Equal(2, dgv.ColumnCount);
-                dgv[1, 0].Value = "8000";
-                Call(frm, "btnSave5_Click");
+                MS04 dry = CsConst.myDrys.Single(p => p.DIndex == 9110);
+                DataGridView keys = DryKeys(host);
+                keys.CurrentCell = keys[0, 1];
+                Call(host, "btnCurve_Click");
+                using (FrmCurve frm = Opened<FrmCurve>())
+                {
+                    DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
+                    Assert.Equal(2, dgv.ColumnCount);
+                    dgv[0, 0].Value = "0";
+                    dgv[1, 0].Value = "8000";
+                    Call(frm, "btnSave5_Click");
+                }
+                dry.myRange[1] = new MS04.CurveRange();
+                Call(host, "btnCurve_Click");
+                using (FrmCurve frm = Opened<FrmCurve>())
+                    Assert.Equal("8000", Field<DataGridView>(frm, "dgvCurve")[1, 0].Value);
+                Assert.Equal(32768 | 8000, dry.myRange[1].arayPoint[10]);
+                Assert.Equal(4000, dry.myRange[1].arayPoint[5]);
             }
-            dry.myRange[0] = new MS04.CurveRange();
-            Run(0, Request(3, 70, 155, 5, 9110, 1, 1));
-            Assert.Equal(10, dry.myRange[0].Count);
-            Assert.Equal(32768 | 8000, dry.myRange[0].arayPoint[10]);
-            Assert.Equal(4000, dry.myRange[0].arayPoint[5]);
         }
 
         [Fact]
@@ -590,20 +656,24 @@ namespace ZalteRo.Tests
         public void DryContactKeyTargetsSavedAndRead()
         {
             ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
-            MS04 dry = new MS04 { DIndex = 9111, DeviceType = 155, DevicestrIP = "" };
-            dry.ReadDefaultInfo();
-            dry.MSKeys[1].KeyTargets = new List<UVCMD.ControlTargets> { new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 3, Param2 = 80 } };
-            // as the dry-contact control's target button opens it for the second input
-            using (FrmPanelKeyTarget frm = new FrmPanelKeyTarget("3-70\\Dry contact", dry, 0, 1, 155, 0))
+            using (Form host = OpenDryContact("3-70\\Dry contact", 155, 9111))
             {
-                Call(frm, "btnSave_Click");
-                dry.MSKeys[1].KeyTargets = null;
-                Call(frm, "btnRead_Click");
+                MS04 dry = CsConst.myDrys.Single(p => p.DIndex == 9111);
+                dry.MSKeys[1].KeyTargets = new List<UVCMD.ControlTargets> { new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 3, Param2 = 80 } };
+                DataGridView keys = DryKeys(host);
+                keys.CurrentCell = keys[0, 1];
+                Call(DryControl(host), "btnCMD_Click");
+                using (FrmPanelKeyTarget frm = Opened<FrmPanelKeyTarget>())
+                {
+                    Call(frm, "btnSave_Click");
+                    dry.MSKeys[1].KeyTargets = null;
+                    Call(frm, "btnRead_Click");
+                }
+                UVCMD.ControlTargets t = dry.MSKeys[1].KeyTargets.First(p => p.ID == 1);
+                Assert.Equal(89, t.Type);
+                Assert.Equal(10, t.DeviceID);
+                Assert.Equal(80, t.Param2);
             }
-            UVCMD.ControlTargets t = dry.MSKeys[1].KeyTargets.First(p => p.ID == 1);
-            Assert.Equal(89, t.Type);
-            Assert.Equal(10, t.DeviceID);
-            Assert.Equal(80, t.Param2);
         }
     
         /// <summary>
