@@ -39,6 +39,8 @@ namespace ZalteRo
             oMS04.ReadDefaultInfo();
 
             myDryContact = new UserDryContactControl(oMS04, wdDeviceType, intDIndex, SubNetID, DevID, strName);
+            // the control's own size, before docking fits it to the form
+            Size szControl = myDryContact.Size;
             myDryContact.Dock = DockStyle.Fill;
             dgvKey = (DataGridView)myDryContact.Controls.Find("dgvKey", true)[0];
 
@@ -57,7 +59,7 @@ namespace ZalteRo
             pnl.Controls.AddRange(new Control[] { btnRead, btnSave, btnSaveAndClose, btnCurve, btnDimTemplates });
             Controls.Add(myDryContact);
             Controls.Add(pnl);
-            ClientSize = new Size(myDryContact.Width, myDryContact.Height + pnl.Height);
+            ClientSize = new Size(szControl.Width, szControl.Height + pnl.Height);
             Name = "frmMS04";
             Text = strName;
             Tag = strName;
@@ -119,6 +121,9 @@ namespace ZalteRo
             if (RENVETOSysPF.IsAlreadyOpenedForm("FrmCurve")) return;
             while (oMS04.myRange.Count <= intKey) oMS04.myRange.Add(new MS04.CurveRange());
             ReadPage(5, (byte)(intKey + 1), 1);
+            // FrmCurve looks for chosen points in the slots 0..Count, and nothing else sets it:
+            // the curve has the 11 slots of its scale
+            oMS04.myRange[intKey].Count = 10;
             FrmCurve frm = new FrmCurve(myDevName, oMS04, 1, 0, 0, 100, 10, intKey, mywdDeviceType);
             frm.Show();
         }

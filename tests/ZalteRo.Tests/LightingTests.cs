@@ -436,17 +436,24 @@ namespace ZalteRo.Tests
                 using (FrmCurve frm = Opened<FrmCurve>())
                 {
                     DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
-                    Assert.Equal(2, dgv.ColumnCount);
                     dgv[0, 0].Value = "0";
-                    dgv[1, 0].Value = "8000";
+                    dgv[dgv.ColumnCount - 1, 0].Value = "8000";
+                    // a chosen point at 30 %
+                    Field<ComboBox>(frm, "cbX").SelectedIndex = 3;
+                    Field<TextBox>(frm, "txtValue").Text = "3000";
+                    Call(frm, "btnAdd_Click");
                     Call(frm, "btnSave5_Click");
                 }
                 dry.myRange[1] = new MS04.CurveRange();
                 Call(host, "btnCurve_Click");
                 using (FrmCurve frm = Opened<FrmCurve>())
-                    Assert.Equal("8000", Field<DataGridView>(frm, "dgvCurve")[1, 0].Value);
-                Assert.Equal(32768 | 8000, dry.myRange[1].arayPoint[10]);
-                Assert.Equal(4000, dry.myRange[1].arayPoint[5]);
+                {
+                    DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
+                    Assert.Equal(new[] { "0", "30", "100" }, dgv.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
+                    Assert.Equal(new[] { "0", "3000", "8000" }, Enumerable.Range(0, 3).Select(i => dgv[i, 0].Value.ToString()).ToArray());
+                }
+                Assert.Equal(32768 | 3000, dry.myRange[1].arayPoint[3]);
+                Assert.Equal((8000 - 3000) / 7 * 3 + 3000, dry.myRange[1].arayPoint[6]);   // slot 60 %, three of seven steps from 30 %
             }
         }
 
