@@ -291,6 +291,7 @@ namespace ZalteRo
                     this.dgvTarget[e.ColumnIndex, this.dgvTarget.SelectedRows[i].Index].Value = this.dgvTarget[e.ColumnIndex, e.RowIndex].Value;
                 }
 
+                isRead = true;
                 switch (e.ColumnIndex)
                 {
                     case 1:
@@ -334,6 +335,7 @@ namespace ZalteRo
             catch
             {
             }
+            isRead = false;
         }
 
         private void btnRead_Click(object sender, EventArgs e)

@@ -292,6 +292,15 @@ namespace ZalteRo.Tests
             return frm;
         }
 
+        /// <summary>Text typed into a grid cell's editor and committed (the cell left).</summary>
+        static void TypeIntoCell(DataGridView dgv, int col, int row, string text)
+        {
+            dgv.CurrentCell = dgv[col, row];
+            dgv.BeginEdit(true);
+            dgv.EditingControl.Text = text;
+            dgv.EndEdit();
+        }
+
         static UserDryContactControl DryControl(Form frm) { return Field<UserDryContactControl>(frm, "myDryContact"); }
 
         static DataGridView DryKeys(Form frm) { return Field<DataGridView>(DryControl(frm), "dgvKey"); }
@@ -356,8 +365,9 @@ namespace ZalteRo.Tests
                     Call(frm, "btnRead_Click");
                     dgv.ClearSelection();
                     dgv[1, 1].Value = types.Items[1];
-                    dgv[3, 1].Value = "20";
-                    dgv[4, 1].Value = "90";
+                    // the levels typed into the cells' editors, as the user does
+                    TypeIntoCell(dgv, 3, 1, "20");
+                    TypeIntoCell(dgv, 4, 1, "90");
                     dgv[5, 1].Value = modes.Items[2];
                     Call(frm, "btnSave_Click");
                     dry.arayLEDOutputMode = null;
