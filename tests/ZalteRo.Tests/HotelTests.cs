@@ -359,5 +359,210 @@ namespace ZalteRo.Tests
             Assert.Equal(9, read.otherInfo.bytGotoTime);
             Assert.Equal(1, read.otherInfo.SoundClick);
         }
+            /// <summary>Opens the hotel AC panel as the hub does, on its AC page (read on opening), and runs the job.</summary>
+        static void OnACPanelACPage(Action<FrmHotelACPanel> job)
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmHotelACPanel frm = (FrmHotelACPanel)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-61\\Hotel AC panel", 261, 61))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Member<TabControl>(frm, "tabDLP").SelectedTab = Member<TabPage>(frm, "tabAC");
+                    job(frm);
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+        }
+
+        /// <summary>Hotel AC panel, basic page: the temperature unit saved comes back with the unit's Read button.</summary>
+        [Fact]
+        public void HotelACPanelTemperatureUnitSavedIsReadBack()
+        {
+            OnACPanelACPage(frm =>
+            {
+                ComboBox unit = Member<ComboBox>(frm, "cbTemp");
+                foreach (int saved in new[] { 1, 0 })
+                {
+                    unit.SelectedIndex = saved;
+                    Call(frm, "btnSaveTemp_Click", null, EventArgs.Empty);
+                    unit.SelectedIndex = 1 - saved;
+                    Call(frm, "btnrefence_Click", null, EventArgs.Empty);
+                    Assert.Equal(saved, unit.SelectedIndex);
+                }
+            });
+        }
+
+        /// <summary>Hotel AC panel, AC page: the IR settings saved with their Save button come back with Read.</summary>
+        [Fact]
+        public void HotelACPanelIRSavedIsReadBackIntoTheForm()
+        {
+            OnACPanelACPage(frm =>
+            {
+                CheckBox sendIR = Member<CheckBox>(frm, "chbIR4"), auto = Member<CheckBox>(frm, "chbIR1");
+                sendIR.Checked = true;
+                auto.Checked = true;
+                Call(frm, "btnSaveOther_Click", null, EventArgs.Empty);
+                sendIR.Checked = false;
+                auto.Checked = false;
+                Call(frm, "tmRead_Click", null, EventArgs.Empty);
+                Assert.True(sendIR.Checked);
+                Assert.True(auto.Checked);
+            });
+        }
+
+        /// <summary>Hotel AC panel, AC page: the temperature sensors uploaded with the page come back with Read.</summary>
+        [Fact]
+        public void HotelACPanelSensorsUploadedAreReadBack()
+        {
+            OnACPanelACPage(frm =>
+            {
+                HotelACPanel panel = Member<HotelACPanel>(frm, "oPanel");
+                byte[] sensors = Enumerable.Range(1, 32).Select(i => (byte)(i * 3)).ToArray();
+                panel.DLPAC.bytTempSensor = 2;
+                panel.DLPAC.TempSensors = (byte[])sensors.Clone();
+                Call(frm, "tmUpload_Click", null, EventArgs.Empty);
+                panel.DLPAC.bytTempSensor = 0;
+                panel.DLPAC.TempSensors = new byte[32];
+                Call(frm, "tmRead_Click", null, EventArgs.Empty);
+                panel = Member<HotelACPanel>(frm, "oPanel");
+                Assert.Equal(2, panel.DLPAC.bytTempSensor);
+                Assert.Equal(sensors, panel.DLPAC.TempSensors);
+            });
+        }
+
+        /// <summary>Hotel AC panel, AC page: the temperature broadcast and its target saved come back with Read.</summary>
+        [Fact]
+        public void HotelACPanelBroadcastSavedIsReadBackIntoTheForm()
+        {
+            OnACPanelACPage(frm =>
+            {
+                CheckBox broadcast = Member<CheckBox>(frm, "chbBroadCast");
+                TextBox sub = Member<TextBox>(frm, "txtBroadSub"), dev = Member<TextBox>(frm, "txtBroadDev");
+                broadcast.Checked = true;
+                sub.Text = "1";
+                dev.Text = "70";
+                Call(frm, "btnBroadcast_Click", null, EventArgs.Empty);
+                broadcast.Checked = false;
+                dev.Text = "5";
+                Call(frm, "tmRead_Click", null, EventArgs.Empty);
+                Assert.True(broadcast.Checked);
+                Assert.Equal("1", sub.Text);
+                Assert.Equal("70", dev.Text);
+            });
+        }
+
+        /// <summary>Hotel AC panel, AC page: the AC control (power, cooling, mode and fan, lock, heating) saved comes back with its Read button.</summary>
+        [Fact]
+        public void HotelACPanelControlSavedIsReadBackIntoTheForm()
+        {
+            OnACPanelACPage(frm =>
+            {
+                ComboBox power = Member<ComboBox>(frm, "cbPowerOn"), mode = Member<ComboBox>(frm, "cbMode"), fan = Member<ComboBox>(frm, "cbFanSpeed");
+                ScrollBar cool = Member<ScrollBar>(frm, "sbCoolTemp"), heat = Member<ScrollBar>(frm, "sbHeatTemp");
+                CheckBox locked = Member<CheckBox>(frm, "chbLock");
+                int low = cool.Minimum;
+                power.SelectedIndex = 1;
+                cool.Value = low + 24;
+                mode.SelectedIndex = 2;
+                fan.SelectedIndex = 1;
+                locked.Checked = true;
+                heat.Value = low + 20;
+                Call(frm, "btnSaveControl_Click", null, EventArgs.Empty);
+                power.SelectedIndex = 0;
+                cool.Value = low + 10;
+                mode.SelectedIndex = 0;
+                locked.Checked = false;
+                heat.Value = low + 5;
+                Call(frm, "btnRefControl_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1, low + 24, 2, 1, low + 20 }, new[] { power.SelectedIndex, cool.Value, mode.SelectedIndex, fan.SelectedIndex, heat.Value });
+                Assert.True(locked.Checked);
+            });
+        }
+
+        /// <summary>
+        /// New-bus RCU, channels page: a channel's remark, load type and timing typed into the grid
+        /// and saved come back into the grid with Read.
+        /// </summary>
+        [Fact]
+        public void BusRCUChannelsSavedAreReadBackIntoTheGrid()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Member<TabControl>(frm, "tabControl").SelectedTab = Member<TabPage>(frm, "tabPage2");   // reads the channels
+                    DataGridView chns = Member<DataGridView>(frm, "DgChns");
+                    Assert.Equal(22, chns.RowCount);
+                    DataGridViewComboBoxColumn types = (DataGridViewComboBoxColumn)chns.Columns[2];
+                    chns.ClearSelection();
+                    chns.Rows[4].Selected = true;
+                    chns[1, 4].Value = "Bath fan";
+                    chns[2, 4].Value = types.Items[2];
+                    chns[4, 4].Value = "300";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    chns[1, 4].Value = "changed";
+                    Call(frm, "btnRef_Click", null, EventArgs.Empty);
+                    Assert.Equal(new object[] { "Bath fan", types.Items[2], CsConst.mstrInvalid, "300" }, new[] { 1, 2, 3, 4 }.Select(c => chns[c, 4].Value));
+                    Assert.NotEqual("Bath fan", chns[1, 3].Value);
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+        }
+
+        /// <summary>Opens the host list as frmMain does and selects the room host 1-60 its search finds.</summary>
+        static void OnHotelListWithHostSelected(Action<FrmHotelList> job)
+        {
+            CsConst.myOnlines = new List<DevOnLine>();
+            using (FrmHotelList frm = new FrmHotelList())
+            {
+                frm.Show();                                     // starts the search
+                DataGridView grid = Member<DataGridView>(frm, "dgOnline");
+                int row = -1;
+                for (DateTime until = DateTime.Now.AddSeconds(10); row < 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    row = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Value.ToString() == "1" && r.Cells[2].Value.ToString() == "60").Select(r => r.Index).DefaultIfEmpty(-1).First();
+                }
+                Assert.True(row >= 0);
+                grid.CurrentCell = grid[1, row];
+                Call(frm, "dgOnline_CellClick", grid, new DataGridViewCellEventArgs(1, row));
+                job(frm);
+                frm.Close();
+            }
+        }
+
+        /// <summary>Host list: Reset sends the selected host's reset, which the host acknowledges.</summary>
+        [Fact]
+        public void HotelListResetIsAcknowledgedByTheHost()
+        {
+            OnHotelListWithHostSelected(frm =>
+            {
+                CsConst.myReceiveTmp.myRevBuf[21] = 0;
+                Call(frm, "btnReset_Click", null, EventArgs.Empty);
+                byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+                Assert.Equal(new byte[] { 1, 60, 0x20, 0xA3, 0xF8 }, new[] { reply[17], reply[18], reply[21], reply[22], reply[25] });
+            });
+        }
+
+        /// <summary>Host list: the mask given for the batch save is saved to every host found and read back from it.</summary>
+        [Fact]
+        public void HotelListBatchMaskSavedIsReadBack()
+        {
+            OnHotelListWithHostSelected(frm =>
+            {
+                Member<CheckBox>(frm, "chb1").Checked = true;
+                Member<IPAddressNew>(frm, "sysMaskIP").UserControlText = "255.255.252.0";
+                Call(frm, "button1_Click", null, EventArgs.Empty);
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal("255.255.252.0", Member<IPAddressNew>(frm, "MaskIp").UserControlText);
+            });
+        }
     }
 }
