@@ -132,18 +132,19 @@ namespace ZalteRo
         {
             public bool isSave = false;
             private byte _bytKeyNo = 0;
+            private byte _bytEnable = 0;
             public byte bytEnable
             {
                 get
                 {
-                    return _bytKeyNo;
+                    return _bytEnable;
                 }
                 set
                 {
-                    _bytKeyNo = value;
-                    if (_bytKeyNo > 1)
+                    _bytEnable = value;
+                    if (_bytEnable > 1)
                     {
-                        _bytKeyNo = 0;
+                        _bytEnable = 0;
                         isSave = true;
                     }
                 }

@@ -292,9 +292,9 @@ namespace ZalteRo
                         RestoreMode tempData = new RestoreMode();
                         tempData.ID = i;
                         tempData.bytData = new byte[68];
-                        // Copies 68 bytes starting at reply offset 26. The same block is sent back
-                        // unchanged by SaveRestoreMode.
-                        Array.Copy(CsConst.myReceiveTmp.myRevBuf, 26, tempData.bytData, 0, tempData.bytData.Length);
+                        // Copies 68 bytes starting at reply offset 25 (the mode ID first). The same
+                        // block is sent back unchanged by SaveRestoreMode.
+                        Array.Copy(CsConst.myReceiveTmp.myRevBuf, 25, tempData.bytData, 0, tempData.bytData.Length);
                         tempData.isSave = false;
                         myResortList.Add(tempData);
                         HDLUDP.TimeBetwnNext(10);

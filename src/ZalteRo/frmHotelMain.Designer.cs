@@ -670,6 +670,8 @@ namespace ZalteRo
             this.clDelayType = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.clDelayType.HeaderText = "Delay type";
             this.clDelayType.Name = "clDelayType";
+            // ModesDelay[0] 1: a delay in seconds (3-127); 2: standby, in minutes (0-10)
+            this.clDelayType.Items.AddRange(new object[] { "Delay (s)", "Standby (min)" });
             this.dgAcCol5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgAcCol5.HeaderText = "Delay";
             this.dgAcCol5.Name = "dgAcCol5";

@@ -306,6 +306,7 @@ namespace ZalteRo
         {
             try
             {
+                if (bIsReading) return;   // a logic being shown (showLogicCondition) changes nothing
                 // The value array is taken as the editor exposes it. isSaveLogic flags the entry
                 // for saving.
                 if (myHotelLogicTmp != null)
@@ -339,6 +340,7 @@ namespace ZalteRo
         {
             try
             {
+                if (bIsReading) return;   // a logic being shown (showLogicCondition) changes nothing
                 if (myHotelLogicTmp != null)
                 {
                     myHotelLogicTmp.bytCondition4Value = UserHotelLogic4.arayData;
@@ -371,6 +373,7 @@ namespace ZalteRo
         {
             try
             {
+                if (bIsReading) return;   // a logic being shown (showLogicCondition) changes nothing
                 if (myHotelLogicTmp != null)
                 {
                     myHotelLogicTmp.bytCondition3Value = UserHotelLogic3.arayData;
@@ -402,6 +405,7 @@ namespace ZalteRo
         {
             try
             {
+                if (bIsReading) return;   // a logic being shown (showLogicCondition) changes nothing
                 if (myHotelLogicTmp != null)
                 {
                     myHotelLogicTmp.bytCondition2Value = UserHotelLogic2.arayData;
@@ -436,6 +440,7 @@ namespace ZalteRo
         {
             try
             {
+                if (bIsReading) return;   // a logic being shown (showLogicCondition) changes nothing
                 if (myHotelLogicTmp != null)
                 {
                     myHotelLogicTmp.bytCondition1Value = UserHotelLogic1.arayData;

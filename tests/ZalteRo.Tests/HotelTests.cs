@@ -241,24 +241,8 @@ namespace ZalteRo.Tests
         [Fact]
         public void HotelListFindsHostAndItsNetworkSettingsSavedAreReadBack()
         {
-            CsConst.myOnlines = new List<DevOnLine>();
-            // What the room host answers for its network settings before any save: its MAC, its
-            // address, IP, route, MAC and room.
-            bus.HoldOn(1, 60, 0x2040, new byte[] { 2, 0, 0, 0, 0, 0, 1, 60, 1, 60, 192, 168, 1, 60, 192, 168, 1, 1, 2, 0, 0, 0, 1, 60 }
-                .Concat(System.Text.Encoding.ASCII.GetBytes("Room 201".PadRight(20, '\0'))).Concat(new byte[] { 255, 255, 255, 0 }).ToArray());
-            using (FrmHotelList frm = new FrmHotelList())
+            OnHotelListWithHostSelected(frm =>
             {
-                frm.Show();                                     // starts the search
-                DataGridView grid = Member<DataGridView>(frm, "dgOnline");
-                int row = -1;
-                for (DateTime until = DateTime.Now.AddSeconds(10); row < 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20))
-                {
-                    Application.DoEvents();
-                    row = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Value.ToString() == "1" && r.Cells[2].Value.ToString() == "60").Select(r => r.Index).DefaultIfEmpty(-1).First();
-                }
-                Assert.True(row >= 0);
-                grid.CurrentCell = grid[1, row];
-                Call(frm, "dgOnline_CellClick", grid, new DataGridViewCellEventArgs(1, row));
                 IPAddressNew ip = Member<IPAddressNew>(frm, "IpAddress"), mask = Member<IPAddressNew>(frm, "MaskIp"), route = Member<IPAddressNew>(frm, "RouteIp");
                 TextBox room = Member<TextBox>(frm, "tbRoom");
                 Assert.Equal("192.168.1.60", ip.UserControlText);   // read from the host on its selection
@@ -274,8 +258,7 @@ namespace ZalteRo.Tests
                 Assert.Equal("255.255.0.0", mask.UserControlText);
                 Assert.Equal("192.168.10.254", route.UserControlText);
                 Assert.Equal("Room 305", room.Text);
-                frm.Close();
-            }
+            });
         }
 
         [Fact]
@@ -520,6 +503,7 @@ namespace ZalteRo.Tests
         static void OnHotelListWithHostSelected(Action<FrmHotelList> job)
         {
             CsConst.myOnlines = new List<DevOnLine>();
+            CsConst.myHostLists.RemoveAll(h => h.DIndex == 60);         // as after a start: nothing read yet
             using (FrmHotelList frm = new FrmHotelList())
             {
                 frm.Show();                                     // starts the search
@@ -562,6 +546,234 @@ namespace ZalteRo.Tests
                 Call(frm, "button1_Click", null, EventArgs.Empty);
                 Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
                 Assert.Equal("255.255.252.0", Member<IPAddressNew>(frm, "MaskIp").UserControlText);
+            });
+        }
+            /// <summary>
+        /// Opens a room host as the hub does (its first page read on opening) and runs the job;
+        /// page(tab) selects a page and reads it with the form's Read button.
+        /// </summary>
+        static void OnRoomHost(int dev, int type, Action<frmHotelMain, HotelModule, Action<string>> job)
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            CsConst.myHostLists.RemoveAll(h => h.DIndex == dev);
+            using (frmHotelMain frm = (frmHotelMain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-" + dev + "\\Room host", type, dev))
+            {
+                try
+                {
+                    HotelModule host = CsConst.myHostLists.Single(h => h.DIndex == dev);
+                    frm.Show();
+                    Application.DoEvents();
+                    for (int i = 1; i < host.MyRead2UpFlags.Length; i++) host.MyRead2UpFlags[i] = true;   // a tab only redraws
+                    job(frm, host, tab =>
+                    {
+                        Member<TabControl>(frm, "tabHotel").SelectedTab = Member<TabPage>(frm, tab);
+                        Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                    });
+                }
+                finally { CsConst.MyEditMode = editMode; }
+            }
+        }
+
+        static void Edit(DataGridView grid, int col, int row, object value)
+        {
+            grid.ClearSelection();
+            grid.Rows[row].Selected = true;
+            grid.CurrentCell = grid[col, row];
+            grid[col, row].Value = value;
+        }
+
+        /// <summary>
+        /// Room host, curtain and fan page: a curtain's enable and relay delays and a fan's delay
+        /// typed into the grid and saved come back into the grid with Read.
+        /// </summary>
+        [Fact]
+        public void RoomCurtainAndFanRelaysSavedAreReadBackIntoTheGrid()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabCurtain");
+                DataGridView grid = Member<DataGridView>(frm, "dgCurtain");
+                Assert.Equal(11, grid.RowCount);                 // 6 curtains, 5 fans
+                Edit(grid, 1, 2, true);
+                Edit(grid, 3, 2, "300");
+                Edit(grid, 6, 2, "45");
+                Edit(grid, 5, 7, "30");
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                Edit(grid, 1, 2, false);
+                Edit(grid, 3, 2, "1");
+                Edit(grid, 5, 7, "2");
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "True", "300", "45" }, new[] { 1, 3, 6 }.Select(c => grid[c, 2].Value.ToString()));
+                Assert.Equal("30", grid[5, 7].Value.ToString());
+                Assert.Equal("0", grid[3, 1].Value.ToString());
+            });
+        }
+
+        /// <summary>
+        /// Room host, AC page: an AC's delays and its panel list saved with the page come back
+        /// with Read.
+        /// </summary>
+        [Fact]
+        public void RoomACListsSavedAreReadBack()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabAc");
+                Assert.Equal(4, host.AcLists.Count);
+                byte[] delays = { 1, 0, 30, 2, 3, 4 }, panels = { 1, 1, 70, 1, 1, 71, 0, 0xFE, 0xFE };
+                foreach (HotelModule.AC ac in host.AcLists) ac.ModesDelay = new byte[] { 2, 0, 120, 0, 0, 0 };
+                host.AcLists[1].ModesDelay = (byte[])delays.Clone();
+                host.AcLists[1].acPanelList = (byte[])panels.Clone();
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.AcLists[1].ModesDelay = new byte[] { 1, 0, 0, 0, 0, 0 };
+                host.AcLists[1].acPanelList = new byte[9];
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(delays, host.AcLists[1].ModesDelay);
+                Assert.Equal(panels, host.AcLists[1].acPanelList);
+                Assert.Equal("30", Member<DataGridView>(frm, "dgAc")[5, 1].Value.ToString());
+            });
+        }
+
+        /// <summary>
+        /// Room host, dry-contact page: a key's remark, mode and enable saved with the page come
+        /// back into the key grid with Read.
+        /// </summary>
+        [Fact]
+        public void RoomDryInputsSavedAreReadBackIntoTheGrid()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabDry");
+                Assert.True(host.MSKeys.Count > 3);
+                DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                Edit(keys, 1, 2, "Window");
+                host.MSKeys[2].bytEnable = 1;
+                host.MSKeys[2].Mode = 3;
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.MSKeys[2].Remark = "";
+                host.MSKeys[2].Mode = 0;
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal("Window", host.MSKeys[2].Remark);
+                Assert.Equal(3, host.MSKeys[2].Mode);
+                Assert.Equal(1, host.MSKeys[2].bytEnable);
+                Assert.Equal("Window", keys[1, 2].Value.ToString());
+            });
+        }
+
+        /// <summary>
+        /// Room host, panel page: the panels enabled and a panel's target saved with the page come
+        /// back into the panel grid with Read.
+        /// </summary>
+        [Fact]
+        public void RoomPanelListSavedIsReadBackIntoTheGrid()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabPage1");
+                Assert.Equal(256, host.panelControlList.Count);
+                host.arayPanelControlEnable[2] = 0x05;            // panels 17 and 19
+                host.panelControlList[16] = new byte[] { 1, 2, 3 };
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.arayPanelControlEnable[2] = 0;
+                host.panelControlList[16] = new byte[3];
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                DataGridView grid = Member<DataGridView>(frm, "dgvPanle");
+                Assert.Equal(new object[] { true, false, true }, new[] { 16, 17, 18 }.Select(r => grid[1, r].Value));
+                Assert.Equal(new[] { "1", "2", "3" }, new[] { 2, 3, 4 }.Select(c => grid[c, 16].Value.ToString()));
+            });
+        }
+
+        /// <summary>
+        /// Room host with logic, logic page: a logic's enable, relation, delays, conditions and
+        /// remark saved with the page come back with Read.
+        /// </summary>
+        [Fact]
+        public void RoomLogicSavedIsReadBack()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabLogic");
+                host.bytLogicEnable[1] = 1;
+                host.isSaveLogicEnable = true;
+                HotelModule.HotelLogic logic = new HotelModule.HotelLogic
+                {
+                    LogicID = 2, LogicRelationship = 1, TrueDelay = 300, FalseDelay = 20, bytLogicConditionEnable = 3, LogicRemark = "Night",
+                    bytLogicCondition1Type = 3, bytCondition1Value = new byte[] { 4, 0, 0, 0 }, bytCondition2Value = new byte[4],
+                    bytCondition3Value = new byte[4], bytCondition4Value = new byte[4], bytCondition5Value = new byte[] { 9, 8, 7, 6 },
+                    isSaveLogic = true, isSaveRemark = true,
+                };
+                host.myHotelLogic.RemoveAll(l => l.LogicID == 2);
+                host.myHotelLogic.Add(logic);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.myHotelLogic.Clear();
+                host.bytLogicEnable[1] = 0;
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(1, host.bytLogicEnable[1]);
+                HotelModule.HotelLogic back = host.myHotelLogic.Single(l => l.LogicID == 2);
+                Assert.Equal(new object[] { (byte)1, 300, 20, (byte)3, "Night", (byte)3 },
+                             new object[] { back.LogicRelationship, back.TrueDelay, back.FalseDelay, back.bytLogicConditionEnable, back.LogicRemark, back.bytLogicCondition1Type });
+                Assert.Equal(logic.bytCondition1Value, back.bytCondition1Value);
+                Assert.Equal(logic.bytCondition5Value, back.bytCondition5Value);
+            });
+        }
+
+        /// <summary>
+        /// Room host with logic: the sleep mode (logic page) and the restore, cycle and balcony
+        /// modes (energy page) saved with their pages come back with Read.
+        /// </summary>
+        [Fact]
+        public void RoomSleepRestoreCycleAndBalconyModesSavedAreReadBack()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabLogic");
+                host.myHotelSleepMode.bytEnable = 1;
+                host.myHotelSleepMode.bytSleepMode = 2;
+                host.myHotelSleepMode.bytEnterSleepDelay = 600;
+                host.myHotelSleepMode.bytCallSceneNumSleep = 7;
+                host.myHotelSleepMode.isSave = true;
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+
+                page("TabECO");
+                Assert.Equal(4, host.myResortList.Count);
+                host.myResortList[2].bytData[1] = 1;
+                host.myResortList[2].bytData[5] = 1;
+                host.myResortList[2].isSave = true;
+                host.myHotelCycleMode[1].Enable = 1;
+                host.myHotelCycleMode[1].bytCallScene3 = 12;
+                host.myHotelCycleMode[1].isSave = true;
+                host.myBalconyACECO.bytEnable = 1;
+                host.myBalconyACECO.bytKeyNo = 5;
+                host.myBalconyACECO.CallSceneDelay = 40;
+                host.myBalconyACECO.isSave = true;
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+
+                host.myHotelSleepMode = new HotelModule.HotelSleepMode();
+                page("tabLogic");
+                Assert.Equal(new[] { 1, 2, 600, 7 }, new[] { host.myHotelSleepMode.bytEnable, host.myHotelSleepMode.bytSleepMode, host.myHotelSleepMode.bytEnterSleepDelay, host.myHotelSleepMode.bytCallSceneNumSleep }.Select(v => Convert.ToInt32(v)));
+                host.myResortList = new List<HotelModule.RestoreMode>();
+                page("TabECO");
+                Assert.Equal(new byte[] { 3, 1, 0, 0, 0, 1 }, host.myResortList[2].bytData.Take(6).ToArray());
+                Assert.Equal(new[] { 1, 12 }, new[] { host.myHotelCycleMode[1].Enable, host.myHotelCycleMode[1].bytCallScene3 }.Select(v => (int)v));
+                Assert.Equal(new[] { 1, 5, 40 }, new[] { host.myBalconyACECO.bytEnable, host.myBalconyACECO.bytKeyNo, host.myBalconyACECO.CallSceneDelay }.Select(v => (int)v));
+                Assert.True(Member<CheckBox>(frm, "chbBalcony").Checked);
+            });
+        }
+
+        /// <summary>Room host, other page: the port-6000 switch button enables, then disables the switch function, each acknowledged by the host.</summary>
+        [Fact]
+        public void RoomPort6000SwitchIsAcknowledged()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabOther");
+                foreach (byte state in new byte[] { 1, 2 })
+                {
+                    Call(frm, "btnEnable6000_Click", null, EventArgs.Empty);
+                    byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+                    Assert.Equal(new byte[] { 1, 60, 0x20, 0x46, 0xF8, state }, new[] { reply[17], reply[18], reply[21], reply[22], reply[25], reply[34] });
+                }
             });
         }
     }
