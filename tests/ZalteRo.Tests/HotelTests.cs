@@ -503,7 +503,7 @@ namespace ZalteRo.Tests
         static void OnHotelListWithHostSelected(Action<FrmHotelList> job)
         {
             CsConst.myOnlines = new List<DevOnLine>();
-            CsConst.myHostLists.RemoveAll(h => h.DIndex == 60);         // as after a start: nothing read yet
+            CsConst.myHostLists.Clear();          // as after a start: no host read yet
             using (FrmHotelList frm = new FrmHotelList())
             {
                 frm.Show();                                     // starts the search
