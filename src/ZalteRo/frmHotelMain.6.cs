@@ -225,6 +225,7 @@ namespace ZalteRo
                     myHotelModule.myHotelCycleMode[cbCycle.SelectedIndex].Enable = 1;
                 else
                     myHotelModule.myHotelCycleMode[cbCycle.SelectedIndex].Enable = 0;
+                myHotelModule.myHotelCycleMode[cbCycle.SelectedIndex].isSave = true;
             }
             catch { }
         }

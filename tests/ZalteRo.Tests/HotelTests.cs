@@ -740,9 +740,9 @@ namespace ZalteRo.Tests
                 host.myResortList[2].bytData[1] = 1;
                 host.myResortList[2].bytData[5] = 1;
                 host.myResortList[2].isSave = true;
-                host.myHotelCycleMode[1].Enable = 1;
+                Member<ComboBox>(frm, "cbCycle").SelectedIndex = 1;
                 host.myHotelCycleMode[1].bytCallScene3 = 12;
-                host.myHotelCycleMode[1].isSave = true;
+                Member<CheckBox>(frm, "chbCycle").Checked = true;
                 host.myBalconyACECO.bytEnable = 1;
                 host.myBalconyACECO.bytKeyNo = 5;
                 host.myBalconyACECO.CallSceneDelay = 40;
