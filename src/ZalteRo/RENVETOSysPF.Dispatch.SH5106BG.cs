@@ -16,6 +16,7 @@ namespace ZalteRo
             SH5106BG oModel = GetDeviceModel(CsConst.mySH5106BGs, intDIndex, x => x.DIndex, () => new SH5106BG());
             oModel.DIndex = intDIndex;
             oModel.strName = strName;
+            oModel.intDeviceType = intDeviceType;   // its saves pick the pages of its type by it
             string strIP = GetDeviceIPByDIndex(intDIndex);
             if (strIP != "") oModel.DevicestrIP = strIP;
             frm = new FrmSH5106BG(oModel, strName, intDIndex, intDeviceType);

@@ -27,6 +27,7 @@ namespace ZalteRo.Tests
             {
                 Device(2, 1, 1501, 201, "Motion"), Device(2, 2, 331, 202, "Wind"), Device(2, 3, 330, 203, "Outdoor"),
                 Device(2, 4, 0xE295, 204, "Third"), Device(2, 5, 4508, 205, "SH5106BG"), Device(2, 6, 317, 207, "Multi"),
+                Device(2, 7, 4513, 208, "Keys"), Device(2, 8, 4514, 209, "Logic"),
             };
         }
 
@@ -46,6 +47,22 @@ namespace ZalteRo.Tests
         static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
 
         static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
+
+        /// <summary>Runs a handler that shows modal dialogs; each new dialog is answered from its own message loop.</summary>
+        static void Answering(Action act, Action<Form> answer)
+        {
+            HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (Timer timer = new Timer { Interval = 150 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.Visible && known.Add(f)) answer(f);
+                };
+                timer.Start();
+                act();
+            }
+        }
 
         [Fact]
         public void DispatcherOpensEachSensorForm()
@@ -207,14 +224,39 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void ThirdSensorsSavedQueriedAndDeleted()
+        public void ThirdSensorRegisteredQueriedAndDeletedFromItsForm()
         {
-            ThirdSensor oModel = new ThirdSensor();
-            oModel.ReadDefaultInfo();
-            oModel.DIndex = 204;
-            Assert.True(oModel.UploadSensorInfosToDevice("2-4\\Third", 0xE295, 1, 1, 2));
-            Assert.True(oModel.DownloadSensorInfosToDevice("2-4\\Third", 0xE295, 1, 1, 2));
-            Assert.True(oModel.UploadSensorInfosToDevice("2-4\\Third", 0xE295, 255, 0, 0));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-4\\Third", 0xE295, 204))
+            {
+                frm.Show();   // Shown reads the 32 channels
+                Application.DoEvents();
+                ThirdSensor oModel = Field<ThirdSensor>(frm, "mySensor");
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannel");
+                Assert.Equal(32, dgv.RowCount);
+
+                // Typing a full code queries it: not registered on this device.
+                Field<TextBox>(frm, "txtRegister").Text = "ABCD112233445566";
+                Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", "01500", ""), Field<Label>(frm, "lbHint").Text);
+
+                // Registered on channel 2 with its remark: the device keeps [1, channel, code, remark].
+                // The stand-in cannot hold free channels (a 0x1F62 answer starts with 0xF8, a held
+                // one with the request), so channel 2 is listed as the form lists a free one.
+                Field<ComboBox>(frm, "cbRegister").Items.Add("2");
+                Field<ComboBox>(frm, "cbRegister").SelectedItem = "2";
+                Field<TextBox>(frm, "txtRegisterRemark").Text = "Kitchen";
+                Call(frm, "btnRegister_Click");
+                Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 2 }, 0x1F62, 2, 4, false, true, true, false));
+                byte[] kept = CsConst.myReceiveTmp.myRevBuf.Skip(27).Take(30).ToArray();
+                Assert.Equal(HDLUDP.StringToByte("ABCD").Concat(new byte[] { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66 }), kept.Take(10));
+                Assert.Equal("Kitchen", HDLPF.Byte2String(kept.Skip(10).Take(20).ToArray()));
+
+                // Deleting channel 3 (its grid button) frees it.
+                Assert.False(oModel.myChannel[2].isFreeChannel);
+                frm.GetType().GetMethod("dgvChannel_CellContentClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(5, 2) });
+                Assert.True(oModel.myChannel[2].isFreeChannel);
+                Assert.Equal(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, oModel.myChannel[2].arayKey);
+                frm.Close();
+            }
         }
 
         [Fact]
@@ -237,15 +279,66 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void SH5106BGKeysAndLogicSavedAndRead()
+        public void SH5106BGKeysSavedAndReadFromTheKeyForm()
         {
-            SH5106BG oModel = new SH5106BG();
-            oModel.ReadDefaultInfo();
-            oModel.DIndex = 205;
-            Assert.True(oModel.UploadDeviceInfosToDevice("2-5\\SH5106BG", 9, 4508, 0, 0));
-            Assert.True(oModel.DownloadDeviceToBuf("2-5\\SH5106BG", 4508, 9, 0, 0));
-            Assert.True(oModel.UploadDeviceInfosToDevice("2-5\\SH5106BG", 8, 4508, 1, 1));
-            Assert.True(oModel.DownloadDeviceToBuf("2-5\\SH5106BG", 4508, 8, 1, 1));
+            using (Form main = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-7\\Keys", 4513, 208))
+            using (FrmSH5106BGKey frm = new FrmSH5106BGKey("2-7\\Keys", Field<SH5106BG>(main, "oSH5106BG"), 4513, 208))
+            {
+                frm.Show();   // Load reads the keys
+                DataGridView dgv = Field<DataGridView>(frm, "dgvKey");
+                string mode = Field<DataGridViewComboBoxColumn>(frm, "clK3").Items[1].ToString();
+                dgv.ClearSelection();
+                dgv[1, 1].Value = "Door";
+                dgv[2, 1].Value = mode;
+                Call(frm, "btnSave_Click");
+                dgv[1, 1].Value = "";
+                dgv[2, 1].Value = Field<DataGridViewComboBoxColumn>(frm, "clK3").Items[0].ToString();
+                Call(frm, "btnSure_Click");
+                Assert.Equal("Door", dgv[1, 1].Value);
+                Assert.Equal(mode, dgv[2, 1].Value);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void SH5106BGLogicSavedAndReadFromTheLogicForm()
+        {
+            using (Form main = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-8\\Logic", 4514, 209))
+            {
+                SH5106BG oModel = Field<SH5106BG>(main, "oSH5106BG");
+                // Its logic button reads the logic page before it opens the logic form.
+                main.GetType().GetField("MyActivePage", Any).SetValue(main, 8);
+                main.GetType().GetMethod("tsbDown_Click", Any, null, new[] { typeof(byte) }, null).Invoke(main, new object[] { (byte)0 });
+                using (FrmHaikeLogic frm = new FrmHaikeLogic(oModel, "2-8\\Logic", 4514, 209))
+                {
+                    frm.Show();
+                    // A new block named "Night" (its name typed into FrmInputCardNum), its first input
+                    // enabled on sensor 7, its inputs joined by AND.
+                    Answering(() => Call(frm, "btnAdd_Click"), f =>
+                    {
+                        if (!(f is FrmInputCardNum)) return;
+                        Field<TextBox>(f, "txtInput").Text = "Night";
+                        Call(f, "btnOK_Click");
+                    });
+                    UserHaike input = (UserHaike)Field<System.Windows.Forms.Panel>(frm, "pnlInput").Controls["UserHaike0"];
+                    Field<CheckBox>(input, "chbEnable").Checked = true;
+                    Field<TextBox>(input, "txtHaike").Text = "7";
+                    Call(input, "txtHaike_Leave");
+                    Field<RadioButton>(frm, "rbAnd").Checked = true;
+                    Call(frm, "btnSave_Click_1");
+
+                    oModel.myLogicInfo[0].strRemark = "";
+                    oModel.myLogicInfo[0].LogicRelaytion = 0;
+                    oModel.myLogicInfo[0].myInputs[0].HaikeID = 0;
+                    Call(frm, "btnRef_Click");
+                    Assert.Equal("Night", Field<ToolStrip>(frm, "tsAuto").Items[0].Text);
+                    Assert.True(Field<RadioButton>(frm, "rbAnd").Checked);
+                    input = (UserHaike)Field<System.Windows.Forms.Panel>(frm, "pnlInput").Controls["UserHaike0"];
+                    Assert.Equal("7", Field<TextBox>(input, "txtHaike").Text);
+                    Assert.True(Field<CheckBox>(input, "chbEnable").Checked);
+                    frm.Close();
+                }
+            }
         }
     }
 }
