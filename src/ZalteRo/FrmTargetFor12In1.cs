@@ -11,7 +11,9 @@ namespace ZalteRo
     /// The targets live in the logic (HotelModule.myHotelLogic: TrueTargets / FalseTargets; MSW and
     /// MSOUT logic[]: SetUp / NoSetUp) or in the device itself (MSPUBRF: TrueTargets /
     /// FalseTargets). Save puts the grid's targets there; a model that reads and saves them on its
-    /// own (ReadTrueTargets / SaveTrueTargets ...) is also asked to do so on a direct connection.
+    /// own (ReadTrueTargets / SaveTrueTargets ..., or MSPUBRF's ReadButtonRemarkAndCMDFromDevice /
+    /// UploadButtonRemarkAndCMDToDevice: true targets in slots 1-8, false ones in 9-16) is also asked
+    /// to do so on a direct connection.
     /// </summary>
     public partial class FrmTargetFor12In1 : Form
     {
@@ -23,6 +25,8 @@ namespace ZalteRo
         private string strListName;
         private int DeviceType;
         private TargetsView myTargetsView;
+        private byte SubnetID;
+        private byte DeviceID;
 
         public FrmTargetFor12In1(string strDevName, object device, int intLogicIndex, int deviceType, int type)
         {
@@ -31,6 +35,9 @@ namespace ZalteRo
             DeviceType = deviceType;
             Type = type;
             this.Text = strDevName;
+            string strAddress = strDevName.Split('\\')[0];
+            SubnetID = Convert.ToByte(strAddress.Split('-')[0]);
+            DeviceID = Convert.ToByte(strAddress.Split('-')[1]);
             object dindex = FrmPanelKeyTarget.Member(device, "DIndex");
             if (dindex is int) DIndex = (int)dindex;
 
@@ -92,6 +99,12 @@ namespace ZalteRo
         /// <summary>Runs the device's own ReadTrueTargets / SaveFalseTargets ... for the logic, if it has one.</summary>
         private bool RunDeviceMethod(string strPrefix)
         {
+            MSPUBRF oWireless = myDevice as MSPUBRF;
+            if (oWireless != null)
+            {
+                if (strPrefix == "Save") return oWireless.UploadButtonRemarkAndCMDToDevice(SubnetID, DeviceID, DeviceType, (byte)Type, 1);
+                return oWireless.ReadButtonRemarkAndCMDFromDevice(SubnetID, DeviceID, DeviceType, (byte)Type, false, (byte)(Type == 0 ? 1 : 9), (byte)(Type == 0 ? 8 : 16));
+            }
             if (myHolder == null || myHolder == myDevice) return true;
             string name = strPrefix + (Type == 0 ? "TrueTargets" : "FalseTargets");
             MethodInfo method = myDevice.GetType().GetMethod(name, new System.Type[] { myHolder.GetType() });

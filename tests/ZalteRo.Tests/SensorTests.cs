@@ -145,17 +145,27 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void WirelessSensorLogicTargetsSavedAndRead()
+        public void WirelessSensorFalseTargetsSavedAndReadFromTheTargetForm()
         {
-            MSPUBRF oModel = new MSPUBRF();
-            oModel.ReadDefaultInfo();
-            oModel.FalseTargets = new List<UVCMD.ControlTargets> { new UVCMD.ControlTargets { ID = 3, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 2, Param2 = 100 } };
-            Assert.True(oModel.UploadButtonRemarkAndCMDToDevice(2, 1, 1501, 1, 0));
-            Assert.True(oModel.ReadButtonRemarkAndCMDFromDevice(2, 1, 1501, 1, false, 3, 3));
-            UVCMD.ControlTargets t = oModel.FalseTargets.Find(x => x.ID == 3);
-            Assert.Equal(89, t.Type);
-            Assert.Equal(10, t.DeviceID);
-            Assert.Equal(100, t.Param2);
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            using (Form main = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
+            {
+                Call(main, "btnFalse_Click");
+                FrmTargetFor12In1 frm = Application.OpenForms.OfType<FrmTargetFor12In1>().Single(f => f.DIndex == 201 && f.Type == 1);
+                Call(frm, "btnRead_Click");   // the device's false slots 9-16
+                DataGridView dgv = Field<TargetsView>(frm, "myTargetsView").dgvTarget;
+                Assert.Equal("11", dgv[0, 2].Value);
+                string type = RENVETOSysPF.InquireKeyFunTypeStringFromDB(89);
+                dgv[1, 2].Value = "1";
+                dgv[2, 2].Value = "10";
+                dgv[3, 2].Value = type;
+                dgv[4, 2].Value = "2";
+                Call(frm, "btnSave_Click");
+                dgv.Rows.Clear();
+                Call(frm, "btnRead_Click");
+                Assert.Equal(new object[] { "11", "1", "10", type }, new[] { dgv[0, 2].Value, dgv[1, 2].Value, dgv[2, 2].Value, dgv[3, 2].Value });
+                frm.Close();
+            }
         }
 
         [Fact]
@@ -260,21 +270,30 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void FourChannelTemperatureAdjustmentSavedAndRead()
+        public void FourChannelTemperatureBroadcastFlagSavedAndReadFromItsForm()
         {
+            // frm4Temp has no device type and no caller of its own; it is built as its constructor
+            // asks, with its model where FrmDownloadShow finds it (by DIndex). Its grid handler takes
+            // the broadcast flag, subnet and device (the adjustment column has no handler); the
+            // subnet and device cells are written back inside their own CellValueChanged, which
+            // Mono raises again for the same value without end, so the flag is what is edited here.
             TempSensor oSensor = new TempSensor();
             oSensor.ReadDefaultInfo();
-            // frm4Temp has no device type of its own in the type tables; its model is found by DIndex.
             CsConst.myTempSensors[206] = oSensor;
-            oSensor.Chans[1].blnBroadTemp = 1;
-            oSensor.Chans[1].bytDevID = 30;
-            oSensor.Chans[1].byAdjustVal = 13;
-            Run(1, 2, 3, 0, 1, 206);
-            oSensor.ReadDefaultInfo();
-            Run(0, 2, 3, 0, 1, 206);
-            Assert.Equal(1, oSensor.Chans[1].blnBroadTemp);
-            Assert.Equal(30, oSensor.Chans[1].bytDevID);
-            Assert.Equal(13, oSensor.Chans[1].byAdjustVal);
+            using (frm4Temp frm = new frm4Temp(oSensor, "2-3\\Outdoor", 206, 0))
+            {
+                frm.Show();   // Shown reads the basic page
+                Application.DoEvents();
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChn");
+                string on = Field<DataGridViewComboBoxColumn>(frm, "cl2").Items[1].ToString();
+                dgv.ClearSelection();
+                dgv[1, 1].Value = on;
+                Call(frm, "btnSave2_Click");
+                oSensor.ReadDefaultInfo();
+                Call(frm, "btnRef2_Click");
+                Assert.Equal(on, dgv[1, 1].Value);
+                frm.Close();
+            }
             CsConst.myTempSensors.Remove(206);
         }
 
