@@ -129,19 +129,23 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void WirelessSensorSleepModeSavedAndRead()
+        public void WirelessSensorSleepModeSavedAndReadFromItsForm()
         {
-            RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201).Dispose();
-            MSPUBRF oModel = CsConst.myWirelessSensors.Find(x => x.DIndex == 201);
-            oModel.ReadDefaultInfo();
-            oModel.mySensor.SleepTime = 7;
-            oModel.mySensor.AwakeTime = 9;
-            Run(1, 2, 1, 1501, 0, 201);
-            oModel.mySensor.SleepTime = 0;
-            oModel.mySensor.AwakeTime = 0;
-            Run(0, 2, 1, 1501, 0, 201);
-            Assert.Equal(7, oModel.mySensor.SleepTime);
-            Assert.Equal(9, oModel.mySensor.AwakeTime);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
+            {
+                frm.Show();   // Shown reads the sensor
+                Application.DoEvents();
+                Field<HScrollBar>(frm, "sbDely").Value = 7;
+                Field<ComboBox>(frm, "cbInterval").SelectedIndex = 1;   // awake every 60 s
+                Call(frm, "btnSave_Click");
+                MSPUBRF oModel = CsConst.myWirelessSensors.Find(x => x.DIndex == 201);
+                oModel.mySensor.SleepTime = 0;
+                oModel.mySensor.AwakeTime = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(7, Field<HScrollBar>(frm, "sbDely").Value);
+                Assert.Equal(1, Field<ComboBox>(frm, "cbInterval").SelectedIndex);
+                frm.Close();
+            }
         }
 
         [Fact]
