@@ -310,14 +310,12 @@ namespace ZalteRo.Tests
                 frm.Show();   // Load reads the keys
                 DataGridView dgv = Field<DataGridView>(frm, "dgvKey");
                 string mode = Field<DataGridViewComboBoxColumn>(frm, "clK3").Items[1].ToString();
+                // The remark column is read-only; a key's mode is what the form edits.
                 dgv.ClearSelection();
-                dgv[1, 1].Value = "Door";
                 dgv[2, 1].Value = mode;
                 Call(frm, "btnSave_Click");
-                dgv[1, 1].Value = "";
                 dgv[2, 1].Value = Field<DataGridViewComboBoxColumn>(frm, "clK3").Items[0].ToString();
                 Call(frm, "btnSure_Click");
-                Assert.Equal("Door", dgv[1, 1].Value);
                 Assert.Equal(mode, dgv[2, 1].Value);
                 frm.Close();
             }
