@@ -184,20 +184,20 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void WindRainSensorSettingsSavedAndRead()
+        public void WindRainSensorTemperatureAdjustmentSavedAndReadFromItsForm()
         {
-            RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202).Dispose();
-            MSW oModel = CsConst.myWindRainSensors.Find(x => x.DIndex == 202);
-            oModel.ReadDefaultInfo();
-            oModel.EnableSensors[1] = 1;
-            oModel.ParamSensors[0] = 3;
-            Run(1, 2, 2, 331, 1, 202);
-            oModel.EnableSensors = new byte[15];
-            oModel.ParamSensors = new byte[15];
-            Run(0, 2, 2, 331, 1, 202);
-            Assert.Equal(new byte[] { 0, 1, 0 }, oModel.EnableSensors.Take(3));
-            Assert.Equal(3, oModel.ParamSensors[0]);
-            Assert.True(oModel.MyRead2UpFlags[0]);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                Field<HScrollBar>(frm, "sbCom1").Value = -2;
+                Call(frm, "btnSave3_Click");
+                MSW oModel = CsConst.myWindRainSensors.Find(x => x.DIndex == 202);
+                oModel.ParamSensors[0] = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(-2, Field<HScrollBar>(frm, "sbCom1").Value);
+                frm.Close();
+            }
         }
 
         [Fact]
@@ -218,23 +218,22 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void OutdoorSensorSettingsSavedAndRead()
+        public void OutdoorSensorTemperatureAdjustmentSavedAndReadFromItsForm()
         {
-            RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-3\\Outdoor", 330, 203).Dispose();
-            MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 203);
-            oModel.ReadDefaultInfo();
-            oModel.ONLEDs[1] = 1;
-            oModel.EnableSensors[1] = 1;
-            oModel.ParamSensors[0] = 3;
-            Run(1, 2, 3, 330, 1, 203);
-            oModel.ONLEDs = new byte[5];
-            oModel.EnableSensors = new byte[15];
-            oModel.ParamSensors = new byte[15];
-            Run(0, 2, 3, 330, 1, 203);
-            Assert.Equal(new byte[] { 0, 1 }, oModel.ONLEDs.Take(2));
-            Assert.Equal(new byte[] { 0, 1, 0 }, oModel.EnableSensors.Take(3));
-            Assert.Equal(3, oModel.ParamSensors[0]);
-            Assert.True(oModel.MyRead2UpFlags[0]);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-3\\Outdoor", 330, 203))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                // -3 C is kept as 128 + 3 (sign in bit 7) and shown back as -3.
+                Field<HScrollBar>(frm, "sbS1").Value = -3;
+                Call(frm, "btnSave3_Click");
+                MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 203);
+                Assert.Equal(131, oModel.ParamSensors[0]);
+                oModel.ParamSensors[0] = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(-3, Field<HScrollBar>(frm, "sbS1").Value);
+                frm.Close();
+            }
         }
 
         [Fact]
