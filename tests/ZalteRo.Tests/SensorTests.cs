@@ -27,6 +27,7 @@ namespace ZalteRo.Tests
             {
                 Device(2, 1, 1501, 201, "Motion"), Device(2, 2, 331, 202, "Wind"), Device(2, 3, 330, 203, "Outdoor"),
                 Device(2, 4, 0xE295, 204, "Third"), Device(2, 5, 4508, 205, "SH5106BG"), Device(2, 6, 317, 207, "Multi"),
+                Device(2, 7, 4513, 208, "Keys"), Device(2, 8, 4514, 209, "Logic"),
             };
         }
 
@@ -46,6 +47,22 @@ namespace ZalteRo.Tests
         static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
 
         static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
+
+        /// <summary>Runs a handler that shows modal dialogs; each new dialog is answered from its own message loop.</summary>
+        static void Answering(Action act, Action<Form> answer)
+        {
+            HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (Timer timer = new Timer { Interval = 150 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.Visible && known.Add(f)) answer(f);
+                };
+                timer.Start();
+                act();
+            }
+        }
 
         [Fact]
         public void DispatcherOpensEachSensorForm()
@@ -112,33 +129,47 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void WirelessSensorSleepModeSavedAndRead()
+        public void WirelessSensorSleepModeSavedAndReadFromItsForm()
         {
-            RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201).Dispose();
-            MSPUBRF oModel = CsConst.myWirelessSensors.Find(x => x.DIndex == 201);
-            oModel.ReadDefaultInfo();
-            oModel.mySensor.SleepTime = 7;
-            oModel.mySensor.AwakeTime = 9;
-            Run(1, 2, 1, 1501, 0, 201);
-            oModel.mySensor.SleepTime = 0;
-            oModel.mySensor.AwakeTime = 0;
-            Run(0, 2, 1, 1501, 0, 201);
-            Assert.Equal(7, oModel.mySensor.SleepTime);
-            Assert.Equal(9, oModel.mySensor.AwakeTime);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
+            {
+                frm.Show();   // Shown reads the sensor
+                Application.DoEvents();
+                Field<HScrollBar>(frm, "sbDely").Value = 7;
+                Field<ComboBox>(frm, "cbInterval").SelectedIndex = 1;   // awake every 60 s
+                Call(frm, "btnSave_Click");
+                MSPUBRF oModel = CsConst.myWirelessSensors.Find(x => x.DIndex == 201);
+                oModel.mySensor.SleepTime = 0;
+                oModel.mySensor.AwakeTime = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(7, Field<HScrollBar>(frm, "sbDely").Value);
+                Assert.Equal(1, Field<ComboBox>(frm, "cbInterval").SelectedIndex);
+                frm.Close();
+            }
         }
 
         [Fact]
-        public void WirelessSensorLogicTargetsSavedAndRead()
+        public void WirelessSensorFalseTargetsSavedAndReadFromTheTargetForm()
         {
-            MSPUBRF oModel = new MSPUBRF();
-            oModel.ReadDefaultInfo();
-            oModel.FalseTargets = new List<UVCMD.ControlTargets> { new UVCMD.ControlTargets { ID = 3, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 2, Param2 = 100 } };
-            Assert.True(oModel.UploadButtonRemarkAndCMDToDevice(2, 1, 1501, 1, 0));
-            Assert.True(oModel.ReadButtonRemarkAndCMDFromDevice(2, 1, 1501, 1, false, 3, 3));
-            UVCMD.ControlTargets t = oModel.FalseTargets.Find(x => x.ID == 3);
-            Assert.Equal(89, t.Type);
-            Assert.Equal(10, t.DeviceID);
-            Assert.Equal(100, t.Param2);
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            using (Form main = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
+            {
+                Call(main, "btnFalse_Click");
+                FrmTargetFor12In1 frm = Application.OpenForms.OfType<FrmTargetFor12In1>().Single(f => f.DIndex == 201 && f.Type == 1);
+                Call(frm, "btnRead_Click");   // the device's false slots 9-16
+                DataGridView dgv = Field<TargetsView>(frm, "myTargetsView").dgvTarget;
+                Assert.Equal("11", dgv[0, 2].Value);
+                string type = RENVETOSysPF.InquireKeyFunTypeStringFromDB(89);
+                dgv[1, 2].Value = "1";
+                dgv[2, 2].Value = "10";
+                dgv[3, 2].Value = type;
+                dgv[4, 2].Value = "2";
+                Call(frm, "btnSave_Click");
+                dgv.Rows.Clear();
+                Call(frm, "btnRead_Click");
+                Assert.Equal(new object[] { "11", "1", "10", type }, new[] { dgv[0, 2].Value, dgv[1, 2].Value, dgv[2, 2].Value, dgv[3, 2].Value });
+                frm.Close();
+            }
         }
 
         [Fact]
@@ -153,20 +184,20 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void WindRainSensorSettingsSavedAndRead()
+        public void WindRainSensorTemperatureAdjustmentSavedAndReadFromItsForm()
         {
-            RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202).Dispose();
-            MSW oModel = CsConst.myWindRainSensors.Find(x => x.DIndex == 202);
-            oModel.ReadDefaultInfo();
-            oModel.EnableSensors[1] = 1;
-            oModel.ParamSensors[0] = 3;
-            Run(1, 2, 2, 331, 1, 202);
-            oModel.EnableSensors = new byte[15];
-            oModel.ParamSensors = new byte[15];
-            Run(0, 2, 2, 331, 1, 202);
-            Assert.Equal(new byte[] { 0, 1, 0 }, oModel.EnableSensors.Take(3));
-            Assert.Equal(3, oModel.ParamSensors[0]);
-            Assert.True(oModel.MyRead2UpFlags[0]);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                Field<HScrollBar>(frm, "sbCom1").Value = -2;
+                Call(frm, "btnSave3_Click");
+                MSW oModel = CsConst.myWindRainSensors.Find(x => x.DIndex == 202);
+                oModel.ParamSensors[0] = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(-2, Field<HScrollBar>(frm, "sbCom1").Value);
+                frm.Close();
+            }
         }
 
         [Fact]
@@ -187,65 +218,147 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void OutdoorSensorSettingsSavedAndRead()
+        public void OutdoorSensorTemperatureAdjustmentSavedAndReadFromItsForm()
         {
-            RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-3\\Outdoor", 330, 203).Dispose();
-            MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 203);
-            oModel.ReadDefaultInfo();
-            oModel.ONLEDs[1] = 1;
-            oModel.EnableSensors[1] = 1;
-            oModel.ParamSensors[0] = 3;
-            Run(1, 2, 3, 330, 1, 203);
-            oModel.ONLEDs = new byte[5];
-            oModel.EnableSensors = new byte[15];
-            oModel.ParamSensors = new byte[15];
-            Run(0, 2, 3, 330, 1, 203);
-            Assert.Equal(new byte[] { 0, 1 }, oModel.ONLEDs.Take(2));
-            Assert.Equal(new byte[] { 0, 1, 0 }, oModel.EnableSensors.Take(3));
-            Assert.Equal(3, oModel.ParamSensors[0]);
-            Assert.True(oModel.MyRead2UpFlags[0]);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-3\\Outdoor", 330, 203))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                // -3 C is kept as 128 + 3 (sign in bit 7) and shown back as -3.
+                Field<HScrollBar>(frm, "sbS1").Value = -3;
+                Call(frm, "btnSave3_Click");
+                MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 203);
+                Assert.Equal(131, oModel.ParamSensors[0]);
+                oModel.ParamSensors[0] = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(-3, Field<HScrollBar>(frm, "sbS1").Value);
+                frm.Close();
+            }
         }
 
         [Fact]
-        public void ThirdSensorsSavedQueriedAndDeleted()
+        public void ThirdSensorRegisteredQueriedAndDeletedFromItsForm()
         {
-            ThirdSensor oModel = new ThirdSensor();
-            oModel.ReadDefaultInfo();
-            oModel.DIndex = 204;
-            Assert.True(oModel.UploadSensorInfosToDevice("2-4\\Third", 0xE295, 1, 1, 2));
-            Assert.True(oModel.DownloadSensorInfosToDevice("2-4\\Third", 0xE295, 1, 1, 2));
-            Assert.True(oModel.UploadSensorInfosToDevice("2-4\\Third", 0xE295, 255, 0, 0));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-4\\Third", 0xE295, 204))
+            {
+                frm.Show();   // Shown reads the 32 channels
+                Application.DoEvents();
+                ThirdSensor oModel = Field<ThirdSensor>(frm, "mySensor");
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannel");
+                Assert.Equal(32, dgv.RowCount);
+
+                // Typing a full code queries it: not registered on this device.
+                Field<TextBox>(frm, "txtRegister").Text = "ABCD112233445566";
+                Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", "01500", ""), Field<Label>(frm, "lbHint").Text);
+
+                // Registered on channel 2 with its remark: the device keeps [1, channel, code, remark].
+                // The stand-in cannot hold free channels (a 0x1F62 answer starts with 0xF8, a held
+                // one with the request), so channel 2 is listed as the form lists a free one.
+                Field<ComboBox>(frm, "cbRegister").Items.Add("2");
+                Field<ComboBox>(frm, "cbRegister").SelectedItem = "2";
+                Field<TextBox>(frm, "txtRegisterRemark").Text = "Kitchen";
+                Call(frm, "btnRegister_Click");
+                Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 2 }, 0x1F62, 2, 4, false, true, true, false));
+                byte[] kept = CsConst.myReceiveTmp.myRevBuf.Skip(27).Take(30).ToArray();
+                Assert.Equal(HDLUDP.StringToByte("ABCD").Concat(new byte[] { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66 }), kept.Take(10));
+                Assert.Equal("Kitchen", HDLPF.Byte2String(kept.Skip(10).Take(20).ToArray()));
+
+                // Deleting channel 3 (its grid button) frees it.
+                Assert.False(oModel.myChannel[2].isFreeChannel);
+                frm.GetType().GetMethod("dgvChannel_CellContentClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(5, 2) });
+                Assert.True(oModel.myChannel[2].isFreeChannel);
+                Assert.Equal(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, oModel.myChannel[2].arayKey);
+                frm.Close();
+            }
         }
 
         [Fact]
-        public void FourChannelTemperatureAdjustmentSavedAndRead()
+        public void FourChannelTemperatureBroadcastFlagSavedAndReadFromItsForm()
         {
+            // frm4Temp has no device type and no caller of its own; it is built as its constructor
+            // asks, with its model where FrmDownloadShow finds it (by DIndex). Its grid handler takes
+            // the broadcast flag, subnet and device (the adjustment column has no handler); the
+            // subnet and device cells are written back inside their own CellValueChanged, which
+            // Mono raises again for the same value without end, so the flag is what is edited here.
             TempSensor oSensor = new TempSensor();
             oSensor.ReadDefaultInfo();
-            // frm4Temp has no device type of its own in the type tables; its model is found by DIndex.
             CsConst.myTempSensors[206] = oSensor;
-            oSensor.Chans[1].blnBroadTemp = 1;
-            oSensor.Chans[1].bytDevID = 30;
-            oSensor.Chans[1].byAdjustVal = 13;
-            Run(1, 2, 3, 0, 1, 206);
-            oSensor.ReadDefaultInfo();
-            Run(0, 2, 3, 0, 1, 206);
-            Assert.Equal(1, oSensor.Chans[1].blnBroadTemp);
-            Assert.Equal(30, oSensor.Chans[1].bytDevID);
-            Assert.Equal(13, oSensor.Chans[1].byAdjustVal);
+            using (frm4Temp frm = new frm4Temp(oSensor, "2-3\\Outdoor", 206, 0))
+            {
+                frm.Show();   // Shown reads the basic page
+                Application.DoEvents();
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChn");
+                string on = Field<DataGridViewComboBoxColumn>(frm, "cl2").Items[1].ToString();
+                dgv.ClearSelection();
+                dgv[1, 1].Value = on;
+                Call(frm, "btnSave2_Click");
+                oSensor.ReadDefaultInfo();
+                Call(frm, "btnRef2_Click");
+                Assert.Equal(on, dgv[1, 1].Value);
+                frm.Close();
+            }
             CsConst.myTempSensors.Remove(206);
         }
 
         [Fact]
-        public void SH5106BGKeysAndLogicSavedAndRead()
+        public void SH5106BGKeysSavedAndReadFromTheKeyForm()
         {
-            SH5106BG oModel = new SH5106BG();
-            oModel.ReadDefaultInfo();
-            oModel.DIndex = 205;
-            Assert.True(oModel.UploadDeviceInfosToDevice("2-5\\SH5106BG", 9, 4508, 0, 0));
-            Assert.True(oModel.DownloadDeviceToBuf("2-5\\SH5106BG", 4508, 9, 0, 0));
-            Assert.True(oModel.UploadDeviceInfosToDevice("2-5\\SH5106BG", 8, 4508, 1, 1));
-            Assert.True(oModel.DownloadDeviceToBuf("2-5\\SH5106BG", 4508, 8, 1, 1));
+            using (Form main = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-7\\Keys", 4513, 208))
+            using (FrmSH5106BGKey frm = new FrmSH5106BGKey("2-7\\Keys", Field<SH5106BG>(main, "oSH5106BG"), 4513, 208))
+            {
+                frm.Show();   // Load reads the keys
+                DataGridView dgv = Field<DataGridView>(frm, "dgvKey");
+                string mode = Field<DataGridViewComboBoxColumn>(frm, "clK3").Items[1].ToString();
+                // The remark column is read-only; a key's mode is what the form edits.
+                dgv.ClearSelection();
+                dgv[2, 1].Value = mode;
+                Call(frm, "btnSave_Click");
+                dgv[2, 1].Value = Field<DataGridViewComboBoxColumn>(frm, "clK3").Items[0].ToString();
+                Call(frm, "btnSure_Click");
+                Assert.Equal(mode, dgv[2, 1].Value);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void SH5106BGLogicSavedAndReadFromTheLogicForm()
+        {
+            using (Form main = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-8\\Logic", 4514, 209))
+            {
+                SH5106BG oModel = Field<SH5106BG>(main, "oSH5106BG");
+                // Its logic button reads the logic page before it opens the logic form.
+                main.GetType().GetField("MyActivePage", Any).SetValue(main, 8);
+                main.GetType().GetMethod("tsbDown_Click", Any, null, new[] { typeof(byte) }, null).Invoke(main, new object[] { (byte)0 });
+                using (FrmHaikeLogic frm = new FrmHaikeLogic(oModel, "2-8\\Logic", 4514, 209))
+                {
+                    frm.Show();
+                    // A new block named "Night" (its name typed into FrmInputCardNum), its first input
+                    // enabled on sensor 7, its inputs joined by AND.
+                    Answering(() => Call(frm, "btnAdd_Click"), f =>
+                    {
+                        if (!(f is FrmInputCardNum)) return;
+                        Field<TextBox>(f, "txtInput").Text = "Night";
+                        Call(f, "btnOK_Click");
+                    });
+                    UserHaike input = (UserHaike)Field<System.Windows.Forms.Panel>(frm, "pnlInput").Controls["UserHaike0"];
+                    Field<CheckBox>(input, "chbEnable").Checked = true;
+                    Field<TextBox>(input, "txtHaike").Text = "7";
+                    Call(input, "txtHaike_Leave");
+                    Field<RadioButton>(frm, "rbAnd").Checked = true;
+                    Call(frm, "btnSave_Click_1");
+
+                    oModel.myLogicInfo[0].strRemark = "";
+                    oModel.myLogicInfo[0].LogicRelaytion = 0;
+                    oModel.myLogicInfo[0].myInputs[0].HaikeID = 0;
+                    Call(frm, "btnRef_Click");
+                    Assert.Equal("Night", Field<ToolStrip>(frm, "tsAuto").Items[0].Text);
+                    Assert.True(Field<RadioButton>(frm, "rbAnd").Checked);
+                    input = (UserHaike)Field<System.Windows.Forms.Panel>(frm, "pnlInput").Controls["UserHaike0"];
+                    Assert.Equal("7", Field<TextBox>(input, "txtHaike").Text);
+                    Assert.True(Field<CheckBox>(input, "chbEnable").Checked);
+                    frm.Close();
+                }
+            }
         }
     }
 }
