@@ -36,6 +36,9 @@ namespace ZalteRo
                     return;
                 }
                 FrmRENVETOClound frm = new FrmRENVETOClound(oAccount.strEmail, RENVETOSysPF.UserMd5(oAccount.strPassword), oAccount);
+                // Its home list is filled here (the form itself fills it only after a home is
+                // added), and the first home is chosen, which reads its gateways.
+                frm.LoaAllAccount(true);
                 frm.Show();
             }
             catch

@@ -152,6 +152,86 @@ namespace ZalteRo.Tests
             Assert.Equal(before, CloseMessageBoxes());
         }
 
+        /// <summary>
+        /// FrmRENVETOClound as the tools menu opens it, on a home holding a dimmer and a scene:
+        /// the scene tab, then the add-device dialog (FrmAddBindDevice) with the dimmer ticked and
+        /// bound (FrmDownloadShow mode 11), then the dimmer ticked in the scene and unbound. Each
+        /// time the scene's objects are read back from the cloud by clicking the scene.
+        /// </summary>
+        [Fact]
+        public void CloudSceneBindAndUnbindComeBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            string home = "Home" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (FrmRENVETOClound urls = new FrmRENVETOClound())
+            {
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(urls.strAddZoneUrl, JsonConvert.SerializeObject(new { Name = home }), true, info));
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound((string)Member(urls, "strGetHomeListURL"), info, true));
+                int region = info.myZoneInfo.Single(z => z.RegionName == home).RegionID;
+                ElriTia.Devices device = new ElriTia.Devices { Device = new ElriTia.Device { DeviceName = "Lamp", DeviceType = ElriTia.DeviceType.LightDimming.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true } };
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(urls.strUploadDeviceUrl, device, info));
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound((string)Member(urls, "strAddSceneURL"), JsonConvert.SerializeObject(new ElriTia.Scenes { RegionID = region, SceneMark = "Evening" }), true, info));
+            }
+            int zone = info.myZoneInfo.FindIndex(z => z.RegionName == home);
+            FrmRENVETOClound cloud = new FrmRENVETOClound(Account, RENVETOSysPF.UserMd5(Password), info);
+            try
+            {
+                cloud.LoaAllAccount(true);
+                cloud.Show();
+                Application.DoEvents();
+                TabControl tabs = (TabControl)Member(cloud, "tabControl1");
+                tabs.SelectedTab = (TabPage)Member(cloud, "tabPage3");
+                ((ComboBox)Member(cloud, "cbAccount")).SelectedIndex = zone;
+                DataGridView scenes = (DataGridView)Member(cloud, "dgvScene");
+                Assert.Equal("Evening", Assert.Single(scenes.Rows.Cast<DataGridViewRow>()).Cells[0].Value);
+                ElriTia.Scenes scene = info.myZoneInfo[zone].mySceneList[0];
+                Assert.Empty(scene.myObjectList);
+
+                // The add-device dialog: the dimmer ticked, bound, the dialog closed.
+                System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
+                bool bound = false;
+                drive.Tick += (o, e) =>
+                {
+                    FrmAddBindDevice add = Application.OpenForms.OfType<FrmAddBindDevice>().FirstOrDefault();
+                    if (add == null || !add.Visible || bound) return;
+                    bound = true;
+                    DataGridView rows = ((UserTable)Member(add, "table")).dgvTable;
+                    int row = Enumerable.Range(0, rows.RowCount).Single(i => (string)rows[1, i].Value == "Lamp");
+                    rows[0, row].Value = true;
+                    Call(add, "btnBind_Click", null, EventArgs.Empty);
+                    Call(add, "btnModifyScene_Click", null, EventArgs.Empty);
+                };
+                drive.Start();
+                Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
+                drive.Dispose();
+                Assert.True(bound);
+                ElriTia.SceneObjectiveRes lamp = Assert.Single(info.myZoneInfo[zone].mySceneList[0].myObjectList);
+                Assert.Equal("Lamp", lamp.DeviceName);
+                Assert.Equal(0x31, lamp.Command);
+                Assert.Equal("100", lamp.DataString);
+                DataGridView objects = ((UserTable)Member(cloud, "table")).dgvTable;
+                Assert.Equal("Lamp", Assert.Single(objects.Rows.Cast<DataGridViewRow>()).Cells[1].Value);
+
+                // Unbound: ticked in the scene, the question answered OK, the scene read again.
+                closer.Change(Timeout.Infinite, Timeout.Infinite);
+                System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 100 };
+                ok.Tick += (o, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (box != null) box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick();
+                };
+                ok.Start();
+                objects[0, 0].Value = true;
+                Call(cloud, "btnUnpinless_Click", null, EventArgs.Empty);
+                ok.Dispose();
+                closer.Change(200, 200);
+                Call(cloud, "dgvScene_CellClick", scenes, new DataGridViewCellEventArgs(0, 0));
+                Assert.Empty(info.myZoneInfo[zone].mySceneList[0].myObjectList);
+                Assert.Equal(0, objects.RowCount);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+        }
+
         [Fact]
         public void AppProjectIsSavedAndReloaded()
         {
