@@ -242,8 +242,8 @@ namespace ZalteRo.Tests
             string dat = Path.Combine(folder, name + ".dat");
             try
             {
-                // A new project from ProjectList opens its frmThirdApp; two rooms are added and
-                // closing the window saves the project.
+                // A new project from ProjectList opens its frmThirdApp; two rooms and a dimmer are
+                // added and closing the window saves the project.
                 using (ProjectList list = new ProjectList(0))
                 {
                     ((TextBox)Member(list, "txtNewProjectName")).Text = name;
@@ -253,6 +253,10 @@ namespace ZalteRo.Tests
                 frmThirdApp app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
                 Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
                 Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                // A two-channel dimmer from the device menu into the first room.
+                TreeView tree = (TreeView)Member(app, "tvAll");
+                tree.SelectedNode = tree.Nodes[0];
+                Call(app, "dimmerToolStripMenuItem_Click", Member(app, "dimmerToolStripMenuItem2"), EventArgs.Empty);
                 app.Close();
                 app.Dispose();
                 Assert.True(File.Exists(dat));
@@ -271,6 +275,9 @@ namespace ZalteRo.Tests
                 {
                     List<ProjectInformation> projects = (List<ProjectInformation>)Member(app, "myProjectList");
                     Assert.Equal(new[] { "Room1", "Room2" }, Assert.Single(projects).RoomsList.Select(r => r.sRoomName));
+                    RenvetoSimpleLights dimmer = (RenvetoSimpleLights)Assert.Single(projects[0].RoomsList[0].DevicesList);
+                    Assert.Equal(new[] { 1, 2 }, dimmer.sumLightChns.Select(c => (int)c.id));
+                    Assert.Equal("2 Channel dimmer", Assert.Single(((TreeView)Member(app, "tvAll")).Nodes[0].Nodes.Cast<TreeNode>()).Text);
                 }
                 finally { app.Close(); app.Dispose(); }
             }
