@@ -60,8 +60,9 @@ while (true)
         if (port == 8092) ctx.Response.ContentType = "text/xml; charset=utf-8";
         if (ctx.Request.HttpMethod != "HEAD") ctx.Response.OutputStream.Write(data);
     }
-    catch (Exception e) { Console.WriteLine(e.Message); ctx.Response.StatusCode = 500; }
-    ctx.Response.Close();
+    // A request the listener has already answered (or a client gone) leaves a closed response.
+    catch (Exception e) { Console.WriteLine(e.Message); try { ctx.Response.StatusCode = 500; } catch (ObjectDisposedException) { } }
+    try { ctx.Response.Close(); } catch (ObjectDisposedException) { }
 }
 
 string Gateway(string query, string body)
