@@ -152,58 +152,129 @@ namespace ZalteRo.Tests
             Assert.Equal(before, CloseMessageBoxes());
         }
 
+        /// <summary>The cloud call of FrmRENVETOClound named by its field.</summary>
+        static string CloudCall(string field)
+        {
+            using (FrmRENVETOClound urls = new FrmRENVETOClound()) return (string)Member(urls, field);
+        }
+
+        /// <summary>A new home of the account (through HTTPTransfer, as the form adds one); its index in the account's homes.</summary>
+        static int NewHome(ElriTia.CloudInfo info)
+        {
+            string home = "Home" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strAddZoneUrl"), JsonConvert.SerializeObject(new { Name = home }), true, info));
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strGetHomeListURL"), info, true));
+            return info.myZoneInfo.FindIndex(z => z.RegionName == home);
+        }
+
+        /// <summary>FrmRENVETOClound as the tools menu opens it, then the tab and the home chosen (each choice reads the home's page).</summary>
+        static FrmRENVETOClound OpenCloud(ElriTia.CloudInfo info, int zone, string tab)
+        {
+            FrmRENVETOClound cloud = new FrmRENVETOClound(Account, RENVETOSysPF.UserMd5(Password), info);
+            cloud.LoaAllAccount(true);
+            cloud.Show();
+            Application.DoEvents();
+            ((TabControl)Member(cloud, "tabControl1")).SelectedTab = (TabPage)Member(cloud, tab);
+            ((ComboBox)Member(cloud, "cbAccount")).SelectedIndex = zone;
+            return cloud;
+        }
+
+        /// <summary>Answers the next dialog of type T from the message loop of the one that opens it.</summary>
+        static void Answer<T>(Action<T> answer, string typeName = null) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name == typeName));
+                if (dialog == null) return;
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        static string[] Names(DataGridView grid) { return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray(); }
+
+        [Fact]
+        public void CloudSceneAndRoomAddedComeBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage3");
+            try
+            {
+                Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = "Evening"; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                Call(cloud, "button1_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Evening" }, Names((DataGridView)Member(cloud, "dgvScene")));
+
+                ((TabControl)Member(cloud, "tabControl1")).SelectedTab = (TabPage)Member(cloud, "tabPage4");
+                Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = "Kitchen"; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                Call(cloud, "btnAddNewRoom_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Kitchen" }, Names((DataGridView)Member(cloud, "dgvRoom")));
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+            // What the cloud holds for the home.
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("setGetSceneURL"), info, false, false, true, false, false, zone, 0));
+            Assert.Equal("Evening", Assert.Single(info.myZoneInfo[zone].mySceneList).SceneMark);
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strRoomByRegionListURL"), info, false, false, false, false, true, zone, 0));
+            Assert.Equal("Kitchen", Assert.Single(info.myZoneInfo[zone].myRoomList).RoomName);
+        }
+
+        [Fact]
+        public void CloudGatewayPasswordChangedComesBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            ElriTia.Devices gateway = new ElriTia.Devices { Gateway = new ElriTia.Gateway { MAC = "01.02.03.04.05.06.07.08", Password = "old", ProjectName = "GW", RegionID = info.myZoneInfo[zone].RegionID, UserName = "admin" } };
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strUploadDeviceUrl"), gateway, info));
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage1");
+            try
+            {
+                Assert.Equal(1, ((DataGridView)Member(cloud, "dgvGateway")).RowCount);
+                Answer<FrmRENVETOCloundInputGatewayInfo>(d => { ((TextBox)Member(d, "txtPassword")).Text = "new"; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                Call(cloud, "btnModifyPassword_Click", null, EventArgs.Empty);
+                // Read again through the form's download button.
+                info.myZoneInfo[zone].myGatewayList[0].Password = "";
+                Call(cloud, "btnDownload_Click", null, EventArgs.Empty);
+                Assert.Equal("new", Assert.Single(info.myZoneInfo[zone].myGatewayList).Password);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+        }
+
         /// <summary>
-        /// FrmRENVETOClound as the tools menu opens it, on a home holding a dimmer and a scene:
-        /// the scene tab, then the add-device dialog (FrmAddBindDevice) with the dimmer ticked and
-        /// bound (FrmDownloadShow mode 11), then the dimmer ticked in the scene and unbound. Each
-        /// time the scene's objects are read back from the cloud by clicking the scene.
+        /// On a home holding a dimmer and a scene: the scene tab, then the add-device dialog
+        /// (FrmAddBindDevice) with the dimmer ticked and bound (FrmDownloadShow mode 11), then the
+        /// dimmer ticked in the scene and unbound. Each time the scene's objects are read back
+        /// from the cloud by clicking the scene.
         /// </summary>
         [Fact]
         public void CloudSceneBindAndUnbindComeBack()
         {
             ElriTia.CloudInfo info = LoggedIn();
-            string home = "Home" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (FrmRENVETOClound urls = new FrmRENVETOClound())
-            {
-                Assert.True(HTTPTransfer.PostMothsRENVETOCound(urls.strAddZoneUrl, JsonConvert.SerializeObject(new { Name = home }), true, info));
-                Assert.True(HTTPTransfer.PostMothsRENVETOCound((string)Member(urls, "strGetHomeListURL"), info, true));
-                int region = info.myZoneInfo.Single(z => z.RegionName == home).RegionID;
-                ElriTia.Devices device = new ElriTia.Devices { Device = new ElriTia.Device { DeviceName = "Lamp", DeviceType = ElriTia.DeviceType.LightDimming.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true } };
-                Assert.True(HTTPTransfer.PostMothsRENVETOCound(urls.strUploadDeviceUrl, device, info));
-                Assert.True(HTTPTransfer.PostMothsRENVETOCound((string)Member(urls, "strAddSceneURL"), JsonConvert.SerializeObject(new ElriTia.Scenes { RegionID = region, SceneMark = "Evening" }), true, info));
-            }
-            int zone = info.myZoneInfo.FindIndex(z => z.RegionName == home);
-            FrmRENVETOClound cloud = new FrmRENVETOClound(Account, RENVETOSysPF.UserMd5(Password), info);
+            int zone = NewHome(info);
+            int region = info.myZoneInfo[zone].RegionID;
+            ElriTia.Devices device = new ElriTia.Devices { Device = new ElriTia.Device { DeviceName = "Lamp", DeviceType = ElriTia.DeviceType.LightDimming.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true } };
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strUploadDeviceUrl"), device, info));
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strAddSceneURL"), JsonConvert.SerializeObject(new ElriTia.Scenes { RegionID = region, SceneMark = "Evening" }), true, info));
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage3");
             try
             {
-                cloud.LoaAllAccount(true);
-                cloud.Show();
-                Application.DoEvents();
-                TabControl tabs = (TabControl)Member(cloud, "tabControl1");
-                tabs.SelectedTab = (TabPage)Member(cloud, "tabPage3");
-                ((ComboBox)Member(cloud, "cbAccount")).SelectedIndex = zone;
                 DataGridView scenes = (DataGridView)Member(cloud, "dgvScene");
-                Assert.Equal("Evening", Assert.Single(scenes.Rows.Cast<DataGridViewRow>()).Cells[0].Value);
-                ElriTia.Scenes scene = info.myZoneInfo[zone].mySceneList[0];
-                Assert.Empty(scene.myObjectList);
+                Assert.Equal(new[] { "Evening" }, Names(scenes));
+                Assert.Empty(info.myZoneInfo[zone].mySceneList[0].myObjectList);
 
                 // The add-device dialog: the dimmer ticked, bound, the dialog closed.
-                System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
                 bool bound = false;
-                drive.Tick += (o, e) =>
+                Answer<FrmAddBindDevice>(add =>
                 {
-                    FrmAddBindDevice add = Application.OpenForms.OfType<FrmAddBindDevice>().FirstOrDefault();
-                    if (add == null || !add.Visible || bound) return;
                     bound = true;
                     DataGridView rows = ((UserTable)Member(add, "table")).dgvTable;
                     int row = Enumerable.Range(0, rows.RowCount).Single(i => (string)rows[1, i].Value == "Lamp");
                     rows[0, row].Value = true;
                     Call(add, "btnBind_Click", null, EventArgs.Empty);
                     Call(add, "btnModifyScene_Click", null, EventArgs.Empty);
-                };
-                drive.Start();
+                });
                 Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
-                drive.Dispose();
                 Assert.True(bound);
                 ElriTia.SceneObjectiveRes lamp = Assert.Single(info.myZoneInfo[zone].mySceneList[0].myObjectList);
                 Assert.Equal("Lamp", lamp.DeviceName);
@@ -214,16 +285,9 @@ namespace ZalteRo.Tests
 
                 // Unbound: ticked in the scene, the question answered OK, the scene read again.
                 closer.Change(Timeout.Infinite, Timeout.Infinite);
-                System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 100 };
-                ok.Tick += (o, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box != null) box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick();
-                };
-                ok.Start();
+                Answer<Form>(box => box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick(), "MessageBoxForm");
                 objects[0, 0].Value = true;
                 Call(cloud, "btnUnpinless_Click", null, EventArgs.Empty);
-                ok.Dispose();
                 closer.Change(200, 200);
                 Call(cloud, "dgvScene_CellClick", scenes, new DataGridViewCellEventArgs(0, 0));
                 Assert.Empty(info.myZoneInfo[zone].mySceneList[0].myObjectList);
