@@ -141,8 +141,32 @@ namespace ZalteRo
             uTmp.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
             pnlScene2.Controls.Add(uTmp);
             if (SceneID == 0) uTmp.setZeroSceneInfo();
-            else uTmp.SetSceneLevel();
+            else
+            {
+                // A channel of the zone takes part in its scenes (as the scene load marks it).
+                uTmp.SetSceneLevel();
+                uTmp.chkSelect.Checked = true;
+            }
             return uTmp;
+        }
+
+        /// <summary>One row in the scene panel for each channel of the chosen device that is in the open zone.</summary>
+        private void AddZoneChannels(byte CurSceneID)
+        {
+            RENVETOSysPF.DisposePanel(pnlScene2);
+            List<byte> channels = new List<byte>();
+            byte[] zones = GetZoneTable();
+            if (zones != null)
+            {
+                for (int i = 0; i < zones.Length; i++)
+                    if (zones[i] == GloableScenTmp.ZoneID) channels.Add((byte)(i + 1));
+            }
+            foreach (GloableScenChannelList c in GloableScenTmp.myGloableScenChannelList.Where(P => P.SubnetID == CurSubnetID && P.DeviceID == CurDeviceID && P.ZoneID == GloableScenTmp.ZoneID).ToList())
+            {
+                if (zones == null && !channels.Contains(c.ChannleID)) channels.Add(c.ChannleID);
+            }
+            foreach (byte ch in channels.OrderBy(P => P)) AddSceneChannel(ch, CurSceneID);
+            pnlScene2_SizeChanged(pnlScene2, null);
         }
 
         private void dgvScenes_SelectionChanged(object sender, EventArgs e)
@@ -152,31 +176,26 @@ namespace ZalteRo
                 if (isLoadScene || isLoad) return;
                 if (GloableScenTmp == null || dgvScenes.CurrentRow == null || dgvScenes.RowCount == 0) return;
                 byte CurSceneID = Convert.ToByte(dgvScenes[0, dgvScenes.CurrentRow.Index].Value.ToString());
-                // A load still running is stopped; its completion starts the load of this row.
+                // A load still running is stopped; its completion clears the scene panel and starts
+                // the load of this row, whose rows are added once it has.
                 if (myBackgroundWorker != null && myBackgroundWorker.IsBusy)
                 {
                     isChooseOtherScene = true;
                     isStopBackground = true;
+                    BackgroundWorker running = myBackgroundWorker;
+                    while (running.IsBusy)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+                    }
+                    CurrentSelectSceneIndex = dgvScenes.CurrentRow.Index;
+                    GloableScenTmp.SceneID = CurSceneID;
+                    AddZoneChannels(CurSceneID);
                     return;
                 }
                 CurrentSelectSceneIndex = dgvScenes.CurrentRow.Index;
                 GloableScenTmp.SceneID = CurSceneID;
-
-                // One row for each channel of the chosen device that is in this zone.
-                RENVETOSysPF.DisposePanel(pnlScene2);
-                List<byte> channels = new List<byte>();
-                byte[] zones = GetZoneTable();
-                if (zones != null)
-                {
-                    for (int i = 0; i < zones.Length; i++)
-                        if (zones[i] == GloableScenTmp.ZoneID) channels.Add((byte)(i + 1));
-                }
-                foreach (GloableScenChannelList c in GloableScenTmp.myGloableScenChannelList.Where(P => P.SubnetID == CurSubnetID && P.DeviceID == CurDeviceID && P.ZoneID == GloableScenTmp.ZoneID).ToList())
-                {
-                    if (zones == null && !channels.Contains(c.ChannleID)) channels.Add(c.ChannleID);
-                }
-                foreach (byte ch in channels.OrderBy(P => P)) AddSceneChannel(ch, CurSceneID);
-                pnlScene2_SizeChanged(pnlScene2, null);
+                AddZoneChannels(CurSceneID);
 
                 isStopBackground = false;
                 myBackgroundWorker = new BackgroundWorker();
@@ -315,7 +334,7 @@ namespace ZalteRo
                     if (!ZoneSceneCommands.WriteZoneTable(CurSubnetID, CurDeviceID, CurDeviceType, CurDevicestrIP, zones)) return;
                     if (!readZoneInfo(CurSubnetID, CurDeviceID)) return;
                 }
-                AddSceneChannel(src.ChannelID, CurSceneID).chkSelect.Checked = true;
+                AddSceneChannel(src.ChannelID, CurSceneID);
                 src.Visible = false;
                 pnlChannel4_SizeChanged(pnlChannel4, null);
             }

@@ -93,8 +93,8 @@ namespace ZalteRo
             // 
             // pnlZone
             // 
-            this.pnlZone.Controls.Add(this.pnlZone1);
             this.pnlZone.Controls.Add(this.pnlZone2);
+            this.pnlZone.Controls.Add(this.pnlZone1);
             this.pnlZone.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlZone.Location = new System.Drawing.Point(0, 0);
             this.pnlZone.Name = "pnlZone";
@@ -681,7 +681,7 @@ namespace ZalteRo
             // 
             // btnSysRuntime
             // 
-            this.btnSysRuntime.Location = new System.Drawing.Point(175, 3);
+            this.btnSysRuntime.Location = new System.Drawing.Point(308, 3);
             this.btnSysRuntime.Name = "btnSysRuntime";
             this.btnSysRuntime.Size = new System.Drawing.Size(130, 23);
             this.btnSysRuntime.TabIndex = 3;
@@ -691,7 +691,7 @@ namespace ZalteRo
             // 
             // btnSysName
             // 
-            this.btnSysName.Location = new System.Drawing.Point(175, 2);
+            this.btnSysName.Location = new System.Drawing.Point(40, 2);
             this.btnSysName.Name = "btnSysName";
             this.btnSysName.Size = new System.Drawing.Size(130, 23);
             this.btnSysName.TabIndex = 2;

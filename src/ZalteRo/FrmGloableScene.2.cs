@@ -134,9 +134,8 @@ namespace ZalteRo
                 for (int i = 0; i <= iMaxSceneCount; i++)
                 {
                     // Only missing scene IDs get a blank entry, so existing remarks and times are
-                    // never overwritten. The match is on SceneID alone across the whole list, so
-                    // an ID held by any subnet or device counts as present.
-                    if (GloableScenTmp.myGloableSceneList.Where(P => P.SceneID == i).Count() <= 0)
+                    // never overwritten.
+                    if (GloableScenTmp.myGloableSceneList.Where(P => P.SceneID == i && P.SubnetID == CurSubnetID && P.DeviceID == CurDeviceID).Count() <= 0)
                     {
                         bl = true;
                         GloableSceneList GloableSceneListTemp = new GloableSceneList();

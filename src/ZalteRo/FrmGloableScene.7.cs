@@ -102,10 +102,10 @@ namespace ZalteRo
                         // Entries with neither flag set are skipped entirely.
                         if (temp.isSaveSceneRuntime || temp.isSaveDALITime)
                         {
-                            // The level entry is matched on SceneNum. If none exists this is null,
+                            // The level entry is matched on SceneNum and device. If none exists this is null,
                             // and the LevelList access below throws into the catch, which ends the
                             // whole pass.
-                            var curTempScene = CsConst.myGloableScene[i].myGloableScenSceneLevele.Where(x => x.SceneNum == temp.SceneID).FirstOrDefault();
+                            var curTempScene = CsConst.myGloableScene[i].myGloableScenSceneLevele.Where(x => x.SceneNum == temp.SceneID && x.SubnetID == temp.SubnetID && x.DeviceID == temp.DeviceID).FirstOrDefault();
                             var DevNum = CsConst.myOnlines.Where(x => x.SubnetID == temp.SubnetID && x.DeviceID == temp.DeviceID).Count();
                             if (DevNum > 0)
                             {

@@ -42,6 +42,8 @@ namespace ZalteRo
                     this.pnlScene2.Visible = false;
                     this.pnlTargetScene.Visible = true;
                     this.pnlTargetScene.Dock = DockStyle.Fill;
+                    this.P2.Dock = DockStyle.Fill;
+                    this.P2.BringToFront();
                     this.P15.Dock = DockStyle.Right;
                     this.P15.Width = P15With;
                     this.P17.Width = this.P2.Width;
@@ -50,6 +52,8 @@ namespace ZalteRo
                 {
                     this.lbScene6.Visible = false;
                     this.P2.Dock = DockStyle.Right;
+                    this.P15.Dock = DockStyle.Fill;
+                    this.P15.BringToFront();
                     this.pnlTarget.Visible = false;
                     this.pnlChannle.Visible = true;
                     this.pnlChannle.Dock = DockStyle.Right;

@@ -284,6 +284,21 @@ namespace ZalteRo
         /// </summary>
         public static void AddItsDefaultSettings(int intDeviceType, int intDIndex, string strDevName, string strIP, string strMAC)
         {
+            // Dimmers and relays also get their model in their family list (as the dispatcher gives
+            // it when the device's form opens): the global scenes read the devices from these lists.
+            RenvetoDeviceBackupAndRestore oModel = null;
+            if (DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(intDeviceType))
+                oModel = GetDeviceModel(CsConst.myDimmers, intDIndex, x => x.DIndex, () => new Dimmer { DIndex = intDIndex, DeviceName = strDevName, Chans = new List<Dimmer.Channel>() });
+            else if (RelayDeviceTypeList.RelayWithZoneAndSceneDeviceType.Contains(intDeviceType))
+                oModel = GetDeviceModel(CsConst.myRelays, intDIndex, x => x.DIndex, () => new Relay { DIndex = intDIndex, DeviceName = strDevName, Chans = new List<RelayChannel>() });
+            if (oModel != null)
+            {
+                string[] sAddress = strDevName.Split('\\')[0].Split('-');
+                oModel.bytSubnetID = Convert.ToByte(sAddress[0]);
+                oModel.bytDeviceID = Convert.ToByte(sAddress[1]);
+                oModel.intDeviceType = intDeviceType;
+                oModel.DevicestrIP = strIP;
+            }
             if (CsConst.myOFFlineData == null) CsConst.myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
             for (int i = 0; i < CsConst.myOFFlineData.Count; i++)
             {

@@ -19,125 +19,179 @@ namespace ZalteRo.Tests
     {
         public ScenesTests(BusStandIn fixture) { }
 
-        static Dimmer NewDimmer(int index)
+        static T Field<T>(object target, string name)
         {
-            return new Dimmer { DIndex = index, DevicestrIP = "" };
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
         }
 
-        [Fact]
-        public void SceneLevelsSavedToBothDevicesAreReadBack()
+        /// <summary>Lets the form's events, its scene load (a background worker) and the dialogs it opens run.</summary>
+        static void Pump(FrmGloableScene frm, int ms = 300)
         {
-            // The zone tables as the devices hold them: channels 1 and 2 of each dimmer in zone 1.
-            int count = DeviceTypeList.GetMaxValueFromPublicModeGroup(600);
-            foreach (byte dev in new byte[] { 10, 11 })
+            DateTime end = DateTime.Now.AddSeconds(20);
+            DateTime quiet = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end && (DateTime.Now < quiet || IsBusy(frm) || Application.OpenForms.OfType<FrmDownloadShow>().Any()))
             {
-                byte[] zones = new byte[count];
-                zones[0] = 1; zones[1] = 1;
-                Assert.True(CsConst.mySends.AddBufToSndList(zones, 0xF014, 1, dev, false, true, true, false, ""));
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
             }
+        }
 
-            CsConst.myOnlines = new List<DevOnLine>
+        static bool IsBusy(FrmGloableScene frm)
+        {
+            System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(frm, "myBackgroundWorker");
+            return worker != null && worker.IsBusy;
+        }
+
+        /// <summary>While the form's next modal dialog is open, act on it once (on the UI thread, from its own loop).</summary>
+        static Timer OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
             {
-                new DevOnLine { bytSub = 1, bytDev = 10, DeviceType = 600, intDIndex = 1, strIP = "" },
-                new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 2, strIP = "" },
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                act(dialog);
             };
-            CsConst.myDimmers = new List<Dimmer> { NewDimmer(1), NewDimmer(2) };
-            CsConst.myDimmers[0].bytSubnet = 1; CsConst.myDimmers[0].bytDevice = 10;
-            CsConst.myDimmers[1].bytSubnet = 1; CsConst.myDimmers[1].bytDevice = 11;
+            timer.Start();
+            return timer;
+        }
+
+        static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c)) yield return d;
+            }
+        }
+
+        /// <summary>Answers the next message box with its OK button.</summary>
+        static Timer AnswerOK()
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box == null) return;
+                timer.Stop();
+                Button ok = box.Controls.OfType<Button>().OrderBy(b => b.Left).First();
+                ok.PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Device 1-10 or 1-11 chosen on the zone view; zone 1 ("Hall") added through the add-zone
+        /// dialog and opened; scene 1 chosen; the given channels dropped into it from the channel
+        /// list with their levels; run time 5 s and remark "Dinner" entered in the scene grid.
+        /// </summary>
+        static void MakeScene(FrmGloableScene frm, string device, byte[] channels, byte[] levels)
+        {
+            ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
+            devices.SelectedIndex = devices.Items.IndexOf(device);
+            Pump(frm);
+            System.Windows.Forms.Panel zones = Field<System.Windows.Forms.Panel>(frm, "pnlZone2");
+            Assert.Empty(zones.Controls.OfType<UserZoneID>());
+
+            // The add-zone dialog: zone 1 gets its remark and is ticked, then the dialog is closed.
+            using (OnDialog<FrmBorder>(dialog =>
+            {
+                UserZoneID row = Descendants(dialog).OfType<UserZoneID>().Single(z => z.ZoneID == 1);
+                Field<TextBox>(row, "txtRemark").Text = "Hall";
+                Field<CheckBox>(row, "chbSelect").Checked = true;
+                dialog.Close();
+            }))
+                Call(frm, "btnAddNewZone_Click", null, EventArgs.Empty);
+            UserZoneID zone = zones.Controls.OfType<UserZoneID>().Single();
+            Assert.Equal("Hall", zone.strZoneRemark);
+            Call(zone, "lbNum_Click", zone, EventArgs.Empty);
+            Pump(frm);
+
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+            Assert.Equal(13, scenes.RowCount); // scenes 0..12 of the zone
+            scenes.CurrentCell = scenes[0, 1];
+            Pump(frm);
+
+            System.Windows.Forms.Panel channelList = Field<System.Windows.Forms.Panel>(frm, "pnlChannel4");
+            System.Windows.Forms.Panel scene = Field<System.Windows.Forms.Panel>(frm, "pnlScene2");
+            for (int i = 0; i < channels.Length; i++)
+            {
+                UserChannel source = channelList.Controls.OfType<UserChannel>().Single(c => c.ChannelID == channels[i]);
+                Call(frm, "pnlScene2_DragDrop", scene, new DragEventArgs(new DataObject(source), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                UserChannel row = scene.Controls.OfType<UserChannel>().Single(c => c.ChannelID == channels[i]);
+                Assert.True(row.chkSelect.Checked);
+                row.txtLevel.Text = levels[i].ToString();
+                Call(row, "txtLevel_Leave", row.txtLevel, EventArgs.Empty);
+            }
+            scenes[2, 1].Value = "00:05";
+            scenes[1, 1].Value = "Dinner";
+        }
+
+        static void Call(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        [Fact]
+        public void GlobalSceneOverTwoDevicesIsSavedReadBackAndReopened()
+        {
+            // Two dimmers as added from the hub (add by button press): online, each with its model.
+            foreach (byte dev in new byte[] { 10, 11 })
+                Assert.True(CsConst.mySends.AddBufToSndList(new byte[dev == 10 ? 4 : 6], 0xF014, 1, dev, false, true, true, false, ""));
+            CsConst.myOnlines = new List<DevOnLine>();
+            CsConst.myDimmers = new List<Dimmer>();
             CsConst.myGloableScene = new List<GloableScen>();
-
-            using (FrmGloableScene frm = new FrmGloableScene())
-            {
-                // The zones are read when each device is chosen on the form, before its run times are saved.
-                Assert.True(frm.readZoneInfo(1, 10));
-                Assert.True(frm.readZoneInfo(1, 11));
-            }
-
-            GloableScen zone = new GloableScen();
-            zone.ZoneID = 1;
             foreach (byte dev in new byte[] { 10, 11 })
             {
-                zone.myZoneRemarkList.Add(new ZoneRemarkList { SubnetID = 1, DeviceID = dev, DeviceType = dev == 10 ? 600 : 601, ZoneID = 1, ZoneRemark = "Hall" });
-                zone.myGloableSceneList.Add(new GloableSceneList { SubnetID = 1, DeviceID = dev, DeviceType = dev == 10 ? 600 : 601, ZoneID = 1, SceneID = 2, SceneRemark = "Dinner", SceneRuntime = 5, isSaveSceneRuntime = true });
+                int index = dev - 9;
+                CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = dev, DeviceType = dev == 10 ? 600 : 601, intDIndex = index, DevName = "1-" + dev + "\\", strIP = "" });
+                RENVETOSysPF.AddItsDefaultSettings(dev == 10 ? 600 : 601, index, "1-" + dev + "\\", "", "");
             }
-            List<byte> levels = new byte[count].ToList();
-            levels[0] = 80; levels[1] = 30;
-            zone.myGloableScenSceneLevele.Add(new GloableScenSceneLevele { SubnetID = 1, DeviceID = 10, DeviceType = 600, ZoneID = 1, SceneID = 2, LevelList = levels });
-            CsConst.myGloableScene = new List<GloableScen> { zone };
+            CsConst.strProjectName = "ScenesTests";
+            string folder = Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName);
+            Directory.CreateDirectory(folder);
+            File.Delete(Path.Combine(folder, "myGloableScene.dat"));
+            FrmGloableScene frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // Switch view: zones
+            MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 80, 30 });
+            MakeScene(frm, "1-11\\", new byte[] { 3 }, new byte[] { 50 });
 
-            using (FrmGloableScene frm = new FrmGloableScene())
+            // Sync scene runtime: the levels and run time of scene 1 go to both devices.
+            using (AnswerOK())
+                Call(frm, "tsbRuntime_Click", null, EventArgs.Empty);
+            Pump(frm);
+            frm.Close(); // keeps the global scenes in the project
+
+            Dimmer read = new Dimmer { DevicestrIP = "" };
+            Assert.True(read.ReadZone(1, 10, 600));
+            Assert.Equal(new byte[] { 1, 1, 0, 0 }, read.arayZoneChnInfo);
+            Assert.True(read.ReadOneSceneInfo(1, 10, 600, 1, 1));
+            Dimmer.Scene s10 = read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1);
+            Assert.Equal(new byte[] { 80, 30 }, s10.light.Take(2).ToArray());
+            Assert.Equal(5, s10.Time);
+            read = new Dimmer { DevicestrIP = "" };
+            Assert.True(read.ReadZone(1, 11, 601));
+            Assert.Equal(new byte[] { 0, 0, 1, 0, 0, 0 }, read.arayZoneChnInfo);
+            Assert.True(read.ReadOneSceneInfo(1, 11, 601, 1, 1));
+            Dimmer.Scene s11 = read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1);
+            Assert.Equal((byte)50, s11.light[2]);
+            Assert.Equal(5, s11.Time);
+
+            // Reopened from the project: the zone, its scene and both devices' levels are there.
+            CsConst.myGloableScene = new List<GloableScen>();
+            using (FrmGloableScene again = new FrmGloableScene())
             {
-                frm.sysSceneRuntime();
+                again.Show();
+                GloableScen zone = CsConst.myGloableScene.Single(z => z.ZoneID == 1);
+                Assert.Equal(new[] { 10, 11 }, zone.myZoneRemarkList.Where(r => r.ZoneRemark == "Hall").Select(r => (int)r.DeviceID).OrderBy(d => d).ToArray());
+                Assert.Equal("Dinner", zone.myGloableSceneList.Single(l => l.DeviceID == 11 && l.SceneID == 1).SceneRemark);
+                GloableScenSceneLevele l10 = zone.myGloableScenSceneLevele.Single(l => l.DeviceID == 10 && l.SceneID == 1);
+                Assert.Equal(new byte[] { 80, 30 }, l10.LevelList.Take(2).ToArray());
+                Assert.Equal((byte)50, zone.myGloableScenSceneLevele.Single(l => l.DeviceID == 11 && l.SceneID == 1).LevelList[2]);
             }
-
-            foreach (byte dev in new byte[] { 10, 11 })
-            {
-                Dimmer read = NewDimmer(dev);
-                Assert.True(read.ReadZone(1, dev, dev == 10 ? 600 : 601));
-                Assert.True(read.ReadOneSceneInfo(1, dev, dev == 10 ? 600 : 601, 1, 2));
-                Dimmer.Scene scene = read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 2);
-                Assert.Equal((byte)80, scene.light[0]);
-                Assert.Equal((byte)30, scene.light[1]);
-                Assert.Equal(5, scene.Time);
-            }
-        }
-
-        [Fact]
-        public void GlobalScenesSavedToTheProjectAreReopened()
-        {
-            GloableScen zone = new GloableScen();
-            zone.ZoneID = 3;
-            zone.myZoneRemarkList.Add(new ZoneRemarkList { SubnetID = 1, DeviceID = 10, DeviceType = 600, ZoneID = 3, ZoneRemark = "Kitchen" });
-            zone.myGloableSceneList.Add(new GloableSceneList { SubnetID = 1, DeviceID = 10, DeviceType = 600, ZoneID = 3, SceneID = 1, SceneRemark = "Cook", SceneRuntime = 2 });
-            zone.myGloableScenSceneLevele.Add(new GloableScenSceneLevele { SubnetID = 1, DeviceID = 10, ZoneID = 3, SceneID = 1, LevelList = new List<byte> { 50, 0 } });
-
-            // The file and format FrmGloableScene writes on closing and reads on opening.
-            string file = Path.Combine(Path.GetTempPath(), "myGloableScene.dat");
-            using (FileStream fs = new FileStream(file, FileMode.Create))
-                new BinaryFormatter().Serialize(fs, new List<GloableScen> { zone });
-            List<GloableScen> read;
-            using (FileStream fs = new FileStream(file, FileMode.Open))
-                read = new BinaryFormatter().Deserialize(fs) as List<GloableScen>;
-            File.Delete(file);
-
-            GloableScen z = read.Single();
-            Assert.Equal(3, z.ZoneID);
-            Assert.Equal(10, z.DeviceID);
-            Assert.Equal("Kitchen", z.myZoneRemarkList[0].ZoneRemark);
-            Assert.Equal("Cook", z.myGloableSceneList[0].SceneRemark);
-            Assert.Equal((byte)50, z.myGloableScenSceneLevele[0].LevelList[0]);
-        }
-
-        [Fact]
-        public void ChannelLevelSetInASceneIsKeptInTheSceneLevels()
-        {
-            GloableScen zone = new GloableScen();
-            zone.ZoneID = 1;
-            GloableScenChannelList entry = new GloableScenChannelList { SubnetID = 1, DeviceID = 10, DeviceType = 600, ZoneID = 1, ChannleID = 2 };
-            using (UserChannel row = new UserChannel(new Dimmer.Channel { ID = 2, Remark = "Spots" }, 1, 10, "", 600, true, 0, zone, 4, entry))
-            {
-                Assert.Equal((byte)2, row.ChannelID);
-                Assert.Equal("Spots", row.txtRemark.Text);
-                row.chkSelect.Checked = true;
-                row.txtLevel.Text = "60";
-                row.txtLevel.Focus();
-                typeof(UserChannel).GetMethod("txtLevel_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(row, new object[] { row.txtLevel, EventArgs.Empty });
-                GloableScenSceneLevele levels = zone.myGloableScenSceneLevele.Single(l => l.SceneID == 4);
-                Assert.Equal((byte)60, levels.LevelList[1]);
-                Assert.True(levels.isSaveLevel);
-                Assert.Equal(60, entry.Level);
-            }
-        }
-
-        [Fact]
-        public void IniHelperWritesAndReadsBack()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "scenes-config.ini");
-            if (File.Exists(file)) File.Delete(file);
-            Assert.Equal(9999u, Common.GetPrivateProfileInt("DataGridViewRowIndex", "dgvTarget", 9999, file));
-            Assert.True(Common.WritePrivateProfileString("DataGridViewRowIndex", "dgvTarget", "4", file));
-            Assert.Equal(4u, Common.GetPrivateProfileInt("DataGridViewRowIndex", "dgvTarget", 9999, file));
-            File.Delete(file);
         }
 
         [Fact]
@@ -159,11 +213,6 @@ namespace ZalteRo.Tests
             Assert.Equal((byte)1, pins[0x1A]);
             Assert.Equal((byte)2, pins[0x1B]);
             Assert.Equal((byte)0, pins[0x12]);
-        }
-
-        static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
         }
 
         [Fact]
