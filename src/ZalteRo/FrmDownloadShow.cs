@@ -166,6 +166,8 @@ namespace ZalteRo
                 }
                 Report((i + 1) * 100 / requests.Count);
             }
+            // The targets read are all queued: the views draining CsConst.TargetsBuf stop once it is empty.
+            if (mode == 4) CsConst.isStopDealReadTargets = true;
         }
 
         /// <summary>The model of the device named by the header reads itself from (or writes itself to) the device.</summary>

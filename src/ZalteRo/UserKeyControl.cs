@@ -1612,9 +1612,8 @@ namespace ZalteRo
             }
 
 
-            // The worker keeps polling until CsConst.isStopDealReadTargets is set to true. This
-            // method only sets it to false. If nothing sets it, the worker runs on and
-            // isReadTarget stays true.
+            // The worker keeps polling until CsConst.isStopDealReadTargets is set to true (by the
+            // download dialog once the targets are read). This method only sets it to false.
             while (CsConst.isStopDealReadTargets == false)
             {
                 while (CsConst.TargetsBuf.Count > 0)

@@ -229,5 +229,50 @@ namespace ZalteRo.Tests
                 Assert.Equal(new DateTime(2026, 3, 4, 5, 6, 7), picker.Value);
             }
         }
+
+        /// <summary>Lets the view's background target read finish (it fills the target grid when done).</summary>
+        static void WaitForTargets(UserControlDeviceControl view, int rows)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (DateTime.Now < end && (view.myTagetsView.dgvTarget.RowCount < rows || !CsConst.isEndDealTargetsBackground))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void TargetEditedInTheDeviceControlViewIsSavedAndReadBack()
+        {
+            // Panel 1-12 (type 250), key 1 holds target 1: a scene (type 85) of 1-20.
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass(); // as FrmProject does at the start
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 1, 85, 1, 20, 5, 100, 0, 0 }, 0xE002, 1, 12, false, true, true, false, ""));
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 12, DeviceType = 250, intDIndex = 12, strIP = "" } };
+            Panel panel = new Panel { DIndex = 12, DeviceName = "1-12\\Panel", DevicestrIP = "", intDeviceType = 250, bytSubnetID = 1, bytDeviceID = 12 };
+            for (byte i = 1; i <= DeviceTypeList.GetMaxValueFromPublicModeGroup(250); i++) panel.PanelKey.Add(new RENVETOButton { ID = i, Mode = 1 });
+            CsConst.myPanels = new List<Panel> { panel };
+
+            // As FrmGloableScene hosts it when the panel is chosen as a target device; the hub's
+            // mode (1, online editing) is the one in which saving writes to the device.
+            CsConst.MyEditMode = 1;
+            using (Form host = new Form())
+            {
+                UserControlDeviceControl view = new UserControlDeviceControl(panel, 1, 12, 250, "");
+                view.Dock = DockStyle.Fill;
+                host.Controls.Add(view);
+                host.Show();
+                view.dgvButton_SelectionChanged(view.dgvButton, null);
+                WaitForTargets(view, 1);
+                DataGridView grid = view.myTagetsView.dgvTarget;
+                Assert.Equal("20", grid[2, 0].Value.ToString());
+
+                grid[2, 0].Value = "21";
+                view.btnSave_Click(view.btnSave, null);
+                grid.Rows.Clear();
+                view.dgvButton_SelectionChanged(view.dgvButton, null);
+                WaitForTargets(view, 1);
+                Assert.Equal("21", grid[2, 0].Value.ToString());
+            }
+        }
     }
 }
