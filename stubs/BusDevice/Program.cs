@@ -9,7 +9,14 @@
 //     it, as a read X pairs with the write X + 2; failing that the one two above, for reads that
 //     sit above their write) and whose payload is the start of a kept one gets the latest such
 //     kept payload back, so Save then Read gives back what was saved; for the read opcodes the devices file lists with "gap"
-//     one zero byte is put into the kept payload at the given position;
+//     one zero byte is put into the kept payload at the given position ("echo": the read's byte
+//     of the given index instead; "cut": the byte at the position is left out); "tail n" matches
+//     the read's last n bytes (a block number) with the kept payload's last n; "key n" matches
+//     only the read's last n bytes (a record number; 0: any read) with the kept payload's start;
+//     "exact <read>" answers with the kept payload unpadded (the program counts its bytes);
+//     "clear <write> <read>..." makes that write empty what the device holds for the reads (they
+//     are answered with zeros: no records); each
+//     of these rules but clear may end with "<subnet> <device>" to hold for that device only;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
 //   - 0x2049 (hotel search) is answered with 0x204A by every device;
@@ -53,7 +60,14 @@ namespace BusDevice
         static readonly List<Device> devices = new List<Device>();
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
         static readonly Dictionary<int, int> pairs = new Dictionary<int, int>();
-        static readonly Dictionary<int, int> gapOpcodes = new Dictionary<int, int>();
+        // The rules of the devices file that change how a read is answered ("gap", "echo", "cut",
+        // "tail", "key", "exact", "clear"), each for one opcode, on every device or on the one it names.
+        class Rule
+        {
+            public string Kind;
+            public int Opcode, A, B, Sub = -1, Dev = -1;
+        }
+        static readonly List<Rule> rules = new List<Rule>();
         static readonly Dictionary<string, List<byte[]>> store = new Dictionary<string, List<byte[]>>();
         static readonly object gate = new object();
         static Socket busSocket, hotelSocket;
@@ -137,7 +151,21 @@ namespace BusDevice
                         pairs[ParseNumber(w[1])] = ParseNumber(w[2]);
                         break;
                     case "gap":
-                        gapOpcodes[ParseNumber(w[1])] = ParseNumber(w[2]);
+                    case "cut":
+                    case "tail":
+                    case "key":
+                        AddRule(w, 3, 0);
+                        break;
+                    case "exact":
+                        AddRule(w, 2, 0);
+                        break;
+                    case "echo":
+                        AddRule(w, 4, ParseNumber(w[3]));
+                        break;
+                    case "clear":
+                        // clear <write> <read> ... : one rule per read it empties
+                        foreach (string o in w.Skip(2))
+                            rules.Insert(0, new Rule { Kind = "clear", Opcode = ParseNumber(w[1]), A = ParseNumber(o) });
                         break;
                     case "hold":
                         holds.Add(line);
@@ -155,6 +183,22 @@ namespace BusDevice
             }
             // "hold" lines, as typed on the console, once the devices they name are known.
             foreach (string h in holds) Command(h);
+        }
+
+        // <kind> <read> <n> [<b>] [<subnet> <device>]: the words from "at" on name the device, if any.
+        // A later line for the same opcode and device comes first.
+        static void AddRule(string[] w, int at, int b)
+        {
+            var r = new Rule { Kind = w[0].ToLowerInvariant(), Opcode = ParseNumber(w[1]), A = at > 2 ? ParseNumber(w[2]) : 0, B = b };
+            if (w.Length >= at + 2) { r.Sub = ParseNumber(w[at]); r.Dev = ParseNumber(w[at + 1]); }
+            rules.Insert(0, r);
+        }
+
+        // The rule of that kind for this opcode on device d (one naming the device before one for all).
+        static Rule RuleFor(string kind, int opcode, Device d)
+        {
+            return rules.Where(r => r.Kind == kind && r.Opcode == opcode && (r.Sub < 0 || (r.Sub == d.Subnet && r.Dev == d.DeviceId)))
+                .OrderBy(r => r.Sub < 0 ? 1 : 0).FirstOrDefault();
         }
 
         static int ParseNumber(string s)
@@ -304,6 +348,13 @@ namespace BusDevice
         {
             lock (gate)
             {
+                // "clear <write> <read>...": this write empties what the device holds for those
+                // reads; they are answered with zeros (no records) until something is held again.
+                foreach (Rule c in rules.Where(r => r.Kind == "clear" && r.Opcode == opcode))
+                {
+                    int held;
+                    store[Key(d, pairs.TryGetValue(c.A, out held) ? held : c.A + 2)] = new List<byte[]> { new byte[1] };
+                }
                 // The write that goes with this read: the one the devices file pairs with it, else
                 // the opcode two above it (a read X pairs with the write X + 2), else, for the
                 // devices whose read sits above its write, the one two below. The latest kept
@@ -311,6 +362,17 @@ namespace BusDevice
                 // index of a record) is the answer.
                 int paired;
                 int[] partners = pairs.TryGetValue(opcode, out paired) ? new[] { paired } : new[] { opcode + 2, opcode - 2 };
+                // "key n": only the last n bytes of the read (a record number; 0: any read) are
+                // looked for at the start of the kept payloads; "tail n": the last n bytes of the
+                // read (a block number) are the last n of the kept payload, the others its start.
+                Rule key = RuleFor("key", opcode, d), tail = RuleFor("tail", opcode, d);
+                byte[] lead = payload, end = new byte[0];
+                if (key != null) lead = payload.Skip(Math.Max(0, payload.Length - key.A)).ToArray();
+                else if (tail != null && payload.Length >= tail.A)
+                {
+                    lead = payload.Take(payload.Length - tail.A).ToArray();
+                    end = payload.Skip(payload.Length - tail.A).ToArray();
+                }
                 foreach (int partner in partners)
                 {
                     List<byte[]> kept;
@@ -318,12 +380,19 @@ namespace BusDevice
                     for (int i = kept.Count - 1; i >= 0; i--)
                     {
                         byte[] w = kept[i];
-                        if (w.Length > payload.Length && StartsWith(w, payload))
+                        if (w.Length > lead.Length + end.Length && StartsWith(w, lead) && StartsWith(w.Skip(w.Length - end.Length).ToArray(), end))
                         {
-                            int gap;
-                            if (gapOpcodes.TryGetValue(opcode, out gap) && gap <= w.Length)
-                                w = w.Take(gap).Concat(new byte[1]).Concat(w.Skip(gap)).ToArray();
-                            return Pad(w);
+                            // "gap": a zero byte put in at its position; "echo": there the byte of
+                            // the read at its index; "cut": the byte at its position left out.
+                            Rule gap = RuleFor("gap", opcode, d), echo = RuleFor("echo", opcode, d), cut = RuleFor("cut", opcode, d);
+                            if (gap != null && gap.A <= w.Length)
+                                w = w.Take(gap.A).Concat(new byte[1]).Concat(w.Skip(gap.A)).ToArray();
+                            if (echo != null && echo.A <= w.Length && echo.B < payload.Length)
+                                w = w.Take(echo.A).Concat(new[] { payload[echo.B] }).Concat(w.Skip(echo.A)).ToArray();
+                            if (cut != null && cut.A < w.Length)
+                                w = w.Take(cut.A).Concat(w.Skip(cut.A + 1)).ToArray();
+                            // "exact": as long as what is kept (the program counts the bytes).
+                            return RuleFor("exact", opcode, d) != null ? w : Pad(w);
                         }
                     }
                 }
