@@ -6,7 +6,7 @@ namespace ZalteRo
 {
     /// <summary>
     /// The key target editor for devices whose keys are grouped: a wireless receiver (group =
-    /// address, keys WirelessReceiverKey of MyAddress[group]) or a colour / environment panel
+    /// address ID, keys WirelessReceiverKey of the address of MyAddress with that ID) or a colour / environment panel
     /// (group = page, the keys of MyKeys on that page). The address ID goes to the device as the
     /// group number; a panel page goes as 0.
     /// </summary>
@@ -17,12 +17,13 @@ namespace ZalteRo
             List<RENVETOButton> keys;
             byte group = 0;
             IList addresses = Member(device, "MyAddress") as IList;
-            if (addresses != null && intGroup >= 0 && intGroup < addresses.Count)
+            if (addresses != null)
             {
-                object address = addresses[intGroup];
+                // The receiver form passes the address ID (its address list holds only the
+                // addresses read, in ID order).
+                object address = addresses.Cast<object>().FirstOrDefault(a => Member(a, "AddressID") is int && (int)Member(a, "AddressID") == intGroup);
                 keys = KeysFrom(Member(address, "WirelessReceiverKey"));
-                object id = Member(address, "AddressID");
-                if (id is int) group = (byte)(int)id;
+                group = (byte)intGroup;
                 Setup(strDevName, device, keys, group, intKeyIndex, deviceType);
                 return;
             }

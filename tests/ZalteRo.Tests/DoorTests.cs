@@ -22,10 +22,12 @@ namespace ZalteRo.Tests
             bus = fixture;
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             CsConst.MyEditMode = 1;
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // the target type names, as the program's start loads them
             CsConst.myOnlines = new List<DevOnLine>
             {
                 Device(40, 3084, "Door panel"), Device(41, 3076, "Card reader"), Device(42, 4504, "Card lock interface"),
                 Device(43, 922, "Security module"), Device(44, 325, "Wireless receiver"), Device(45, 3091, "Touch doorbell"),
+                Device(46, 239, "Six-key door panel"),
             };
         }
 
@@ -193,13 +195,18 @@ namespace ZalteRo.Tests
                 Field<CheckBox>(frm, "chbCycle").Checked = true;
                 Field<TextBox>(frm, "txtCycle").Text = "7";
                 Call(frm, "txtCycle_Leave");
+                Field<TextBox>(frm, "txtTime").Text = "12";
+                Call(frm, "txtTime_Leave");
                 Call(frm, "btnSave_Click");
                 Field<CheckBox>(frm, "chbCycle").Checked = false;
                 Field<TextBox>(frm, "txtCycle").Text = "1";
                 Call(frm, "txtCycle_Leave");
+                Field<TextBox>(frm, "txtTime").Text = "1";
+                Call(frm, "txtTime_Leave");
                 Call(frm, "btnRef_Click");
                 Assert.True(Field<CheckBox>(frm, "chbCycle").Checked);
                 Assert.Equal("7", Field<TextBox>(frm, "txtCycle").Text);
+                Assert.Equal("12", Field<TextBox>(frm, "txtTime").Text);
             }
         }
 
@@ -243,9 +250,8 @@ namespace ZalteRo.Tests
         }
     
         // The receiver's key modes and dimming flags are written as [one byte per key..., address]
-        // and read by [address]; the stand-in answers a read from the write that starts with the
-        // read's bytes, so these tests use address 1 (0) with its first key left at 0. Key remarks
-        // ([key, text, address] read by [key, address]) do not come back from the stand-in.
+        // and read by [address], its key remarks as [key, text, address] read by [key, address]
+        // (the stand-in's "tail" lines).
 
         [Fact]
         public void WirelessReceiverKeysOfAPageSavedAreReadBack()
@@ -256,16 +262,20 @@ namespace ZalteRo.Tests
                 TabControl tab = Field<TabControl>(frm, "tabWirelessReceiver");
                 tab.SelectedTab = tab.TabPages["tabButtonAssignment"];
                 Call(frm, "tabWirelessReceiver_SelectedIndexChanged");
-                Field<ComboBox>(frm, "cmbAddress").SelectedIndex = 0;
+                Field<ComboBox>(frm, "cmbAddress").SelectedIndex = 2;
                 Field<ComboBox>(frm, "cmbPage").SelectedIndex = 1;
+                Call(frm, "btnRefresh_Click");
                 DataGridView keys = Field<DataGridView>(frm, "dgvKey");
                 DataGridViewComboBoxColumn modes = Field<DataGridViewComboBoxColumn>(frm, "clK3");
                 keys[2, 2].Value = modes.Items[1];
+                keys[1, 2].Value = "Porch";
                 Call(frm, "btnSaveKey_Click");
                 keys[2, 2].Value = modes.Items[0];
+                keys[1, 2].Value = "";
                 Call(frm, "btnRefresh_Click");
                 Assert.Equal(modes.Items[1], keys[2, 2].Value);
                 Assert.Equal(modes.Items[0], keys[2, 1].Value);
+                Assert.Equal("Porch", keys[1, 2].Value);
             }
         }
 
@@ -341,6 +351,7 @@ namespace ZalteRo.Tests
             }
             Run(0, 43, 922, 6, 0, 5, 5, 0, 0, 0);
             zone = sec.MyArea[0].MyAlarmByPassParameters[0];
+            Assert.Equal(5, zone.ID);
             Assert.Equal(70, zone.AlarmByPassDeviceID);
             Assert.Equal(3, zone.AlarmByPassChannelID);
             Assert.Equal(1 << 2, zone.AlarmByPassAlarm & (1 << 2));
@@ -518,6 +529,254 @@ namespace ZalteRo.Tests
                 while (!frm.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 Assert.True(frm.Enabled);
                 Assert.Equal(new byte[] { 1, 0, 1, 1, 0, 1, 0 }, Field<Vingcard>(frm, "myVingcard").arayLockStatus.Take(7).ToArray());
+            }
+        }
+
+        [Fact]
+        public void WirelessReceiverKeyTargetsSavedAreReadBack()
+        {
+            ButtonMode.LoadButtonModeFromDatabaseToPublicClass();
+            string scene = RENVETOSysPF.InquireKeyFunTypeStringFromDB(89);
+            using (FrmWirelessReceiver frm = Form<FrmWirelessReceiver>(44, 325, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabWirelessReceiver");
+                tab.SelectedTab = tab.TabPages["tabButtonAssignment"];
+                Call(frm, "tabWirelessReceiver_SelectedIndexChanged");
+                Field<ComboBox>(frm, "cmbAddress").SelectedIndex = 3;
+                Field<ComboBox>(frm, "cmbPage").SelectedIndex = 0;
+                Call(frm, "btnRefresh_Click");
+                DataGridView keys = Field<DataGridView>(frm, "dgvKey");
+                keys.CurrentCell = keys[0, 1];
+                Call(frm, "btnCMD_Click");
+                using (FrmKeyTargets targets = Application.OpenForms.OfType<FrmKeyTargets>().Single())
+                {
+                    DataGridView grid = ((TargetsView)typeof(FrmPanelKeyTarget).GetField("myTargetsView", Any).GetValue(targets)).dgvTarget;
+                    grid[1, 0].Value = "1"; grid[2, 0].Value = "12"; grid[3, 0].Value = scene; grid[5, 0].Value = "80";
+                    typeof(FrmPanelKeyTarget).GetMethod("btnSave_Click", Any).Invoke(targets, new object[] { null, EventArgs.Empty });
+                    grid[2, 0].Value = "0"; grid[3, 0].Value = ""; grid[5, 0].Value = "0";
+                    typeof(FrmPanelKeyTarget).GetMethod("btnRead_Click", Any).Invoke(targets, new object[] { null, EventArgs.Empty });
+                    Assert.Equal("12", grid[2, 0].Value);
+                    Assert.Equal(scene, grid[3, 0].Value);
+                    Assert.Equal("80", grid[5, 0].Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void SecuritySystemTimeSavedIsReadBack()
+        {
+            using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+            {
+                DateTimePicker date = Field<DateTimePicker>(frm, "DatePicker");
+                NumericUpDown hour = Field<NumericUpDown>(frm, "numTimeHour"), minute = Field<NumericUpDown>(frm, "numTimeMinute");
+                date.Value = new DateTime(2025, 3, 4); hour.Value = 13; minute.Value = 14;
+                Call(frm, "btnSaveSystemTime_Click");
+                date.Value = new DateTime(2020, 1, 1); hour.Value = 0; minute.Value = 0;
+                Call(frm, "btnReadSystemTime_Click");
+                Assert.Equal(new DateTime(2025, 3, 4), date.Value.Date);
+                Assert.Equal(13, hour.Value);
+                Assert.Equal(14, minute.Value);
+            }
+        }
+
+        /// <summary>A security log record as the module holds it: record number, then date, time, state, event and area from its fifth byte, remark from its 15th.</summary>
+        static byte[] LogRecord(byte number, byte evt, string remark)
+        {
+            byte[] r = new byte[34];
+            new byte[] { 0, number, 0, 0, 26, 12, 14, 9, 30, 0, 1, 0, evt, 1 }.CopyTo(r, 0);
+            System.Text.Encoding.ASCII.GetBytes(remark).CopyTo(r, 14);
+            return r;
+        }
+
+        [Fact]
+        public void SecurityHistoryIsReadAndClearedWithThePassword()
+        {
+            bus.HoldOn(1, 43, 0x0138, 0, 2, 0, 1, 0, 2);
+            bus.HoldOn(1, 43, 0x013A, LogRecord(1, 2, "Front door"));
+            bus.HoldOn(1, 43, 0x013A, LogRecord(2, 15, "Kitchen"));
+            string config = System.IO.Path.GetTempFileName(), given = CsConst.strConfigFile;
+            System.IO.File.WriteAllText(config, "[Password]\r\nPassword0=4321\r\n");
+            try
+            {
+                CsConst.strConfigFile = config;
+                using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+                {
+                    DataGridView log = Field<DataGridView>(frm, "dgvHistoryLog");
+                    Call(frm, "btnReadHistory_Click");
+                    Assert.Equal(2, log.RowCount);
+                    Assert.Equal("arm away", log[5, 0].Value);
+                    Assert.Equal("Front door", log[6, 0].Value);
+                    Assert.Equal("Alarm fire", log[5, 1].Value);
+                    Assert.Equal("Kitchen", log[6, 1].Value);
+                    AnswerDialog<FrmPassWord>(dialog => { Field<TextBox>(dialog, "txtPassword").Text = "4321"; Call(dialog, "btnOK_Click"); });
+                    Call(frm, "btnClearHistroy_Click");
+                    Assert.Equal(0, log.RowCount);
+                    AnswerDialog<Form>(box => box.Controls.OfType<Button>().First().PerformClick(), "MessageBoxForm");
+                    Call(frm, "btnReadHistory_Click");
+                    Assert.Equal(0, log.RowCount);
+                }
+            }
+            finally
+            {
+                CsConst.strConfigFile = given;
+                System.IO.File.Delete(config);
+            }
+        }
+
+        [Fact]
+        public void DoorPanelHistoryIsReadAndCleared()
+        {
+            bus.HoldOn(1, 45, 0x2004, 0, 0, 2, 0, 1, 0, 2);
+            bus.HoldOn(1, 45, 0x2006, 0, 1, 0, 0x12, 0x34, 0x56, 0x26, 0x12, 0x14, 0x09, 0x30, 2, 1);
+            bus.HoldOn(1, 45, 0x2006, 0, 2, 0, 0xAB, 0xCD, 0xEF, 0x26, 0x12, 0x15, 0x10, 0x45, 3, 0);
+            using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
+            {
+                DataGridView history = Field<DataGridView>(frm, "dgvHistory");
+                MethodInfo read = typeof(FrmMHBRF).GetMethod("btnHistory2_Click", Any);
+                read.Invoke(frm, new object[] { Field<Button>(frm, "btnHistory3"), EventArgs.Empty });
+                Assert.Equal(2, history.RowCount);
+                Assert.Equal("123456", history[1, 0].Value);
+                Assert.Equal("2026-12-14 9:30", history[2, 0].Value);
+                Assert.Equal("ABCDEF", history[1, 1].Value);
+                AnswerDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick(), "MessageBoxForm");
+                Call(frm, "btnHistory1_Click");
+                Assert.Equal(0, history.RowCount);
+                read.Invoke(frm, new object[] { Field<Button>(frm, "btnHistory3"), EventArgs.Empty });
+                Assert.Equal(0, history.RowCount);
+            }
+        }
+
+        [Fact]
+        public void SecurityBasicSettingTargetsSavedAreReadBack()
+        {
+            Security sec = SecurityRead(2, 0, 4, 0, 0, 0, 0);
+            sec.MyArea[0].MySecurityBasicSetting.Find(b => b.TypeID == 5).DoorWarns[2] = new UVCMD.ControlTargets { ID = 3, Type = 89, SubnetID = 1, DeviceID = 11, Param1 = 2, Param2 = 50 };
+            Run(1, 43, 922, 2, 0, 4, 0, 0, 0, 0);
+            sec.MyArea[0].MySecurityBasicSetting.Find(b => b.TypeID == 5).DoorWarns[2] = new UVCMD.ControlTargets { ID = 3 };
+            Run(0, 43, 922, 2, 0, 4, 0, 0, 0, 0);
+            UVCMD.ControlTargets read = sec.MyArea[0].MySecurityBasicSetting.Find(b => b.TypeID == 5).DoorWarns[2];
+            Assert.Equal(89, read.Type);
+            Assert.Equal(11, read.DeviceID);
+            Assert.Equal(50, read.Param2);
+        }
+
+        [Fact]
+        public void SecurityBeepTonesSavedAreReadBack()
+        {
+            Security sec = SecurityRead(2, 0, 13, 3, 0, 0, 0);
+            sec.MyArea[0].MyBeepTone.Find(b => b.TypeID == 3).DoorWarns[0] = new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 12, Param1 = 4, Param2 = 30 };
+            Run(1, 43, 922, 2, 0, 13, 3, 0, 0, 0);
+            sec.MyArea[0].MyBeepTone.Find(b => b.TypeID == 3).DoorWarns[0] = new UVCMD.ControlTargets { ID = 1 };
+            Run(0, 43, 922, 2, 0, 13, 3, 0, 0, 0);
+            UVCMD.ControlTargets read = sec.MyArea[0].MyBeepTone.Find(b => b.TypeID == 3).DoorWarns[0];
+            Assert.Equal(89, read.Type);
+            Assert.Equal(12, read.DeviceID);
+            Assert.Equal(30, read.Param2);
+        }
+
+        [Fact]
+        public void SecurityArmingTargetsSavedAreReadBack()
+        {
+            Security sec = SecurityRead(3, 0, 1, 1, 2, 0, 0);
+            sec.MyArea[0].MySecurityArmingSetting.Find(a => a.TypeID == 2).ArmingWarns[1] = new UVCMD.ControlTargets { ID = 2, Type = 89, SubnetID = 1, DeviceID = 13, Param1 = 5, Param2 = 60 };
+            Run(1, 43, 922, 3, 0, 1, 1, 2, 0, 0);
+            sec.MyArea[0].MySecurityArmingSetting.Find(a => a.TypeID == 2).ArmingWarns[1] = new UVCMD.ControlTargets { ID = 2 };
+            Run(0, 43, 922, 3, 0, 1, 1, 2, 0, 0);
+            UVCMD.ControlTargets read = sec.MyArea[0].MySecurityArmingSetting.Find(a => a.TypeID == 2).ArmingWarns[1];
+            Assert.Equal(89, read.Type);
+            Assert.Equal(13, read.DeviceID);
+            Assert.Equal(60, read.Param2);
+        }
+
+        [Fact]
+        public void DoorPanelColourBalanceSavedIsReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                // The balance grid is copied only while it is on screen.
+                frm.Show();
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabOther");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView balance = Field<DataGridView>(frm, "dgvBalance");
+                Assert.Equal(2, balance.RowCount);
+                balance[2, 1].Value = "33";
+                Call(frm, "btnSaveBasic_Click");
+                balance[2, 1].Value = "0";
+                Field<MHBRF>(frm, "MyMHBRF").arayButtonBalance = new byte[7];
+                Call(frm, "tmRead_Click");
+                balance = Field<DataGridView>(frm, "dgvBalance");
+                Assert.Equal(2, balance.RowCount);
+                Assert.Equal("33", balance[2, 1].Value.ToString());
+                Assert.Equal("100", balance[1, 0].Value.ToString());
+            }
+        }
+
+        [Fact]
+        public void DoorPanelIRSavedIsReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(46, 239, true))
+            {
+                CheckBox ir = Field<CheckBox>(frm, "chbIR");
+                ir.Checked = !ir.Checked;
+                bool saved = ir.Checked;
+                Call(frm, "btnSaveBasic_Click");
+                ir.Checked = !saved;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(saved, Field<CheckBox>(frm, "chbIR").Checked);
+            }
+        }
+
+        [Fact]
+        public void DoorPanelDelaysSavedAreReadBack()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
+            {
+                TextBox wait = Field<TextBox>(frm, "txtDelay");
+                wait.Text = "45";
+                Call(frm, "txtDelay_Leave");
+                Call(frm, "btnSaveBasic_Click");
+                wait.Text = "0";
+                Call(frm, "txtDelay_Leave");
+                Call(frm, "tmRead_Click");
+                Assert.Equal("45", Field<TextBox>(frm, "txtDelay").Text);
+            }
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabKeys");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView keys = Field<DataGridView>(frm, "dgvKey");
+                string delay = HDLPF.GetStringFromTime(75, ":") + "(M:S)";
+                keys[2, 2].Value = CsConst.mstrINIDefault.IniReadValue("keyMode", "00014", "");
+                keys[3, 2].Value = delay;
+                Call(frm, "btnSaveBasic_Click");
+                keys[3, 2].Value = HDLPF.GetStringFromTime(0, ":") + "(M:S)";
+                Field<MHBRF>(frm, "MyMHBRF").PanelKey[2].Delay = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(delay, keys[3, 2].Value);
+            }
+        }
+
+        [Fact]
+        public void DoorPanelLEDTargetsSavedAreReadBack()
+        {
+            string scene = RENVETOSysPF.InquireKeyFunTypeStringFromDB(89);
+            using (FrmMHBRF frm = Form<FrmMHBRF>(45, 3091, true))
+            {
+                TabControl tab = Field<TabControl>(frm, "tabDLP");
+                tab.SelectedTab = Field<TabPage>(frm, "tabLED");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView grid = Field<TargetsView>(frm, "myTagetsView").dgvTarget;
+                grid[1, 1].Value = "1"; grid[2, 1].Value = "14"; grid[3, 1].Value = scene; grid[5, 1].Value = "90";
+                Call(frm, "btnSaveBasic_Click");
+                grid[2, 1].Value = "0"; grid[3, 1].Value = ""; grid[5, 1].Value = "0";
+                Field<MHBRF>(frm, "MyMHBRF").LedTargetInfo.Clear();
+                Call(frm, "tmRead_Click");
+                grid = Field<TargetsView>(frm, "myTagetsView").dgvTarget;
+                Assert.Equal("14", grid[2, 1].Value);
+                Assert.Equal(scene, grid[3, 1].Value);
+                Assert.Equal("90", grid[5, 1].Value.ToString().Split('(')[0]);
             }
         }
     }
