@@ -11,7 +11,8 @@
 //     kept payload back, so Save then Read gives back what was saved; for the read opcodes the devices file lists with "gap"
 //     one zero byte is put into the kept payload at the given position ("echo": the read's byte
 //     of the given index instead; "cut": the byte at the position is left out); "tail n" matches
-//     the read's last n bytes (a block number) with the kept payload's last n; "key n" matches
+//     the read's last n bytes (a block number) with the kept payload's last n (nothing kept: the
+//     read is echoed without them); "key n" matches
 //     only the read's last n bytes (a record number; 0: any read) with the kept payload's start;
 //     "exact <read>" answers with the kept payload unpadded (the program counts its bytes);
 //     "clear <write> <read>..." makes that write empty what the device holds for the reads (they
@@ -405,6 +406,9 @@ namespace BusDevice
                     mine.RemoveAll(w => w.SequenceEqual(payload));
                     mine.Add(payload);
                 }
+                // A "tail" read of something never written is answered with what it asks for
+                // without the block number (the block's byte would read as data).
+                if (tail != null) return Pad(lead);
             }
             if (ackOpcodes.Contains(opcode))
                 return Pad(new byte[] { 0xF8 }.Concat(payload).ToArray());
