@@ -502,11 +502,11 @@ namespace ZalteRo
 
             try
             {
-                // Redrawn from the cache first, then read from the device if that page has not
-                // been read yet.
+                // Redrawn from the cache first, then read from the device if that page or this
+                // address has not been read yet.
                 showButtonAssiginment();
 
-                if (!oWirelessReceiver.MyRead2UpFlags[MyActivePage - 1])
+                if (!oWirelessReceiver.MyRead2UpFlags[MyActivePage - 1] || !oWirelessReceiver.MyAddress.Exists(a => a.AddressID == cmbAddress.SelectedIndex))
                     tsbDown_Click(0);
             }
             catch { }     

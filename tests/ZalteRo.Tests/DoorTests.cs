@@ -264,7 +264,6 @@ namespace ZalteRo.Tests
                 Call(frm, "tabWirelessReceiver_SelectedIndexChanged");
                 Field<ComboBox>(frm, "cmbAddress").SelectedIndex = 2;
                 Field<ComboBox>(frm, "cmbPage").SelectedIndex = 1;
-                Call(frm, "btnRefresh_Click");
                 DataGridView keys = Field<DataGridView>(frm, "dgvKey");
                 DataGridViewComboBoxColumn modes = Field<DataGridViewComboBoxColumn>(frm, "clK3");
                 keys[2, 2].Value = modes.Items[1];
@@ -544,7 +543,6 @@ namespace ZalteRo.Tests
                 Call(frm, "tabWirelessReceiver_SelectedIndexChanged");
                 Field<ComboBox>(frm, "cmbAddress").SelectedIndex = 3;
                 Field<ComboBox>(frm, "cmbPage").SelectedIndex = 0;
-                Call(frm, "btnRefresh_Click");
                 DataGridView keys = Field<DataGridView>(frm, "dgvKey");
                 keys.CurrentCell = keys[0, 1];
                 Call(frm, "btnCMD_Click");
