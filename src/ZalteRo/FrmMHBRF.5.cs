@@ -188,11 +188,15 @@ namespace ZalteRo
             BalanceTextChanged(txtB, 3);
         }
 
-        // Balance value 0-255 of column intCol of the current row (and the other selected rows).
+        // Balance value 0-255 of column intCol of the current row (and the other selected rows),
+        // as typed into the editor: filling the editors from a clicked row (the editor has no
+        // focus then) writes nothing, or under Mono the row selected before got the clicked
+        // row's values.
         private void BalanceTextChanged(TextBox txt, int intCol)
         {
             try
             {
+                if (!txt.Focused) return;
                 if (dgvBalance.CurrentRow == null || dgvBalance.RowCount == 0) return;
                 if (txt.Text.Length == 0) return;
                 int intTmp = dgvBalance.CurrentRow.Index;

@@ -716,12 +716,16 @@ namespace ZalteRo.Tests
             using (FrmMHBRF frm = Form<FrmMHBRF>(46, 239, true))
             {
                 CheckBox ir = Field<CheckBox>(frm, "chbIR");
+                NumericUpDown off = Field<NumericUpDown>(frm, "numOFF1");
                 ir.Checked = !ir.Checked;
                 bool saved = ir.Checked;
+                off.Value = 12;
                 Call(frm, "btnSaveBasic_Click");
                 ir.Checked = !saved;
+                off.Value = 3;
                 Call(frm, "tmRead_Click");
                 Assert.Equal(saved, Field<CheckBox>(frm, "chbIR").Checked);
+                Assert.Equal(12, Field<NumericUpDown>(frm, "numOFF1").Value);
             }
         }
 
