@@ -152,6 +152,150 @@ namespace ZalteRo.Tests
             Assert.Equal(before, CloseMessageBoxes());
         }
 
+        /// <summary>The cloud call of FrmRENVETOClound named by its field.</summary>
+        static string CloudCall(string field)
+        {
+            using (FrmRENVETOClound urls = new FrmRENVETOClound()) return (string)Member(urls, field);
+        }
+
+        /// <summary>A new home of the account (through HTTPTransfer, as the form adds one); its index in the account's homes.</summary>
+        static int NewHome(ElriTia.CloudInfo info)
+        {
+            string home = "Home" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strAddZoneUrl"), JsonConvert.SerializeObject(new { Name = home }), true, info));
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strGetHomeListURL"), info, true));
+            return info.myZoneInfo.FindIndex(z => z.RegionName == home);
+        }
+
+        /// <summary>FrmRENVETOClound as the tools menu opens it, then the tab and the home chosen (each choice reads the home's page).</summary>
+        static FrmRENVETOClound OpenCloud(ElriTia.CloudInfo info, int zone, string tab)
+        {
+            FrmRENVETOClound cloud = new FrmRENVETOClound(Account, RENVETOSysPF.UserMd5(Password), info);
+            cloud.LoaAllAccount(true);
+            cloud.Show();
+            Application.DoEvents();
+            ((TabControl)Member(cloud, "tabControl1")).SelectedTab = (TabPage)Member(cloud, tab);
+            ((ComboBox)Member(cloud, "cbAccount")).SelectedIndex = zone;
+            return cloud;
+        }
+
+        /// <summary>Answers the next dialog of type T from the message loop of the one that opens it.</summary>
+        static void Answer<T>(Action<T> answer, string typeName = null) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name == typeName));
+                if (dialog == null) return;
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        static string[] Names(DataGridView grid) { return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray(); }
+
+        [Fact]
+        public void CloudSceneAndRoomAddedComeBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage3");
+            try
+            {
+                Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = "Evening"; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                Call(cloud, "button1_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Evening" }, Names((DataGridView)Member(cloud, "dgvScene")));
+
+                ((TabControl)Member(cloud, "tabControl1")).SelectedTab = (TabPage)Member(cloud, "tabPage4");
+                Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = "Kitchen"; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                Call(cloud, "btnAddNewRoom_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Kitchen" }, Names((DataGridView)Member(cloud, "dgvRoom")));
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+            // What the cloud holds for the home.
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("setGetSceneURL"), info, false, false, true, false, false, zone, 0));
+            Assert.Equal("Evening", Assert.Single(info.myZoneInfo[zone].mySceneList).SceneMark);
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strRoomByRegionListURL"), info, false, false, false, false, true, zone, 0));
+            Assert.Equal("Kitchen", Assert.Single(info.myZoneInfo[zone].myRoomList).RoomName);
+        }
+
+        [Fact]
+        public void CloudGatewayPasswordChangedComesBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            ElriTia.Devices gateway = new ElriTia.Devices { Gateway = new ElriTia.Gateway { MAC = "01.02.03.04.05.06.07.08", Password = "old", ProjectName = "GW", RegionID = info.myZoneInfo[zone].RegionID, UserName = "admin" } };
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strUploadDeviceUrl"), gateway, info));
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage1");
+            try
+            {
+                Assert.Equal(1, ((DataGridView)Member(cloud, "dgvGateway")).RowCount);
+                Answer<FrmRENVETOCloundInputGatewayInfo>(d => { ((TextBox)Member(d, "txtPassword")).Text = "new"; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                Call(cloud, "btnModifyPassword_Click", null, EventArgs.Empty);
+                // Read again through the form's download button.
+                info.myZoneInfo[zone].myGatewayList[0].Password = "";
+                Call(cloud, "btnDownload_Click", null, EventArgs.Empty);
+                Assert.Equal("new", Assert.Single(info.myZoneInfo[zone].myGatewayList).Password);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+        }
+
+        /// <summary>
+        /// On a home holding a dimmer and a scene: the scene tab, then the add-device dialog
+        /// (FrmAddBindDevice) with the dimmer ticked and bound (FrmDownloadShow mode 11), then the
+        /// dimmer ticked in the scene and unbound. Each time the scene's objects are read back
+        /// from the cloud by clicking the scene.
+        /// </summary>
+        [Fact]
+        public void CloudSceneBindAndUnbindComeBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            int region = info.myZoneInfo[zone].RegionID;
+            ElriTia.Devices device = new ElriTia.Devices { Device = new ElriTia.Device { DeviceName = "Lamp", DeviceType = ElriTia.DeviceType.LightDimming.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true } };
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strUploadDeviceUrl"), device, info));
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strAddSceneURL"), JsonConvert.SerializeObject(new ElriTia.Scenes { RegionID = region, SceneMark = "Evening" }), true, info));
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage3");
+            try
+            {
+                DataGridView scenes = (DataGridView)Member(cloud, "dgvScene");
+                Assert.Equal(new[] { "Evening" }, Names(scenes));
+                Assert.Empty(info.myZoneInfo[zone].mySceneList[0].myObjectList);
+
+                // The add-device dialog: the dimmer ticked, bound, the dialog closed.
+                bool bound = false;
+                Answer<FrmAddBindDevice>(add =>
+                {
+                    bound = true;
+                    DataGridView rows = ((UserTable)Member(add, "table")).dgvTable;
+                    int row = Enumerable.Range(0, rows.RowCount).Single(i => (string)rows[1, i].Value == "Lamp");
+                    rows[0, row].Value = true;
+                    Call(add, "btnBind_Click", null, EventArgs.Empty);
+                    Call(add, "btnModifyScene_Click", null, EventArgs.Empty);
+                });
+                Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
+                Assert.True(bound);
+                ElriTia.SceneObjectiveRes lamp = Assert.Single(info.myZoneInfo[zone].mySceneList[0].myObjectList);
+                Assert.Equal("Lamp", lamp.DeviceName);
+                Assert.Equal(0x31, lamp.Command);
+                Assert.Equal("100", lamp.DataString);
+                DataGridView objects = ((UserTable)Member(cloud, "table")).dgvTable;
+                Assert.Equal("Lamp", Assert.Single(objects.Rows.Cast<DataGridViewRow>()).Cells[1].Value);
+
+                // Unbound: ticked in the scene, the question answered OK, the scene read again.
+                closer.Change(Timeout.Infinite, Timeout.Infinite);
+                Answer<Form>(box => box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick(), "MessageBoxForm");
+                objects[0, 0].Value = true;
+                Call(cloud, "btnUnpinless_Click", null, EventArgs.Empty);
+                closer.Change(200, 200);
+                Call(cloud, "dgvScene_CellClick", scenes, new DataGridViewCellEventArgs(0, 0));
+                Assert.Empty(info.myZoneInfo[zone].mySceneList[0].myObjectList);
+                Assert.Equal(0, objects.RowCount);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+        }
+
         [Fact]
         public void AppProjectIsSavedAndReloaded()
         {
@@ -162,8 +306,8 @@ namespace ZalteRo.Tests
             string dat = Path.Combine(folder, name + ".dat");
             try
             {
-                // A new project from ProjectList opens its frmThirdApp; two rooms are added and
-                // closing the window saves the project.
+                // A new project from ProjectList opens its frmThirdApp; two rooms and a dimmer are
+                // added and closing the window saves the project.
                 using (ProjectList list = new ProjectList(0))
                 {
                     ((TextBox)Member(list, "txtNewProjectName")).Text = name;
@@ -173,6 +317,10 @@ namespace ZalteRo.Tests
                 frmThirdApp app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
                 Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
                 Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                // A two-channel dimmer from the device menu into the first room.
+                TreeView tree = (TreeView)Member(app, "tvAll");
+                tree.SelectedNode = tree.Nodes[0];
+                Call(app, "dimmerToolStripMenuItem_Click", Member(app, "dimmerToolStripMenuItem2"), EventArgs.Empty);
                 app.Close();
                 app.Dispose();
                 Assert.True(File.Exists(dat));
@@ -191,6 +339,9 @@ namespace ZalteRo.Tests
                 {
                     List<ProjectInformation> projects = (List<ProjectInformation>)Member(app, "myProjectList");
                     Assert.Equal(new[] { "Room1", "Room2" }, Assert.Single(projects).RoomsList.Select(r => r.sRoomName));
+                    RenvetoSimpleLights dimmer = (RenvetoSimpleLights)Assert.Single(projects[0].RoomsList[0].DevicesList);
+                    Assert.Equal(new[] { 1, 2 }, dimmer.sumLightChns.Select(c => (int)c.id));
+                    Assert.Equal("2 Channel dimmer", Assert.Single(((TreeView)Member(app, "tvAll")).Nodes[0].Nodes.Cast<TreeNode>()).Text);
                 }
                 finally { app.Close(); app.Dispose(); }
             }
