@@ -284,13 +284,16 @@ namespace ZalteRo
         /// </summary>
         public static void AddItsDefaultSettings(int intDeviceType, int intDIndex, string strDevName, string strIP, string strMAC)
         {
-            // Dimmers and relays also get their model in their family list (as the dispatcher gives
-            // it when the device's form opens): the global scenes read the devices from these lists.
+            // Dimmers, relays and panels also get their model in their family list (as the dispatcher
+            // gives it when the device's form opens): the global scenes, Easy Design and the picture
+            // editor find the devices there.
             RenvetoDeviceBackupAndRestore oModel = null;
             if (DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(intDeviceType))
                 oModel = GetDeviceModel(CsConst.myDimmers, intDIndex, x => x.DIndex, () => new Dimmer { DIndex = intDIndex, DeviceName = strDevName, Chans = new List<Dimmer.Channel>() });
             else if (RelayDeviceTypeList.RelayWithZoneAndSceneDeviceType.Contains(intDeviceType))
                 oModel = GetDeviceModel(CsConst.myRelays, intDIndex, x => x.DIndex, () => new Relay { DIndex = intDIndex, DeviceName = strDevName, Chans = new List<RelayChannel>() });
+            else if (NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(intDeviceType) || DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(intDeviceType))
+                oModel = GetDeviceModel(CsConst.myPanels, intDIndex, x => x.DIndex, () => new Panel { DIndex = intDIndex, DeviceName = strDevName });
             if (oModel != null)
             {
                 string[] sAddress = strDevName.Split('\\')[0].Split('-');
