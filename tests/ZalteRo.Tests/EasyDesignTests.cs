@@ -14,7 +14,8 @@ namespace ZalteRo.Tests
     [Collection("Bus")]
     public class EasyDesignTests
     {
-        public EasyDesignTests(BusStandIn fixture) { }
+        readonly BusStandIn fixture;
+        public EasyDesignTests(BusStandIn fixture) { this.fixture = fixture; }
 
         static bool PressOK(Form dialog)
         {
@@ -297,6 +298,47 @@ namespace ZalteRo.Tests
             }
             Assert.Contains(written, b => b != 0);
             Assert.Equal(written, panel.IconOFF);
+        }
+        /// <summary>Closes the message boxes a handler shows (such as "saved") while the test waits in it.</summary>
+        static Timer CloseMessageBoxes()
+        {
+            Timer answer = new Timer { Interval = 150 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible) f.Close();
+            };
+            answer.Start();
+            return answer;
+        }
+
+        [Fact]
+        public void EnviroKeyLightStyleSavedIsReadBack()
+        {
+            EnviroPanel enviro = new EnviroPanel { DIndex = 35, DeviceName = "1-35\\Enviro panel", DevicestrIP = "" };
+            using (Timer answer = CloseMessageBoxes())
+            using (FrrmEnviroStyle frm = new FrrmEnviroStyle("1-35\\Enviro panel", 170, enviro))
+            {
+                MethodInfo refresh = typeof(FrrmEnviroStyle).GetMethod("btnRef_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                typeof(FrrmEnviroStyle).GetMethod("FrrmEnviroStyle_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                // The state texts of the language file (the test's ini has none), then the page read again.
+                foreach (string column in new[] { "cl2", "cl3", "cl4" })
+                {
+                    DataGridViewComboBoxColumn states = Field<DataGridViewComboBoxColumn>(frm, column);
+                    states.Items.Clear();
+                    states.Items.AddRange("Off", "On");
+                }
+                refresh.Invoke(frm, new object[] { null, EventArgs.Empty });
+                DataGridView keys = Field<DataGridView>(frm, "dgvLightKeys");
+                Assert.Equal(6, keys.RowCount);   // layout 14
+                keys[2, 1].Value = "On";           // key 2 lit when on
+                typeof(FrrmEnviroStyle).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                keys[2, 1].Value = "Off";
+                refresh.Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("On", keys[2, 1].Value);
+                Assert.Equal("Off", keys[1, 1].Value);
+                Assert.Equal("Off", keys[2, 0].Value);
+            }
         }
 }
 }
