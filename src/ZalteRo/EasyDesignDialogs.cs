@@ -320,10 +320,18 @@ namespace ZalteRo
             lvPictures.ItemDrag += (s, e) =>
             {
                 ListViewItem item = e.Item as ListViewItem;
-                if (item != null && item.Tag is string) lvPictures.DoDragDrop(Image.FromFile((string)item.Tag), DragDropEffects.Copy);
+                if (item != null && item.Tag is string) lvPictures.DoDragDrop(DragData(item), DragDropEffects.Copy);
             };
             Controls.Add(lvPictures);
             ChoosePicture(1);
+        }
+
+        /// <summary>What a picture dragged from the list carries: a picture box of the picture's size, as the editor's drop targets take it.</summary>
+        public DataObject DragData(ListViewItem item)
+        {
+            Image img;
+            using (Image file = Image.FromFile((string)item.Tag)) img = new Bitmap(file);
+            return new DataObject(new PictureBox { Image = img, Size = img.Size });
         }
 
         /// <summary>Shows the pictures of one category (1 DLP, 2 Touch DLP, 3 colour panels).</summary>

@@ -83,7 +83,8 @@ namespace ZalteRo
         private void dgvDevice_CurrentRowChanged(object sender, EventArgs e)
         {
             DataGridViewRow row = dgvDevice.CurrentRow;
-            if (row == null || row == lastDeviceRow) return;
+            // Mono raises it already while a row is added, before its cells hold the device.
+            if (row == null || row == lastDeviceRow || row.Cells[8].Value == null) return;
             lastDeviceRow = row;
             // Devices found or added on the hub are only in the online list: a panel picked here
             // the first time gets its model in CsConst.myPanels, where the editor looks for it.

@@ -340,5 +340,56 @@ namespace ZalteRo.Tests
                 Assert.Equal("Off", keys[2, 0].Value);
             }
         }
+        [Fact]
+        public void PictureFromTheLibraryDroppedOnADLPKeyIsWrittenAndReadBack()
+        {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 34, DeviceType = 272, intDIndex = 34, strIP = "", DevName = "1-34\\DLP panel" } };
+            Panel panel = new Panel { DIndex = 34, DeviceName = "1-34\\DLP panel", DevicestrIP = "", intDeviceType = 272, IconOFF = new byte[5124], IconON = new byte[5124] };
+            CsConst.myPanels = new List<Panel> { panel };
+            // The library beside the program (the test host's folder): Icon\LCDLibrary\DLP.
+            string folder = System.IO.Path.Combine(Application.StartupPath, "Icon", "LCDLibrary", "DLP");
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, "TestHalfBlack.bmp");
+            // A key picture (80*32, the key boxes' size), its left half black.
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(80, 32))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, 40, 32);
+                }
+                image.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            byte[] written;
+            try
+            {
+                using (FrmEditPanlePicture frm = new FrmEditPanlePicture())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
+                    devices.CurrentCell = devices[0, 0];   // the DLP picked: the library shows its pictures
+                    devices[0, 0].Value = true;
+                    FrmPictrueLibrary library = Field<FrmPictrueLibrary>(frm, "frmAdd");
+                    ListViewItem item = library.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Single(i => i.Text == "TestHalfBlack");
+                    // Dragged from the library onto the first key of page 1 (OFF).
+                    System.Windows.Forms.Panel slot = Field<System.Windows.Forms.Panel>(frm, "pnl1OFF1");
+                    System.Drawing.Point at = slot.PointToScreen(new System.Drawing.Point(2, 2));
+                    DragEventArgs drop = new DragEventArgs(library.DragData(item), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+                    typeof(FrmEditPanlePicture).GetMethod("pnl1OFF1_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { slot, drop });
+                    PictureBox key = Field<PictureBox>(frm, "pag1OFF1");
+                    Assert.Equal(System.Drawing.Color.Black.ToArgb(), ((System.Drawing.Bitmap)key.Image).GetPixel(1, 1).ToArgb());
+                    MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
+                    written = (byte[])panel.IconOFF.Clone();
+                    panel.IconOFF = new byte[5124];
+                    panel.IconON = new byte[5124];
+                    click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+                }
+            }
+            finally { System.IO.File.Delete(file); }
+            Assert.Contains(written, b => b != 0);
+            Assert.Equal(written, panel.IconOFF);
+        }
 }
 }
