@@ -391,5 +391,16 @@ namespace ZalteRo.Tests
             Assert.Contains(written, b => b != 0);
             Assert.Equal(written, panel.IconOFF);
         }
+        [Fact]
+        public void DownloadPictureFormReadsThePanelLayoutAndSetsTheSlotAddresses()
+        {
+            EnviroPanel enviro = new EnviroPanel { DIndex = 35, DeviceName = "1-35\\Enviro panel", DevicestrIP = "" };
+            using (FrmDownloadPicture frm = new FrmDownloadPicture("1-35\\Enviro panel", 170, enviro))
+            {
+                typeof(FrmDownloadPicture).GetMethod("FrmDownloadPicture_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                Assert.Equal(14, Field<byte>(frm, "CurrentPanleStyle"));   // the layout the panel holds
+                Assert.Equal(0x41DB0L + 0x400, Field<long>(frm, "addressS0B1P1T2"));
+            }
+        }
 }
 }
