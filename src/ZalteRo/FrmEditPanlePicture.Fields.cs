@@ -95,8 +95,10 @@ namespace ZalteRo
                 && !CsConst.myPanels.Exists(p => p.DIndex == intDIndex))
             {
                 DevOnLine online = CsConst.myOnlines.Find(d => d.intDIndex == intDIndex);
-                CsConst.myPanels.Add(new Panel { DIndex = intDIndex, intDeviceType = intType,
-                    DeviceName = online == null ? "" : online.DevName, DevicestrIP = online == null ? "" : online.strIP });
+                Panel oPanel = new Panel { DIndex = intDIndex, intDeviceType = intType,
+                    DeviceName = online == null ? "" : online.DevName, DevicestrIP = online == null ? "" : online.strIP };
+                oPanel.ReadDefaultInfo();   // its empty picture list, which the colour DLP pages go through
+                CsConst.myPanels.Add(oPanel);
             }
             dgvDevice_SelectionChanged(sender, e);
         }

@@ -402,5 +402,40 @@ namespace ZalteRo.Tests
                 Assert.Equal(0x41DB0L + 0x400, Field<long>(frm, "addressS0B1P1T2"));
             }
         }
+        [Fact]
+        public void ColourDLPBackgroundPickedInThePictureEditorIsWrittenAndReadBack()
+        {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 36, DeviceType = 276, intDIndex = 36, strIP = "", DevName = "1-36\\Colour DLP" } };
+            CsConst.myPanels = new List<Panel>();   // found on the hub: the editor makes its model
+            Panel panel;
+            byte[] written;
+            using (FrmEditPanlePicture frm = new FrmEditPanlePicture())
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
+                devices.CurrentCell = devices[0, 0];
+                devices[0, 0].Value = true;
+                panel = CsConst.myPanels.Single(p => p.DIndex == 36);
+                // Background 1 ticked and given a picture (as the background page's picture menu does).
+                DataGridView backs = Field<DataGridView>(frm, "dgvBack");
+                System.Drawing.Bitmap image = new System.Drawing.Bitmap(320, 240);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, 160, 240);
+                }
+                backs[0, 0].Value = true;
+                backs[3, 0].Value = image;
+                Field<TabControl>(frm, "tabFz").SelectedIndex = 0;
+                MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
+                Panel.IconInfo background = panel.myIconInfo.Single(i => i.IconAddress == 2097152);
+                written = (byte[])background.ImageData.Clone();
+                background.ImageData = new byte[written.Length];
+                click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+            }
+            Assert.Equal(written, panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData);
+        }
 }
 }
