@@ -16,8 +16,12 @@
 //     only the read's last n bytes (a record number; 0: any read) with the kept payload's start;
 //     "exact <read>" answers with the kept payload unpadded (the program counts its bytes);
 //     "clear <write> <read>..." makes that write empty what the device holds for the reads (they
-//     are answered with zeros: no records); each
-//     of these rules but clear may end with "<subnet> <device>" to hold for that device only;
+//     are answered with zeros: no records); "record <read> <at> <from>" looks for the read's
+//     payload (a record number) at position at of the kept payloads and answers with the read's
+//     payload (after 0xF8 for "ack" opcodes) and the kept payload from byte from on; "drop <write>
+//     <read>" makes that write remove the kept records of that number (a record deleted);
+//     "fill <read> <byte>" fills the answers up with that byte instead of zeros; each
+//     of these rules but clear and drop may end with "<subnet> <device>" to hold for that device only;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
 //   - 0x2049 (hotel search) is answered with 0x204A by every device;
@@ -62,7 +66,7 @@ namespace BusDevice
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
         static readonly Dictionary<int, int> pairs = new Dictionary<int, int>();
         // The rules of the devices file that change how a read is answered ("gap", "echo", "cut",
-        // "tail", "key", "exact", "clear"), each for one opcode, on every device or on the one it names.
+        // "tail", "key", "exact", "clear", "record", "drop", "fill"), each for one opcode, on every device or on the one it names.
         class Rule
         {
             public string Kind;
@@ -155,18 +159,24 @@ namespace BusDevice
                     case "cut":
                     case "tail":
                     case "key":
+                    case "fill":
                         AddRule(w, 3, 0);
                         break;
                     case "exact":
                         AddRule(w, 2, 0);
                         break;
                     case "echo":
+                    case "record":
                         AddRule(w, 4, ParseNumber(w[3]));
                         break;
                     case "clear":
                         // clear <write> <read> ... : one rule per read it empties
                         foreach (string o in w.Skip(2))
                             rules.Insert(0, new Rule { Kind = "clear", Opcode = ParseNumber(w[1]), A = ParseNumber(o) });
+                        break;
+                    case "drop":
+                        // drop <write> <read>: that write removes the records of the read it names
+                        rules.Insert(0, new Rule { Kind = "drop", Opcode = ParseNumber(w[1]), A = ParseNumber(w[2]) });
                         break;
                     case "hold":
                         holds.Add(line);
@@ -361,6 +371,24 @@ namespace BusDevice
                 // devices whose read sits above its write, the one two below. The latest kept
                 // payload of that write that starts with what the read asks for (nothing, or the
                 // index of a record) is the answer.
+                // "drop <write> <read>": this write removes the records the read would get for the
+                // number it sends (a record deleted: the read is answered as one never written).
+                foreach (Rule c in rules.Where(r => r.Kind == "drop" && r.Opcode == opcode))
+                {
+                    int held;
+                    List<byte[]> records;
+                    Rule at = RuleFor("record", c.A, d);
+                    int pos = at != null ? at.A : 0;
+                    if (payload.Length > 0 && store.TryGetValue(Key(d, pairs.TryGetValue(c.A, out held) ? held : c.A + 2), out records))
+                        records.RemoveAll(k => k.Length > pos + payload.Length && StartsWith(k.Skip(pos).ToArray(), payload));
+                }
+                // "fill": the answers to this read are filled up with that byte instead of zeros.
+                Rule fillRule = RuleFor("fill", opcode, d);
+                byte fill = fillRule != null ? (byte)fillRule.A : (byte)0;
+                // "record <read> <at> <from>": the read's payload (a record number) is looked for at
+                // position at of the kept payloads; the answer is the read's payload (after 0xF8 for
+                // the ack opcodes) and the kept payload from byte from on.
+                Rule record = RuleFor("record", opcode, d);
                 int paired;
                 int[] partners = pairs.TryGetValue(opcode, out paired) ? new[] { paired } : new[] { opcode + 2, opcode - 2 };
                 // "key n": only the last n bytes of the read (a record number; 0: any read) are
@@ -381,6 +409,12 @@ namespace BusDevice
                     for (int i = kept.Count - 1; i >= 0; i--)
                     {
                         byte[] w = kept[i];
+                        if (record != null)
+                        {
+                            if (w.Length > record.A + payload.Length && StartsWith(w.Skip(record.A).ToArray(), payload))
+                                return Pad((ackOpcodes.Contains(opcode) ? new byte[] { 0xF8 } : new byte[0]).Concat(payload).Concat(w.Skip(record.B)).ToArray(), fill);
+                            continue;
+                        }
                         if (w.Length > lead.Length + end.Length && StartsWith(w, lead) && StartsWith(w.Skip(w.Length - end.Length).ToArray(), end))
                         {
                             // "gap": a zero byte put in at its position; "echo": there the byte of
@@ -393,7 +427,7 @@ namespace BusDevice
                             if (cut != null && cut.A < w.Length)
                                 w = w.Take(cut.A).Concat(w.Skip(cut.A + 1)).ToArray();
                             // "exact": as long as what is kept (the program counts the bytes).
-                            return RuleFor("exact", opcode, d) != null ? w : Pad(w);
+                            return RuleFor("exact", opcode, d) != null ? w : Pad(w, fill);
                         }
                     }
                 }
@@ -408,11 +442,11 @@ namespace BusDevice
                 }
                 // A "tail" read of something never written is answered with what it asks for
                 // without the block number (the block's byte would read as data).
-                if (tail != null) return Pad(lead);
+                if (tail != null) return Pad(lead, fill);
+                if (ackOpcodes.Contains(opcode))
+                    return Pad(new byte[] { 0xF8 }.Concat(payload).ToArray(), fill);
+                return Pad(payload, fill);
             }
-            if (ackOpcodes.Contains(opcode))
-                return Pad(new byte[] { 0xF8 }.Concat(payload).ToArray());
-            return Pad(payload);
         }
 
         // The advanced gateway's files (0xAEAE, the first payload byte the command), kept per
@@ -578,10 +612,11 @@ namespace BusDevice
             return true;
         }
 
-        static byte[] Pad(byte[] p)
+        static byte[] Pad(byte[] p, byte fill = 0)
         {
             if (p.Length >= PadTo) return p;
             byte[] r = new byte[PadTo];
+            for (int i = p.Length; i < PadTo; i++) r[i] = fill;
             Array.Copy(p, r, p.Length);
             return r;
         }

@@ -247,27 +247,30 @@ namespace ZalteRo.Tests
                 DataGridView dgv = Field<DataGridView>(frm, "dgvChannel");
                 Assert.Equal(32, dgv.RowCount);
 
+                // The device reads every channel free (its keys 0xFF): the form lists them to register on.
+                ComboBox cbRegister = Field<ComboBox>(frm, "cbRegister");
+                Assert.True(oModel.myChannel[1].isFreeChannel);
+                Assert.Contains("2", cbRegister.Items.Cast<object>().Select(o => o.ToString()));
+
                 // Typing a full code queries it: not registered on this device.
                 Field<TextBox>(frm, "txtRegister").Text = "ABCD112233445566";
                 Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", "01500", ""), Field<Label>(frm, "lbHint").Text);
 
-                // Registered on channel 2 with its remark: the device keeps [1, channel, code, remark].
-                // The stand-in cannot hold free channels (a 0x1F62 answer starts with 0xF8, a held
-                // one with the request), so channel 2 is listed as the form lists a free one.
-                Field<ComboBox>(frm, "cbRegister").Items.Add("2");
-                Field<ComboBox>(frm, "cbRegister").SelectedItem = "2";
+                // Registered on channel 2 with its remark; the form reads the channels again.
+                cbRegister.SelectedItem = "2";
                 Field<TextBox>(frm, "txtRegisterRemark").Text = "Kitchen";
                 Call(frm, "btnRegister_Click");
-                Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 2 }, 0x1F62, 2, 4, false, true, true, false));
-                byte[] kept = CsConst.myReceiveTmp.myRevBuf.Skip(27).Take(30).ToArray();
-                Assert.Equal(HDLUDP.StringToByte("ABCD").Concat(new byte[] { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66 }), kept.Take(10));
-                Assert.Equal("Kitchen", HDLPF.Byte2String(kept.Skip(10).Take(20).ToArray()));
+                Assert.False(oModel.myChannel[1].isFreeChannel);
+                Assert.Equal("Kitchen", dgv[2, 1].Value);
+                Assert.DoesNotContain("2", cbRegister.Items.Cast<object>().Select(o => o.ToString()));
 
-                // Deleting channel 3 (its grid button) frees it.
-                Assert.False(oModel.myChannel[2].isFreeChannel);
-                frm.GetType().GetMethod("dgvChannel_CellContentClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(5, 2) });
-                Assert.True(oModel.myChannel[2].isFreeChannel);
-                Assert.Equal(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, oModel.myChannel[2].arayKey);
+                // Deleting channel 2 (its grid button) frees it on the device: read again, it is listed
+                // to register on.
+                frm.GetType().GetMethod("dgvChannel_CellContentClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(5, 1) });
+                Call(frm, "btnRef5_Click");
+                Assert.True(oModel.myChannel[1].isFreeChannel);
+                Assert.Equal(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, oModel.myChannel[1].arayKey);
+                Assert.Contains("2", cbRegister.Items.Cast<object>().Select(o => o.ToString()));
                 frm.Close();
             }
         }
