@@ -366,11 +366,6 @@ namespace BusDevice
                     int held;
                     store[Key(d, pairs.TryGetValue(c.A, out held) ? held : c.A + 2)] = new List<byte[]> { new byte[1] };
                 }
-                // The write that goes with this read: the one the devices file pairs with it, else
-                // the opcode two above it (a read X pairs with the write X + 2), else, for the
-                // devices whose read sits above its write, the one two below. The latest kept
-                // payload of that write that starts with what the read asks for (nothing, or the
-                // index of a record) is the answer.
                 // "drop <write> <read>": this write removes the records the read would get for the
                 // number it sends (a record deleted: the read is answered as one never written).
                 foreach (Rule c in rules.Where(r => r.Kind == "drop" && r.Opcode == opcode))
@@ -389,6 +384,11 @@ namespace BusDevice
                 // position at of the kept payloads; the answer is the read's payload (after 0xF8 for
                 // the ack opcodes) and the kept payload from byte from on.
                 Rule record = RuleFor("record", opcode, d);
+                // The write that goes with this read: the one the devices file pairs with it, else
+                // the opcode two above it (a read X pairs with the write X + 2), else, for the
+                // devices whose read sits above its write, the one two below. The latest kept
+                // payload of that write that starts with what the read asks for (nothing, or the
+                // index of a record) is the answer.
                 int paired;
                 int[] partners = pairs.TryGetValue(opcode, out paired) ? new[] { paired } : new[] { opcode + 2, opcode - 2 };
                 // "key n": only the last n bytes of the read (a record number; 0: any read) are
