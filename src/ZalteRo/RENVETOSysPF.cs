@@ -293,7 +293,12 @@ namespace ZalteRo
             else if (RelayDeviceTypeList.RelayWithZoneAndSceneDeviceType.Contains(intDeviceType))
                 oModel = GetDeviceModel(CsConst.myRelays, intDIndex, x => x.DIndex, () => new Relay { DIndex = intDIndex, DeviceName = strDevName, Chans = new List<RelayChannel>() });
             else if (NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(intDeviceType) || DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(intDeviceType))
-                oModel = GetDeviceModel(CsConst.myPanels, intDIndex, x => x.DIndex, () => new Panel { DIndex = intDIndex, DeviceName = strDevName });
+                oModel = GetDeviceModel(CsConst.myPanels, intDIndex, x => x.DIndex, () =>
+                {
+                    Panel oPanel = new Panel { DIndex = intDIndex, DeviceName = strDevName };
+                    oPanel.ReadDefaultInfo();   // its empty key and picture lists, as the picture editor gives a panel it makes
+                    return oPanel;
+                });
             if (oModel != null)
             {
                 string[] sAddress = strDevName.Split('\\')[0].Split('-');
