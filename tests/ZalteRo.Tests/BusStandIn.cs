@@ -64,6 +64,16 @@ namespace ZalteRo.Tests
             // lists read their texts from it. They are the program's files beside the test assembly.
             CsConst.mstrINIDefault = new IniFile(ProgramFile(@"ini\LAN0.ini"));
             CsConst.mstrDefaultPath = ProgramFile(@"Database\Easy_Design.mdb");
+            // The pictures the program loads from beside itself (Application.StartupPath, which is
+            // the test host's folder here).
+            string programDir = ProgramFile("");
+            foreach (string file in Directory.GetFiles(ProgramFile("Icon"), "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(System.Windows.Forms.Application.StartupPath, file.Substring(programDir.Length).TrimStart(Path.DirectorySeparatorChar));
+                if (File.Exists(target)) continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
             CsConst.myLocalIP = programIP;
             HDLUDP.BroadcastIP = standInIP;
             CsConst.mySends.IniTheSocket(CsConst.myLocalIP);

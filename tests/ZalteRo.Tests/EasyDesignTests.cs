@@ -267,8 +267,8 @@ namespace ZalteRo.Tests
         public void DLPKeyPageEditedInThePictureEditorIsWrittenAndReadBack()
         {
             CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 34, DeviceType = 272, intDIndex = 34, strIP = "", DevName = "1-34\\DLP panel" } };
-            // Its pages as read from it before (blank), shown when the panel is picked.
-            Panel panel = new Panel { DIndex = 34, DeviceName = "1-34\\DLP panel", DevicestrIP = "", intDeviceType = 272, IconOFF = new byte[5124], IconON = new byte[5124] };
+            // Never read: the editor shows its default (blank) page pictures.
+            Panel panel = new Panel { DIndex = 34, DeviceName = "1-34\\DLP panel", DevicestrIP = "", intDeviceType = 272 };
             CsConst.myPanels = new List<Panel> { panel };
             byte[] written;
             using (FrmEditPanlePicture frm = new FrmEditPanlePicture())
