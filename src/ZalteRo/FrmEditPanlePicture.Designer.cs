@@ -1743,6 +1743,7 @@ namespace ZalteRo
             this.dgvText.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvText.Dock = DockStyle.Fill;
             this.splitMain.Dock = DockStyle.Fill;
+            this.splitMain.Size = new System.Drawing.Size(1200, 760);
             this.splitMain.SplitterDistance = 360;
             this.pnlLeft.Dock = DockStyle.Fill;
             this.flLeft.Dock = DockStyle.Top;
@@ -2299,6 +2300,7 @@ namespace ZalteRo
             this.cmsU.Items.Add(this.toolStripMenuItem1);
             this.tabBtn.Controls.Add(this.flTools);
             this.dgvDevice.SelectionChanged += new System.EventHandler(this.dgvDevice_CurrentRowChanged);
+            this.dgvDevice.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDevice_CurrentRowChanged);
             this.hScrollBar2.ValueChanged += new System.EventHandler(this.hScrollBar2_ValueChanged);
             this.sbC2.ValueChanged += new System.EventHandler(this.sbC2_ValueChanged);
             this.btnC1.Click += new System.EventHandler(this.btnC1_Click);

@@ -78,7 +78,9 @@ namespace ZalteRo
         /// <summary>
         /// The panel is picked (dgvDevice_SelectionChanged) when another row becomes current. Mono also
         /// raises SelectionChanged when CurrentCell is set to the row it already is on, as
-        /// btnDownload_Click does before writing; that reloaded the pages over the edits.
+        /// btnDownload_Click does before writing; that reloaded the pages over the edits. Mono raises
+        /// it for the first row while the row is added, before its cells hold the device, and not
+        /// again when that row is clicked: a click on a row (CellClick) picks it too.
         /// </summary>
         private void dgvDevice_CurrentRowChanged(object sender, EventArgs e)
         {
@@ -101,6 +103,9 @@ namespace ZalteRo
                 CsConst.myPanels.Add(oPanel);
             }
             dgvDevice_SelectionChanged(sender, e);
+            // Mono shows no page once the page it showed was taken out and the device type's page
+            // added (dgvDevice_SelectionChanged): selecting the first page again shows it.
+            if (tabControl1.TabCount > 0) { tabControl1.SelectedIndex = -1; tabControl1.SelectedIndex = 0; }
         }
 }
 }
