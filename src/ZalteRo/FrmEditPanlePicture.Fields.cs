@@ -38,6 +38,11 @@ namespace ZalteRo
         /// </summary>
         private void saveColorDLPIcons(int dindex, int devicetype)
         {
+            if (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(devicetype) || EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(devicetype))
+            {
+                saveEnviroColorPictures(CsConst.myEnviroPanels.FirstOrDefault(P => P.DIndex == dindex), EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(devicetype));
+                return;
+            }
             if (SelectedPanel == null) return;
             if (SelectedPanel.myIconInfo == null) SelectedPanel.myIconInfo = new List<Panel.IconInfo>();
             foreach (Panel.IconInfo info in SelectedPanel.myIconInfo) info.isUpload = false;
@@ -72,7 +77,26 @@ namespace ZalteRo
                 }
             }
         }
-    
+
+        /// <summary>
+        /// Puts the pictures of the Enviro panels' colour page (tabColor) that CsConst.UploadColorDLPType
+        /// names into the panel's picture list, in place of what it held (as FrmNewPicture's upload
+        /// does). Only the menu/background page shown in PicMenu (type 0 or 1) has an address in the
+        /// code: FrmNewPicture puts these panels' background pages at 0x41DB0, 0xFF00 apart, encoded
+        /// as 480*272 backgrounds; btnDownload_Click names the page by cboMenu's index on the new
+        /// panels and by its offset (the table below) on the old ones. The icon sets and texts
+        /// (types 2 and 3) are named by their set index only, with no address for their pictures,
+        /// so they are not put in the list.
+        /// </summary>
+        private void saveEnviroColorPictures(EnviroPanel oEnviro, bool isOld)
+        {
+            if (oEnviro == null) return;
+            oEnviro.myPicInfo = new List<EnviroPanel.PicInfo>();
+            if (CsConst.UploadColorDLPType > 1 || PicMenu.Image == null || cboMenu.SelectedIndex < 0) return;
+            long lngOffset = isOld ? new long[] { 0, 0xFF00, 0x1FE00, 0x4FB00, 0x5FA00, 0x6F900, 0x7F800, 0x9F600, 0xAF500 }[cboMenu.SelectedIndex] : 0xFF00L * cboMenu.SelectedIndex;
+            oEnviro.myPicInfo.Add(new EnviroPanel.PicInfo { picAddress = 0x41DB0 + lngOffset, arayPic = HDLPF.BackgroundColorfulImageToByte(new Bitmap(PicMenu.Image), 480, 272) });
+        }
+
         private DataGridViewRow lastDeviceRow;
 
         /// <summary>
@@ -99,6 +123,17 @@ namespace ZalteRo
                     DeviceName = online == null ? "" : online.DevName, DevicestrIP = online == null ? "" : online.strIP };
                 oPanel.ReadDefaultInfo();   // its empty picture list, which the colour DLP pages go through
                 CsConst.myPanels.Add(oPanel);
+            }
+            // An Enviro panel likewise gets its model in CsConst.myEnviroPanels, whose picture list the colour page is written from.
+            else if (int.TryParse(Convert.ToString(row.Cells[7].Value), out intType) && int.TryParse(Convert.ToString(row.Cells[8].Value), out intDIndex)
+                && (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(intType) || EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(intType))
+                && !CsConst.myEnviroPanels.Exists(p => p.DIndex == intDIndex))
+            {
+                DevOnLine online = CsConst.myOnlines.Find(d => d.intDIndex == intDIndex);
+                EnviroPanel oEnviro = new EnviroPanel { DIndex = intDIndex, intDeviceType = intType,
+                    DeviceName = online == null ? "" : online.DevName, DevicestrIP = online == null ? "" : online.strIP };
+                oEnviro.ReadDefaultInfo();
+                CsConst.myEnviroPanels.Add(oEnviro);
             }
             dgvDevice_SelectionChanged(sender, e);
         }
