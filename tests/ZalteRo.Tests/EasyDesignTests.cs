@@ -299,6 +299,54 @@ namespace ZalteRo.Tests
             Assert.Contains(written, b => b != 0);
             Assert.Equal(written, panel.IconOFF);
         }
+        [Fact]
+        public void EnviroMenuPictureSetOnTheColourPageIsWrittenAndReadBack()
+        {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 35, DeviceType = 170, intDIndex = 35, strIP = "", DevName = "1-35\\Enviro panel" } };
+            CsConst.myEnviroPanels = new List<EnviroPanel>();   // found on the hub: the editor makes its model
+            EnviroPanel.PicInfo picture;
+            byte[] written;
+            // The upload type dialog answered "backgrounds" (1).
+            Timer answer = new Timer { Interval = 150 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (FrmColorDLPImageType f in Application.OpenForms.OfType<FrmColorDLPImageType>().Where(x => x.Visible).ToList())
+                {
+                    ((ComboBox)f.Controls.Find("cbType", true)[0]).SelectedIndex = 1;
+                    ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                }
+            };
+            answer.Start();
+            using (answer)
+            using (FrmEditPanlePicture frm = new FrmEditPanlePicture())
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
+                devices.CurrentCell = devices[0, 0];
+                devices[0, 0].Value = true;
+                // Menu page 4 given a picture (as its double-click loads one): the upright screen, its left half black.
+                Field<ComboBox>(frm, "cboMenu").SelectedIndex = 3;
+                System.Drawing.Bitmap image = new System.Drawing.Bitmap(272, 480);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, 136, 480);
+                }
+                Field<PictureBox>(frm, "PicMenu").Image = image;
+                typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
+                picture = CsConst.myEnviroPanels.Single(p => p.DIndex == 35).myPicInfo.Single();
+            }
+            // The old panels' page 4 sits 0x4FB00 past the background pages' start.
+            Assert.Equal(0x41DB0L + 0x4FB00, picture.picAddress);
+            written = (byte[])picture.arayPic.Clone();
+            picture.arayPic = new byte[written.Length];
+            CsConst.MyUPload2DownLists = new List<byte[]> { new byte[] { 1, 35, 0, 170, 0, 0, 35 } };
+            CsConst.MyUpload2Down = 2;
+            using (FrmDownloadShow read = new FrmDownloadShow()) read.ShowDialog();
+            Assert.Contains(written, b => b != 0);
+            Assert.Equal(written, picture.arayPic);
+        }
         /// <summary>Closes the message boxes a handler shows (such as "saved") while the test waits in it.</summary>
         static Timer CloseMessageBoxes()
         {
