@@ -34,7 +34,8 @@ namespace ZalteRo
         /// <summary>
         /// Puts the pictures of the colour panel's icon and background lists into the panel's
         /// picture list (myIconInfo), marking them for upload: an entry at the same address is
-        /// replaced, otherwise one is added. Background rows are taken only when ticked.
+        /// replaced, otherwise one is added. Background rows are taken only when ticked. The Enviro
+        /// panels' colour page goes to their own picture list instead (saveEnviroColorPictures).
         /// </summary>
         private void saveColorDLPIcons(int dindex, int devicetype)
         {
