@@ -131,6 +131,20 @@ namespace ZalteRo
         private string str9106PanleStyle7 = StyleName("9106-", 7);
         private string str9106PanleStyle8 = StyleName("9106-", 8);
 
+        /// <summary>
+        /// The panel the page is for ("subnet-device\remark" and its model, which the upload fills
+        /// with the pictures): the host gives it before showing the form. Reads the panel's style and
+        /// lists its pages; the first page's key rows follow (cbPage_SelectedIndexChanged).
+        /// </summary>
+        internal void SetDevice(string strDeviceName, EnviroPanel oEnviro)
+        {
+            string strAddress = strDeviceName.Split('\\')[0];
+            SubnetID = Convert.ToByte(strAddress.Split('-')[0]);
+            DeviceID = Convert.ToByte(strAddress.Split('-')[1]);
+            TmpEnviro = oEnviro;
+            if (readPanleStyle()) SetPageInfo();
+        }
+
         private static string StyleName(string strList, int intIndex)
         {
             return "Style " + strList + intIndex.ToString();

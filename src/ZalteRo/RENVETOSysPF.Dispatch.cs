@@ -73,6 +73,7 @@ namespace ZalteRo
                 if (frm == null) OpenModbusForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenNewBusRCUForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenFourInchPanelForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenEnviroPanelForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenPanelKeysForm(strName, intDeviceType, intDIndex, ref frm);
 
                 if (frm != null && isShow)
@@ -113,6 +114,7 @@ namespace ZalteRo
         static partial void OpenModbusForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenNewBusRCUForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenFourInchPanelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenEnviroPanelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenPanelKeysForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
 
         /// <summary>

@@ -312,15 +312,31 @@ namespace ZalteRo.Tests
             return answer;
         }
 
+        /// <summary>
+        /// The Enviro panel 1-35 opened as a double-click on it does (the dispatcher gives its host
+        /// form, a glass panel type), then the host's button: the form that button opened.
+        /// </summary>
+        static T OpenFromEnviroHost<T>(string strButton, out Form host) where T : Form
+        {
+            CsConst.myEnviroPanels = new List<EnviroPanel>();
+            host = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-35\\Enviro panel", 192, 35);
+            Assert.IsType<FrmEnviroPanel>(host);
+            host.Show();
+            Application.DoEvents();
+            host.Controls.Find(strButton, true).OfType<Button>().Single().PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
         [Fact]
         public void EnviroKeyLightStyleSavedIsReadBack()
         {
-            EnviroPanel enviro = new EnviroPanel { DIndex = 35, DeviceName = "1-35\\Enviro panel", DevicestrIP = "" };
+            Form host;
             using (Timer answer = CloseMessageBoxes())
-            using (FrrmEnviroStyle frm = new FrrmEnviroStyle("1-35\\Enviro panel", 170, enviro))
+            using (FrrmEnviroStyle frm = OpenFromEnviroHost<FrrmEnviroStyle>("btnStyle", out host))
+            using (host)
             {
                 MethodInfo refresh = typeof(FrrmEnviroStyle).GetMethod("btnRef_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-                typeof(FrrmEnviroStyle).GetMethod("FrrmEnviroStyle_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
                 // The state texts of the language file (the test's ini has none), then the page read again.
                 foreach (string column in new[] { "cl2", "cl3", "cl4" })
                 {
@@ -394,13 +410,52 @@ namespace ZalteRo.Tests
         [Fact]
         public void DownloadPictureFormReadsThePanelLayoutAndSetsTheSlotAddresses()
         {
-            EnviroPanel enviro = new EnviroPanel { DIndex = 35, DeviceName = "1-35\\Enviro panel", DevicestrIP = "" };
-            using (FrmDownloadPicture frm = new FrmDownloadPicture("1-35\\Enviro panel", 170, enviro))
+            Form host;
+            using (FrmDownloadPicture frm = OpenFromEnviroHost<FrmDownloadPicture>("btnDownloadPicture", out host))
+            using (host)
             {
-                typeof(FrmDownloadPicture).GetMethod("FrmDownloadPicture_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
                 Assert.Equal(14, Field<byte>(frm, "CurrentPanleStyle"));   // the layout the panel holds
                 Assert.Equal(0x41DB0L + 0x400, Field<long>(frm, "addressS0B1P1T2"));
             }
+        }
+        [Fact]
+        public void NewPictureBackgroundUploadedIsHeldByTheEnviroPanel()
+        {
+            CsConst.myPanels = new List<Panel>();   // the upload looks for a button panel of the index first
+            Form host;
+            EnviroPanel enviro;
+            using (FrmNewPicture frm = OpenFromEnviroHost<FrmNewPicture>("btnNewPicture", out host))
+            using (host)
+            {
+                Assert.Equal("Page-1", Field<ComboBox>(frm, "cbPage").Text);   // layout 14: one page
+                // A background of the size the picture's double-click takes (272*480), its left half black.
+                System.Drawing.Bitmap image = new System.Drawing.Bitmap(272, 480);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, 136, 480);
+                }
+                Field<PictureBox>(frm, "picMain").Image = image;
+                Field<CheckBox>(frm, "chbMain").Checked = true;
+                Field<Button>(frm, "btnUpload").PerformClick();
+                enviro = CsConst.myEnviroPanels.Single(p => p.DIndex == 35);
+            }
+            EnviroPanel.PicInfo background = enviro.myPicInfo.Single();
+            Assert.Equal(14, background.Type);             // the layout read from the panel
+            Assert.Equal(0x41DB0L, background.picAddress);
+            byte[] written = (byte[])background.arayPic.Clone();
+            Assert.Contains(written, b => b != 0);
+            // Its first and last two rows (272 pixels of 2 bytes each: 17 of the 64-byte blocks the
+            // picture goes in) read back from the panel by the download dialog's picture read (the
+            // upload's request is still queued); the whole picture would take as long again as the upload.
+            int row = 2 * 272 * 2;
+            EnviroPanel.PicInfo first = new EnviroPanel.PicInfo { picAddress = 0x41DB0, arayPic = new byte[row] };
+            EnviroPanel.PicInfo last = new EnviroPanel.PicInfo { picAddress = 0x41DB0 + written.Length - row, arayPic = new byte[row] };
+            enviro.myPicInfo = new List<EnviroPanel.PicInfo> { first, last };
+            using (FrmDownloadShow frm = new FrmDownloadShow())
+                frm.RunQueuedRequests(2);
+            Assert.Equal(written.Take(row), first.arayPic);
+            Assert.Equal(written.Skip(written.Length - row), last.arayPic);
         }
         [Fact]
         public void ColourDLPBackgroundPickedInThePictureEditorIsWrittenAndReadBack()
