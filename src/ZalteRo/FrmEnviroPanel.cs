@@ -39,7 +39,7 @@ namespace ZalteRo
             new FrrmEnviroStyle(strName, mintDeviceType, myEnviro).Show();
         }
 
-        /// <summary>A new page (no page name, no stored pictures); the form reads the panel's style before it shows.</summary>
+        /// <summary>A new page (no page name, no stored pictures); the form reads the panel's style once shown.</summary>
         private void btnNewPicture_Click(object sender, EventArgs e)
         {
             FrmNewPicture frm = new FrmNewPicture("", mintDeviceType, null);

@@ -188,6 +188,9 @@ namespace ZalteRo
             this.cbEnable1.Visible = this.cbEnable2.Visible = this.cbEnable3.Visible = this.cbACEnable.Visible = false;
             this.cbEnable1.DropDownStyle = this.cbEnable2.DropDownStyle = this.cbEnable3.DropDownStyle = this.cbACEnable.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbPanelType.DropDownStyle = this.cbPage.DropDownStyle = ComboBoxStyle.DropDownList;
+            // Hidden until SetPageInfo lists the pages of the style read (btnUpload_Click puts the
+            // background on the selected page only while the list is visible).
+            this.lbPage.Visible = this.cbPage.Visible = false;
             this.dgvPage.Columns.Add("clPage", "Page");
             this.dgvLightKeys.Columns.AddRange(new DataGridViewColumn[] { this.cl1, this.cl2, this.cl3, this.cl4, this.cl5, this.cl6, this.cl7, this.cl8, this.cl9 });
             this.dgvAC.Columns.AddRange(new DataGridViewColumn[] { this.clAC1, this.clAC2, this.clAC3, this.clAC4, this.clAC5, this.clAC6 });

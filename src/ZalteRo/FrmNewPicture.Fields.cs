@@ -133,8 +133,9 @@ namespace ZalteRo
 
         /// <summary>
         /// The panel the page is for ("subnet-device\remark" and its model, which the upload fills
-        /// with the pictures): the host gives it before showing the form. Reads the panel's style and
-        /// lists its pages; the first page's key rows follow (cbPage_SelectedIndexChanged).
+        /// with the pictures): the host gives it before showing the form. Once shown, the form reads
+        /// the panel's style and lists its pages; the first page's key rows follow
+        /// (cbPage_SelectedIndexChanged, which fills them only while the page list is visible).
         /// </summary>
         internal void SetDevice(string strDeviceName, EnviroPanel oEnviro)
         {
@@ -142,7 +143,7 @@ namespace ZalteRo
             SubnetID = Convert.ToByte(strAddress.Split('-')[0]);
             DeviceID = Convert.ToByte(strAddress.Split('-')[1]);
             TmpEnviro = oEnviro;
-            if (readPanleStyle()) SetPageInfo();
+            Shown += (s, e) => { if (readPanleStyle()) SetPageInfo(); };
         }
 
         private static string StyleName(string strList, int intIndex)

@@ -428,6 +428,7 @@ namespace ZalteRo.Tests
             using (host)
             {
                 Assert.Equal("Page-1", Field<ComboBox>(frm, "cbPage").Text);   // layout 14: one page
+                Assert.Equal(EnviroPanel.IconsPerPage, Field<DataGridView>(frm, "dgvLightKeys").RowCount);   // its key rows
                 // A background of the size the picture's double-click takes (272*480), its left half black.
                 System.Drawing.Bitmap image = new System.Drawing.Bitmap(272, 480);
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
