@@ -361,13 +361,13 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// The Enviro panel 1-35 opened as a double-click on it does (the dispatcher gives its host
+        /// The Enviro panel 1-37 opened as a double-click on it does (the dispatcher gives its host
         /// form, a glass panel type), then the host's button: the form that button opened.
         /// </summary>
         static T OpenFromEnviroHost<T>(string strButton, out Form host) where T : Form
         {
             CsConst.myEnviroPanels = new List<EnviroPanel>();
-            host = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-35\\Enviro panel", 192, 35);
+            host = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-37\\Enviro glass panel", 192, 37);
             Assert.IsType<FrmEnviroPanel>(host);
             host.Show();
             Application.DoEvents();
@@ -487,7 +487,7 @@ namespace ZalteRo.Tests
                 Field<PictureBox>(frm, "picMain").Image = image;
                 Field<CheckBox>(frm, "chbMain").Checked = true;
                 Field<Button>(frm, "btnUpload").PerformClick();
-                enviro = CsConst.myEnviroPanels.Single(p => p.DIndex == 35);
+                enviro = CsConst.myEnviroPanels.Single(p => p.DIndex == 37);
             }
             EnviroPanel.PicInfo background = enviro.myPicInfo.Single();
             Assert.Equal(14, background.Type);             // the layout read from the panel
