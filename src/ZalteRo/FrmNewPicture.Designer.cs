@@ -78,27 +78,27 @@ namespace ZalteRo
             this.panel2.Name = "panel2";
             this.panel3.Name = "panel3";
             this.lbType.Name = "lbType";
-            this.lbType.Text = "lbType";
+            this.lbType.Text = "Style:";
             this.lbType.AutoSize = true;
             this.lbPanletyleValue.Name = "lbPanletyleValue";
-            this.lbPanletyleValue.Text = "lbPanletyleValue";
+            this.lbPanletyleValue.Text = "";
             this.lbPanletyleValue.AutoSize = true;
             this.cbPanelType.Name = "cbPanelType";
             this.lbPage.Name = "lbPage";
-            this.lbPage.Text = "lbPage";
+            this.lbPage.Text = "Page:";
             this.lbPage.AutoSize = true;
             this.cbPage.Name = "cbPage";
             this.chbMain.Name = "chbMain";
-            this.chbMain.Text = "chbMain";
+            this.chbMain.Text = "Background";
             this.chbMain.AutoSize = true;
             this.chbRoom.Name = "chbRoom";
-            this.chbRoom.Text = "chbRoom";
+            this.chbRoom.Text = "Room icons";
             this.chbRoom.AutoSize = true;
             this.btnUpload.Name = "btnUpload";
-            this.btnUpload.Text = "btnUpload";
+            this.btnUpload.Text = "Upload";
             this.btnUpload.AutoSize = true;
             this.label1.Name = "label1";
-            this.label1.Text = "label1";
+            this.label1.Text = "";
             this.label1.AutoSize = true;
             this.dgvPage.Name = "dgvPage";
             this.dgvPage.AllowUserToAddRows = false;
@@ -113,17 +113,17 @@ namespace ZalteRo
             this.panel9.Name = "panel9";
             this.pnlOFF.Name = "pnlOFF";
             this.lbOFF.Name = "lbOFF";
-            this.lbOFF.Text = "lbOFF";
+            this.lbOFF.Text = "OFF";
             this.lbOFF.AutoSize = true;
             this.picOFF.Name = "picOFF";
             this.pnlON.Name = "pnlON";
             this.lbON.Name = "lbON";
-            this.lbON.Text = "lbON";
+            this.lbON.Text = "ON";
             this.lbON.AutoSize = true;
             this.picON.Name = "picON";
             this.pnlPress.Name = "pnlPress";
             this.lbPress.Name = "lbPress";
-            this.lbPress.Text = "lbPress";
+            this.lbPress.Text = "Press";
             this.lbPress.AutoSize = true;
             this.picPress.Name = "picPress";
             this.panel10.Name = "panel10";
@@ -179,6 +179,7 @@ namespace ZalteRo
             this.panel9.Dock = DockStyle.Bottom;
             this.panel9.Height = 140;
             this.panel16.Dock = DockStyle.Fill;
+            this.panel10.Size = this.panel11.Size = this.panel12.Size = this.panel15.Size = new System.Drawing.Size(0, 0);
             this.pnl1.Dock = DockStyle.Fill;
             this.pnlOFF.Dock = DockStyle.Top; this.pnlON.Dock = DockStyle.Top; this.pnlPress.Dock = DockStyle.Top;
             this.pnlOFF.Height = this.pnlON.Height = this.pnlPress.Height = 70;
@@ -211,25 +212,18 @@ namespace ZalteRo
             this.clAC4.HeaderText = "clAC4";
             this.clAC5.HeaderText = "clAC5";
             this.clAC6.HeaderText = "clAC6";
-            this.Controls.Add(this.panel6);
+            // A docked container lays out its last-added child first: each Fill child is added
+            // before the children docked at its sides. The head controls stay in flHead.
             this.Controls.Add(this.panel1);
-            this.panel1.Controls.Add(this.panel2);
+            this.Controls.Add(this.panel6);
             this.panel1.Controls.Add(this.panel3);
-            this.panel6.Controls.Add(this.lbType);
-            this.panel6.Controls.Add(this.lbPanletyleValue);
-            this.panel6.Controls.Add(this.cbPanelType);
-            this.panel6.Controls.Add(this.lbPage);
-            this.panel6.Controls.Add(this.cbPage);
-            this.panel6.Controls.Add(this.chbMain);
-            this.panel6.Controls.Add(this.chbRoom);
-            this.panel6.Controls.Add(this.btnUpload);
-            this.panel6.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.panel2);
             this.panel2.Controls.Add(this.dgvPage);
+            this.panel3.Controls.Add(this.panel5);
             this.panel3.Controls.Add(this.pnlPic);
             this.pnlPic.Controls.Add(this.picMain);
-            this.panel3.Controls.Add(this.panel5);
-            this.panel5.Controls.Add(this.panel7);
             this.panel5.Controls.Add(this.panel8);
+            this.panel5.Controls.Add(this.panel7);
             this.panel5.Controls.Add(this.panel9);
             this.panel7.Controls.Add(this.pnlOFF);
             this.pnlOFF.Controls.Add(this.lbOFF);
@@ -243,8 +237,8 @@ namespace ZalteRo
             this.panel7.Controls.Add(this.panel10);
             this.panel7.Controls.Add(this.panel11);
             this.panel7.Controls.Add(this.panel12);
-            this.panel8.Controls.Add(this.panel15);
             this.panel8.Controls.Add(this.panel16);
+            this.panel8.Controls.Add(this.panel15);
             this.panel16.Controls.Add(this.dgvLightKeys);
             this.panel9.Controls.Add(this.pnl1);
             this.pnl1.Controls.Add(this.dgvAC);
@@ -268,7 +262,7 @@ namespace ZalteRo
             this.dgvAC.SelectionChanged += new System.EventHandler(this.dgvAC_SelectionChanged);
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "FrmNewPicture";
-            this.Text = "FrmNewPicture";
+            this.Text = "New picture";
         }
     }
 }
