@@ -20,7 +20,9 @@
 //     payload (a record number) at position at of the kept payloads and answers with the read's
 //     payload (after 0xF8 for "ack" opcodes) and the kept payload from byte from on; "drop <write>
 //     <read>" makes that write remove the kept records of that number (a record deleted);
-//     "fill <read> <byte>" fills the answers up with that byte instead of zeros; each
+//     "fill <read> <byte>" fills the answers up with that byte instead of zeros; "levels <read>
+//     <n>" answers with n and the levels of channels 1..n as the writes two below it
+//     ([channel, level, ...]) last set them; each
 //     of these rules but clear and drop may end with "<subnet> <device>" to hold for that device only;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
@@ -66,7 +68,7 @@ namespace BusDevice
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
         static readonly Dictionary<int, int> pairs = new Dictionary<int, int>();
         // The rules of the devices file that change how a read is answered ("gap", "echo", "cut",
-        // "tail", "key", "exact", "clear", "record", "drop", "fill"), each for one opcode, on every device or on the one it names.
+        // "tail", "key", "exact", "clear", "record", "drop", "fill", "levels"), each for one opcode, on every device or on the one it names.
         class Rule
         {
             public string Kind;
@@ -160,6 +162,7 @@ namespace BusDevice
                     case "tail":
                     case "key":
                     case "fill":
+                    case "levels":
                         AddRule(w, 3, 0);
                         break;
                     case "exact":
@@ -380,6 +383,20 @@ namespace BusDevice
                 // "fill": the answers to this read are filled up with that byte instead of zeros.
                 Rule fillRule = RuleFor("fill", opcode, d);
                 byte fill = fillRule != null ? (byte)fillRule.A : (byte)0;
+                // "levels <read> <n>": the read is answered with n and the levels of channels 1..n
+                // as the writes two below it ([channel, level, ...], a channel set on site) last
+                // set them (0 for a channel never set).
+                Rule levels = RuleFor("levels", opcode, d);
+                if (levels != null)
+                {
+                    byte[] now = new byte[1 + levels.A];
+                    now[0] = (byte)levels.A;
+                    List<byte[]> set;
+                    if (store.TryGetValue(Key(d, opcode - 2), out set))
+                        foreach (byte[] w in set)
+                            if (w.Length >= 2 && w[0] >= 1 && w[0] <= levels.A) now[w[0]] = w[1];
+                    return Pad(now, fill);
+                }
                 // "record <read> <at> <from>": the read's payload (a record number) is looked for at
                 // position at of the kept payloads; the answer is the read's payload (after 0xF8 for
                 // the ack opcodes) and the kept payload from byte from on.
