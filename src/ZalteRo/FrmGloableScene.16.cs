@@ -136,6 +136,7 @@ namespace ZalteRo
             GloableScenChannelList entry = GetZoneChannel(ChannelID);
             UserChannel uTmp = new UserChannel(GetChannelObject(ChannelID), CurSubnetID, CurDeviceID, CurDevicestrIP, CurDeviceType, true,
                 GetChannelKind(CurDeviceType, ChannelID), GloableScenTmp, SceneID, entry);
+            uTmp.mySingleChannelOuputOnsiteDeleget += TargetUserChannelTmp_mySingleChannelOuputOnsiteDeleget; // a level set is output on site (chbOutput)
             uTmp.Dock = DockStyle.None;
             uTmp.Width = pnlScene2.ClientSize.Width;
             uTmp.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;

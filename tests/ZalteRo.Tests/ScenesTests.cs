@@ -12,7 +12,8 @@ namespace ZalteRo.Tests
     /// <summary>
     /// Global scenes over two dimmers of the bus stand-in (1-10 type 600 and 1-11 type 601 of its
     /// devices file): scene levels and run times saved by FrmGloableScene and read back, the
-    /// project file of the global scenes, and a channel row of a scene.
+    /// project file of the global scenes, a channel row of a scene, and a scene channel's level
+    /// output on site (held by the device, as its current levels read back).
     /// </summary>
     [Collection("Bus")]
     public class ScenesTests
@@ -192,6 +193,37 @@ namespace ZalteRo.Tests
                 Assert.Equal(new byte[] { 80, 30 }, l10.LevelList.Take(2).ToArray());
                 Assert.Equal((byte)50, zone.myGloableScenSceneLevele.Single(l => l.DeviceID == 11 && l.SceneID == 1).LevelList[2]);
             }
+        }
+
+        [Fact]
+        public void ChannelLevelSetWithOutputOnSiteIsHeldByTheDevice()
+        {
+            // Dimmer 1-10 as added from the hub (no zones), a new project; channel 1 in scene 1 of zone 1.
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[4], 0xF014, 1, 10, false, true, true, false, ""));
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 10, DeviceType = 600, intDIndex = 1, DevName = "1-10\\", strIP = "" } };
+            CsConst.myDimmers = new List<Dimmer>();
+            CsConst.myGloableScene = new List<GloableScen>();
+            RENVETOSysPF.AddItsDefaultSettings(600, 1, "1-10\\", "", "");
+            CsConst.strProjectName = "ScenesTests";
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName));
+            File.Delete(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName, "myGloableScene.dat"));
+            FrmGloableScene frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // Switch view: zones
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 80 });
+
+            // Output on site ticked, then the channel's level set to 45 % in the scene.
+            Field<CheckBox>(frm, "chbOutput").Checked = true;
+            UserChannel row = Field<System.Windows.Forms.Panel>(frm, "pnlScene2").Controls.OfType<UserChannel>().Single(c => c.ChannelID == 1);
+            row.txtLevel.Text = "45";
+            Call(row, "txtLevel_Leave", row.txtLevel, EventArgs.Empty);
+            frm.Close();
+
+            // The device's current levels, read as frmDMX.btnLoad_Click reads them: 0x0033 answers
+            // [channel count, levels of channels 1..count].
+            Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 10, false, true, true, false, ""));
+            Assert.Equal(4, CsConst.myReceiveTmp.myRevBuf[25]);
+            Assert.Equal(45, CsConst.myReceiveTmp.myRevBuf[26]);
         }
 
         [Fact]
