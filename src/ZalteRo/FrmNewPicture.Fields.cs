@@ -139,9 +139,7 @@ namespace ZalteRo
         /// </summary>
         internal void SetDevice(string strDeviceName, EnviroPanel oEnviro)
         {
-            string strAddress = strDeviceName.Split('\\')[0];
-            SubnetID = Convert.ToByte(strAddress.Split('-')[0]);
-            DeviceID = Convert.ToByte(strAddress.Split('-')[1]);
+            ChannelGridForm.Address(strDeviceName, out SubnetID, out DeviceID);
             TmpEnviro = oEnviro;
             Shown += (s, e) => { if (readPanleStyle()) SetPageInfo(); };
         }

@@ -28,9 +28,7 @@ namespace ZalteRo
             strName = strname;
             mintIDIndex = intDIndex;
             mintDeviceType = intDeviceType;
-            string strAddress = strName.Split('\\')[0].Trim();
-            SubNetID = Convert.ToByte(strAddress.Split('-')[0]);
-            DevID = Convert.ToByte(strAddress.Split('-')[1]);
+            ChannelGridForm.Address(strName, out SubNetID, out DevID);
 
             pnlKeys = new System.Windows.Forms.Panel { Name = "pnlKeys", Dock = DockStyle.Fill, AutoScroll = true };
             System.Windows.Forms.Panel pnlBar = new System.Windows.Forms.Panel { Dock = DockStyle.Bottom, Height = 40 };

@@ -35,9 +35,7 @@ namespace ZalteRo
             DeviceType = deviceType;
             Type = type;
             this.Text = strDevName;
-            string strAddress = strDevName.Split('\\')[0];
-            SubnetID = Convert.ToByte(strAddress.Split('-')[0]);
-            DeviceID = Convert.ToByte(strAddress.Split('-')[1]);
+            ChannelGridForm.Address(strDevName, out SubnetID, out DeviceID);
             object dindex = FrmPanelKeyTarget.Member(device, "DIndex");
             if (dindex is int) DIndex = (int)dindex;
 

@@ -301,9 +301,7 @@ namespace ZalteRo
                 });
             if (oModel != null)
             {
-                string[] sAddress = strDevName.Split('\\')[0].Split('-');
-                oModel.bytSubnetID = Convert.ToByte(sAddress[0]);
-                oModel.bytDeviceID = Convert.ToByte(sAddress[1]);
+                ChannelGridForm.Address(strDevName, out oModel.bytSubnetID, out oModel.bytDeviceID);
                 oModel.intDeviceType = intDeviceType;
                 oModel.DevicestrIP = strIP;
             }
