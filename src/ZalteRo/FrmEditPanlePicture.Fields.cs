@@ -116,27 +116,26 @@ namespace ZalteRo
             // Devices found or added on the hub are only in the online list: a panel picked here
             // the first time gets its model in CsConst.myPanels, where the editor looks for it.
             int intType, intDIndex;
-            if (int.TryParse(Convert.ToString(row.Cells[7].Value), out intType) && int.TryParse(Convert.ToString(row.Cells[8].Value), out intDIndex)
-                && (DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(intType) || NormalPanelDeviceTypeList.WirelessSimpleFloorHeatingDeviceTypeList.Contains(intType)
-                    || NormalPanelDeviceTypeList.minWirelessOLEDDeviceType.Contains(intType))
-                && !CsConst.myPanels.Exists(p => p.DIndex == intDIndex))
+            if (int.TryParse(Convert.ToString(row.Cells[7].Value), out intType) && int.TryParse(Convert.ToString(row.Cells[8].Value), out intDIndex))
             {
                 DevOnLine online = CsConst.myOnlines.Find(d => d.intDIndex == intDIndex);
-                Panel oPanel = new Panel { DIndex = intDIndex, intDeviceType = intType,
-                    DeviceName = online == null ? "" : online.DevName, DevicestrIP = online == null ? "" : online.strIP };
-                oPanel.ReadDefaultInfo();   // its empty picture list, which the colour DLP pages go through
-                CsConst.myPanels.Add(oPanel);
-            }
-            // An Enviro panel likewise gets its model in CsConst.myEnviroPanels, whose picture list the colour page is written from.
-            else if (int.TryParse(Convert.ToString(row.Cells[7].Value), out intType) && int.TryParse(Convert.ToString(row.Cells[8].Value), out intDIndex)
-                && (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(intType) || EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(intType))
-                && !CsConst.myEnviroPanels.Exists(p => p.DIndex == intDIndex))
-            {
-                DevOnLine online = CsConst.myOnlines.Find(d => d.intDIndex == intDIndex);
-                EnviroPanel oEnviro = new EnviroPanel { DIndex = intDIndex, intDeviceType = intType,
-                    DeviceName = online == null ? "" : online.DevName, DevicestrIP = online == null ? "" : online.strIP };
-                oEnviro.ReadDefaultInfo();
-                CsConst.myEnviroPanels.Add(oEnviro);
+                string strName = online == null ? "" : online.DevName, strIP = online == null ? "" : online.strIP;
+                if ((DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(intType) || NormalPanelDeviceTypeList.WirelessSimpleFloorHeatingDeviceTypeList.Contains(intType)
+                        || NormalPanelDeviceTypeList.minWirelessOLEDDeviceType.Contains(intType))
+                    && !CsConst.myPanels.Exists(p => p.DIndex == intDIndex))
+                {
+                    Panel oPanel = new Panel { DIndex = intDIndex, intDeviceType = intType, DeviceName = strName, DevicestrIP = strIP };
+                    oPanel.ReadDefaultInfo();   // its empty picture list, which the colour DLP pages go through
+                    CsConst.myPanels.Add(oPanel);
+                }
+                // An Enviro panel likewise gets its model in CsConst.myEnviroPanels, whose picture list the colour page is written from.
+                else if ((EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(intType) || EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(intType))
+                    && !CsConst.myEnviroPanels.Exists(p => p.DIndex == intDIndex))
+                {
+                    EnviroPanel oEnviro = new EnviroPanel { DIndex = intDIndex, intDeviceType = intType, DeviceName = strName, DevicestrIP = strIP };
+                    oEnviro.ReadDefaultInfo();
+                    CsConst.myEnviroPanels.Add(oEnviro);
+                }
             }
             dgvDevice_SelectionChanged(sender, e);
             // Mono shows no page once the page it showed was taken out and the device type's page
