@@ -215,6 +215,14 @@ namespace BusDevice
                 .OrderBy(r => r.Sub < 0 ? 1 : 0).FirstOrDefault();
         }
 
+        // The write whose kept payloads a read is answered from: the one the devices file pairs
+        // with it, else the one two above it.
+        static int WriteOf(int read)
+        {
+            int write;
+            return pairs.TryGetValue(read, out write) ? write : read + 2;
+        }
+
         static int ParseNumber(string s)
         {
             s = s.Trim();
@@ -365,19 +373,15 @@ namespace BusDevice
                 // "clear <write> <read>...": this write empties what the device holds for those
                 // reads; they are answered with zeros (no records) until something is held again.
                 foreach (Rule c in rules.Where(r => r.Kind == "clear" && r.Opcode == opcode))
-                {
-                    int held;
-                    store[Key(d, pairs.TryGetValue(c.A, out held) ? held : c.A + 2)] = new List<byte[]> { new byte[1] };
-                }
+                    store[Key(d, WriteOf(c.A))] = new List<byte[]> { new byte[1] };
                 // "drop <write> <read>": this write removes the records the read would get for the
                 // number it sends (a record deleted: the read is answered as one never written).
                 foreach (Rule c in rules.Where(r => r.Kind == "drop" && r.Opcode == opcode))
                 {
-                    int held;
                     List<byte[]> records;
                     Rule at = RuleFor("record", c.A, d);
                     int pos = at != null ? at.A : 0;
-                    if (payload.Length > 0 && store.TryGetValue(Key(d, pairs.TryGetValue(c.A, out held) ? held : c.A + 2), out records))
+                    if (payload.Length > 0 && store.TryGetValue(Key(d, WriteOf(c.A)), out records))
                         records.RemoveAll(k => k.Length > pos + payload.Length && StartsWith(k.Skip(pos).ToArray(), payload));
                 }
                 // "fill": the answers to this read are filled up with that byte instead of zeros.
