@@ -118,9 +118,12 @@ namespace ZalteRo
         static partial void OpenPanelKeysForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
 
         /// <summary>
-        /// Shows a form built by OpenRightFormAccordingItsDeviceType. If a form of the same kind is
-        /// already open for the same device, that one is brought to the front instead and the new
-        /// one is dropped.
+        /// Shows a form built by OpenRightFormAccordingItsDeviceType in a host window, the form in
+        /// a panel of it, as the family forms expect: their Save and close closes "the host Form
+        /// of the Panel the form sits in". A form that closes itself closes its host; closing the
+        /// host closes the form first (and stays open when the form does). If a form of the same
+        /// kind is already open for the same device, its host is brought to the front instead and
+        /// the new one is dropped.
         /// </summary>
         public static void FormShow(Form frm, string strName)
         {
@@ -132,16 +135,40 @@ namespace ZalteRo
                     if (opened != frm && opened.GetType() == frm.GetType() && opened.Text == frm.Text)
                     {
                         frm.Dispose();
-                        if (opened.WindowState == FormWindowState.Minimized)
-                            opened.WindowState = FormWindowState.Normal;
-                        opened.Activate();
+                        Form oldHost = opened.TopLevel ? opened : opened.ParentForm;
+                        if (oldHost.WindowState == FormWindowState.Minimized)
+                            oldHost.WindowState = FormWindowState.Normal;
+                        oldHost.Activate();
                         return;
                     }
                 }
                 if (frm.Text == "")
                     frm.Text = strName;
-                frm.StartPosition = FormStartPosition.CenterScreen;
-                frm.Show();
+                Form host = new Form { Text = frm.Text, Icon = frm.Icon, ClientSize = frm.ClientSize, WindowState = frm.WindowState };
+                host.StartPosition = FormStartPosition.CenterScreen;
+                System.Windows.Forms.Panel pnlHost = new System.Windows.Forms.Panel { Dock = DockStyle.Fill };
+                frm.TopLevel = false;
+                frm.FormBorderStyle = FormBorderStyle.None;
+                frm.WindowState = FormWindowState.Normal;
+                frm.Dock = DockStyle.Fill;
+                pnlHost.Controls.Add(frm);
+                host.Controls.Add(pnlHost);
+                bool isClosing = false, isFormClosed = false;
+                frm.TextChanged += (s, e) => host.Text = frm.Text;
+                frm.FormClosed += (s, e) =>
+                {
+                    isFormClosed = true;
+                    if (!isClosing) { isClosing = true; host.Close(); }
+                };
+                host.FormClosing += (s, e) =>
+                {
+                    if (isClosing) return;
+                    isClosing = true;
+                    frm.Close();
+                    if (!isFormClosed) { e.Cancel = true; isClosing = false; }
+                };
+                host.Show();
+                frm.Show();   // after its host: Mono raises a child form's Shown (the family forms' first read) before its Load otherwise
             }
             catch
             {

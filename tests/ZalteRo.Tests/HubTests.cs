@@ -52,6 +52,46 @@ namespace ZalteRo.Tests
             foreach (Form f in forms) { try { f.Close(); f.Dispose(); } catch { } }
         }
 
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Pump(int ms = 300)
+        {
+            for (DateTime until = DateTime.Now.AddMilliseconds(ms); DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
+        }
+
+        /// <summary>Double-clicks the hub's row and gives back the form it opened (in its host window).</summary>
+        static T OpenRow<T>(frmMain main, int row) where T : Form
+        {
+            List<Form> before = OtherForms(main);
+            List<string> said = new List<string>();
+            using (AnswerMessage(said))
+            {
+                Call(main, "dgvDevice_CellDoubleClick", CsConst.DgvMain, new DataGridViewCellEventArgs(2, row));
+                Pump();
+            }
+            Assert.Empty(said);
+            return OtherForms(before.ToArray()).OfType<T>().Single(f => f != main);
+        }
+
+        /// <summary>While the next message box is open, notes its text and answers it with its first button.</summary>
+        static System.Windows.Forms.Timer AnswerMessage(List<string> texts)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box == null) return;
+                timer.Stop();
+                texts.Add(Field<string>(box, "msgbox_text"));
+                box.Controls.OfType<Button>().OrderBy(b => b.Left).First().PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Job 1: edit mode 1 chosen at the start opens frmMain (FrmProject, new project).</summary>
         [Fact]
         public void ModeOneOpensFrmMain()
@@ -236,6 +276,36 @@ namespace ZalteRo.Tests
                 // Let the closed windows' last messages (deactivation, destroy) run before the next
                 // test shows a dialog, which takes the active window as its owner.
                 Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// A family form opened on the hub sits in a panel of a host window, as its code expects:
+        /// its Save and close saves and closes that window (card lock interface 1-42); opened
+        /// again, it reads what was saved.
+        /// </summary>
+        [Fact]
+        public void SaveAndCloseOfAHubFormSavesAndClosesItsWindow()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { Device(1, 42, 4504, 4201, "Card lock interface") };
+            using (frmMain main = new frmMain())
+            {
+                KeepProgram(main);
+                main.ShowOnlineDevices();
+                FrmVingcard lck = OpenRow<FrmVingcard>(main, 0);
+                Form host = lck.ParentForm;
+                Assert.True(host.TopLevel && host.Visible);
+                Field<CheckBox>(lck, "chbCycle").Checked = true;
+                Field<TextBox>(lck, "txtCycle").Text = "9";
+                Call(lck, "txtCycle_Leave", null, EventArgs.Empty);
+                Call(lck, "btnSaveAndClose_Click", null, EventArgs.Empty);
+                Assert.True(host.IsDisposed);
+                Assert.True(lck.IsDisposed);
+
+                lck = OpenRow<FrmVingcard>(main, 0);
+                try { Assert.Equal("9", Field<TextBox>(lck, "txtCycle").Text); }
+                finally { lck.ParentForm.Close(); }
             }
         }
     }
