@@ -75,6 +75,7 @@ namespace ZalteRo
                 if (frm == null) OpenFourInchPanelForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenEnviroPanelForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenPanelKeysForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenPanelPictureForm(strName, intDeviceType, intDIndex, ref frm);
 
                 if (frm != null && isShow)
                     FormShow(frm, strName);
@@ -116,6 +117,7 @@ namespace ZalteRo
         static partial void OpenFourInchPanelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenEnviroPanelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenPanelKeysForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenPanelPictureForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
 
         /// <summary>
         /// Shows a form built by OpenRightFormAccordingItsDeviceType in a host window, the form in

@@ -76,14 +76,16 @@ namespace ZalteRo
                 DevOnLine oDev = CsConst.myOnlines.Find(x => x.intDIndex == intDIndex);
                 if (oDev == null) return;
 
-                if (CsConst.UnSurportDeviceTypeList.Contains(oDev.DeviceType))
+                Cursor.Current = Cursors.WaitCursor;
+                Form frm = CsConst.UnSurportDeviceTypeList.Contains(oDev.DeviceType) ? null
+                    : RENVETOSysPF.OpenRightFormAccordingItsDeviceType(oDev.DevName, oDev.DeviceType, oDev.intDIndex);
+                Cursor.Current = Cursors.Default;
+                // A type of the unsupported list, or one no form of the build serves, says so.
+                if (frm == null)
                 {
                     MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("public", "99428", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-
-                Cursor.Current = Cursors.WaitCursor;
-                Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(oDev.DevName, oDev.DeviceType, oDev.intDIndex);
                 RENVETOSysPF.FormShow(frm, oDev.DevName);
             }
             catch

@@ -308,5 +308,44 @@ namespace ZalteRo.Tests
                 finally { lck.ParentForm.Close(); }
             }
         }
+
+        /// <summary>
+        /// The DLP and Enviro DLP panels open the picture editor for their own pages (its device
+        /// list holds just that panel); a device type no form of the build serves (room
+        /// controller 4-3, an RCU) says so on the hub instead of opening nothing.
+        /// </summary>
+        [Fact]
+        public void PanelsOpenThePictureEditorAndOthersSayTheyAreNotSupported()
+        {
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                Device(1, 34, 272, 3401, "DLP panel"), Device(1, 35, 170, 3501, "Enviro panel"), Device(4, 3, 3501, 403, "Room controller"),
+            };
+            using (frmMain main = new frmMain())
+            {
+                KeepProgram(main);
+                main.ShowOnlineDevices();
+                List<string> said = new List<string>();
+                for (int row = 0; row < 3; row++)
+                {
+                    List<Form> opened, before = OtherForms();
+                    using (AnswerMessage(said))
+                    {
+                        Call(main, "dgvDevice_CellDoubleClick", CsConst.DgvMain, new DataGridViewCellEventArgs(2, row));
+                        Pump();
+                    }
+                    opened = OtherForms(before.ToArray());
+                    try
+                    {
+                        if (row == 2) { Assert.Empty(opened); continue; }
+                        DataGridView devices = Field<DataGridView>(opened.OfType<FrmEditPanlePicture>().Single(), "dgvDevice");
+                        Assert.Equal(1, devices.RowCount);
+                        Assert.Equal(CsConst.myOnlines[row].intDIndex.ToString(), devices[8, 0].Value.ToString());
+                    }
+                    finally { CloseAll(opened); }
+                }
+                Assert.Equal(new[] { "This device type is not supported." }, said);
+            }
+        }
     }
 }
