@@ -13,7 +13,8 @@ namespace ZalteRo
     /// frmConnectLogicTable) and table commands (0xDA1C / 0xDA1E, UserControlDeviceControl):
     /// table IDs read 0xDA0C [block] -> [block, one byte per table, non-zero when the table is in
     /// use] (write 0xDA0E); block remark read 0xDA10 [block] -> [block, 20 bytes] (write 0xDA12);
-    /// table remark read 0xDA14 [block, table] -> [block, table, 20 bytes] (write 0xDA16).
+    /// table remark read 0xDA14 [block, table] -> [block, table, 20 bytes] (write 0xDA16);
+    /// pin table read 0xDA18 [0, block, table] -> [0, block, table, 50 bytes] (write 0xDA1A).
     /// </summary>
     [Serializable]
     public class Logic : RenvetoDeviceBackupAndRestore
@@ -23,6 +24,7 @@ namespace ZalteRo
         internal const int ReadTableIDsCmd = 0xDA0C;
         internal const int ReadDesignRemarkCmd = 0xDA10;
         internal const int ReadTableRemarkCmd = 0xDA14;
+        internal const int ReadTablePinsCmd = 0xDA18;
 
         [Serializable]
         public class LogicBlock
@@ -105,6 +107,17 @@ namespace ZalteRo
                 block.Remarks[t] = HDLPF.Byte2String(remark);
                 HDLUDP.TimeBetwnNext(20);
             }
+            return true;
+        }
+
+        /// <summary>Reads the pin array of table TableIndex of block BlockIndex (both 0-based), as frmConnectLogicTable writes it.</summary>
+        public bool readTablePins(byte SubnetID, byte DeviceID, int BlockIndex, int TableIndex)
+        {
+            byte[] buf = new byte[] { 0, (byte)(BlockIndex + 1), (byte)(TableIndex + 1) };
+            if (!CsConst.mySends.AddBufToSndList(buf, ReadTablePinsCmd, SubnetID, DeviceID, false, true, true, false, DevicestrIP))
+                return false;
+            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 28, Block(BlockIndex).MyPins[TableIndex], 0, 50);
+            HDLUDP.TimeBetwnNext(20);
             return true;
         }
     }

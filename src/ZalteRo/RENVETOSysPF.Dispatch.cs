@@ -76,6 +76,7 @@ namespace ZalteRo
                 if (frm == null) OpenEnviroPanelForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenPanelKeysForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenPanelPictureForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenLogicForm(strName, intDeviceType, intDIndex, ref frm);
 
                 if (frm != null && isShow)
                     FormShow(frm, strName);
@@ -118,6 +119,7 @@ namespace ZalteRo
         static partial void OpenEnviroPanelForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenPanelKeysForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenPanelPictureForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenLogicForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
 
         /// <summary>
         /// Shows a form built by OpenRightFormAccordingItsDeviceType in a host window, the form in

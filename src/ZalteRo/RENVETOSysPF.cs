@@ -284,14 +284,16 @@ namespace ZalteRo
         /// </summary>
         public static void AddItsDefaultSettings(int intDeviceType, int intDIndex, string strDevName, string strIP, string strMAC)
         {
-            // Dimmers, relays and panels also get their model in their family list (as the dispatcher
-            // gives it when the device's form opens): the global scenes, Easy Design and the picture
-            // editor find the devices there.
+            // Dimmers, relays, DMX, panels and logic modules also get their model in their family
+            // list (as the dispatcher gives it when the device's form opens): the global scenes,
+            // Easy Design and the picture editor find the devices there.
             RenvetoDeviceBackupAndRestore oModel = null;
             if (DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.Contains(intDeviceType))
                 oModel = GetDeviceModel(CsConst.myDimmers, intDIndex, x => x.DIndex, () => new Dimmer { DIndex = intDIndex, DeviceName = strDevName, Chans = new List<Dimmer.Channel>() });
             else if (RelayDeviceTypeList.RelayWithZoneAndSceneDeviceType.Contains(intDeviceType))
                 oModel = GetDeviceModel(CsConst.myRelays, intDIndex, x => x.DIndex, () => new Relay { DIndex = intDIndex, DeviceName = strDevName, Chans = new List<RelayChannel>() });
+            else if (DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(intDeviceType))
+                oModel = GetDeviceModel(CsConst.myDmxs, intDIndex, x => x.DIndex, () => new DMX { DIndex = intDIndex, DeviceName = strDevName, Chans = new List<DMX.Channel>() });
             else if (NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(intDeviceType) || DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(intDeviceType))
                 oModel = GetDeviceModel(CsConst.myPanels, intDIndex, x => x.DIndex, () =>
                 {
@@ -299,6 +301,8 @@ namespace ZalteRo
                     oPanel.ReadDefaultInfo();   // its empty key and picture lists, as the picture editor gives a panel it makes
                     return oPanel;
                 });
+            else if (LogicDeviceTypeList.LogicDeviceType.Contains(intDeviceType))
+                oModel = GetDeviceModel(CsConst.myLogics, intDIndex, x => x.intOFFlineDeviceIndex, () => new Logic { intOFFlineDeviceIndex = intDIndex });
             if (oModel != null)
             {
                 ChannelGridForm.Address(strDevName, out oModel.bytSubnetID, out oModel.bytDeviceID);

@@ -76,6 +76,21 @@ namespace ZalteRo.Tests
             return OtherForms(before.ToArray()).OfType<T>().Single(f => f != main);
         }
 
+        /// <summary>While the next modal dialog of type T is open, acts on it once (from its own loop).</summary>
+        static System.Windows.Forms.Timer OnDialog<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                act(dialog);
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>While the next message box is open, notes its text and answers it with its first button.</summary>
         static System.Windows.Forms.Timer AnswerMessage(List<string> texts)
         {
@@ -345,6 +360,100 @@ namespace ZalteRo.Tests
                     finally { CloseAll(opened); }
                 }
                 Assert.Equal(new[] { "This device type is not supported." }, said);
+            }
+        }
+
+        /// <summary>
+        /// A logic module found on the hub gets its Logic model (Global Scenes' logic view finds it
+        /// by address); its form shows the tables of block 1 (tables 1 and 2 in use on 4-5) and
+        /// connects input 1 of table 1 to table 2, which the connect dialog then reads back.
+        /// </summary>
+        [Fact]
+        public void LogicModuleTableConnectedOnItsFormIsReadBack()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { Device(4, 5, 950, 405, "Logic module") };
+            CsConst.myLogics.Clear();
+            RENVETOSysPF.AddItsDefaultSettings(950, 405, "4-5\\Logic module", "", "");
+            Logic logic = CsConst.myLogics.Single(l => l.bytSubnetID == 4 && l.bytDeviceID == 5);
+            using (frmMain main = new frmMain())
+            {
+                KeepProgram(main);
+                main.ShowOnlineDevices();
+                FrmLogicModule frm = OpenRow<FrmLogicModule>(main, 0);
+                try
+                {
+                    Assert.Same(logic, Field<Logic>(frm, "myLogic"));
+                    UserControlDeviceControl tables = Field<UserControlDeviceControl>(frm, "ucTables");
+                    Field<ComboBox>(tables, "cbBlock").SelectedIndex = 0;
+                    Pump();
+                    Assert.Equal(new byte[] { 1, 2 }, logic.MyDesign[0].TableIDs);
+                    tables.dgvButton.CurrentCell = tables.dgvButton[0, 0];
+                    Pump();
+                    Field<NumericUpDown>(frm, "numConnect").Value = 2;
+                    using (OnDialog<FrmConnectLogicTable>(dialog =>
+                    {
+                        Field<RadioButton>(dialog, "rb1").Checked = true;
+                        Call(dialog, "btnConfirm_Click", null, EventArgs.Empty);
+                    }))
+                        Call(frm, "btnConnect_Click", null, EventArgs.Empty);
+
+                    logic.MyDesign[0].MyPins[0] = new byte[50];
+                    string input1 = null;
+                    using (OnDialog<FrmConnectLogicTable>(dialog =>
+                    {
+                        input1 = Field<Label>(dialog, "lbH1").Text + (Field<RadioButton>(dialog, "rb1").Enabled ? " free" : " taken");
+                        dialog.Close();
+                    }))
+                        Call(frm, "btnConnect_Click", null, EventArgs.Empty);
+                    Assert.Equal("Connected taken", input1);
+                    Assert.Equal(2, logic.MyDesign[0].MyPins[0][0x13]);
+                }
+                finally { frm.ParentForm.Close(); }
+            }
+        }
+
+        /// <summary>
+        /// Global Scenes' logic view of a logic module found on the hub (4-5): its target view
+        /// finds the module's Logic model and lists its twelve blocks, read from the device.
+        /// </summary>
+        [Fact]
+        public void LogicModuleFoundOnTheHubShowsItsBlocksInGlobalScenes()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { Device(4, 5, 950, 405, "Logic module") };
+            CsConst.myLogics.Clear();
+            RENVETOSysPF.AddItsDefaultSettings(950, 405, "4-5\\Logic module", "", "");
+            using (FrmGloableScene frm = new FrmGloableScene())
+            {
+                frm.Show();
+                Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty);   // the target view
+                Field<ComboBox>(frm, "cbChooseDevice2").SelectedIndex = 0;
+                Pump(1000);
+                UserControlDeviceControl view = Field<System.Windows.Forms.Panel>(frm, "pnlTarget4").Controls.OfType<UserControlDeviceControl>().Single();
+                Assert.Equal(Logic.BlockCount, Field<ComboBox>(view, "cbBlock").Items.Count);
+                Assert.All(CsConst.myLogics.Single().MyDesign, b => Assert.NotNull(b));
+            }
+        }
+
+        /// <summary>
+        /// A DMX module found on the hub (3-41) and picked in Global Scenes before its own form was
+        /// opened: its model is there, so its 48 channels are read and listed.
+        /// </summary>
+        [Fact]
+        public void DmxFoundOnTheHubListsItsChannelsInGlobalScenes()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { Device(3, 41, 10, 4101, "DMX") };
+            CsConst.myDmxs.RemoveAll(d => d.DIndex == 4101);
+            RENVETOSysPF.AddItsDefaultSettings(10, 4101, "3-41\\DMX", "", "");
+            using (FrmGloableScene frm = new FrmGloableScene())
+            {
+                frm.Show();
+                ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
+                devices.SelectedIndex = devices.Items.IndexOf("3-41\\DMX");
+                Pump(1000);
+                Assert.Equal(48, Field<System.Windows.Forms.Panel>(frm, "pnlChannel4").Controls.OfType<UserChannel>().Count());
             }
         }
     }
