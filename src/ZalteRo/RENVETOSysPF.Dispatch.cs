@@ -77,6 +77,7 @@ namespace ZalteRo
                 if (frm == null) OpenPanelKeysForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenPanelPictureForm(strName, intDeviceType, intDIndex, ref frm);
                 if (frm == null) OpenLogicForm(strName, intDeviceType, intDIndex, ref frm);
+                if (frm == null) OpenIRModuleForm(strName, intDeviceType, intDIndex, ref frm);
 
                 if (frm != null && isShow)
                     FormShow(frm, strName);
@@ -120,6 +121,7 @@ namespace ZalteRo
         static partial void OpenPanelKeysForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenPanelPictureForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
         static partial void OpenLogicForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
+        static partial void OpenIRModuleForm(string strName, int intDeviceType, int intDIndex, ref Form frm);
 
         /// <summary>
         /// Shows a form built by OpenRightFormAccordingItsDeviceType in a host window, the form in

@@ -456,5 +456,31 @@ namespace ZalteRo.Tests
                 Assert.Equal(48, Field<System.Windows.Forms.Panel>(frm, "pnlChannel4").Controls.OfType<UserChannel>().Count());
             }
         }
+
+        /// <summary>
+        /// An IR module opens its current calibration from the hub: started and zeroed with the
+        /// current it reads (3 on 4-8, within the zero bias limit); its own Close closes its window.
+        /// </summary>
+        [Fact]
+        public void IRModuleCalibrationReadsItsCurrentAndClosesItsWindow()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { Device(4, 8, 970, 408, "IR module") };
+            using (frmMain main = new frmMain())
+            {
+                KeepProgram(main);
+                main.ShowOnlineDevices();
+                FrmIRCurrent frm = OpenRow<FrmIRCurrent>(main, 0);
+                Form host = frm.ParentForm;
+                Call(frm, "btnStart_Click", null, EventArgs.Empty);
+                Call(frm, "btnZero_Click", null, EventArgs.Empty);
+                Assert.Contains("Current without load:3", Field<TextBoxBase>(frm, "txtResult").Text);
+                Assert.True(Field<Button>(frm, "btnLoad").Enabled);
+                Call(frm, "btnCurrent_Click", null, EventArgs.Empty);
+                Assert.Equal("3", Field<TextBox>(frm, "txtCurrent").Text);
+                Call(frm, "button5_Click", null, EventArgs.Empty);
+                Assert.True(host.IsDisposed);
+            }
+        }
     }
 }
