@@ -22,6 +22,7 @@ namespace ZalteRo
             try
             {
                 FrmHotelList frm = new FrmHotelList();
+                frm.FormClosed += (s, a) => ShowOnlineDevices();   // the devices it found or dropped show on the grid
                 frm.Show();
             }
             catch

@@ -482,5 +482,26 @@ namespace ZalteRo.Tests
                 Assert.True(host.IsDisposed);
             }
         }
+
+        /// <summary>The modules Tools > Hotel List finds show on the hub's grid once it closes.</summary>
+        [Fact]
+        public void ModulesFoundByHotelListShowOnTheHub()
+        {
+            CsConst.myOnlines = new List<DevOnLine> { Device(1, 10, 600, 1, "Dimmer") };
+            using (frmMain main = new frmMain())
+            {
+                KeepProgram(main);
+                main.ShowOnlineDevices();
+                Call(main, "tsmHotelList_Click", null, EventArgs.Empty);
+                FrmHotelList list = OtherForms(main).OfType<FrmHotelList>().Single();
+                for (DateTime until = DateTime.Now.AddSeconds(10); DateTime.Now < until && !CsConst.myOnlines.Exists(d => d.bytSub == 1 && d.bytDev == 60); ) Pump(100);
+                Pump(1000);
+                Assert.Equal(1, CsConst.DgvMain.RowCount);
+                list.Close();
+                Assert.True(CsConst.myOnlines.Count > 50);
+                Assert.Equal(CsConst.myOnlines.Count, CsConst.DgvMain.RowCount);
+                Assert.Contains(CsConst.DgvMain.Rows.Cast<DataGridViewRow>(), r => r.Cells[3].Value.ToString() == "1" && r.Cells[4].Value.ToString() == "60");
+            }
+        }
     }
 }
