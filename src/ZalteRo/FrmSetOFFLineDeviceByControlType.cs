@@ -44,6 +44,12 @@ namespace ZalteRo
         byte DefaultDeviceID = 0x00;
         byte DefaultSubnetID = 0x01;
 
+        /// <summary>
+        /// True while the form adds the grid's rows: Mono raises SelectionChanged for a row being
+        /// added, before its count cell holds a value.
+        /// </summary>
+        bool isFillingGrid = false;
+
         #region 窗体初始化加载
 
         public FrmSetOFFLineDeviceByControlType()
@@ -88,6 +94,7 @@ namespace ZalteRo
 
         private void getList()
         {
+            isFillingGrid = true;
             try
             {
                 // This counts the existing offline devices per device type. Type 0 is skipped and
@@ -139,6 +146,7 @@ namespace ZalteRo
             catch
             {
             }
+            isFillingGrid = false;
         }
 
         private void numCount_ValueChanged(object sender, EventArgs e)
@@ -617,7 +625,7 @@ namespace ZalteRo
 
         private void dgvTJ_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvTJ.CurrentRow == null || Disposing) return; // Mono raises it while the closed form disposes its grid
+            if (dgvTJ.CurrentRow == null || Disposing || isFillingGrid) return; // Mono raises it while the closed form disposes its grid and while rows are added
             // The editor is loaded with the selected row's count, limited to its own range of 0 to
             // 65535.
             numCount.Value = Convert.ToInt32(HDLPF.IsNumStringMode(dgvTJ[3, dgvTJ.CurrentRow.Index].Value.ToString(), 0, 65535));
@@ -677,7 +685,9 @@ namespace ZalteRo
                         string str1 = strTmp[0];
                         string str2 = strTmp[1];
                         object[] arr = new object[] { (dgvTJ.RowCount + 1), str1, str2, 1, deviceType.ToString() };
+                        isFillingGrid = true;
                         dgvTJ.Rows.Add(arr);
+                        isFillingGrid = false;
                     }
                     else
                     {
@@ -788,7 +798,9 @@ namespace ZalteRo
                                 TmpCount++;
                         }
                         object[] arr = new object[] { (dgvTJ.RowCount + 1), stra, strb, TmpCount.ToString(), deviceType.ToString() };
+                        isFillingGrid = true;
                         dgvTJ.Rows.Add(arr);
+                        isFillingGrid = false;
 
                         // One offline record is added per planned device. Each gets the next free
                         // offline index, so indexes stay unique even with several rows.

@@ -297,6 +297,9 @@ namespace ZalteRo
         /// 00001 ... up to the first missing key), in that order, holding the device type that
         /// plans it: the first device type of the module families whose control type
         /// (GetControlTypeByDeviceType) is that control type, or 0 when none has it.
+        /// CsConst.mySupportOfflineList gets the device types of these families, the tiles of
+        /// the offline form: family N (from 1) under tab N, the Nth text of [OfflineDeviceType],
+        /// with the type's description as its function type (the tabs that group their tiles).
         /// </summary>
         public static void getOfflineDefaultDeviceTypeList()
         {
@@ -316,6 +319,10 @@ namespace ZalteRo
                 HVACModuleDeviceTypeList.HDLHVACModuleDeviceTypeLists,
                 AudioDeviceTypeList.AudioBoxDeviceTypeList,
             };
+            CsConst.mySupportOfflineList = new List<DeviceForProject>();
+            for (int f = 0; f < families.Count; f++)
+                foreach (int intType in families[f])
+                    CsConst.mySupportOfflineList.Add(new DeviceForProject { DeviceType = intType, FunctionType = f + 1, strFunctionType = DeviceTypeList.GetDisplayInformationFromPublicModeGroup(intType)[1] });
             for (int j = 0; ; j++)
             {
                 string strControlType = CsConst.mstrINIDefault.IniReadValue("OFFlineControlType", j.ToString("D5"), "");

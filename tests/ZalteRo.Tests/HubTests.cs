@@ -503,5 +503,47 @@ namespace ZalteRo.Tests
                 Assert.Contains(CsConst.DgvMain.Rows.Cast<DataGridViewRow>(), r => r.Cells[3].Value.ToString() == "1" && r.Cells[4].Value.ToString() == "60");
             }
         }
+
+        /// <summary>
+        /// Tools > Offline Devices By Control Type: two dimmer tiles of the first tab dropped on the
+        /// grid are kept in the project's OFFlineData.dat when the form closes, and shown again
+        /// when the project is read and the form opened again.
+        /// </summary>
+        [Fact]
+        public void DevicesDroppedByControlTypeAreKeptAndShownAgain()
+        {
+            CsConst.strProjectName = "Hub" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName));
+            CsConst.myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
+            CsConst.myOFFlineDefaultDeviceType = new List<DeviceForProject>();   // as at the program's start
+            int[] dropped;
+            using (FrmSetOFFLineDeviceByControlType frm = new FrmSetOFFLineDeviceByControlType())
+            {
+                frm.Show();
+                UserTitle tabs = Field<UserTitle>(frm, "UserTitltmp");
+                Label first = Field<System.Windows.Forms.Panel>(tabs, "pnlView").Controls.OfType<Label>().Single(l => (int)l.Tag == 1);
+                Assert.Equal("Dimmers", first.Text);
+                Call(tabs, "temp_Click", first, EventArgs.Empty);
+                UserDevice[] tiles = Field<System.Windows.Forms.Panel>(frm, "pnlInfo2").Controls.OfType<UserDevice>().Take(2).ToArray();
+                dropped = tiles.Select(t => t.DeviceType).ToArray();
+                Assert.All(dropped, t => Assert.Contains(t, DimmerDeviceTypeList.RENVETODimmerDeviceTypeList));
+                Assert.Equal(2, dropped.Distinct().Count());
+                foreach (UserDevice tile in tiles)
+                    Call(frm, "dgvTJ_DragDrop", null, new DragEventArgs(new DataObject(tile), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Equal(2, Field<DataGridView>(frm, "dgvTJ").RowCount);
+                frm.Close();
+            }
+            CsConst.myOFFlineData = null;
+            RENVETOSysPF.GetProjectData(true);
+            Assert.Equal(dropped, CsConst.myOFFlineData.Select(d => d.intDeviceType));
+            using (FrmSetOFFLineDeviceByControlType frm = new FrmSetOFFLineDeviceByControlType())
+            {
+                frm.Show();
+                DataGridView grid = Field<DataGridView>(frm, "dgvTJ");
+                Assert.Equal(dropped.Select(t => t.ToString()), grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value.ToString()));
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1", r.Cells[3].Value.ToString()));
+                frm.Close();
+            }
+        }
     }
 }
