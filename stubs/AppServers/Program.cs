@@ -143,7 +143,7 @@ class Cloud
             case "AddHome":
                 { int id = nextId++; homes.Add(new JsonObject { ["Owner"] = user, ["Id"] = id, ["RegionID"] = id, ["RegionName"] = req["Name"]?.ToString() ?? "", ["Name"] = req["Name"]?.ToString() ?? "" }); return Ok(id); }
             case "EditHome":
-                { var h = Find(homes, "RegionID", req["Id"]); if (h == null) return Fail("No such home"); h["RegionName"] = h["Name"] = req["Name"]?.ToString(); return Ok(null); }
+                { var h = Find(homes, "RegionID", req["Id"]); if (h == null) return Fail("No such home"); h["RegionName"] = req["Name"]?.ToString(); h["Name"] = req["Name"]?.ToString(); return Ok(null); }
             case "DeleteHome":
                 { int r = Int(req["Id"]); homes.RemoveAll(o => o["Owner"]?.ToString() == user && Int(o["RegionID"]) == r); return Ok(null); }
             case "GatewayByRegionList":

@@ -296,6 +296,27 @@ namespace ZalteRo.Tests
             finally { cloud.Close(); cloud.Dispose(); }
         }
 
+        /// <summary>The house renamed with the cloud form's button: the form and the account's home list name it anew.</summary>
+        [Fact]
+        public void CloudHomeRenamedComesBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            int region = info.myZoneInfo[zone].RegionID;
+            string name = "Home" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int before = CloseMessageBoxes();
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage1");
+            try
+            {
+                Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = name; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                Call(cloud, "btnClear_Click", null, EventArgs.Empty);
+                Assert.Equal(name, ((ComboBox)Member(cloud, "cbAccount")).Text);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+            Assert.Equal(before, CloseMessageBoxes());
+            Assert.Equal(name, LoggedIn().myZoneInfo.Single(z => z.RegionID == region).RegionName);
+        }
+
         [Fact]
         public void AppProjectIsSavedAndReloaded()
         {
