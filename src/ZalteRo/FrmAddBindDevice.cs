@@ -57,9 +57,8 @@ namespace ZalteRo
                 if (table.dgvTable[e.ColumnIndex, e.RowIndex].Value == null)
                     table.dgvTable[e.ColumnIndex, e.RowIndex].Value = string.Empty;
                 // The column positions follow the row layout built in getDeviceList: 4 is the
-                // control type text, 6 is the scene object id and 7 is the data string.
+                // control type text and 7 is the data string.
                 string ControlType = table.dgvTable[4, e.RowIndex].Value.ToString();
-                int SceneOBJID = Convert.ToInt32(table.dgvTable[6, e.RowIndex].Value.ToString());
                 // Only edits to the data column are copied into the byte payload. Edits to other
                 // columns, such as the tick box, change nothing here.
                 if (e.ColumnIndex == 7)
@@ -67,12 +66,13 @@ namespace ZalteRo
                     string Data = table.dgvTable[7, e.RowIndex].Value.ToString();
                     int myCount = myObjectListTmp.Count;
                     ElriTia.SceneObjectiveRes myObjic = null;
-                    // The edited row is found by SceneOBJId, and the match is flagged with
-                    // isNeedUpdate before its bytes are written.
+                    // The edited row's own object is found by its place (row k is
+                    // myObjectListTmp[k]; none is bound yet, so all have SceneOBJId 0), and it is
+                    // flagged with isNeedUpdate before its bytes are written.
                     for (int s = 0; s < myCount; s++)
                     {
                         ElriTia.SceneObjectiveRes ss = myObjectListTmp[s];
-                        if (ss.SceneOBJId == SceneOBJID)
+                        if (s == e.RowIndex)
                         {
                             ss.isNeedUpdate = true;
                             myObjic = ss;
@@ -167,18 +167,22 @@ namespace ZalteRo
                         myScene1.Id = myCloundInfo.myZoneInfo[ZoneIndex].mySceneList[CurrentSelectSceneID].Id;
                         myScene1.SceneId = myCloundInfo.myZoneInfo[ZoneIndex].mySceneList[CurrentSelectSceneID].Id;
 
-                        // Each device type gets a default command and data string. Any type not
-                        // named here keeps the default Command and an empty DataString.
+                        // Each device type gets a default command and data string, with the data
+                        // bytes that string stands for (laid out as the scene read lays them out),
+                        // which an edit of the data column writes into. Any type not named here
+                        // keeps the default Command, an empty DataString and no bytes.
                         if (myDevice.DeviceType == ElriTia.DeviceType.LightDimming.ToString() ||
                             myDevice.DeviceType == ElriTia.DeviceType.LightSwitch.ToString())
                         {
                             myScene1.Command = 0x31;
                             myScene1.DataString = "100";
+                            myScene1.DataBytes = new byte[4] { (byte)myScene1.LoopID, 100, 0, 0 };
                         }
                         else if (myDevice.DeviceType == ElriTia.DeviceType.LightRGB.ToString())
                         {
                             myScene1.Command = 0xE45C;
                             myScene1.DataString = "100,0,0,0";
+                            myScene1.DataBytes = new byte[] { (byte)myScene1.LoopID, 100, 0, 0, 0, 0, 0, 0, 0, 0, 0 };
                         }
                         else if (myDevice.DeviceType == ElriTia.DeviceType.CurtainModule.ToString() ||
                             myDevice.DeviceType == ElriTia.DeviceType.CurtainRoller.ToString() ||
@@ -186,21 +190,25 @@ namespace ZalteRo
                         {
                             myScene1.Command = 0xE3E0;
                             myScene1.DataString = "0";
+                            myScene1.DataBytes = new byte[2] { (byte)myScene1.LoopID, 0 };
                         }
                         else if (myDevice.DeviceType == ElriTia.DeviceType.ACPanel.ToString())
                         {
                             myScene1.Command = 0xE3D8;
                             myScene1.DataString = "3,0";
+                            myScene1.DataBytes = new byte[4] { 0x03, 0, 0, (byte)myScene1.LoopID };
                         }
                         else if (myDevice.DeviceType == ElriTia.DeviceType.SceneControl.ToString())
                         {
                             myScene1.Command = 0x02;
                             myScene1.DataString = "0";
+                            myScene1.DataBytes = new byte[2] { (byte)myScene1.LoopID, 0 };
                         }
                         else if (myDevice.DeviceType == ElriTia.DeviceType.UVSwitch.ToString())
                         {
                             myScene1.Command = 0xE01C;
                             myScene1.DataString = "0";
+                            myScene1.DataBytes = new byte[2] { (byte)myScene1.LoopID, 0 };
                         }
 
                         // The INI key is "000" plus the two-digit enum value of the device type,

@@ -296,6 +296,49 @@ namespace ZalteRo.Tests
             finally { cloud.Close(); cloud.Dispose(); }
         }
 
+        /// <summary>
+        /// The add-device dialog on a home holding a dimmer and an RGB light: each row gets its
+        /// own Data typed in, both are ticked and bound; the scene read back from the cloud holds
+        /// each device with its own Data (the dimmer's level, the RGB light's level and colour).
+        /// </summary>
+        [Fact]
+        public void CloudSceneBindsEachDeviceWithItsOwnData()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            int region = info.myZoneInfo[zone].RegionID;
+            foreach (ElriTia.Device device in new[] {
+                new ElriTia.Device { DeviceName = "Lamp", DeviceType = ElriTia.DeviceType.LightDimming.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true },
+                new ElriTia.Device { DeviceName = "Strip", DeviceType = ElriTia.DeviceType.LightRGB.ToString(), LoopID = 1, MAC = "1,31", RegionID = region, isNewAdd = true } })
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strUploadDeviceUrl"), new ElriTia.Devices { Device = device }, info));
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strAddSceneURL"), JsonConvert.SerializeObject(new ElriTia.Scenes { RegionID = region, SceneMark = "Evening" }), true, info));
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage3");
+            try
+            {
+                Dictionary<string, string> data = new Dictionary<string, string> { { "Lamp", "40" }, { "Strip", "50,10,20,30" } };
+                Answer<FrmAddBindDevice>(add =>
+                {
+                    DataGridView rows = ((UserTable)Member(add, "table")).dgvTable;
+                    for (int row = 0; row < rows.RowCount; row++)
+                    {
+                        rows[7, row].Value = data[(string)rows[1, row].Value];
+                        rows[0, row].Value = true;
+                    }
+                    Call(add, "btnBind_Click", null, EventArgs.Empty);
+                    Call(add, "btnModifyScene_Click", null, EventArgs.Empty);
+                });
+                Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
+                List<ElriTia.SceneObjectiveRes> bound = info.myZoneInfo[zone].mySceneList[0].myObjectList;
+                Assert.Equal(2, bound.Count);
+                Assert.Equal("40", bound.Single(o => o.DeviceName == "Lamp").DataString);
+                Assert.Equal("50,10,20,30", bound.Single(o => o.DeviceName == "Strip").DataString);
+                // The scene's grid names what the Data of each sets.
+                DataGridViewRow lamp = ((UserTable)Member(cloud, "table")).dgvTable.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "Lamp");
+                Assert.Equal("Level (0-100)", lamp.Cells[4].Value);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+        }
+
         /// <summary>The house renamed with the cloud form's button: the form and the account's home list name it anew.</summary>
         [Fact]
         public void CloudHomeRenamedComesBack()
