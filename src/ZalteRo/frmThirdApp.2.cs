@@ -36,6 +36,9 @@ namespace ZalteRo
         private void dgvCMD_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex == -1 || e.ColumnIndex == -1) return;
+            // The rows the form fills itself (DisplayOneDevicesSimpleFunctionListToDataGridview
+            // sets isRead) are no edits: Mono raises this handler for each cell filled.
+            if (isRead) return;
             // Empty cells become "" so that the ToString calls below never throw on null. Because
             // of this, the null checks in column 6 do not match here.
             if (dgvCMD[e.ColumnIndex, e.RowIndex].Value==null) dgvCMD[e.ColumnIndex, e.RowIndex].Value = "";
@@ -43,9 +46,11 @@ namespace ZalteRo
             {
                 // Every selected row takes the edited cell's value. Each assignment changes a grid
                 // cell, so this handler can run again for that row, and that is how each selected
-                // row reaches the model update below.
+                // row reaches the model update below. A row already holding the value is left
+                // alone (Mono raises this handler for every set, changed or not).
                 for (int i = 0; i < dgvCMD.SelectedRows.Count; i++)
                 {
+                    if (!Equals(dgvCMD.SelectedRows[i].Cells[e.ColumnIndex].Value, dgvCMD[e.ColumnIndex, e.RowIndex].Value))
                     dgvCMD.SelectedRows[i].Cells[e.ColumnIndex].Value = dgvCMD[e.ColumnIndex, e.RowIndex].Value;
                 }
                 // The column layout is shared by every device type. 1 is the zone number, 2 the
@@ -78,8 +83,9 @@ namespace ZalteRo
                         {
                             string strText = dgvCMD[e.ColumnIndex, e.RowIndex].Value.ToString();
                             // The checked value is written back so the cell shows what is stored
-                            // and the conversions below read the checked text. This write changes
-                            // the cell again.
+                            // and the conversions below read the checked text. This write, made
+                            // only when the text differs, changes the cell again.
+                            if (HDLPF.IsNumStringMode(strText, 0, 255) != strText)
                             dgvCMD[e.ColumnIndex, e.RowIndex].Value = HDLPF.IsNumStringMode(strText, 0, 255);
                             if (CurrentDevice.bigType == 10 && tvAll.SelectedNode.Level == 3)
                             {
@@ -118,6 +124,7 @@ namespace ZalteRo
                                 {
                                     for (int i = 0; i < dgvCMD.RowCount; i++)
                                     {
+                                        if (!Equals(dgvCMD[2, i].Value, dgvCMD[2, e.RowIndex].Value))
                                         dgvCMD[2, i].Value = dgvCMD[2, e.RowIndex].Value;
                                     }
                                     CurrentDevice.subnetID = Convert.ToByte(dgvCMD[e.ColumnIndex, e.RowIndex].Value);
@@ -144,6 +151,7 @@ namespace ZalteRo
                                 // field takes it.
                                 for (int i = 0; i < dgvCMD.RowCount; i++)
                                 {
+                                    if (!Equals(dgvCMD[2, i].Value, dgvCMD[2, e.RowIndex].Value))
                                     dgvCMD[2, i].Value = dgvCMD[2, e.RowIndex].Value;
                                 }
                                 CurrentDevice.subnetID = Convert.ToByte(dgvCMD[e.ColumnIndex, e.RowIndex].Value);
@@ -153,6 +161,7 @@ namespace ZalteRo
                     case 3:
                         {
                             string strText = dgvCMD[e.ColumnIndex, e.RowIndex].Value.ToString();
+                            if (HDLPF.IsNumStringMode(strText, 0, 255) != strText)
                             dgvCMD[e.ColumnIndex, e.RowIndex].Value = HDLPF.IsNumStringMode(strText, 0, 255);
 
                             if (CurrentDevice.bigType == 10 && tvAll.SelectedNode.Level == 3)
@@ -190,6 +199,7 @@ namespace ZalteRo
                                 {
                                     for (int i = 0; i < dgvCMD.RowCount; i++)
                                     {
+                                        if (!Equals(dgvCMD[3, i].Value, dgvCMD[3, e.RowIndex].Value))
                                         dgvCMD[3, i].Value = dgvCMD[3, e.RowIndex].Value;
                                     }
                                     CurrentDevice.deviceID = Convert.ToByte(dgvCMD[3, e.RowIndex].Value.ToString());
@@ -215,6 +225,7 @@ namespace ZalteRo
                                 // the edited one.
                                 for (int i = 0; i < dgvCMD.RowCount; i++)
                                 {
+                                    if (!Equals(dgvCMD[3, i].Value, dgvCMD[3, e.RowIndex].Value))
                                     dgvCMD[3, i].Value = dgvCMD[3, e.RowIndex].Value;
                                 }
                                 CurrentDevice.deviceID = Convert.ToByte(dgvCMD[3, e.RowIndex].Value.ToString());

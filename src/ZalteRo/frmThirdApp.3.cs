@@ -28,7 +28,9 @@ namespace ZalteRo
             if (myProjectList[0].RoomsList[iRoomID].DevicesList == null || myProjectList[0].RoomsList[iRoomID].DevicesList.Count == 0)
                 return;
             // Rows are cleared only after every guard passes, so an early return leaves the
-            // previous rows on screen.
+            // previous rows on screen. isRead is set while the rows are filled
+            // (dgvCMD_CellValueChanged returns then).
+            isRead = true;
             dgvCMD.Rows.Clear();
             try
             {
@@ -367,6 +369,7 @@ namespace ZalteRo
                 // before the failure.
                 System.Diagnostics.Debug.WriteLine(err.ToString());
             }
+            isRead = false;
         }
 
         private void dgvCMD_CurrentCellDirtyStateChanged(object sender, EventArgs e)
