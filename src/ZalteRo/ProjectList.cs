@@ -190,8 +190,10 @@ namespace ZalteRo
 
         private void dgvProjectList_DoubleClick(object sender, EventArgs e)
         {
-            // A double-click opens the project the same way as the "Open project" menu item.
-            runProjectToolStripMenuItem_Click(runProjectToolStripMenuItem, null);
+            // A double-click opens the project the same way as the "Open project" menu item, once
+            // the grid's event has returned: opening closes this window, and Mono's grid goes on
+            // with the double-click after its handlers (on the disposed grid, had it closed here).
+            BeginInvoke(new MethodInvoker(() => runProjectToolStripMenuItem_Click(runProjectToolStripMenuItem, null)));
         }
 
         private void runProjectToolStripMenuItem_Click(object sender, EventArgs e)

@@ -416,6 +416,64 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// An app project edited and reopened: its dimmer picked in the tree lists its channels,
+        /// a subnet typed into a row becomes the device's (every row shows it); the window closed
+        /// saves it, and a double-click on its row in the project list opens it again.
+        /// </summary>
+        [Fact]
+        public void AppProjectEditedIsReopenedByDoubleClick()
+        {
+            string folder = Path.Combine(Application.StartupPath, "iLifeData");
+            bool madeFolder = !Directory.Exists(folder);
+            Directory.CreateDirectory(folder);
+            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dat = Path.Combine(folder, name + ".dat");
+            try
+            {
+                using (ProjectList list = new ProjectList(0))
+                {
+                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
+                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
+                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
+                }
+                frmThirdApp app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                TreeView tree = (TreeView)Member(app, "tvAll");
+                tree.SelectedNode = tree.Nodes[0];
+                Call(app, "dimmerToolStripMenuItem_Click", Member(app, "dimmerToolStripMenuItem2"), EventArgs.Empty);
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                DataGridView grid = (DataGridView)Member(app, "dgvCMD");
+                Assert.Equal(new[] { "1", "2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value.ToString()));
+                grid[2, 0].Value = "5";
+                Assert.Equal(new[] { "5", "5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()));
+                app.Close();
+                app.Dispose();
+
+                // The project list as the program shows it; its row double-clicked.
+                ProjectList shown = new ProjectList(0);
+                shown.Show();
+                Application.DoEvents();
+                DataGridView rows = (DataGridView)Member(shown, "dgvProjectList");
+                rows.CurrentCell = rows[2, Enumerable.Range(0, rows.RowCount).Single(i => rows[2, i].Value.ToString() == name)];
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { EventArgs.Empty });
+                for (int i = 0; i < 20 && !shown.IsDisposed; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.True(shown.IsDisposed);
+                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                try
+                {
+                    RenvetoDevice dimmer = Assert.Single(Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList[0].DevicesList);
+                    Assert.Equal(5, dimmer.subnetID);
+                }
+                finally { app.Close(); app.Dispose(); }
+            }
+            finally
+            {
+                if (File.Exists(dat)) File.Delete(dat);
+                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
+            }
+        }
+
         [Fact]
         public void GatewayUploadComesBackOnDownload()
         {
