@@ -639,8 +639,9 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Builds grouped devices from parsed room data. The lookup key is subnet, device, BigClass
-        /// and MinClass, so different kinds at one address stay separate. Device types with no
+        /// Builds grouped devices from parsed room data. The lookup key is subnet, device and a
+        /// kind (the types a new light or curtain-model device is stamped with, else the record's
+        /// BigClass and MinClass), so different kinds at one address stay separate. Device types with no
         /// branch are skipped silently. An exception returns the list built so far.
         /// </summary>
         public static List<RenvetoDevice> ReadLoadListssJson(List<Shared.Common> myRoom)
@@ -663,14 +664,15 @@ namespace ZalteRo
                     if (tmpDevice.Type == Shared.DeviceType.LightDimming) //DimmerChannel
                     {
                         bool NewDeviceFlag = false;
-                        // The lookup uses the record's BigClass and MinClass, while a new device
-                        // is stamped with fixed types. When these differ, each channel of the same
-                        // device fails the lookup and creates another device.
-                        RenvetoSimpleLights TmpLight = (RenvetoSimpleLights)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        // The lookup uses the fixed types a new device is stamped with (the
+                        // records' BigClass and MinClass are 0, as the upload leaves them), so the
+                        // channels of one device join it; a new device takes the name read.
+                        RenvetoSimpleLights TmpLight = (RenvetoSimpleLights)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 1, 0);
                         int index = ListToReturn.IndexOf(TmpLight);
                         if (TmpLight == null)
                         {
                             TmpLight = new RenvetoSimpleLights();
+                            TmpLight.remark = tmpDevice.Name;
                             TmpLight.bigType = 1;
                             TmpLight.smallType = 0;
                             NewDeviceFlag = true;
@@ -698,11 +700,12 @@ namespace ZalteRo
                     else if (tmpDevice.Type == Shared.DeviceType.LightSwitch) //DimmerChannel
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleLights TmpLight = (RenvetoSimpleLights)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleLights TmpLight = (RenvetoSimpleLights)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 1, 1);
                         int index = ListToReturn.IndexOf(TmpLight);
                         if (TmpLight == null)
                         {
                             TmpLight = new RenvetoSimpleLights();
+                            TmpLight.remark = tmpDevice.Name;
                             TmpLight.bigType = 1;
                             // Switched lights differ from dimmed lights only in smallType 1 versus
                             // 0.
@@ -730,11 +733,12 @@ namespace ZalteRo
                     else if (tmpDevice.Type == Shared.DeviceType.CurtainModel) //BasicCurtain
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleCurtains TmpCurtains = (RenvetoSimpleCurtains)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleCurtains TmpCurtains = (RenvetoSimpleCurtains)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 2, 2);
                         int index = ListToReturn.IndexOf(TmpCurtains);
                         if (TmpCurtains == null)
                         {
                             TmpCurtains = new RenvetoSimpleCurtains();
+                            TmpCurtains.remark = tmpDevice.Name;
                             TmpCurtains.bigType = 2;
                             // The three curtain kinds are told apart only by smallType: 2 for
                             // CurtainModel, 1 for CurtainRoller and 0 for CurtainTrietex.

@@ -503,7 +503,7 @@ namespace ZalteRo.Tests
         /// port 8290, 1 the app gateway on 6001), uploads, then downloads; the project the app
         /// shows afterwards is what came back.
         /// </summary>
-        ProjectInformation ThirdPartyRoundTrip(int target, out int messages)
+        ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null)
         {
             string folder = Path.Combine(Application.StartupPath, "iLifeData");
             bool madeFolder = !Directory.Exists(folder);
@@ -525,6 +525,7 @@ namespace ZalteRo.Tests
                 RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
                 // The channel is marked for the app (its second status byte 0xF8, as the app page leaves it).
                 dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = "Lamp", curStatus = new byte[] { 0, 0xF8 } });
+                if (second != null) dimmer.sumLightChns.Add(second);
                 project.RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
                 ControlTemplates evening = new ControlTemplates { ID = 1, Name = "Evening" };
                 evening.GpCMD.Add(new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 30, Param1 = 2, Param2 = 60 });
@@ -606,6 +607,22 @@ namespace ZalteRo.Tests
             int messages;
             AssertLampAndEvening(ThirdPartyRoundTrip(1, out messages));
             Assert.Equal(0, messages);
+        }
+
+        /// <summary>
+        /// A dimmer with two channels marked for the app comes back from the app gateway as one
+        /// device holding both channels with their names.
+        /// </summary>
+        [Fact]
+        public void AppGatewayGivesBackATwoChannelDimmerWhole()
+        {
+            int messages;
+            ProjectInformation back = ThirdPartyRoundTrip(1, out messages, new DimmerChannel { id = 3, remark = "Spot", curStatus = new byte[] { 0, 0xF8 } });
+            RenvetoSimpleLights light = (RenvetoSimpleLights)Assert.Single(back.RoomsList.SelectMany(r => r.DevicesList));
+            Assert.Equal(new[] { 2, 3 }, light.sumLightChns.Select(c => (int)c.id));
+            Assert.Equal(new[] { "Lamp", "Spot" }, light.sumLightChns.Select(c => c.remark));
+            // The device is named, as its tree node shows it.
+            Assert.Equal("Lamp", light.remark);
         }
 
         [Fact]
