@@ -385,8 +385,8 @@ namespace ZalteRo
                 {
                     frmSolbeVio frm = new frmSolbeVio();
                     frm.ShowDialog();
-                    // The device upload runs only when frmSolbeVio closes with OK, and the buttons
-                    // disabled above are not re-enabled on this path.
+                    // The device upload runs only when frmSolbeVio closes with OK. Like the
+                    // synchronous first path, this one gives the buttons back when it has ended.
                     if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
                     {
                         if (SolbeVioUploadRoomAndScenes(strIP))
@@ -395,6 +395,8 @@ namespace ZalteRo
                             tsslbUpLoadProgressValue.Text = "100%";
                         }
                     }
+                    btnOK.Enabled = true;
+                    btnDownload.Enabled = true;
                 }
             }
             catch (Exception err)

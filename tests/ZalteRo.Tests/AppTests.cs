@@ -645,6 +645,67 @@ namespace ZalteRo.Tests
             Assert.Equal((int)lamp["address"], (int)scene["actions"].Single()["address"]);
         }
 
+        /// <summary>
+        /// frmTirdPart from frmThirdApp's third-party button: a SolbeVio upload (its device list
+        /// answered OK), then the dialog's Upload button clicked again for the third-party host,
+        /// which then holds the project's channel.
+        /// </summary>
+        [Fact]
+        public void SolbeVioUploadIsFollowedByAnotherUpload()
+        {
+            string folder = Path.Combine(Application.StartupPath, "iLifeData");
+            bool madeFolder = !Directory.Exists(folder);
+            Directory.CreateDirectory(folder);
+            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dat = Path.Combine(folder, name + ".dat");
+            frmThirdApp app = null;
+            try
+            {
+                using (ProjectList list = new ProjectList(0))
+                {
+                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
+                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
+                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
+                }
+                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
+                dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = name, curStatus = new byte[] { 0, 0xF8 } });
+                Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
+
+                bool started = false;
+                System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
+                drive.Tick += (o, e) =>
+                {
+                    frmTirdPart tp = Application.OpenForms.OfType<frmTirdPart>().FirstOrDefault();
+                    if (started || tp == null || !tp.Visible) return;
+                    started = true;
+                    ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP;
+                    ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = 2;
+                    Answer<frmSolbeVio>(sv => ((Button)Member(sv, "btnOK")).PerformClick());
+                    ((Button)Member(tp, "btnOK")).PerformClick();
+                    // The third-party host next, through the same (enabled) Upload button.
+                    ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = 0;
+                    ((Button)Member(tp, "btnOK")).PerformClick();
+                    Call(tp, "btnExit_Click", null, EventArgs.Empty);
+                };
+                drive.Start();
+                Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
+                drive.Dispose();
+                Assert.True(started);
+            }
+            finally
+            {
+                if (app != null) { app.Close(); app.Dispose(); }
+                if (File.Exists(dat)) File.Delete(dat);
+                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
+            }
+            string kept;
+            using (System.Net.WebClient web = new System.Net.WebClient())
+                kept = web.DownloadString("http://" + servers.IP + ":8290/goform/Services?type=get");
+            Assert.Contains(name, kept);
+        }
+
         static object Prop(object o, string name) { return o.GetType().GetProperty(name).GetValue(o, null); }
 
         [Fact]
