@@ -262,6 +262,7 @@ namespace ZalteRo
         }
         private void tsL2_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            isDimming = true;
             try
             {
                 // Channel remarks are refreshed before the grid is rebuilt, so the rows pick up
@@ -399,6 +400,7 @@ namespace ZalteRo
             catch
             {
             }
+            isDimming = false;
         }
         private void tsC1_Click(object sender, EventArgs e)
         {

@@ -21,6 +21,7 @@ namespace ZalteRo
 		/// </summary>
 		public void getLightingList(byte bytTag)
 		{
+			isDimming = true;   // the rows are filled, not edited: dgvLighting_CellValueChanged sends nothing
 			try
 			{
 				// Channel remarks and the online list are loaded before the grids are cleared, so
@@ -428,6 +429,7 @@ namespace ZalteRo
 			{
 				Debug.WriteLine(ex.ToString());
 			}
+			isDimming = false;
 		}
 		
 		/// <summary>

@@ -167,6 +167,77 @@ namespace ZalteRo.Tests
             Assert.Equal(100, target.Param2);
             Assert.Equal("Spots", target.Hint);
         }
+
+        /// <summary>All controls inside the control, at any depth.</summary>
+        static List<Control> Descendants(Control parent)
+        {
+            List<Control> all = new List<Control>();
+            foreach (Control c in parent.Controls) { all.Add(c); all.AddRange(Descendants(c)); }
+            return all;
+        }
+
+        /// <summary>
+        /// Answers the program's file dialogs (Mono's dialog form) with the file strFile, its "OK"
+        /// questions with OK and its other message boxes by closing them, while the test waits in a handler.
+        /// </summary>
+        static Timer AnswerDialogs(string strFile)
+        {
+            Timer answer = new Timer { Interval = 150 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                {
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        List<Control> all = Descendants(f);
+                        all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        all.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                        f.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick();
+                }
+            };
+            answer.Start();
+            return answer;
+        }
+
+        /// <summary>
+        /// Easy Design opened as the hub opens it, with the dimmer 1-11 (six channels) and the panel
+        /// 1-33 online, its question "read the remarks now?" answered OK: its grids filled, the
+        /// remarks read.
+        /// </summary>
+        static FrmEasyDesign OpenReadingRemarks()
+        {
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 1, strIP = "", DevName = "1-11\\Hall", isHasSimpleDesign = true, bytSimpleParam = new byte[] { 1, 0, 6 } },
+                new DevOnLine { bytSub = 1, bytDev = 33, DeviceType = 261, intDIndex = 33, strIP = "", DevName = "1-33\\Easy panel" },
+            };
+            CsConst.myDimmers = new List<Dimmer>();
+            CsConst.myRelays = new List<Relay>();
+            CsConst.myDmxs = new List<DMX>();
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            FrmEasyDesign frm = new FrmEasyDesign();
+            using (AnswerDialogs(""))
+            {
+                frm.Show();
+                Application.DoEvents();
+            }
+            return frm;
+        }
+
+        [Fact]
+        public void OpeningEasyDesignAndReadingItsRemarksSwitchesNoLight()
+        {
+            // Channel 1 of the dimmer 1-11 (its first row) at 60, as a channel control sets it.
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 60, 0, 0 }, 0x0031, 1, 11, false, true, true, false, ""));
+            using (FrmEasyDesign frm = OpenReadingRemarks())
+                Assert.Equal(6, Field<DataGridView>(frm, "dgvLighting").RowCount);
+            // The dimmer's current levels (0x0033: the channel count, then each channel's level).
+            Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 11, false, true, true, false, ""));
+            Assert.Equal(60, CsConst.myReceiveTmp.myRevBuf[25 + 1]);
+        }
+
     
         /// <summary>The easy design form as the hub opens it, shown (drops land by screen position), with the panel 1-33 and the dimmer 1-11 online.</summary>
         static FrmEasyDesign OpenWithPanel(params byte[] keyModes)
@@ -541,5 +612,6 @@ namespace ZalteRo.Tests
             }
             Assert.Equal(written, panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData);
         }
+
 }
 }
