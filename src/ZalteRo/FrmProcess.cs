@@ -13,9 +13,9 @@ namespace ZalteRo
     /// - FrmProcess(owner): writes the owner's grids to the workbook named by
     ///   CsConst.mstcurCardID (folder) and CsConst.mstrInputString (file), one sheet per grid
     ///   (see ExportGrids);
-    /// - FrmProcess(owner, isReadChannels, isReadKeys): has the owner reload its lists with the
-    ///   remarks read again (its public getLightingList(1..3), getCurtainDevice, getMusicDevice and,
-    ///   for keys, getButtonDevice).
+    /// - FrmProcess(owner, isReadChannels, isReadKeys): reads the remark of every row the owner
+    ///   lists from its device (ReadRemarks), then has the owner reload its lists with them (its
+    ///   public getLightingList(1..3), getCurtainDevice, getMusicDevice and, for keys, getButtonDevice).
     /// </summary>
     public partial class FrmProcess : Form
     {
@@ -79,6 +79,8 @@ namespace ZalteRo
 
         private void ReloadOwnerLists()
         {
+            if (isReadChannels) ReadRemarks(new string[] { "dgvLighting", "dgvRelay", "dgvDMX", "dgvCurtain" }, false);
+            if (isReadKeys) ReadRemarks(new string[] { "dgvButton" }, true);
             List<KeyValuePair<string, object[]>> calls = new List<KeyValuePair<string, object[]>>();
             if (isReadChannels)
             {
@@ -93,6 +95,35 @@ namespace ZalteRo
                 if (m != null && m.GetParameters().Length == calls[i].Value.Length) m.Invoke(myOwner, calls[i].Value);
                 pbProcess.Value = (i + 1) * 100 / calls.Count;
                 Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// Reads from the bus the remark of each row of the owner's grids strGrids (column 7 the
+        /// device's index, column 3 its remark): the n-th row of a device is its channel or key n.
+        /// Rows that take no remark (the invalid mark) are skipped, and so are the other rows of a
+        /// device that did not answer.
+        /// </summary>
+        private void ReadRemarks(string[] strGrids, bool isKey)
+        {
+            foreach (string strGrid in strGrids)
+            {
+                FieldInfo field = myOwner.GetType().GetField(strGrid, BindingFlags.Instance | BindingFlags.NonPublic);
+                DataGridView dgv = field == null ? null : field.GetValue(myOwner) as DataGridView;
+                if (dgv == null || dgv.ColumnCount < 8) continue;
+                Dictionary<int, int> rowsOfDevice = new Dictionary<int, int>();
+                List<int> silent = new List<int>();
+                for (int r = 0; r < dgv.RowCount; r++)
+                {
+                    int intDIndex, n;
+                    if (!int.TryParse(Convert.ToString(dgv[7, r].Value), out intDIndex)) continue;
+                    rowsOfDevice.TryGetValue(intDIndex, out n);
+                    rowsOfDevice[intDIndex] = ++n;
+                    if (Convert.ToString(dgv[3, r].Value) == CsConst.mstrInvalid || silent.Contains(intDIndex)) continue;
+                    if (!RENVETOSysPF.ReadEasyDesignRemark(intDIndex, n, isKey)) silent.Add(intDIndex);
+                    pbProcess.Value = (r + 1) * 100 / dgv.RowCount;
+                    Application.DoEvents();
+                }
             }
         }
 

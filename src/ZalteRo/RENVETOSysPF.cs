@@ -1186,6 +1186,39 @@ namespace ZalteRo
         }
 
         /// <summary>
+        /// Reads the remark of channel (or, with isKey, key) intChannelID of the online device
+        /// intDIndex from the device, as Easy Design's "Read all remarks" does for each listed row:
+        /// a channel's with 0xF00E, a key's with its key remark read (0xE004). The remark is kept
+        /// with the device, and a channel's also in the project's dimmer, relay or DMX module, whose
+        /// remark IniDeviceChannelRemark lists first. False when the device does not answer.
+        /// </summary>
+        public static bool ReadEasyDesignRemark(int intDIndex, int intChannelID, bool isKey)
+        {
+            DevOnLine online = CsConst.myOnlines == null ? null : CsConst.myOnlines.FirstOrDefault(p => p.intDIndex == intDIndex);
+            if (online == null) return false;
+            string remark;
+            if (isKey)
+            {
+                RENVETOButton key = new RENVETOButton { ID = (byte)intChannelID };
+                if (!key.ReadButtonRemark(online.bytSub, online.bytDev, online.DeviceType, false, 0, online.strIP)) return false;
+                remark = key.Remark;
+            }
+            else
+            {
+                remark = ZoneSceneCommands.ReadChannelRemark(online.bytSub, online.bytDev, online.DeviceType, online.strIP, intChannelID);
+                if (remark == null) return false;
+                Dimmer dimmer = CsConst.myDimmers == null ? null : CsConst.myDimmers.FirstOrDefault(d => d.DIndex == intDIndex);
+                if (dimmer != null && dimmer.Chans != null) dimmer.Chans.Where(c => c.ID == intChannelID).ToList().ForEach(c => c.Remark = remark);
+                Relay relay = CsConst.myRelays == null ? null : CsConst.myRelays.FirstOrDefault(d => d.DIndex == intDIndex);
+                if (relay != null && relay.Chans != null) relay.Chans.Where(c => c.ID == intChannelID).ToList().ForEach(c => c.Remark = remark);
+                DMX dmx = CsConst.myDmxs == null ? null : CsConst.myDmxs.FirstOrDefault(d => d.DIndex == intDIndex);
+                if (dmx != null && dmx.Chans != null) dmx.Chans.Where(c => c.ID == intChannelID).ToList().ForEach(c => c.Remark = remark);
+            }
+            KeepEasyDesignRemark(online, intChannelID, remark);
+            return true;
+        }
+
+        /// <summary>
         /// Fills myEasyDesignChannelRemark of every online device with an easy-design layout
         /// (bytSimpleParam: type, subtype, channel count per block): one array of channel
         /// remarks per block, taken from the project's modules; a channel the project has no

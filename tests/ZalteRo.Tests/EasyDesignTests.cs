@@ -238,6 +238,23 @@ namespace ZalteRo.Tests
             Assert.Equal(60, CsConst.myReceiveTmp.myRevBuf[25 + 1]);
         }
 
+        [Fact]
+        public void ReadAllRemarksShowsTheRemarksTheDevicesHold()
+        {
+            // What the devices hold: channel 4 of the dimmer 1-11 and key 2 of the panel 1-33 named
+            // (the remark writes 0xF010 and 0xE006: number, then 20 bytes of text).
+            byte[] channel = new byte[21], key = new byte[21];
+            channel[0] = 4; HDLUDP.StringToByte("Stairs").CopyTo(channel, 1);
+            key[0] = 2; HDLUDP.StringToByte("Landing").CopyTo(key, 1);
+            Assert.True(CsConst.mySends.AddBufToSndList(channel, 0xF010, 1, 11, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(key, 0xE006, 1, 33, false, true, true, false, ""));
+            using (FrmEasyDesign frm = OpenReadingRemarks())
+            {
+                Assert.Equal("Stairs", Field<DataGridView>(frm, "dgvLighting")[3, 3].Value);
+                Assert.Equal("Landing", Field<DataGridView>(frm, "dgvButton")[3, 1].Value);
+            }
+        }
+
     
         /// <summary>The easy design form as the hub opens it, shown (drops land by screen position), with the panel 1-33 and the dimmer 1-11 online.</summary>
         static FrmEasyDesign OpenWithPanel(params byte[] keyModes)
