@@ -22,11 +22,9 @@ namespace ZalteRo
                     // null afterwards, on every path including cancel and failure.
                     CsConst.bytAryTmp = new List<List<int[]>>();
                     string strName = saveFileDialog1.FileName.ToString();
-                    // The file name after the last backslash and the folder before it are stored
-                    // separately. A path with no backslash makes Substring(0, -1) throw, and the
-                    // catch skips the export.
-                    CsConst.mstrInputString = strName.Substring(strName.LastIndexOf("\\") + 1);
-                    CsConst.mstcurCardID = strName.Substring(0, strName.LastIndexOf("\\"));
+                    // The file name and the folder it is in are stored separately.
+                    CsConst.mstrInputString = Path.GetFileName(strName);
+                    CsConst.mstcurCardID = Path.GetDirectoryName(strName);
                     if (File.Exists(saveFileDialog1.FileName))
                     {
                         // An existing file with the chosen name is removed first, so the export

@@ -255,6 +255,24 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void ExportToAPlainFileNameWritesTheWorkbook()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "easy-export-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, "remarks.xls");
+            try
+            {
+                using (FrmEasyDesign frm = OpenReadingRemarks())
+                using (AnswerDialogs(file))
+                    typeof(FrmEasyDesign).GetMethod("tsbDrag_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                // Its lighting sheet: the six channel rows of the dimmer.
+                System.Data.DataTable lighting = ExcelHelp.ExcelToDataSet(file).Tables["dgvLighting"];
+                Assert.NotNull(lighting);
+                Assert.Equal(6, lighting.Rows.Count);
+            }
+            finally { System.IO.Directory.Delete(folder, true); }
+        }
     
         /// <summary>The easy design form as the hub opens it, shown (drops land by screen position), with the panel 1-33 and the dimmer 1-11 online.</summary>
         static FrmEasyDesign OpenWithPanel(params byte[] keyModes)
