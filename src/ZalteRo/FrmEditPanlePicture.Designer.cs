@@ -2363,6 +2363,7 @@ namespace ZalteRo
             this.btnRead.Click += new System.EventHandler(this.btnDownload_Click);
             this.btnWrite.Click += new System.EventHandler(this.btnDownload_Click);
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmDownloadRefresh.Tick += new System.EventHandler(this.timer1_Tick);
             this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             this.btnPaste.Click += new System.EventHandler(this.btnPaste_Click);
             this.btnDefault.Click += new System.EventHandler(this.btnDefault_Click);

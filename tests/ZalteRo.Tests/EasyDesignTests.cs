@@ -648,5 +648,43 @@ namespace ZalteRo.Tests
             Assert.Equal(written, panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData);
         }
 
+        /// <summary>The picture editor as the hub opens it, shown, with the online device's row picked and ticked.</summary>
+        static FrmEditPanlePicture OpenPictureEditor(byte bytDev, int intDeviceType, string strName)
+        {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = bytDev, DeviceType = intDeviceType, intDIndex = bytDev, strIP = "", DevName = "1-" + bytDev + "\\" + strName } };
+            FrmEditPanlePicture frm = new FrmEditPanlePicture();
+            frm.Show();
+            Application.DoEvents();
+            DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
+            devices.CurrentCell = devices[0, 0];
+            devices[0, 0].Value = true;
+            Application.DoEvents();
+            return frm;
+        }
+
+        [Fact]
+        public void DLPPageReadFromThePanelIsShown()
+        {
+            Panel panel = new Panel { DIndex = 34, DeviceName = "1-34\\DLP panel", DevicestrIP = "", intDeviceType = 272 };
+            CsConst.myPanels = new List<Panel> { panel };
+            using (FrmEditPanlePicture frm = OpenPictureEditor(34, 272, "DLP panel"))
+            {
+                // The panel's first key of page 1 (OFF) black, written; then drawn white in the editor.
+                PictureBox key = Field<PictureBox>(frm, "pag1OFF1");
+                System.Drawing.Bitmap black = new System.Drawing.Bitmap(key.Width, key.Height);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(black)) g.Clear(System.Drawing.Color.Black);
+                key.Image = black;
+                MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
+                System.Drawing.Bitmap white = new System.Drawing.Bitmap(key.Width, key.Height);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(white)) g.Clear(System.Drawing.Color.White);
+                key.Image = white;
+                click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+                // The page as read from the panel.
+                key = Field<PictureBox>(frm, "pag1OFF1");
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), ((System.Drawing.Bitmap)key.Image).GetPixel(2, 2).ToArgb());
+            }
+        }
+
 }
 }
