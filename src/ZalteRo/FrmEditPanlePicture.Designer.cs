@@ -1750,6 +1750,7 @@ namespace ZalteRo
             this.flLeft.Height = 64;
             this.tabControl1.Dock = DockStyle.Fill;
             this.pnLibrary.Size = new System.Drawing.Size(300, 300);
+            this.pnLibrary.Dock = DockStyle.Right;
             this.dgvIcon.Dock = this.dgvBack.Dock = this.dgvFresh.Dock = this.dgvSelvidex.Dock = this.dgvKeluger.Dock = DockStyle.None;
             this.dgvIcon.Size = this.dgvBack.Size = this.dgvFresh.Size = this.dgvSelvidex.Size = this.dgvKeluger.Size = new System.Drawing.Size(420, 260);
             this.flTools.Dock = DockStyle.Top;
@@ -1936,6 +1937,7 @@ namespace ZalteRo
             this.flLeft.Controls.Add(this.btnDefault);
             this.flLeft.Controls.Add(this.btnMiddle);
             this.splitMain.Panel2.Controls.Add(this.tabControl1);
+            this.splitMain.Panel2.Controls.Add(this.pnLibrary);   // beside every page: the DLP keys take its pictures too
             this.tabControl1.Controls.Add(this.TabList);
             this.TabList.Controls.Add(this.flTabList);
             this.tabControl1.Controls.Add(this.tabBtn);
@@ -2113,7 +2115,6 @@ namespace ZalteRo
             this.fltabColor.Controls.Add(this.lbHeightValue);
             this.fltabColor.Controls.Add(this.dgvIcon);
             this.fltabColor.Controls.Add(this.dgvBack);
-            this.fltabColor.Controls.Add(this.pnLibrary);
             this.fltabFresh.Controls.Add(this.cbFreshType);
             this.fltabFresh.Controls.Add(this.numFresh);
             this.fltabFresh.Controls.Add(this.dgvFresh);

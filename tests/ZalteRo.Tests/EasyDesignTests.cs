@@ -686,5 +686,16 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void PictureLibraryIsShownBesideADLPPanelsKeys()
+        {
+            CsConst.myPanels = new List<Panel> { new Panel { DIndex = 34, DeviceName = "1-34\\DLP panel", DevicestrIP = "", intDeviceType = 272, IconOFF = new byte[5124], IconON = new byte[5124] } };
+            using (FrmEditPanlePicture frm = OpenPictureEditor(34, 272, "DLP panel"))
+            {
+                Assert.True(Field<TabPage>(frm, "tabBtn").Visible, "key pages");
+                Assert.True(Field<FrmPictrueLibrary>(frm, "frmAdd").Visible, "library");
+            }
+        }
+
 }
 }
