@@ -1336,6 +1336,7 @@ namespace ZalteRo
             this.picH80.Name = "picH80";
             this.picO80.Name = "picO80";
             this.tabFz.Name = "tabFz";
+            this.tabFz.Size = new System.Drawing.Size(440, 300);
             this.cbFzIcon.Name = "cbFzIcon";
             this.cbLanguage.Name = "cbLanguage";
             this.lbLanguage.Name = "lbLanguage";
@@ -2113,8 +2114,6 @@ namespace ZalteRo
             this.fltabColor.Controls.Add(this.lbWidthValue);
             this.fltabColor.Controls.Add(this.sbHeight);
             this.fltabColor.Controls.Add(this.lbHeightValue);
-            this.fltabColor.Controls.Add(this.dgvIcon);
-            this.fltabColor.Controls.Add(this.dgvBack);
             this.fltabFresh.Controls.Add(this.cbFreshType);
             this.fltabFresh.Controls.Add(this.numFresh);
             this.fltabFresh.Controls.Add(this.dgvFresh);
@@ -2285,6 +2284,8 @@ namespace ZalteRo
             this.fltabPicture3.Controls.Add(this.dgvSelvidex);
             this.tabFz.Controls.Add(this.tabFz0);
             this.tabFz.Controls.Add(this.tabFz1);
+            this.tabFz0.Controls.Add(this.dgvBack);   // the pages the colour DLP save reads: 0 backgrounds, 1 icons
+            this.tabFz1.Controls.Add(this.dgvIcon);
             this.fltabkeluger.Controls.Add(this.cbKeluger);
             this.fltabkeluger.Controls.Add(this.dgvKeluger);
             this.flTabList.Controls.Add(this.cbType);

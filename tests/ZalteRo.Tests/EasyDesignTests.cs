@@ -697,5 +697,22 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void ColourDLPBackgroundsAndIconsAreOnThePagesTheSaveReads()
+        {
+            CsConst.myPanels = new List<Panel>();   // found on the hub: the editor makes its model
+            using (FrmEditPanlePicture frm = OpenPictureEditor(36, 276, "Colour DLP"))
+            {
+                TabControl pages = Field<TabControl>(frm, "tabFz");
+                pages.SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.True(Field<DataGridView>(frm, "dgvBack").Visible, "backgrounds");
+                Assert.Equal(7, Field<DataGridView>(frm, "dgvBack").RowCount);
+                pages.SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.True(Field<DataGridView>(frm, "dgvIcon").Visible, "icons");
+            }
+        }
+
 }
 }
