@@ -1129,6 +1129,7 @@ namespace ZalteRo
             this.cboMenu.Name = "cboMenu";
             this.cbIcon.Name = "cbIcon";
             this.PicMenu.Name = "PicMenu";
+            this.PicMenu.Size = new System.Drawing.Size(272, 480);   // the upright screen picture saveEnviroColorPictures encodes
             this.picMain.Name = "picMain";
             this.picIcon.Name = "picIcon";
             this.picTxt.Name = "picTxt";

@@ -714,5 +714,30 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void EnviroMenuPictureOfTheScreenSizeIsTakenByItsDoubleClick()
+        {
+            CsConst.myEnviroPanels = new List<EnviroPanel>();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "easy-menu-" + Guid.NewGuid().ToString("N") + ".png");
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(272, 480))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image)) g.Clear(System.Drawing.Color.Black);
+                image.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            try
+            {
+                using (FrmEditPanlePicture frm = OpenPictureEditor(35, 170, "Enviro panel"))
+                {
+                    PictureBox menu = Field<PictureBox>(frm, "PicMenu");
+                    using (AnswerDialogs(file))
+                        typeof(FrmEditPanlePicture).GetMethod("PicMenu_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { menu, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                    Assert.NotNull(menu.Image);
+                    Assert.Equal(new System.Drawing.Size(272, 480), menu.Image.Size);
+                    Assert.Equal(System.Drawing.Color.Black.ToArgb(), ((System.Drawing.Bitmap)menu.Image).GetPixel(10, 10).ToArgb());
+                }
+            }
+            finally { System.IO.File.Delete(file); }
+        }
+
 }
 }
