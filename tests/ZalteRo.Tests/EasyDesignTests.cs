@@ -739,5 +739,28 @@ namespace ZalteRo.Tests
             finally { System.IO.File.Delete(file); }
         }
 
+        [Fact]
+        public void EnviroKeyLightStylesWithTheLanguageFileTextsAreSavedAndReadBack()
+        {
+            Form host;
+            using (Timer answer = CloseMessageBoxes())
+            using (FrrmEnviroStyle frm = OpenFromEnviroHost<FrrmEnviroStyle>("btnStyle", out host))
+            using (host)
+            {
+                DataGridViewComboBoxColumn states = Field<DataGridViewComboBoxColumn>(frm, "cl3");
+                object off = states.Items[0], on = states.Items[1];
+                Assert.NotEqual(off, on);
+                DataGridView keys = Field<DataGridView>(frm, "dgvLightKeys");
+                keys[2, 1].Value = on;    // key 2 lit when on
+                keys[3, 4].Value = on;    // key 5 lit when pressed
+                typeof(FrrmEnviroStyle).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                typeof(FrrmEnviroStyle).GetMethod("btnRef_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(on, keys[2, 1].Value);
+                Assert.Equal(on, keys[3, 4].Value);
+                Assert.Equal(off, keys[2, 0].Value);
+                Assert.Equal(off, keys[1, 1].Value);
+            }
+        }
+
 }
 }
