@@ -82,6 +82,7 @@ namespace ZalteRo
             try
             {
                 if (e.RowIndex == -1 || e.ColumnIndex == -1) return;
+                if (isRead) return;   // the rows are being filled, not edited
                 if (dgvLightKeys.SelectedRows.Count == 0) return;
                 // A null cell becomes an empty string so the copy loop below can call ToString on
                 // it.

@@ -170,6 +170,7 @@ namespace ZalteRo
         /// </summary>
         private void SetPanleStyle()
         {
+            isRead = true;
             dgvLightKeys.Rows.Clear();
             int intPage = Math.Max(0, cbPage.SelectedIndex);
             long lngPageBase = 0x41DB0 + 0xFF00 * intPage;
@@ -179,6 +180,7 @@ namespace ZalteRo
                 long lngIcon = lngPageBase + 0xFF00 / 2 + i * 3 * 0x200;
                 dgvLightKeys.Rows.Add((i + 1).ToString(), strOff, strOff, strOff, lngIcon.ToString(), (lngIcon + 0x200).ToString(), (lngIcon + 0x400).ToString(), "", (i % 16).ToString());
             }
+            isRead = false;
         }
     }
 }

@@ -762,5 +762,22 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void NewPictureKeyRowsKeepTheirOwnValues()
+        {
+            CsConst.myPanels = new List<Panel>();
+            Form host;
+            using (FrmNewPicture frm = OpenFromEnviroHost<FrmNewPicture>("btnNewPicture", out host))
+            using (host)
+            {
+                DataGridView keys = Field<DataGridView>(frm, "dgvLightKeys");
+                // Key 1's icon is the first of the page's picture block, after half a page; key 16's style is 15.
+                Assert.Equal("1", keys[0, 0].Value);
+                Assert.Equal((0x41DB0 + 0xFF00 / 2).ToString(), keys[4, 0].Value);
+                Assert.Equal("0", keys[8, 0].Value);
+                Assert.Equal("15", keys[8, 15].Value);
+            }
+        }
+
 }
 }
