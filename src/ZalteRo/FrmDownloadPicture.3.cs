@@ -50,6 +50,7 @@ namespace ZalteRo
             isRead = true;
             readPanleStyle();
             isRead = false;
+            ShowSlots();
 
         }
 

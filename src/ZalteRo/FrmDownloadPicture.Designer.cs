@@ -63,7 +63,6 @@ namespace ZalteRo
             this.lbType.Location = new System.Drawing.Point(8, 8);
             this.lbPanletyleValue.Location = new System.Drawing.Point(120, 8);
             this.btnSure.Location = new System.Drawing.Point(660, 4);
-            this.btnSure.DialogResult = DialogResult.OK;
             this.clAC1.HeaderText = "1";
             this.clAC2.HeaderText = "2";
             this.clAC3.HeaderText = "3";
@@ -75,7 +74,11 @@ namespace ZalteRo
             this.clAC9.HeaderText = "9";
             this.clAC10.HeaderText = "10";
             this.clAC11.HeaderText = "11";
-            this.dgvPic.Columns.AddRange(new DataGridViewColumn[] { this.clAC1, this.clAC2, this.clAC3, this.clAC4, this.clAC5, this.clAC6, this.clAC7, this.clAC8, this.clAC9, this.clAC10, this.clAC11 });
+            // The columns ShowSlots fills; clAC8 to clAC11 hold nothing it shows.
+            this.dgvPic.Columns.AddRange(new DataGridViewColumn[] { this.clAC1, this.clAC2, this.clAC3, this.clAC4, this.clAC5, this.clAC6, this.clAC7 });
+            this.dgvPic.ReadOnly = true;
+            this.dgvPic.CellClick += new DataGridViewCellEventHandler(this.dgvPic_CellClick);
+            this.btnSure.Click += new System.EventHandler(this.btnSure_Click);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel2);
             this.panel1.Controls.Add(this.panel3);

@@ -779,5 +779,33 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void EnviroPicturesAreDownloadedByTheDownloadForm()
+        {
+            CsConst.myPanels = new List<Panel>();
+            Form host;
+            using (FrmDownloadPicture frm = OpenFromEnviroHost<FrmDownloadPicture>("btnDownloadPicture", out host))
+            using (host)
+            {
+                DataGridView slots = Field<DataGridView>(frm, "dgvPic");
+                Assert.Equal(6 * 3, slots.RowCount);   // layout 14: six buttons, three pictures each
+                EnviroPanel enviro = CsConst.myEnviroPanels.Single(p => p.DIndex == 37);
+                // The panel holds a picture in the slot of button 2's first picture (written as a page upload writes).
+                long address = Field<long>(frm, "addressS14B2P1T1");
+                byte[] picture = Enumerable.Range(0, 1024).Select(i => (byte)(i * 3 + 1)).ToArray();
+                enviro.myPicInfo = new List<EnviroPanel.PicInfo> { new EnviroPanel.PicInfo { picAddress = address, arayPic = picture } };
+                CsConst.MyUPload2DownLists = new List<byte[]> { new byte[] { 1, 37, 0, 192, 0, 0, 37 } };
+                using (FrmDownloadShow write = new FrmDownloadShow()) write.RunQueuedRequests(3);
+                // Only that slot set to download.
+                string off = CsConst.mstrINIDefault.IniReadValue("Public", "01200", "");
+                for (int i = 0; i < slots.RowCount; i++)
+                    if (slots[5, i].Value.ToString() != address.ToString()) slots[3, i].Value = off;
+                Field<Button>(frm, "btnSure").PerformClick();
+                EnviroPanel.PicInfo read = enviro.myPicInfo.Single();
+                Assert.Equal(address, read.picAddress);
+                Assert.Equal(picture, read.arayPic);
+            }
+        }
+
 }
 }
