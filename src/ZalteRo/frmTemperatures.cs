@@ -32,7 +32,7 @@ namespace ZalteRo
         private ImageList img;
         private DataGridView dgTemperature;
         private DataGridViewTextBoxColumn cl1;
-        private DataGridViewTextBoxColumn clName;
+        private DataGridViewImageColumn clName;
         private DataGridViewTextBoxColumn clDesp;
         private DataGridViewTextBoxColumn cl2;
         private DataGridViewTextBoxColumn clSubID;
@@ -372,7 +372,7 @@ namespace ZalteRo
             this.img = new System.Windows.Forms.ImageList(this.components);
             this.dgTemperature = new System.Windows.Forms.DataGridView();
             this.cl1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.clName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clName = new System.Windows.Forms.DataGridViewImageColumn();
             this.clDesp = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cl2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clSubID = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -466,7 +466,7 @@ namespace ZalteRo
             this.cl1.DefaultCellStyle = dataGridViewCellStyle12;
             this.cl1.FillWeight = 77.31959F;
             this.cl1.Frozen = true;
-            this.cl1.HeaderText = "Id";
+            this.cl1.HeaderText = "Device";
             this.cl1.Name = "cl1";
             this.cl1.ReadOnly = true;
             this.cl1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -476,7 +476,7 @@ namespace ZalteRo
             // 
             this.clName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.clName.Frozen = true;
-            this.clName.HeaderText = "Name";
+            this.clName.HeaderText = "";
             this.clName.Name = "clName";
             // 
             // clDesp
@@ -485,7 +485,7 @@ namespace ZalteRo
             dataGridViewCellStyle16.Font = new System.Drawing.Font("Calibri", 9F);
             this.clDesp.DefaultCellStyle = dataGridViewCellStyle16;
             this.clDesp.FillWeight = 97.42664F;
-            this.clDesp.HeaderText = "Now";
+            this.clDesp.HeaderText = "Remark";
             this.clDesp.Name = "clDesp";
             this.clDesp.ReadOnly = true;
             this.clDesp.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -495,7 +495,7 @@ namespace ZalteRo
             dataGridViewCellStyle13.Font = new System.Drawing.Font("Calibri", 9F);
             this.cl2.DefaultCellStyle = dataGridViewCellStyle13;
             this.cl2.FillWeight = 114.614F;
-            this.cl2.HeaderText = "Broadcast";
+            this.cl2.HeaderText = "Channel";
             this.cl2.Name = "cl2";
             this.cl2.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.cl2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;

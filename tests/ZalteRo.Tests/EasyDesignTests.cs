@@ -807,5 +807,20 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void TemperaturesShowsEachChannelsPictureInItsPictureColumn()
+        {
+            Dimmer dimmer = new Dimmer { DIndex = 1, DeviceName = "1-11\\Dimmer", DevicestrIP = "" };
+            dimmer.Chans = new List<Dimmer.Channel> { new Dimmer.Channel { ID = 1, Remark = "Hall" } };
+            CsConst.myDimmers = new List<Dimmer> { dimmer };
+            CsConst.myRelays = new List<Relay>();
+            using (frmTemperatures frm = new frmTemperatures())
+            {
+                typeof(frmTemperatures).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                DataGridView dgv = Field<DataGridView>(frm, "dgTemperature");
+                Assert.IsAssignableFrom<System.Drawing.Image>(dgv[1, 0].FormattedValue);
+                Assert.Equal("Hall", dgv[2, 0].FormattedValue);
+            }
+        }
 }
 }
