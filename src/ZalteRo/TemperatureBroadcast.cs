@@ -52,6 +52,8 @@ namespace ZalteRo
             btnSave.Text = "Save";
             btnSave.Location = new System.Drawing.Point(96, 70);
             btnSave.Click += new EventHandler(btnSave_Click);
+            // Under Mono a button of the default height draws no text in its default (overlay) layout.
+            btnRead.TextImageRelation = btnSave.TextImageRelation = TextImageRelation.ImageBeforeText;
             Controls.AddRange(new Control[] { chbBroadcast, lbSub, txtSub, lbDev, txtDev, btnRead, btnSave });
             Name = "TemperatureBroadcast";
             Size = new System.Drawing.Size(300, 105);

@@ -230,6 +230,7 @@ namespace ZalteRo
             this.btnBroadcastTemp.TabIndex = 67;
             this.btnBroadcastTemp.Tag = "3";
             this.btnBroadcastTemp.Text = "Broadcast temperature";
+            this.btnBroadcastTemp.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnBroadcastTemp.UseVisualStyleBackColor = true;
             this.btnBroadcastTemp.Click += new System.EventHandler(this.btnBroadcastTemp_Click);
             // 

@@ -113,6 +113,7 @@ namespace ZalteRo
             this.button3.Size = new System.Drawing.Size(125, 24);
             this.button3.TabIndex = 1;
             this.button3.Text = "+";
+            this.button3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Click += new System.EventHandler(this.btnSure_Click);
             // 
@@ -123,6 +124,7 @@ namespace ZalteRo
             this.btnSaveTarget.Name = "btnSaveTarget";
             this.btnSaveTarget.Size = new System.Drawing.Size(125, 24);
             this.btnSaveTarget.TabIndex = 141;
+            this.btnSaveTarget.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSaveTarget.UseVisualStyleBackColor = true;
             this.btnSaveTarget.Click += new System.EventHandler(this.btnUpdateA_Click);
             // 
