@@ -8,10 +8,8 @@ namespace ZalteRo
     public partial class FrmGloableScene : Form
     {
         /// <summary>
-        /// Pushes each stored scene remark to the device selected on this form. It uses
-        /// CurSubnetID, CurDeviceID, CurDeviceType and GloableScenTmp.ZoneID, not the address
-        /// stored in the scene entry. The entry's address is used only to find the online device
-        /// and its index.
+        /// Pushes each stored scene remark to the device, type and zone of its own scene entry,
+        /// found online by the entry's subnet and device.
         /// </summary>
         private void SysSceneRemarkInzone()
         {
@@ -43,29 +41,29 @@ namespace ZalteRo
                                 if (CsConst.myDimmers.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     var CurDimmer = CsConst.myDimmers.Where(x => x.intDIndex == DIndex).FirstOrDefault();
-                                    if (!CurDimmer.SysSceneRemark(CurSubnetID, CurDeviceID, CurDeviceType, GloableScenTmp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
+                                    if (!CurDimmer.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                                 }
                                 else if (CsConst.myRelays.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     var CurRelay = CsConst.myRelays.Where(x => x.intDIndex == DIndex).FirstOrDefault();
-                                    if (!CurRelay.SysSceneRemark(CurSubnetID, CurDeviceID, CurDeviceType, GloableScenTmp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
+                                    if (!CurRelay.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                                 }
                                 else if (CsConst.myDmxs.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     var CurDMX = CsConst.myDmxs.Where(x => x.intDIndex == DIndex).FirstOrDefault();
-                                    if (!CurDMX.SysSceneRemark(CurSubnetID, CurDeviceID, CurDeviceType, GloableScenTmp.ZoneID, temp.SceneID, temp.SceneRemark)) return;
+                                    if (!CurDMX.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, temp.SceneID, temp.SceneRemark)) return;
                                 }
                                 else if (CsConst.myRcuMixModules.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     var CurRcuMixModule = CsConst.myRcuMixModules.Where(x => x.intDIndex == DIndex).FirstOrDefault();
-                                    if (!CurRcuMixModule.SysSceneRemark(CurSubnetID, CurDeviceID, CurDeviceType, GloableScenTmp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
+                                    if (!CurRcuMixModule.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                                 }
                                 else if (CsConst.myDrys.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     // Dry-contact entries are cast with "as", so an element that
                                     // is not a MixHotelModuleWithZone becomes null here.
                                     var CurDry = CsConst.myDrys.Where(x => x.intDIndex == DIndex).FirstOrDefault() as MixHotelModuleWithZone;
-                                    if (!CurDry.SysSceneRemark(CurSubnetID, CurDeviceID, CurDeviceType, GloableScenTmp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
+                                    if (!CurDry.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                                 }
                             }
                         }

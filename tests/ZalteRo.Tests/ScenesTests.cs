@@ -11,9 +11,10 @@ namespace ZalteRo.Tests
 {
     /// <summary>
     /// Global scenes over two dimmers of the bus stand-in (1-10 type 600 and 1-11 type 601 of its
-    /// devices file): scene levels and run times saved by FrmGloableScene and read back, the
-    /// project file of the global scenes, a channel row of a scene, and a scene channel's level
-    /// output on site (held by the device, as its current levels read back).
+    /// devices file) and its DMX 3-40: scene levels, run times and names saved by FrmGloableScene
+    /// and read back, the project file of the global scenes, a channel row of a scene, a scene
+    /// channel's level output on site (held by the device, as its current levels read back), the
+    /// current levels read onto the scene rows, the channel list and scenes added above 12.
     /// </summary>
     [Collection("Bus")]
     public class ScenesTests
@@ -30,10 +31,12 @@ namespace ZalteRo.Tests
         {
             DateTime end = DateTime.Now.AddSeconds(20);
             DateTime quiet = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end && (DateTime.Now < quiet || IsBusy(frm) || Application.OpenForms.OfType<FrmDownloadShow>().Any()))
+            while (DateTime.Now < end && DateTime.Now < quiet)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
+                // quiet for ms after the load ends (its completion, which opens the read, comes after)
+                if (IsBusy(frm) || Application.OpenForms.OfType<FrmDownloadShow>().Any()) quiet = DateTime.Now.AddMilliseconds(ms);
             }
         }
 
@@ -84,11 +87,12 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// Device 1-10 or 1-11 chosen on the zone view; zone 1 ("Hall") added through the add-zone
-        /// dialog and opened; scene 1 chosen; the given channels dropped into it from the channel
-        /// list with their levels; run time 5 s and remark "Dinner" entered in the scene grid.
+        /// The device chosen on the zone view; the zone (1 unless given, remark "Hall") added through
+        /// the add-zone dialog and opened; scene 1 chosen; the given channels dropped into it from
+        /// the channel list with their levels; run time 5 s and the remark ("Dinner" unless given)
+        /// entered in the scene grid.
         /// </summary>
-        static void MakeScene(FrmGloableScene frm, string device, byte[] channels, byte[] levels)
+        static void MakeScene(FrmGloableScene frm, string device, byte[] channels, byte[] levels, byte zoneID = 1, string remark = "Dinner")
         {
             ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
             devices.SelectedIndex = devices.Items.IndexOf(device);
@@ -96,10 +100,10 @@ namespace ZalteRo.Tests
             System.Windows.Forms.Panel zones = Field<System.Windows.Forms.Panel>(frm, "pnlZone2");
             Assert.Empty(zones.Controls.OfType<UserZoneID>());
 
-            // The add-zone dialog: zone 1 gets its remark and is ticked, then the dialog is closed.
+            // The add-zone dialog: the zone gets its remark and is ticked, then the dialog is closed.
             using (OnDialog<FrmBorder>(dialog =>
             {
-                UserZoneID row = Descendants(dialog).OfType<UserZoneID>().Single(z => z.ZoneID == 1);
+                UserZoneID row = Descendants(dialog).OfType<UserZoneID>().Single(z => z.ZoneID == zoneID);
                 Field<TextBox>(row, "txtRemark").Text = "Hall";
                 Field<CheckBox>(row, "chbSelect").Checked = true;
                 dialog.Close();
@@ -127,7 +131,7 @@ namespace ZalteRo.Tests
                 Call(row, "txtLevel_Leave", row.txtLevel, EventArgs.Empty);
             }
             scenes[2, 1].Value = "00:05";
-            scenes[1, 1].Value = "Dinner";
+            scenes[1, 1].Value = remark;
         }
 
         static void Call(object target, string method, params object[] args)
@@ -224,6 +228,49 @@ namespace ZalteRo.Tests
             Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 10, false, true, true, false, ""));
             Assert.Equal(4, CsConst.myReceiveTmp.myRevBuf[25]);
             Assert.Equal(45, CsConst.myReceiveTmp.myRevBuf[26]);
+        }
+
+        /// <summary>
+        /// A new project over dimmers 1-10 and 1-11 as added from the hub (online, each with its
+        /// model, no zones on the devices), its Global Scenes form open in the zone view.
+        /// </summary>
+        static FrmGloableScene NewZoneView()
+        {
+            // The form's scene load completes on the UI thread, as it does in the program.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            foreach (byte dev in new byte[] { 10, 11 })
+                Assert.True(CsConst.mySends.AddBufToSndList(new byte[dev == 10 ? 4 : 6], 0xF014, 1, dev, false, true, true, false, ""));
+            CsConst.myOnlines = new List<DevOnLine>();
+            CsConst.myDimmers = new List<Dimmer>();
+            CsConst.myGloableScene = new List<GloableScen>();
+            foreach (byte dev in new byte[] { 10, 11 })
+            {
+                CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = dev, DeviceType = dev == 10 ? 600 : 601, intDIndex = dev - 9, DevName = "1-" + dev + "\\", strIP = "" });
+                RENVETOSysPF.AddItsDefaultSettings(dev == 10 ? 600 : 601, dev - 9, "1-" + dev + "\\", "", "");
+            }
+            CsConst.strProjectName = "ScenesTests";
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName));
+            File.Delete(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName, "myGloableScene.dat"));
+            FrmGloableScene frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // Switch view: zones
+            return frm;
+        }
+
+        [Fact]
+        public void SceneNamesAreSyncedUnderTheirOwnZoneAndDevice()
+        {
+            // "Dinner" in zone 1 of 1-10, "Night" in zone 2 of 1-11 (the device and zone left open).
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 80 }, 1, "Dinner");
+            MakeScene(frm, "1-11\\", new byte[] { 3 }, new byte[] { 50 }, 2, "Night");
+            using (AnswerOK())
+                Call(frm, "tsbRemark_Click", null, EventArgs.Empty);
+            Pump(frm);
+            frm.Close();
+
+            Assert.Equal("Dinner", ZoneSceneCommands.ReadSceneRemark(1, 10, 600, "", 1, 1));
+            Assert.Equal("Night", ZoneSceneCommands.ReadSceneRemark(1, 11, 601, "", 2, 1));
         }
 
         [Fact]
