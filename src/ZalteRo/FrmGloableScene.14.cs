@@ -231,16 +231,18 @@ namespace ZalteRo
         /// For each scene row whose scene is marked isSaveLevel, this merges the levels of all rows
         /// of the same device, zone and scene into one array and sends it to the online device.
         /// Then it sends each changed channel remark. Any failed send or zone read returns at once,
-        /// and the remaining rows are skipped.
+        /// and the remaining rows are skipped. The rows are those shown: the zone view's scene
+        /// panel (pnlScene2) or the target view's (pnlTargetScene).
         /// </summary>
         public void sysSceneLevel()
         {
             try
             {
-                for (int i = 0; i < this.pnlTargetScene.Controls.Count; i++)
+                System.Windows.Forms.Panel pnlScenes = pnlScene2.Visible ? pnlScene2 : pnlTargetScene;
+                for (int i = 0; i < pnlScenes.Controls.Count; i++)
                 {
-                    if (this.pnlTargetScene.Controls[i] is UserChannel
-                        && (this.pnlTargetScene.Controls[i] as UserChannel).isSceneView)
+                    if (pnlScenes.Controls[i] is UserChannel
+                        && (pnlScenes.Controls[i] as UserChannel).isSceneView)
                     {
                         #region//设置场景
 
@@ -251,17 +253,17 @@ namespace ZalteRo
 
                         // The zone comes from the row's scene object. Together with subnet, device
                         // and scene it decides which rows are merged into this send.
-                        ZoneID = (this.pnlTargetScene.Controls[i] as UserChannel).GloableScenTmp.ZoneID;
+                        ZoneID = (pnlScenes.Controls[i] as UserChannel).GloableScenTmp.ZoneID;
 
                         // A scene with no entry for this subnet, device and scene number is
                         // skipped. Nothing is sent for it.
-                        if ((this.pnlTargetScene.Controls[i] as UserChannel).GloableScenTmp.myGloableScenSceneLevele.Where(P => P.SubnetID == (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                               && P.DeviceID == (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
-                                                                                               && P.SceneID == (this.pnlTargetScene.Controls[i] as UserChannel).SceneID).Count() > 0)
+                        if ((pnlScenes.Controls[i] as UserChannel).GloableScenTmp.myGloableScenSceneLevele.Where(P => P.SubnetID == (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                               && P.DeviceID == (pnlScenes.Controls[i] as UserChannel).DeviceID
+                                                                                               && P.SceneID == (pnlScenes.Controls[i] as UserChannel).SceneID).Count() > 0)
                         {
-                            GloableScenSceneLeveleTmp = (this.pnlTargetScene.Controls[i] as UserChannel).GloableScenTmp.myGloableScenSceneLevele.Where(P => P.SubnetID == (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                               && P.DeviceID == (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
-                                                                               && P.SceneID == (this.pnlTargetScene.Controls[i] as UserChannel).SceneID).FirstOrDefault();
+                            GloableScenSceneLeveleTmp = (pnlScenes.Controls[i] as UserChannel).GloableScenTmp.myGloableScenSceneLevele.Where(P => P.SubnetID == (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                               && P.DeviceID == (pnlScenes.Controls[i] as UserChannel).DeviceID
+                                                                               && P.SceneID == (pnlScenes.Controls[i] as UserChannel).SceneID).FirstOrDefault();
 
                             // isSaveLevel is cleared after a successful send. Later rows of the
                             // same scene then find it false, so each scene is sent once even
@@ -274,22 +276,22 @@ namespace ZalteRo
                                 GloableScenSceneLeveleTmp.LevelList.CopyTo(bytLevel, 0);
 
                                 //修改通道
-                                for (int j = 0; j < this.pnlTargetScene.Controls.Count; j++)
+                                for (int j = 0; j < pnlScenes.Controls.Count; j++)
                                 {
-                                    if (this.pnlTargetScene.Controls[j] is UserChannel
-                                        && (this.pnlTargetScene.Controls[j] as UserChannel).isSceneView)
+                                    if (pnlScenes.Controls[j] is UserChannel
+                                        && (pnlScenes.Controls[j] as UserChannel).isSceneView)
                                     {
-                                        if ((this.pnlTargetScene.Controls[j] as UserChannel).SubnetID == (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                            && (this.pnlTargetScene.Controls[j] as UserChannel).DeviceID == (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
-                                            && (this.pnlTargetScene.Controls[j] as UserChannel).GloableScenTmp.ZoneID == ZoneID
-                                            && (this.pnlTargetScene.Controls[j] as UserChannel).SceneID == (this.pnlTargetScene.Controls[i] as UserChannel).SceneID
+                                        if ((pnlScenes.Controls[j] as UserChannel).SubnetID == (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                            && (pnlScenes.Controls[j] as UserChannel).DeviceID == (pnlScenes.Controls[i] as UserChannel).DeviceID
+                                            && (pnlScenes.Controls[j] as UserChannel).GloableScenTmp.ZoneID == ZoneID
+                                            && (pnlScenes.Controls[j] as UserChannel).SceneID == (pnlScenes.Controls[i] as UserChannel).SceneID
                                             )
                                         {
                                             // ChannelID is 1-based: channel 1 writes bytLevel[0],
                                             // channel 5 writes bytLevel[4]. The stored level list
                                             // must be at least as long as the highest channel
                                             // number shown.
-                                            bytLevel[(this.pnlTargetScene.Controls[j] as UserChannel).ChannelID - 1] = (this.pnlTargetScene.Controls[j] as UserChannel).bytLevel;
+                                            bytLevel[(pnlScenes.Controls[j] as UserChannel).ChannelID - 1] = (pnlScenes.Controls[j] as UserChannel).bytLevel;
                                         }
                                     }
                                 }
@@ -297,12 +299,12 @@ namespace ZalteRo
                                 // A device not in the online list is skipped without a message.
                                 // isSaveLevel then stays true, so its levels are sent again on the
                                 // next save.
-                                if (CsConst.myOnlines.Where(P => P.SubnetID == (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                && P.DeviceID == (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID).Count() > 0)
+                                if (CsConst.myOnlines.Where(P => P.SubnetID == (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                && P.DeviceID == (pnlScenes.Controls[i] as UserChannel).DeviceID).Count() > 0)
                                 {
                                     //发送数据
-                                    DevOnLine myOnline = CsConst.myOnlines.Where(P => P.SubnetID == (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                && P.DeviceID == (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID).FirstOrDefault();
+                                    DevOnLine myOnline = CsConst.myOnlines.Where(P => P.SubnetID == (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                && P.DeviceID == (pnlScenes.Controls[i] as UserChannel).DeviceID).FirstOrDefault();
 
                                     // maxdimmer is the zone-table length expected for this device
                                     // type. The hotel mix families below override the general
@@ -335,18 +337,18 @@ namespace ZalteRo
                                         // missing, has the wrong length, or has no areas. A failed
                                         // read returns, so nothing after this row is sent.
                                         if (Dimmer_Is_Exist.arayZoneChnInfo == null || Dimmer_Is_Exist.arayZoneChnInfo.Length != maxdimmer || Dimmer_Is_Exist.Areas == null)
-                                            if (!Dimmer_Is_Exist.ReadZone((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                            if (!Dimmer_Is_Exist.ReadZone((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType))
                                                 return;
 
                                         // Dimmers also receive the DaLiTime value. The other
                                         // families get only the scene time.
-                                        if (!Dimmer_Is_Exist.SysrunTime((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                        if (!Dimmer_Is_Exist.SysrunTime((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType
                                                                                 , ZoneID
-                                                                                , (byte)(this.pnlTargetScene.Controls[i] as UserChannel).SceneID
+                                                                                , (byte)(pnlScenes.Controls[i] as UserChannel).SceneID
                                                                                 , bytLevel.ToList()
                                                                                 , GloableScenSceneLeveleTmp.Time
                                                                                 , GloableScenSceneLeveleTmp.DaLiTime))
@@ -363,16 +365,16 @@ namespace ZalteRo
                                         Relay Relay_Is_Exist = CsConst.myRelays.Where(P => P.DeviceType == deviceType && P.intDIndex == int_dIndex).FirstOrDefault();
 
                                         if (Relay_Is_Exist.arayZoneChnInfo == null || Relay_Is_Exist.arayZoneChnInfo.Length != maxdimmer || Relay_Is_Exist.Areas == null)
-                                            if (!Relay_Is_Exist.ReadZone((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                            if (!Relay_Is_Exist.ReadZone((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType))
                                                 return;
 
-                                        if (!Relay_Is_Exist.SysrunTime((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                        if (!Relay_Is_Exist.SysrunTime((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType
                                                                                 , ZoneID
-                                                                                , (byte)(this.pnlTargetScene.Controls[i] as UserChannel).SceneID
+                                                                                , (byte)(pnlScenes.Controls[i] as UserChannel).SceneID
                                                                                 , bytLevel.ToList()
                                                                                 , GloableScenSceneLeveleTmp.Time))
                                             return;
@@ -385,18 +387,18 @@ namespace ZalteRo
                                         DMX DMX_Is_Exist = CsConst.myDmxs.Where(P => P.DeviceType == deviceType && P.intDIndex == int_dIndex).FirstOrDefault();
 
                                         if (DMX_Is_Exist.arayZoneChnInfo == null || DMX_Is_Exist.arayZoneChnInfo.Length != maxdimmer || DMX_Is_Exist.Areas == null)
-                                            if (!DMX_Is_Exist.ReadZone((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                            if (!DMX_Is_Exist.ReadZone((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType))
                                                 return;
 
                                         // Here the scene number is passed without a byte cast,
                                         // unlike the other families.
-                                        if (!DMX_Is_Exist.SysrunTime((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                        if (!DMX_Is_Exist.SysrunTime((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType
                                                                                 , ZoneID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).SceneID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).SceneID
                                                                                 , bytLevel.ToList()
                                                                                 , GloableScenSceneLeveleTmp.Time))
                                             return;
@@ -409,16 +411,16 @@ namespace ZalteRo
                                         MHRCU MHRCU_Is_Exist = CsConst.myRcuMixModules.Where(P => P.DeviceType == deviceType && P.intDIndex == int_dIndex).FirstOrDefault<MHRCU>();
 
                                         if (MHRCU_Is_Exist.arayZoneChnInfo == null || MHRCU_Is_Exist.arayZoneChnInfo.Length != maxdimmer || MHRCU_Is_Exist.Areas == null)
-                                            if (!MHRCU_Is_Exist.ReadZone((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                            if (!MHRCU_Is_Exist.ReadZone((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType))
                                                 return;
 
-                                        if (!MHRCU_Is_Exist.SysrunTime((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                        if (!MHRCU_Is_Exist.SysrunTime((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType
                                                                                 , ZoneID
-                                                                                , (byte)(this.pnlTargetScene.Controls[i] as UserChannel).SceneID
+                                                                                , (byte)(pnlScenes.Controls[i] as UserChannel).SceneID
                                                                                 , bytLevel.ToList()
                                                                                 , GloableScenSceneLeveleTmp.Time))
                                             return;
@@ -434,16 +436,16 @@ namespace ZalteRo
                                         MixHotelModuleWithZone DryItem = CsConst.myDrys.Where(P => P.DeviceType == deviceType && P.intDIndex == int_dIndex).FirstOrDefault() as MixHotelModuleWithZone;
 
                                         if (DryItem.arayZoneChnInfo == null || DryItem.arayZoneChnInfo.Length != maxdimmer || DryItem.Areas == null)
-                                            if (!DryItem.ReadZone((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                            if (!DryItem.ReadZone((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType))
                                                 return;
 
-                                        if (!DryItem.SysrunTime((this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                                , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                        if (!DryItem.SysrunTime((pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                                , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                                 , deviceType
                                                                                 , ZoneID
-                                                                                , (byte)(this.pnlTargetScene.Controls[i] as UserChannel).SceneID
+                                                                                , (byte)(pnlScenes.Controls[i] as UserChannel).SceneID
                                                                                 , bytLevel.ToList()
                                                                                 , GloableScenSceneLeveleTmp.Time))
                                             return;
@@ -460,22 +462,22 @@ namespace ZalteRo
                     }
 
                     //修改备注
-                    if ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj != null)
+                    if ((pnlScenes.Controls[i] as UserChannel).Myobj != null)
                     {
                         byte[] TmpBuf;
                         byte[] RemarkBuf;
 
-                        if ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj is Dimmer.Channel)
+                        if ((pnlScenes.Controls[i] as UserChannel).Myobj is Dimmer.Channel)
                         {
-                            if (((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as Dimmer.Channel).Remark != (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text)
+                            if (((pnlScenes.Controls[i] as UserChannel).Myobj as Dimmer.Channel).Remark != (pnlScenes.Controls[i] as UserChannel).txtRemark.Text)
                             {
                                 // Buffer layout: byte 0 is the channel number, and bytes 1 to 20
                                 // are the remark. A new array is all zeros, so a shorter remark is
                                 // zero-padded. A longer one is cut to its first 20 bytes, so a
                                 // 25-byte remark sends bytes 0 to 19.
                                 TmpBuf = new byte[21];
-                                RemarkBuf = HDLUDP.StringToByte((this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text);
-                                TmpBuf[0] = (byte)(this.pnlTargetScene.Controls[i] as UserChannel).ChannelID;
+                                RemarkBuf = HDLUDP.StringToByte((pnlScenes.Controls[i] as UserChannel).txtRemark.Text);
+                                TmpBuf[0] = (byte)(pnlScenes.Controls[i] as UserChannel).ChannelID;
 
                                 if (RemarkBuf.Length > 20)
                                     Array.Copy(RemarkBuf, 0, TmpBuf, 1, 20);
@@ -489,15 +491,15 @@ namespace ZalteRo
                                 CsConst.bytParam1 = TmpBuf[0];
                                 if (CsConst.mySends.AddBufToSndList(TmpBuf
                                                                     , 0xF050
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                                                    , (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                    , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                     , false
                                                                     , true
                                                                     , true
-                                                                    , CsConst.minAllWirelessDeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType)
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).DevicestrIP))
+                                                                    , CsConst.minAllWirelessDeviceType.Contains((pnlScenes.Controls[i] as UserChannel).DeviceType)
+                                                                    , (pnlScenes.Controls[i] as UserChannel).DevicestrIP))
                                 {
-                                    ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as Dimmer.Channel).Remark = (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text;
+                                    ((pnlScenes.Controls[i] as UserChannel).Myobj as Dimmer.Channel).Remark = (pnlScenes.Controls[i] as UserChannel).txtRemark.Text;
                                 }
                                 else
                                 {
@@ -509,13 +511,13 @@ namespace ZalteRo
                                 CsConst.IsCheckParam1 = false;
                             }
                         }
-                        else if ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj is RelayChannel)
+                        else if ((pnlScenes.Controls[i] as UserChannel).Myobj is RelayChannel)
                         {
-                            if (((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as RelayChannel).Remark != (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text)
+                            if (((pnlScenes.Controls[i] as UserChannel).Myobj as RelayChannel).Remark != (pnlScenes.Controls[i] as UserChannel).txtRemark.Text)
                             {
                                 TmpBuf = new byte[21];
-                                RemarkBuf = HDLUDP.StringToByte((this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text);
-                                TmpBuf[0] = (byte)(this.pnlTargetScene.Controls[i] as UserChannel).ChannelID;
+                                RemarkBuf = HDLUDP.StringToByte((pnlScenes.Controls[i] as UserChannel).txtRemark.Text);
+                                TmpBuf[0] = (byte)(pnlScenes.Controls[i] as UserChannel).ChannelID;
 
                                 if (RemarkBuf.Length > 20)
                                     Array.Copy(RemarkBuf, 0, TmpBuf, 1, 20);
@@ -526,15 +528,15 @@ namespace ZalteRo
                                 CsConst.bytParam1 = TmpBuf[0];
                                 if (CsConst.mySends.AddBufToSndList(TmpBuf
                                                                     , 0xF050
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                                                    , (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                    , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                     , false
                                                                     , true
                                                                     , true
-                                                                    , CsConst.minAllWirelessDeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType)
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).DevicestrIP))
+                                                                    , CsConst.minAllWirelessDeviceType.Contains((pnlScenes.Controls[i] as UserChannel).DeviceType)
+                                                                    , (pnlScenes.Controls[i] as UserChannel).DevicestrIP))
                                 {
-                                    ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as RelayChannel).Remark = (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text;
+                                    ((pnlScenes.Controls[i] as UserChannel).Myobj as RelayChannel).Remark = (pnlScenes.Controls[i] as UserChannel).txtRemark.Text;
                                 }
                                 else
                                 {
@@ -544,23 +546,23 @@ namespace ZalteRo
                                 CsConst.IsCheckParam1 = false;
                             }
                         }
-                        else if ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj is DMX.Channel)
+                        else if ((pnlScenes.Controls[i] as UserChannel).Myobj is DMX.Channel)
                         {
-                            if (((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as DMX.Channel).Remark != (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text)
+                            if (((pnlScenes.Controls[i] as UserChannel).Myobj as DMX.Channel).Remark != (pnlScenes.Controls[i] as UserChannel).txtRemark.Text)
                             {
                                 TmpBuf = null;
 
                                 // 512-channel DMX types need a two-byte channel number, so the
                                 // remark starts at offset 2 and the buffer is 22 bytes.
-                                if (DMXDeviceTypeList.DMXWith512DeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType)
-                                    || DMXDeviceTypeList.DMXWith512NormalDeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType))
+                                if (DMXDeviceTypeList.DMXWith512DeviceType.Contains((pnlScenes.Controls[i] as UserChannel).DeviceType)
+                                    || DMXDeviceTypeList.DMXWith512NormalDeviceType.Contains((pnlScenes.Controls[i] as UserChannel).DeviceType))
                                 {
                                     TmpBuf = new byte[22];
-                                    RemarkBuf = HDLUDP.StringToByte((this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text);
+                                    RemarkBuf = HDLUDP.StringToByte((pnlScenes.Controls[i] as UserChannel).txtRemark.Text);
                                     // The channel number is split high byte first. Channel 300
                                     // becomes 1, 44, and channel 5 becomes 0, 5.
-                                    TmpBuf[0] = Convert.ToByte((this.pnlTargetScene.Controls[i] as UserChannel).ChannelID / 256);
-                                    TmpBuf[1] = Convert.ToByte((this.pnlTargetScene.Controls[i] as UserChannel).ChannelID % 256);
+                                    TmpBuf[0] = Convert.ToByte((pnlScenes.Controls[i] as UserChannel).ChannelID / 256);
+                                    TmpBuf[1] = Convert.ToByte((pnlScenes.Controls[i] as UserChannel).ChannelID % 256);
 
                                     // The limit is the same 20 bytes as in the one-byte layout.
                                     // CopyTo is used only when the remark fits in bytes 2 to 21.
@@ -576,18 +578,18 @@ namespace ZalteRo
                                     //设置昵称
                                     if (CsConst.mySends.AddBufToSndList(TmpBuf
                                                                         , 0xF050
-                                                                        , (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                        , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                                                        , (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                        , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                         , false
                                                                         , true
                                                                         , true
-                                                                        , CsConst.minAllWirelessDeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType)
-                                                                        , (this.pnlTargetScene.Controls[i] as UserChannel).DevicestrIP))
+                                                                        , CsConst.minAllWirelessDeviceType.Contains((pnlScenes.Controls[i] as UserChannel).DeviceType)
+                                                                        , (pnlScenes.Controls[i] as UserChannel).DevicestrIP))
                                     {
                                         // A 20 ms pause follows each successful 512-channel remark
                                         // before the next send.
                                         HDLUDP.TimeBetwnNext(20);
-                                        ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as DMX.Channel).Remark = (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text;
+                                        ((pnlScenes.Controls[i] as UserChannel).Myobj as DMX.Channel).Remark = (pnlScenes.Controls[i] as UserChannel).txtRemark.Text;
                                     }
                                     else
                                     {
@@ -601,8 +603,8 @@ namespace ZalteRo
                                     // Other DMX types use the same one-byte channel layout as
                                     // dimmers and relays.
                                     TmpBuf = new byte[21];
-                                    RemarkBuf = HDLUDP.StringToByte((this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text);
-                                    TmpBuf[0] = (byte)(this.pnlTargetScene.Controls[i] as UserChannel).ChannelID;
+                                    RemarkBuf = HDLUDP.StringToByte((pnlScenes.Controls[i] as UserChannel).txtRemark.Text);
+                                    TmpBuf[0] = (byte)(pnlScenes.Controls[i] as UserChannel).ChannelID;
 
 
                                     if (RemarkBuf.Length > 20)
@@ -615,15 +617,15 @@ namespace ZalteRo
                                     CsConst.bytParam1 = TmpBuf[0];
                                     if (CsConst.mySends.AddBufToSndList(TmpBuf
                                                                         , 0xF050
-                                                                        , (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                        , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                                                        , (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                        , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                         , false
                                                                         , true
                                                                         , true
-                                                                        , CsConst.minAllWirelessDeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType)
-                                                                        , (this.pnlTargetScene.Controls[i] as UserChannel).DevicestrIP))
+                                                                        , CsConst.minAllWirelessDeviceType.Contains((pnlScenes.Controls[i] as UserChannel).DeviceType)
+                                                                        , (pnlScenes.Controls[i] as UserChannel).DevicestrIP))
                                     {
-                                        ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as DMX.Channel).Remark = (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text;
+                                        ((pnlScenes.Controls[i] as UserChannel).Myobj as DMX.Channel).Remark = (pnlScenes.Controls[i] as UserChannel).txtRemark.Text;
                                     }
                                     else
                                     {
@@ -634,13 +636,13 @@ namespace ZalteRo
                                 }
                             }
                         }
-                        else if ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj is MHRCU.Channel)
+                        else if ((pnlScenes.Controls[i] as UserChannel).Myobj is MHRCU.Channel)
                         {
-                            if (((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark != (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text)
+                            if (((pnlScenes.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark != (pnlScenes.Controls[i] as UserChannel).txtRemark.Text)
                             {
                                 TmpBuf = new byte[21];
-                                RemarkBuf = HDLUDP.StringToByte((this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text);
-                                TmpBuf[0] = (byte)(this.pnlTargetScene.Controls[i] as UserChannel).ChannelID;
+                                RemarkBuf = HDLUDP.StringToByte((pnlScenes.Controls[i] as UserChannel).txtRemark.Text);
+                                TmpBuf[0] = (byte)(pnlScenes.Controls[i] as UserChannel).ChannelID;
 
                                 if (RemarkBuf.Length > 20)
                                     Array.Copy(RemarkBuf, 0, TmpBuf, 1, 20);
@@ -651,15 +653,15 @@ namespace ZalteRo
                                 CsConst.bytParam1 = TmpBuf[0];
                                 if (CsConst.mySends.AddBufToSndList(TmpBuf
                                                                     , 0xF050
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                                                    , (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                    , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                     , false
                                                                     , true
                                                                     , true
-                                                                    , CsConst.minAllWirelessDeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType)
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).DevicestrIP))
+                                                                    , CsConst.minAllWirelessDeviceType.Contains((pnlScenes.Controls[i] as UserChannel).DeviceType)
+                                                                    , (pnlScenes.Controls[i] as UserChannel).DevicestrIP))
                                 {
-                                    ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark = (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text;
+                                    ((pnlScenes.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark = (pnlScenes.Controls[i] as UserChannel).txtRemark.Text;
                                 }
                                 else
                                 {
@@ -669,13 +671,13 @@ namespace ZalteRo
                                 CsConst.IsCheckParam1 = false;
                             }
                         }
-                        else if ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj is MHRCU.Channel)
+                        else if ((pnlScenes.Controls[i] as UserChannel).Myobj is MHRCU.Channel)
                         {
-                            if (((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark != (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text)
+                            if (((pnlScenes.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark != (pnlScenes.Controls[i] as UserChannel).txtRemark.Text)
                             {
                                 TmpBuf = new byte[21];
-                                RemarkBuf = HDLUDP.StringToByte((this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text);
-                                TmpBuf[0] = (byte)(this.pnlTargetScene.Controls[i] as UserChannel).ChannelID;
+                                RemarkBuf = HDLUDP.StringToByte((pnlScenes.Controls[i] as UserChannel).txtRemark.Text);
+                                TmpBuf[0] = (byte)(pnlScenes.Controls[i] as UserChannel).ChannelID;
 
                                 if (RemarkBuf.Length > 20)
                                     Array.Copy(RemarkBuf, 0, TmpBuf, 1, 20);
@@ -686,15 +688,15 @@ namespace ZalteRo
                                 CsConst.bytParam1 = TmpBuf[0];
                                 if (CsConst.mySends.AddBufToSndList(TmpBuf
                                                                     , 0xF050
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).SubnetID
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).DeviceID
+                                                                    , (pnlScenes.Controls[i] as UserChannel).SubnetID
+                                                                    , (pnlScenes.Controls[i] as UserChannel).DeviceID
                                                                     , false
                                                                     , true
                                                                     , true
-                                                                    , CsConst.minAllWirelessDeviceType.Contains((this.pnlTargetScene.Controls[i] as UserChannel).DeviceType)
-                                                                    , (this.pnlTargetScene.Controls[i] as UserChannel).DevicestrIP))
+                                                                    , CsConst.minAllWirelessDeviceType.Contains((pnlScenes.Controls[i] as UserChannel).DeviceType)
+                                                                    , (pnlScenes.Controls[i] as UserChannel).DevicestrIP))
                                 {
-                                    ((this.pnlTargetScene.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark = (this.pnlTargetScene.Controls[i] as UserChannel).txtRemark.Text;
+                                    ((pnlScenes.Controls[i] as UserChannel).Myobj as MHRCU.Channel).Remark = (pnlScenes.Controls[i] as UserChannel).txtRemark.Text;
                                 }
                                 else
                                 {

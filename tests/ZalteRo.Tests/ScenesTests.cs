@@ -258,6 +258,22 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void SaveInTheZoneViewSendsTheSceneShown()
+        {
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 60, 20 });
+            using (AnswerOK())
+                Call(frm, "tsbSave_Click", null, EventArgs.Empty);
+            Pump(frm);
+            frm.Close();
+
+            Dimmer read = new Dimmer { DevicestrIP = "" };
+            Assert.True(read.ReadZone(1, 10, 600));
+            Assert.True(read.ReadOneSceneInfo(1, 10, 600, 1, 1));
+            Assert.Equal(new byte[] { 60, 20 }, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).light.Take(2).ToArray());
+        }
+
+        [Fact]
         public void SceneNamesAreSyncedUnderTheirOwnZoneAndDevice()
         {
             // "Dinner" in zone 1 of 1-10, "Night" in zone 2 of 1-11 (the device and zone left open).
