@@ -154,6 +154,7 @@ namespace ZalteRo
                         if (udd == null)
                             udd = new MethodInvoker(delegate()
                             {
+                                RefreshChannelPercent(temp); // the levels read go on the device's channel rows
                             }
                             );
                         this.Invoke(udd);

@@ -257,6 +257,11 @@ namespace ZalteRo.Tests
             return frm;
         }
 
+        static UserChannel Row(FrmGloableScene frm, string panel, byte channel)
+        {
+            return Field<System.Windows.Forms.Panel>(frm, panel).Controls.OfType<UserChannel>().Single(c => c.ChannelID == channel);
+        }
+
         [Fact]
         public void SaveInTheZoneViewSendsTheSceneShown()
         {
@@ -287,6 +292,23 @@ namespace ZalteRo.Tests
 
             Assert.Equal("Dinner", ZoneSceneCommands.ReadSceneRemark(1, 10, 600, "", 1, 1));
             Assert.Equal("Night", ZoneSceneCommands.ReadSceneRemark(1, 11, 601, "", 2, 1));
+        }
+
+        [Fact]
+        public void CurrentLevelsReadShowOnTheSceneRows()
+        {
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 80, 30 });
+            // On site, channels 1 and 2 of 1-10 are at 70 % and 35 % (channel control 0x0031).
+            foreach (byte[] level in new[] { new byte[] { 1, 70, 0, 0 }, new byte[] { 2, 35, 0, 0 } })
+                Assert.True(CsConst.mySends.AddBufToSndList(level, 0x0031, 1, 10, false, true, true, false, ""));
+            using (AnswerOK())
+                Call(frm, "tsbReadLevel_Click", null, EventArgs.Empty);
+            Pump(frm);
+
+            Assert.Equal("70", Row(frm, "pnlScene2", 1).txtLevel.Text);
+            Assert.Equal("35", Row(frm, "pnlScene2", 2).txtLevel.Text);
+            frm.Close();
         }
 
         [Fact]
