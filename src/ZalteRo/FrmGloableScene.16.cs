@@ -177,6 +177,9 @@ namespace ZalteRo
                 if (isLoadScene || isLoad) return;
                 if (GloableScenTmp == null || dgvScenes.CurrentRow == null || dgvScenes.RowCount == 0) return;
                 byte CurSceneID = Convert.ToByte(dgvScenes[0, dgvScenes.CurrentRow.Index].Value.ToString());
+                // Mono's grid raises this twice for one change of row: the second time, the load of
+                // that row is already running (restarting it could end before its rows are added).
+                if (e != null && myBackgroundWorker != null && myBackgroundWorker.IsBusy && CurrentSelectSceneIndex == dgvScenes.CurrentRow.Index) return;
                 // A load still running is stopped; its completion clears the scene panel and starts
                 // the load of this row, whose rows are added once it has.
                 if (myBackgroundWorker != null && myBackgroundWorker.IsBusy)

@@ -341,9 +341,9 @@ namespace ZalteRo
                     {
                         if (pnlChannel4.Controls[i] is UserChannel)
                         {
-                            // A channel already stored in the global scene list for this scene and
-                            // device is hidden, because it is shown in the scene panel instead.
-                            IEnumerable<GloableScen> temp = CsConst.myGloableScene.Where(P => { return P.SceneID == (this.pnlChannel4.Controls[i] as UserChannel).SceneID && P.SubnetID == (this.pnlChannel4.Controls[i] as UserChannel).SubnetID && P.DevID == (this.pnlChannel4.Controls[i] as UserChannel).DevID && P.DevType == (this.pnlChannel4.Controls[i] as UserChannel).DevType; });
+                            // A channel that already has a row in the open scene is hidden, because
+                            // it is shown in the scene panel instead.
+                            IEnumerable<UserChannel> temp = pnlScene2.Controls.OfType<UserChannel>().Where(P => { return P.ChannelID == (this.pnlChannel4.Controls[i] as UserChannel).ChannelID && P.SubnetID == (this.pnlChannel4.Controls[i] as UserChannel).SubnetID && P.DevID == (this.pnlChannel4.Controls[i] as UserChannel).DevID && P.DevType == (this.pnlChannel4.Controls[i] as UserChannel).DevType; });
                             if (temp != null && temp.Count() > 0)
                             {
                                 pnlChannel4.Controls[i].Visible = false;

@@ -312,6 +312,22 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ChannelListHidesOnlyTheChannelsOfTheOpenScene()
+        {
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 80 });
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+            foreach (int scene in new[] { 2, 0 })
+            {
+                scenes.CurrentCell = scenes[0, scene];
+                Pump(frm);
+                Assert.False(Row(frm, "pnlChannel4", 1).Visible); // it has its row in the scene
+                Assert.True(new byte[] { 2, 3, 4 }.All(c => Row(frm, "pnlChannel4", c).Visible));
+            }
+            frm.Close();
+        }
+
+        [Fact]
         public void LogicTableLinkedInTheConnectDialogIsReadBack()
         {
             // The logic module 4-5 (type 950): block 1 with tables 1 and 2; table 1's input 2 is linked to table 2.
