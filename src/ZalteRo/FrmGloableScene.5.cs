@@ -372,6 +372,10 @@ namespace ZalteRo
                     FrmDownloadShow frmReadSceneInfoTmp = new FrmDownloadShow(CurrentSelectedZoneID, CurSceneID, pnlScene2);
                     frmReadSceneInfoTmp.TaskEvent5 += new FrmDownloadShow.TaskDelegate5(frmReadSceneInfoTmp_TaskEvent);
                     frmReadSceneInfoTmp.ShowDialog();
+                    // The row shows the scene's run time as the read left it (read from the device with the scene).
+                    GloableSceneList sceneShown = GloableScenTmp.myGloableSceneList.Where(P => P.SubnetID == CurSubnetID && P.DeviceID == CurDeviceID && P.SceneID == CurSceneID).FirstOrDefault();
+                    if (sceneShown != null && Convert.ToString(dgvScenes[SceneRuntimeIndex, dgvScenes.CurrentRow.Index].Value) != sceneShown.strSceneruntime)
+                        dgvScenes[SceneRuntimeIndex, dgvScenes.CurrentRow.Index].Value = sceneShown.strSceneruntime;
                 }
 
             }

@@ -39,13 +39,13 @@ namespace ZalteRo
                         int byMaxChannel = (MyPanel.Controls[i] as UserChannel).MaxChannelCount;
                         String strDevIP=(MyPanel.Controls[i] as UserChannel).DevicestrIP;
 
-                        // A device already has an entry for this zone when one with the same
-                        // subnet and device ID exists. Device type is not part of the match. The
-                        // first branch creates an entry and the else branch only overwrites
-                        // LevelList on the existing one. If no global scene has intGloableSceIndex
-                        // equal to ZoneID, FirstOrDefault gives null and this line throws into the
-                        // catch below.
-                        if (CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID &&  q.DeviceID == DevID).Count() == 0)
+                        // A device already has an entry for this scene of the zone when one with
+                        // the same subnet, device ID and scene exists. Device type is not part of
+                        // the match. The first branch creates an entry and the else branch only
+                        // overwrites LevelList on the existing one. If no global scene has
+                        // intGloableSceIndex equal to ZoneID, FirstOrDefault gives null and this
+                        // line throws into the catch below.
+                        if (CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID &&  q.DeviceID == DevID && q.SceneID == CurSceneID).Count() == 0)
                         {
                             // The lookup needs an online record with a matching IP, device type
                             // and a non-negative index. If none matches, the intDIndex access
@@ -93,11 +93,12 @@ namespace ZalteRo
                                 {
                                     //只保存当前场景的亮度
                                     myInfo.LevelList = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().light;
+                                    myInfo.Time = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().Time;
                                 }
 
                                 myInfo.DevicestrIP = strDevIP;
                                 // This appends to the zone's list. The Count() == 0 check above is
-                                // what keeps one entry per subnet and device pair.
+                                // what keeps one entry per subnet, device and scene.
                                 CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Add(myInfo);
                             }
                             else if (CsConst.myRelays.Where(p => p.SubnetID == SubID && p.DeviceID == DevID && p.DeviceType == byDevType).Count() > 0)
@@ -124,6 +125,7 @@ namespace ZalteRo
                                 {
                                     //只保存当前场景的亮度
                                     myInfo.LevelList = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().light;
+                                    myInfo.Time = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().Time;
                                 }
 
                                 myInfo.DevicestrIP = strDevIP;
@@ -153,6 +155,7 @@ namespace ZalteRo
                                 {
                                     //只保存当前场景的亮度
                                     myInfo.LevelList = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().light;
+                                    myInfo.Time = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().Time;
                                 }
 
                                 myInfo.DevicestrIP = strDevIP;
@@ -194,6 +197,7 @@ namespace ZalteRo
                                 {
                                     //只保存当前场景的亮度
                                     myInfo.LevelList = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().light;
+                                    myInfo.Time = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().Time;
                                 }
 
                                 myInfo.DevicestrIP = strDevIP;
@@ -226,11 +230,17 @@ namespace ZalteRo
                                 {
                                     //只保存当前场景的亮度
                                     myInfo.LevelList = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().light;
+                                    myInfo.Time = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault().Scen.Where(q => q.Sindex == CurSceneID).FirstOrDefault().Time;
                                 }
 
                                 myInfo.DevicestrIP = strDevIP;
                                 CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Add(myInfo);
                             }
+                            // The run time read with the levels is the scene's run time in the zone's scene list.
+                            GloableScen zoneRead = CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault();
+                            foreach (GloableSceneList sceneRead in zoneRead.myGloableSceneList.Where(q => q.SubnetID == SubID && q.DeviceID == DevID && q.SceneID == CurSceneID))
+                                foreach (GloableScenSceneLevele levelsRead in zoneRead.myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID && q.SceneID == CurSceneID))
+                                    sceneRead.SceneRuntime = levelsRead.Time;
                         }
                         else
                         {
@@ -253,10 +263,10 @@ namespace ZalteRo
                                     // unchanged.
                                     if (myArea.Scen != null && myArea.Scen.Count() > 0 && myArea.Scen.Where(p=>p.Sindex== CurSceneID).Count()>0)
                                     { 
-                                        // The existing entry is found by subnet and device ID, the
-                                        // same key used in the existence check. The model's light
-                                        // list is assigned by reference.
-                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID).FirstOrDefault().LevelList
+                                        // The existing entry is found by subnet, device ID and
+                                        // scene, the same key used in the existence check. The
+                                        // model's light list is assigned by reference.
+                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID && q.SceneID == CurSceneID).FirstOrDefault().LevelList
                                        = myArea.Scen.Where(p=>p.Sindex== CurSceneID).FirstOrDefault().light;
                                     }
                                 }
@@ -272,7 +282,7 @@ namespace ZalteRo
                                     Relay.Area myArea = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault();
                                     if (myArea.Scen != null && myArea.Scen.Count() > 0 && myArea.Scen.Where(p => p.Sindex == CurSceneID).Count() > 0)
                                     {
-                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID).FirstOrDefault().LevelList
+                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID && q.SceneID == CurSceneID).FirstOrDefault().LevelList
                                        = myArea.Scen.Where(p => p.Sindex == CurSceneID).FirstOrDefault().light;
                                     }
                                 }
@@ -288,7 +298,7 @@ namespace ZalteRo
                                     DMX.Area myArea = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault();
                                     if (myArea.Scen != null && myArea.Scen.Count() > 0 && myArea.Scen.Where(p => p.Sindex == CurSceneID).Count() > 0)
                                     {
-                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID).FirstOrDefault().LevelList
+                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID && q.SceneID == CurSceneID).FirstOrDefault().LevelList
                                        = myArea.Scen.Where(p => p.Sindex == CurSceneID).FirstOrDefault().light;
                                     }
                                 }
@@ -304,7 +314,7 @@ namespace ZalteRo
                                     MixHotelModuleWithZone.Area myArea = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault();
                                     if (myArea.Scen != null && myArea.Scen.Count() > 0 && myArea.Scen.Where(p => p.Sindex == CurSceneID).Count() > 0)
                                     {
-                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID).FirstOrDefault().LevelList
+                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID && q.SceneID == CurSceneID).FirstOrDefault().LevelList
                                        = myArea.Scen.Where(p => p.Sindex == CurSceneID).FirstOrDefault().light;
                                     }
                                 }
@@ -320,7 +330,7 @@ namespace ZalteRo
                                     MHRCU.Area myArea = myVCModel.Areas.Where(p => p.intAreaIndex == ZoneID).FirstOrDefault();
                                     if (myArea.Scen != null && myArea.Scen.Count() > 0 && myArea.Scen.Where(p => p.Sindex == CurSceneID).Count() > 0)
                                     {
-                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID).FirstOrDefault().LevelList
+                                        CsConst.myGloableScene.Where(p => p.intGloableSceIndex == ZoneID).FirstOrDefault().myGloableScenSceneLevele.Where(q => q.SubnetID == SubID && q.DeviceID == DevID && q.SceneID == CurSceneID).FirstOrDefault().LevelList
                                        = myArea.Scen.Where(p => p.Sindex == CurSceneID).FirstOrDefault().light;
                                     }
                                 }

@@ -312,6 +312,38 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ScenesAreReadBackFromTheDeviceInANewProject()
+        {
+            // On the device: channels 1 and 2 of 1-10 in zone 1; scene 2 at 55 % and 25 %, run time 7 s.
+            FrmGloableScene frm = NewZoneView();
+            frm.Close();
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 1, 0, 0 }, 0xF014, 1, 10, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 0, 0, 0 }, 0xF074, 1, 10, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 2, 55, 25 }, 0xF074, 1, 10, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 2, 0, 7, 0 }, 0xF07A, 1, 10, false, true, true, false, ""));
+
+            // A new project: the device chosen, its zone opened (scene 0 read first), then scene 2.
+            CsConst.myGloableScene = new List<GloableScen>();
+            frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty);
+            ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
+            devices.SelectedIndex = devices.Items.IndexOf("1-10\\");
+            Pump(frm);
+            UserZoneID zone = Field<System.Windows.Forms.Panel>(frm, "pnlZone2").Controls.OfType<UserZoneID>().Single();
+            Call(zone, "lbNum_Click", zone, EventArgs.Empty);
+            Pump(frm);
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+            scenes.CurrentCell = scenes[0, 2];
+            Pump(frm);
+
+            Assert.Equal("55", Row(frm, "pnlScene2", 1).txtLevel.Text);
+            Assert.Equal("25", Row(frm, "pnlScene2", 2).txtLevel.Text);
+            Assert.Equal("00:07", scenes[2, 2].Value);
+            frm.Close();
+        }
+
+        [Fact]
         public void ChannelListHidesOnlyTheChannelsOfTheOpenScene()
         {
             FrmGloableScene frm = NewZoneView();
