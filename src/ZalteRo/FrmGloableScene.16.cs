@@ -261,12 +261,15 @@ namespace ZalteRo
             btnAddScene_SizeChanged(btnAddScene, null);
         }
 
-        /// <summary>A scene row added by the add-scene dialog is opened at once.</summary>
+        /// <summary>
+        /// A scene row added otherwise than by the add-scene dialog is opened at once; while that
+        /// dialog is open the current cell stays (opening a scene would take the focus from it).
+        /// </summary>
         private void dgvScenes_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             try
             {
-                if (isLoadScene || isLoad) return;
+                if (isLoadScene || isLoad || isAddScene) return;
                 dgvScenes.CurrentCell = dgvScenes[0, e.RowIndex + e.RowCount - 1];
             }
             catch (Exception ex)

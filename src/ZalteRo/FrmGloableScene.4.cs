@@ -68,12 +68,14 @@ namespace ZalteRo
                 // grid's top.
                 FrmBorderTmp.Location = new Point(dgvScenes.PointToScreen(dgvScenes.Location).X + clS1.Width + clS2.Width, dgvScenes.PointToScreen(dgvScenes.Location).Y);
 
+                isAddScene = true; // while the dialog is open, the rows it adds are not opened
                 FrmBorderTmp.ShowDialog();
             }
             catch
             {
                 
             }
+            isAddScene = false;
         }
 
         /// <summary>

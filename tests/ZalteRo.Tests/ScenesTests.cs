@@ -360,6 +360,45 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void SceneAbove12AddedInTheDialogKeepsItsWholeRemark()
+        {
+            // DMX 3-40 (type 10, 99 scenes) as opened from the hub: online with its model, no zones.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[48], 0xF014, 3, 40, false, true, true, false, ""));
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 3, bytDev = 40, DeviceType = 10, intDIndex = 40, DevName = "3-40\\", strIP = "" } };
+            CsConst.myDmxs = new List<DMX> { new DMX { DIndex = 40, DeviceType = 10, SubnetID = 3, DeviceID = 40, DevicestrIP = "" } };
+            CsConst.myDmxs[0].ReadDefaultInfo();
+            CsConst.myGloableScene = new List<GloableScen>();
+            File.Delete(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName, "myGloableScene.dat"));
+            FrmGloableScene frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty);
+            MakeScene(frm, "3-40\\", new byte[] { 1 }, new byte[] { 50 });
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+
+            // The add-scene dialog: "Stage" typed letter by letter into scene 13's remark.
+            int current = -1;
+            using (OnDialog<FrmBorder>(dialog =>
+            {
+                TextBox remark = Field<TextBox>(Descendants(dialog).OfType<UserZoneID>().Single(z => z.ZoneID == 13), "txtRemark");
+                foreach (int n in Enumerable.Range(1, 5))
+                {
+                    remark.Text = "Stage".Substring(0, n);
+                    Application.DoEvents();
+                }
+                current = scenes.CurrentRow.Index;
+                dialog.Close();
+            }))
+                Call(frm, "btnAddScene_Click", null, EventArgs.Empty);
+            Pump(frm);
+
+            Assert.Equal(1, current); // scene 1 stays open while the dialog is
+            Assert.Equal("Stage", CsConst.myGloableScene.Single().myGloableSceneList.Single(l => l.SceneID == 13).SceneRemark);
+            Assert.Equal("Stage", scenes[1, 13].Value);
+            frm.Close();
+        }
+
+        [Fact]
         public void LogicTableLinkedInTheConnectDialogIsReadBack()
         {
             // The logic module 4-5 (type 950): block 1 with tables 1 and 2; table 1's input 2 is linked to table 2.
