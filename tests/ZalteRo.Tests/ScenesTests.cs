@@ -11,9 +11,10 @@ namespace ZalteRo.Tests
 {
     /// <summary>
     /// Global scenes over two dimmers of the bus stand-in (1-10 type 600 and 1-11 type 601 of its
-    /// devices file): scene levels and run times saved by FrmGloableScene and read back, the
-    /// project file of the global scenes, a channel row of a scene, and a scene channel's level
-    /// output on site (held by the device, as its current levels read back).
+    /// devices file) and its DMX 3-40: scene levels, run times and names saved by FrmGloableScene
+    /// and read back, the project file of the global scenes, a channel row of a scene, a scene
+    /// channel's level output on site (held by the device, as its current levels read back), the
+    /// current levels read onto the scene rows, the channel list and scenes added above 12.
     /// </summary>
     [Collection("Bus")]
     public class ScenesTests
@@ -30,10 +31,12 @@ namespace ZalteRo.Tests
         {
             DateTime end = DateTime.Now.AddSeconds(20);
             DateTime quiet = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end && (DateTime.Now < quiet || IsBusy(frm) || Application.OpenForms.OfType<FrmDownloadShow>().Any()))
+            while (DateTime.Now < end && DateTime.Now < quiet)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
+                // quiet for ms after the load ends (its completion, which opens the read, comes after)
+                if (IsBusy(frm) || Application.OpenForms.OfType<FrmDownloadShow>().Any()) quiet = DateTime.Now.AddMilliseconds(ms);
             }
         }
 
@@ -84,11 +87,12 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// Device 1-10 or 1-11 chosen on the zone view; zone 1 ("Hall") added through the add-zone
-        /// dialog and opened; scene 1 chosen; the given channels dropped into it from the channel
-        /// list with their levels; run time 5 s and remark "Dinner" entered in the scene grid.
+        /// The device chosen on the zone view; the zone (1 unless given, remark "Hall") added through
+        /// the add-zone dialog and opened; scene 1 chosen; the given channels dropped into it from
+        /// the channel list with their levels; run time 5 s and the remark ("Dinner" unless given)
+        /// entered in the scene grid.
         /// </summary>
-        static void MakeScene(FrmGloableScene frm, string device, byte[] channels, byte[] levels)
+        static void MakeScene(FrmGloableScene frm, string device, byte[] channels, byte[] levels, byte zoneID = 1, string remark = "Dinner")
         {
             ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
             devices.SelectedIndex = devices.Items.IndexOf(device);
@@ -96,10 +100,10 @@ namespace ZalteRo.Tests
             System.Windows.Forms.Panel zones = Field<System.Windows.Forms.Panel>(frm, "pnlZone2");
             Assert.Empty(zones.Controls.OfType<UserZoneID>());
 
-            // The add-zone dialog: zone 1 gets its remark and is ticked, then the dialog is closed.
+            // The add-zone dialog: the zone gets its remark and is ticked, then the dialog is closed.
             using (OnDialog<FrmBorder>(dialog =>
             {
-                UserZoneID row = Descendants(dialog).OfType<UserZoneID>().Single(z => z.ZoneID == 1);
+                UserZoneID row = Descendants(dialog).OfType<UserZoneID>().Single(z => z.ZoneID == zoneID);
                 Field<TextBox>(row, "txtRemark").Text = "Hall";
                 Field<CheckBox>(row, "chbSelect").Checked = true;
                 dialog.Close();
@@ -127,7 +131,7 @@ namespace ZalteRo.Tests
                 Call(row, "txtLevel_Leave", row.txtLevel, EventArgs.Empty);
             }
             scenes[2, 1].Value = "00:05";
-            scenes[1, 1].Value = "Dinner";
+            scenes[1, 1].Value = remark;
         }
 
         static void Call(object target, string method, params object[] args)
@@ -224,6 +228,174 @@ namespace ZalteRo.Tests
             Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 10, false, true, true, false, ""));
             Assert.Equal(4, CsConst.myReceiveTmp.myRevBuf[25]);
             Assert.Equal(45, CsConst.myReceiveTmp.myRevBuf[26]);
+        }
+
+        /// <summary>
+        /// A new project over dimmers 1-10 and 1-11 as added from the hub (online, each with its
+        /// model, no zones on the devices), its Global Scenes form open in the zone view.
+        /// </summary>
+        static FrmGloableScene NewZoneView()
+        {
+            // The form's scene load completes on the UI thread, as it does in the program.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            foreach (byte dev in new byte[] { 10, 11 })
+                Assert.True(CsConst.mySends.AddBufToSndList(new byte[dev == 10 ? 4 : 6], 0xF014, 1, dev, false, true, true, false, ""));
+            CsConst.myOnlines = new List<DevOnLine>();
+            CsConst.myDimmers = new List<Dimmer>();
+            CsConst.myGloableScene = new List<GloableScen>();
+            foreach (byte dev in new byte[] { 10, 11 })
+            {
+                CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = dev, DeviceType = dev == 10 ? 600 : 601, intDIndex = dev - 9, DevName = "1-" + dev + "\\", strIP = "" });
+                RENVETOSysPF.AddItsDefaultSettings(dev == 10 ? 600 : 601, dev - 9, "1-" + dev + "\\", "", "");
+            }
+            CsConst.strProjectName = "ScenesTests";
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName));
+            File.Delete(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName, "myGloableScene.dat"));
+            FrmGloableScene frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // Switch view: zones
+            return frm;
+        }
+
+        static UserChannel Row(FrmGloableScene frm, string panel, byte channel)
+        {
+            return Field<System.Windows.Forms.Panel>(frm, panel).Controls.OfType<UserChannel>().Single(c => c.ChannelID == channel);
+        }
+
+        [Fact]
+        public void SaveInTheZoneViewSendsTheSceneShown()
+        {
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 60, 20 });
+            using (AnswerOK())
+                Call(frm, "tsbSave_Click", null, EventArgs.Empty);
+            Pump(frm);
+            frm.Close();
+
+            Dimmer read = new Dimmer { DevicestrIP = "" };
+            Assert.True(read.ReadZone(1, 10, 600));
+            Assert.True(read.ReadOneSceneInfo(1, 10, 600, 1, 1));
+            Assert.Equal(new byte[] { 60, 20 }, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).light.Take(2).ToArray());
+        }
+
+        [Fact]
+        public void SceneNamesAreSyncedUnderTheirOwnZoneAndDevice()
+        {
+            // "Dinner" in zone 1 of 1-10, "Night" in zone 2 of 1-11 (the device and zone left open).
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 80 }, 1, "Dinner");
+            MakeScene(frm, "1-11\\", new byte[] { 3 }, new byte[] { 50 }, 2, "Night");
+            using (AnswerOK())
+                Call(frm, "tsbRemark_Click", null, EventArgs.Empty);
+            Pump(frm);
+            frm.Close();
+
+            Assert.Equal("Dinner", ZoneSceneCommands.ReadSceneRemark(1, 10, 600, "", 1, 1));
+            Assert.Equal("Night", ZoneSceneCommands.ReadSceneRemark(1, 11, 601, "", 2, 1));
+        }
+
+        [Fact]
+        public void CurrentLevelsReadShowOnTheSceneRows()
+        {
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 80, 30 });
+            // On site, channels 1 and 2 of 1-10 are at 70 % and 35 % (channel control 0x0031).
+            foreach (byte[] level in new[] { new byte[] { 1, 70, 0, 0 }, new byte[] { 2, 35, 0, 0 } })
+                Assert.True(CsConst.mySends.AddBufToSndList(level, 0x0031, 1, 10, false, true, true, false, ""));
+            using (AnswerOK())
+                Call(frm, "tsbReadLevel_Click", null, EventArgs.Empty);
+            Pump(frm);
+
+            Assert.Equal("70", Row(frm, "pnlScene2", 1).txtLevel.Text);
+            Assert.Equal("35", Row(frm, "pnlScene2", 2).txtLevel.Text);
+            frm.Close();
+        }
+
+        [Fact]
+        public void ScenesAreReadBackFromTheDeviceInANewProject()
+        {
+            // On the device: channels 1 and 2 of 1-10 in zone 1; scene 2 at 55 % and 25 %, run time 7 s.
+            FrmGloableScene frm = NewZoneView();
+            frm.Close();
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 1, 0, 0 }, 0xF014, 1, 10, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 0, 0, 0 }, 0xF074, 1, 10, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 2, 55, 25 }, 0xF074, 1, 10, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 2, 0, 7, 0 }, 0xF07A, 1, 10, false, true, true, false, ""));
+
+            // A new project: the device chosen, its zone opened (scene 0 read first), then scene 2.
+            CsConst.myGloableScene = new List<GloableScen>();
+            frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty);
+            ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
+            devices.SelectedIndex = devices.Items.IndexOf("1-10\\");
+            Pump(frm);
+            UserZoneID zone = Field<System.Windows.Forms.Panel>(frm, "pnlZone2").Controls.OfType<UserZoneID>().Single();
+            Call(zone, "lbNum_Click", zone, EventArgs.Empty);
+            Pump(frm);
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+            scenes.CurrentCell = scenes[0, 2];
+            Pump(frm);
+
+            Assert.Equal("55", Row(frm, "pnlScene2", 1).txtLevel.Text);
+            Assert.Equal("25", Row(frm, "pnlScene2", 2).txtLevel.Text);
+            Assert.Equal("00:07", scenes[2, 2].Value);
+            frm.Close();
+        }
+
+        [Fact]
+        public void ChannelListHidesOnlyTheChannelsOfTheOpenScene()
+        {
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 80 });
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+            foreach (int scene in new[] { 2, 0 })
+            {
+                scenes.CurrentCell = scenes[0, scene];
+                Pump(frm);
+                Assert.False(Row(frm, "pnlChannel4", 1).Visible); // it has its row in the scene
+                Assert.True(new byte[] { 2, 3, 4 }.All(c => Row(frm, "pnlChannel4", c).Visible));
+            }
+            frm.Close();
+        }
+
+        [Fact]
+        public void SceneAbove12AddedInTheDialogKeepsItsWholeRemark()
+        {
+            // DMX 3-40 (type 10, 99 scenes) as opened from the hub: online with its model, no zones.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[48], 0xF014, 3, 40, false, true, true, false, ""));
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 3, bytDev = 40, DeviceType = 10, intDIndex = 40, DevName = "3-40\\", strIP = "" } };
+            CsConst.myDmxs = new List<DMX> { new DMX { DIndex = 40, DeviceType = 10, SubnetID = 3, DeviceID = 40, DevicestrIP = "" } };
+            CsConst.myDmxs[0].ReadDefaultInfo();
+            CsConst.myGloableScene = new List<GloableScen>();
+            File.Delete(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName, "myGloableScene.dat"));
+            FrmGloableScene frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty);
+            MakeScene(frm, "3-40\\", new byte[] { 1 }, new byte[] { 50 });
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+
+            // The add-scene dialog: "Stage" typed letter by letter into scene 13's remark.
+            int current = -1;
+            using (OnDialog<FrmBorder>(dialog =>
+            {
+                TextBox remark = Field<TextBox>(Descendants(dialog).OfType<UserZoneID>().Single(z => z.ZoneID == 13), "txtRemark");
+                foreach (int n in Enumerable.Range(1, 5))
+                {
+                    remark.Text = "Stage".Substring(0, n);
+                    Application.DoEvents();
+                }
+                current = scenes.CurrentRow.Index;
+                dialog.Close();
+            }))
+                Call(frm, "btnAddScene_Click", null, EventArgs.Empty);
+            Pump(frm);
+
+            Assert.Equal(1, current); // scene 1 stays open while the dialog is
+            Assert.Equal("Stage", CsConst.myGloableScene.Single().myGloableSceneList.Single(l => l.SceneID == 13).SceneRemark);
+            Assert.Equal("Stage", scenes[1, 13].Value);
+            frm.Close();
         }
 
         [Fact]
