@@ -403,6 +403,13 @@ namespace ZalteRo
                 if (root.Exists)
                 {
                     root.Delete(true);
+                    // The project leaves the project list and its file, and the start no longer opens it.
+                    string strName = dgvTable[2, dgvTable.CurrentRow.Index].Value.ToString();
+                    CsConst.myProgramData.RemoveAll(p => p.ProgramName == strName);
+                    using (FileStream fStream = new FileStream(sProjectsFilePath + @"myProgramDataList.dat", FileMode.Create))
+                        new BinaryFormatter().Serialize(fStream, CsConst.myProgramData);
+                    IniFile mstrINI = new IniFile(Application.StartupPath + @"\ini\Default.ini");
+                    if (mstrINI.IniReadValue("WizardSetup", "ProjectName", "") == strName) mstrINI.IniWriteValue("WizardSetup", "ProjectName", "");
                     dgvTable.Rows.RemoveAt(dgvTable.CurrentRow.Index);
                 }
             }

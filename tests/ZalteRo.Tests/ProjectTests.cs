@@ -34,15 +34,15 @@ namespace ZalteRo.Tests
             return m.Invoke(target, args);
         }
 
-        private static FrmProject NewChooser()
+        private static FrmProject NewChooser(string root = null)
         {
             Directory.CreateDirectory(ProjectRoot);
             Directory.CreateDirectory(ListRoot);
             CsConst.mstrINIDefault = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "LAN0.ini"));
             CsConst.MyEditMode = 2;
             FrmProject frm = new FrmProject(true);
-            typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ListRoot);
-            typeof(FrmProject).GetField("sProjectsFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ListRoot);
+            typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, root ?? ListRoot);
+            typeof(FrmProject).GetField("sProjectsFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, root ?? ListRoot);
             return frm;
         }
 
@@ -109,6 +109,29 @@ namespace ZalteRo.Tests
             Call(frm, "tsmDel_Click", null, EventArgs.Empty);
             Assert.False(Directory.Exists(ListRoot + name));
             Assert.Equal(-1, RowOf(frm, name));
+        }
+
+        [Fact]
+        public void DeletedProjectIsNeitherListedNorOpenedAfterARestart()
+        {
+            string name = MakeProject();
+            KeepingDefaultIni(() =>
+            {
+                // Closing its page saved it: the project list file and the ini name the start opens.
+                RENVETOSysPF.saveProjectAllData();
+                FrmProject frm = NewChooser(ProjectRoot);
+                Call(frm, "DisPlayProjectToDataGridView");
+                DataGridView dgv = Table(frm);
+                dgv.CurrentCell = dgv.Rows[RowOf(frm, name)].Cells[2];
+                Call(frm, "tsmDel_Click", null, EventArgs.Empty);
+                Assert.False(Directory.Exists(ProjectRoot + name));
+
+                FrmProject restarted = NewChooser(ProjectRoot);
+                Call(restarted, "DisPlayProjectToDataGridView");
+                Assert.Equal(-1, RowOf(restarted, name));
+                Assert.DoesNotContain(CsConst.myProgramData, p => p.ProgramName == name);
+                Assert.Equal("", new IniFile(Application.StartupPath + @"\ini\Default.ini").IniReadValue("WizardSetup", "ProjectName", ""));
+            });
         }
 
         [Fact]
