@@ -99,6 +99,12 @@ namespace ZalteRo
 
             UserProjectTableTmp = new UserProjectTable(this);
             UserProjectTableTmp.Dock = DockStyle.Fill;
+            // The rows are given their device (choose-device button) and control type here; the
+            // table's handlers write both to the room's device, and the project page lists the
+            // devices that have a control type.
+            UserProjectTableTmp.dgvTable.Columns[UserProjectTableTmp.ChooseDeviceIndex].Visible = true;
+            UserProjectTableTmp.dgvTable.Columns[UserProjectTableTmp.OFFlineControlTypeIndex].Visible = true;
+            UserProjectTableTmp.dgvTable.Columns[UserProjectTableTmp.OFFlineControlTypeIndex].ReadOnly = false;
             this.Controls.Add(UserProjectTableTmp);
             UserProjectTableTmp.BringToFront();
 

@@ -616,6 +616,36 @@ namespace ZalteRo.Tests
             finally { ClosePage(page); Remove(ProjectRoot + name); }
         }
     
+        [Fact]
+        public void DeviceGivenAControlTypeInTheWizardShowsOnThePage()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101"))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "Room 101");
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                Clipboard.SetText("Lamp\r\nFan\r\n");
+                Call(table, "improtFromToolStripMenuItem_Click", null, EventArgs.Empty);
+                // The user types the lamp's control type into its cell.
+                DataGridView dgv = table.dgvTable;
+                dgv.CurrentCell = dgv[table.OFFlineControlTypeIndex, 0];
+                dgv.BeginEdit(true);
+                Assert.NotNull(dgv.EditingControl);
+                dgv.EditingControl.Text = "Dimmer";
+                dgv.EndEdit();
+                CloseWizard(wizard);
+
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                Assert.Equal(new[] { "Lamp" }, Names(page.UserProjectTableTmp));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
         /// <summary>A drop at the middle of a grid row, as the drag of another grid ends there.</summary>
         private static DragEventArgs DropOn(DataGridView from, DataGridView target, int row, int column)
         {
