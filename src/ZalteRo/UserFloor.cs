@@ -997,6 +997,9 @@ namespace ZalteRo
                     for (int i = 0; i < CsConst.myZoneList[ProjectDetailTmp.CurSelectedZoneIndex].FloorList[ProjectDetailTmp.CurSelectedFloorIndex].RoomList[ProjectDetailTmp.CurSlectedRoomIndex].myDeviceList.Count; i++)
                     {
                         DeviceForProject tempDevice = CsConst.myZoneList[ProjectDetailTmp.CurSelectedZoneIndex].FloorList[ProjectDetailTmp.CurSelectedFloorIndex].RoomList[ProjectDetailTmp.CurSlectedRoomIndex].myDeviceList[i];
+                        // The row's DIndex cell is the device's place in the room's list: the page's
+                        // rename, binding and key targets find the device by it.
+                        tempDevice.CurDIndex = i;
 
                        // In the project-detail view, only devices with a non-blank control type
                        // other than "N/A" get a row. A room whose devices all lack one shows an

@@ -646,6 +646,28 @@ namespace ZalteRo.Tests
             finally { ClosePage(page); Remove(ProjectRoot + name); }
         }
 
+        [Fact]
+        public void DeviceRenamedOnThePageIsTheRowsDevice()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Lamp", "Dimmer"), Device("Fan", "Relay")))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                // The fan's row clicked and its name cell edited.
+                DataGridView rows = page.UserProjectTableTmp.dgvTable;
+                rows.ClearSelection();
+                rows.Rows[1].Selected = true;
+                rows[page.UserProjectTableTmp.NameIndex, 1].Value = "Ceiling fan";
+                SaveAndReopen(name);
+                Assert.Equal(new[] { "Lamp", "Ceiling fan" }, CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList.Select(d => d.strName));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
         /// <summary>A drop at the middle of a grid row, as the drag of another grid ends there.</summary>
         private static DragEventArgs DropOn(DataGridView from, DataGridView target, int row, int column)
         {
