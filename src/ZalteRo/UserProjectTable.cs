@@ -334,6 +334,28 @@ namespace ZalteRo
                         RENVETOSysPF.AutoScale(fmb);
                         fmb.ShowDialog();
 
+                        // 分配回路: the chosen device's channels not used yet in the project go to
+                        // rooms of the zone (FrmallocateChannel lists CsConst.strListAll, one
+                        // "channel-name" per channel, and adds a device for each channel dropped
+                        // into a room); the room shown is listed again.
+                        DeviceForProject tmpDevice = CsConst.myZoneList[ProjectTmp.CurSelectedZoneIndex].FloorList[ProjectTmp.CurSelectedFloorIndex].RoomList[ProjectTmp.CurSlectedRoomIndex].myDeviceList[e.RowIndex];
+                        int intChannels = DeviceTypeList.GetMaxValueFromPublicModeGroup(tmpDevice.DeviceType);
+                        if (tmpDevice.DeviceType != 0 && intChannels > 1)
+                        {
+                            List<int> usedChannels = CsConst.myZoneList.SelectMany(z => z.FloorList).SelectMany(f => f.RoomList).SelectMany(r => r.myDeviceList)
+                                .Where(d => d.DeviceType == tmpDevice.DeviceType && d.DeviceDataIndex == tmpDevice.DeviceDataIndex).Select(d => d.Channel).ToList();
+                            CsConst.strListAll = Enumerable.Range(1, intChannels).Select(i => i + "-" + tmpDevice.strName + " " + i).ToList();
+                            new FrmallocateChannel(ProjectTmp, intChannels, usedChannels, tmpDevice.DeviceDataIndex, tmpDevice.DeviceType, tmpDevice.strDeviceType).ShowDialog();
+                            UserFloor floor = ProjectTmp.pnlFloor2.Controls.OfType<UserFloor>().FirstOrDefault(f => f.isSelected);
+                            UserZoneItem room = floor == null ? null : floor.pnlRoom2.Controls.OfType<UserZoneItem>().FirstOrDefault(r => r.isClicked);
+                            if (room != null)
+                            {
+                                floor.Roomtemp_UserControlClick(room, EventArgs.Empty);
+                                room.isClicked = true;
+                                room.setYellowColor();
+                            }
+                            ProjectTmp.CheckList();
+                        }
                     }
                 }
             }

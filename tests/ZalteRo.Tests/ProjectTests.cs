@@ -668,6 +668,55 @@ namespace ZalteRo.Tests
             finally { ClosePage(page); Remove(ProjectRoot + name); }
         }
 
+        [Fact]
+        public void ChannelOfTheChosenDeviceGivenToARoomInTheWizardShowsOnThePage()
+        {
+            int dimmer = DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.First(t => DeviceTypeList.GetMaxValueFromPublicModeGroup(t) > 1);
+            DeviceForProject placed = Device("Dimmer 1", "");
+            placed.DeviceType = dimmer;
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Hall lamp", "")), Room("Room 102", placed))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "Room 101");
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                List<string> seen = Answering(() => Call(table, "dgvTable_CellContentClick", table.dgvTable, new DataGridViewCellEventArgs(table.ChooseDeviceIndex, 0)), f =>
+                {
+                    UserChooseDevice choose = f.Controls.Find("UserChooseDevice", true).OfType<UserChooseDevice>().FirstOrDefault();
+                    if (choose != null)
+                    {
+                        UserFloor chooseFloor = choose.pnlPro2.Controls.OfType<UserFloor>().Single();
+                        Click(RoomOf(chooseFloor, "Room 102"));
+                        Call(chooseFloor, "tmp_UserControlClick", choose.pnlPro3.Controls.OfType<UserDevice>().Single(), EventArgs.Empty);
+                        Call(choose, "btnOK_Click", null, EventArgs.Empty);
+                        return;
+                    }
+                    // The lamp's device: its channel 2 dropped into Room 102.
+                    FrmallocateChannel allocate = f as FrmallocateChannel;
+                    if (allocate == null) { f.Close(); return; }
+                    Click(RoomOf(allocate.pnlFloor2.Controls.OfType<UserFloor>().Single(), "Room 102"));
+                    Control free = (Control)Get(allocate, "P4"), room = (Control)Get(allocate, "P3");
+                    Label channel = free.Controls.OfType<Label>().Single(l => (int)l.Tag == 2);
+                    Call(allocate, "P3_DragDrop", room, new DragEventArgs(new DataObject(channel), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    allocate.Close();
+                });
+                Assert.Contains("FrmallocateChannel", seen);
+                CloseWizard(wizard);
+
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 102"));
+                Assert.Equal(new[] { "Dimmer 1", "Hall lamp 2" }, Names(page.UserProjectTableTmp));
+                SaveAndReopen(name);
+                DeviceForProject given = CsConst.myZoneList[0].FloorList[0].RoomList[1].myDeviceList[1];
+                Assert.Equal(2, given.Channel);
+                Assert.Equal(dimmer, given.DeviceType);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
         /// <summary>A drop at the middle of a grid row, as the drag of another grid ends there.</summary>
         private static DragEventArgs DropOn(DataGridView from, DataGridView target, int row, int column)
         {
