@@ -100,6 +100,11 @@ namespace ZalteRo
                 this.UserDeviceTableTmp = new UserProjectTable();
                 this.UserDeviceTableTmp.Dock = DockStyle.Fill;
                 this.UserDeviceTableTmp.dgvTable.Columns[0].Visible = false;
+                // The modules are told apart by their address (those found on the hub carry no model
+                // text); the list is only picked from, so its cells are not edited.
+                this.UserDeviceTableTmp.dgvTable.Columns[UserDeviceTableTmp.SubnetIDIndex].Visible = true;
+                this.UserDeviceTableTmp.dgvTable.Columns[UserDeviceTableTmp.DeviceIDIndex].Visible = true;
+                this.UserDeviceTableTmp.dgvTable.ReadOnly = true;
                 this.UserDeviceTableTmp.dgvTable.MultiSelect = false;
                 this.UserDeviceTableTmp.dgvTable.RowHeadersVisible = true;
                 this.UserDeviceTableTmp.dgvTable.DragEnter += this.UserDeviceTableTmp.dgvTable_DragEnter;

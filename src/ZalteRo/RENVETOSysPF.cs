@@ -315,6 +315,7 @@ namespace ZalteRo
             dev.intOFFlineDeviceIndex = intDIndex;
             dev.myDeviceName = strDevName;
             dev.DevicestrIP = strIP;
+            ChannelGridForm.Address(strDevName, out dev.bytSubnetID, out dev.bytDeviceID);
             CsConst.myOFFlineData.Add(dev);
         }
 

@@ -731,7 +731,8 @@ namespace ZalteRo.Tests
             DeviceForProject lamp = Device("Lamp", "Dimmer");
             string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", lamp))));
             int dimmer = DimmerDeviceTypeList.RENVETODimmerDeviceTypeList[0];
-            CsConst.myOFFlineData.Add(new RenvetoDeviceBackupAndRestore { bytSubnetID = 1, bytDeviceID = 10, intDeviceType = dimmer, intOFFlineDeviceIndex = 5, strRemark = "", strModel = "DIM" });
+            // Found on the hub (FrmAddDeviceByPressButton gives it to the project this way).
+            RENVETOSysPF.AddItsDefaultSettings(dimmer, 5, "1-10\\DIM", "", "");
             FrmProjectDetail page = OpenPage();
             try
             {
@@ -751,8 +752,9 @@ namespace ZalteRo.Tests
                 DeviceForProject bound = CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList[0];
                 Assert.Equal(5, bound.DeviceDataIndex);
                 Assert.Equal(dimmer, bound.DeviceType);
+                Assert.Equal(10, bound.DeviceID);
             }
-            finally { ClosePage(page); Remove(ProjectRoot + name); }
+            finally { ClosePage(page); Remove(ProjectRoot + name); CsConst.myDimmers = new List<Dimmer>(); }
         }
 
         [Fact]
