@@ -126,6 +126,7 @@ namespace ZalteRo
                     FloorTmp.lbName.Text = CsConst.myZoneList[ProjectTmp.CurSelectedZoneIndex].FloorList[ItemIndex].strFloorName;
                     FloorTmp.UserControlClick += temp_UserControlClick;
                     FloorTmp.UserControlRemove += temp_UserControlRemove;
+                    FloorTmp.btnDelete.Visible = true;
                     FloorTmp.UserControlTextChanged += temp_UserControlTextChanged;
 
                     P1.Controls.Add(FloorTmp);
@@ -153,6 +154,7 @@ namespace ZalteRo
                     FloorTmp.lbName.Text = CsConst.myZoneList[ProjectDetailTmp.CurSelectedZoneIndex].FloorList[ItemIndex].strFloorName;
                     FloorTmp.UserControlClick += temp_UserControlClick;
                     FloorTmp.UserControlRemove += temp_UserControlRemove;
+                    FloorTmp.btnDelete.Visible = true;
                     FloorTmp.UserControlTextChanged += temp_UserControlTextChanged;
 
                     P1.Controls.Add(FloorTmp);
@@ -620,6 +622,7 @@ namespace ZalteRo
                     temp.UserControlClick += Roomtemp_UserControlClick;
                     temp.UserControlTextChanged += Roomtemp_UserControlTextChanged;
                     temp.UserControlRemove += Roomtemp_UserControlRemove;
+                    temp.btnDelete.Visible = true;
 
                     
 
@@ -640,6 +643,7 @@ namespace ZalteRo
                     temp.UserControlClick += Roomtemp_UserControlClick;
                     temp.UserControlTextChanged += Roomtemp_UserControlTextChanged;
                     temp.UserControlRemove += Roomtemp_UserControlRemove;
+                    temp.btnDelete.Visible = true;
 
 
 

@@ -408,8 +408,9 @@ namespace ZalteRo.Tests
             {
                 Click(ZoneItem(frm, "Zone A"));
                 UserFloor floor = FloorOf(frm, "Floor 1");
-                Call(RoomOf(floor, "Room 101"), "btnDelete_Click", null, EventArgs.Empty);
-                Call(FloorOf(frm, "Floor 2").FloorTmp, "btnDelete_Click", null, EventArgs.Empty);
+                // Their X buttons, as the user clicks them (a hidden button takes no click).
+                RoomOf(floor, "Room 101").btnDelete.PerformClick();
+                FloorOf(frm, "Floor 2").FloorTmp.btnDelete.PerformClick();
                 Click(ZoneItem(frm, "Zone B"));
                 Call(Get(frm, "ZoneTmp"), "deleteSelectedZoneToolStripMenuItem_Click", null, EventArgs.Empty);
                 SaveAndReopen(name);
