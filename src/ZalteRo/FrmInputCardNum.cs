@@ -106,7 +106,7 @@ namespace ZalteRo
 
         private void ShowExists()
         {
-            MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99345", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(txtInput.Text.Trim() + " " + CsConst.mstrINIDefault.IniReadValue("Public", "99509", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtInput.SelectAll();
         }
 

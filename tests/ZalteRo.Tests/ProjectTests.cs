@@ -398,6 +398,37 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void DuplicateRoomNameIsRefusedAsExisting()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101"))));
+            FrmProjectDetail frm = OpenPage();
+            try
+            {
+                Click(ZoneItem(frm, "Zone A"));
+                Click(FloorOf(frm, "Floor 1").FloorTmp);
+                string told = null;
+                Answering(() => Call(frm, "btnAddRoom_Click", null, EventArgs.Empty), f =>
+                {
+                    if (f is FrmInputCardNum)
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            ((TextBox)Get(f, "txtInput")).Text = "Room 101";
+                            Call(f, "btnOK_Click", null, EventArgs.Empty);
+                            f.Close();
+                        }));
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        told = (string)Get(f, "msgbox_text");
+                        f.BeginInvoke((Action)f.Close);
+                    }
+                });
+                Assert.Equal("Room 101 already exists.", told);
+                Assert.Single(CsConst.myZoneList[0].FloorList[0].RoomList);
+            }
+            finally { ClosePage(frm); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
         public void RoomFloorAndZoneDeletedOnThePageStayDeleted()
         {
             string name = MakeProject(
