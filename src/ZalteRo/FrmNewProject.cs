@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -115,6 +116,13 @@ namespace ZalteRo
             pnlZone.Controls.Add(ZoneTmp);
             ZoneTmp.LoadList(pnlFloor2);
             CheckList();
+            CsConst.myZoneList.CollectionChanged += myZoneList_CollectionChanged;
+        }
+
+        /// <summary>A zone added or deleted (UserZone) changes the counts.</summary>
+        private void myZoneList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            CheckList();
         }
 
         /// <summary>
@@ -124,6 +132,7 @@ namespace ZalteRo
         private void FrmNewProject_FormClosed(object sender, FormClosedEventArgs e)
         {
             Form host = ProjectDetailTmp == null || ProjectDetailTmp.Parent == null ? null : ProjectDetailTmp.Parent.Parent as Form;
+            CsConst.myZoneList.CollectionChanged -= myZoneList_CollectionChanged;
             if (host != null) host.Show();
         }
 

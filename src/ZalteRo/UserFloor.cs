@@ -285,6 +285,7 @@ namespace ZalteRo
                             }
                         }
                     }
+                    ProjectTmp.CheckList();
                 }
                 else     if (ProjectDetailTmp != null)
                 {
@@ -707,6 +708,7 @@ namespace ZalteRo
                 // Each room tile is counted as 45 pixels under the 40-pixel header. Example: 3
                 // rooms give 40 + 3 * 45 = 175.
                 this.Height = P1.Height + pnlRoom2.Controls.Count * 45;
+                if (ProjectTmp != null) ProjectTmp.CheckList();
             }
             catch (Exception ex)
             {

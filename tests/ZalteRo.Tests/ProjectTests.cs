@@ -588,6 +588,28 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void WizardCountsFollowAZoneAddedAndDeleted()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Lamp", "Dimmer")))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                Label counts = (Label)Get(wizard, "lbCount");
+                Answering(() => Call(wizard.ZoneTmp, "btnAdd_Click", null, EventArgs.Empty), f => TypeName(f, "Zone W"));
+                Assert.Equal("2 / 1 / 1 / 1", counts.Text);
+                Click(wizard.ZoneTmp.P3.Controls.OfType<UserZoneItem>().Single(z => z.lbName.Text == "Zone W"));
+                Call(wizard.ZoneTmp, "deleteSelectedZoneToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("1 / 1 / 1 / 1", counts.Text);
+                Click(wizard.ZoneTmp.P3.Controls.OfType<UserZoneItem>().Single(z => z.lbName.Text == "Zone A"));
+                RoomOf(wizard.pnlFloor2.Controls.OfType<UserFloor>().Single(), "Room 101").btnDelete.PerformClick();
+                Assert.Equal("1 / 1 / 0 / 0", counts.Text);
+                CloseWizard(wizard);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
         public void DeviceRowsPastedNamedTypedAndDeletedInTheWizardAreSaved()
         {
             string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101"))));
