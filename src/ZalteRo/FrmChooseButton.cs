@@ -22,19 +22,24 @@ namespace ZalteRo
             Text = strDeviceName;
             ClientSize = new Size(420, 260);
 
+            // The keys the panel holds; a panel whose key list is empty has its key modes read
+            // from the device first (as Easy Design does), since the caller indexes that list.
             int intKeyCount = 0;
             foreach (Panel tmp in CsConst.myPanels)
             {
-                if (tmp.DIndex == oDevice.intOFFlineDeviceIndex && tmp.PanelKey != null) intKeyCount = tmp.PanelKey.Count;
+                if (tmp.DIndex != oDevice.intOFFlineDeviceIndex) continue;
+                if (tmp.PanelKey == null || tmp.PanelKey.Count == 0) tmp.ReadButtonModeFrmDeviceToBuf();
+                if (tmp.PanelKey != null) intKeyCount = tmp.PanelKey.Count;
             }
             if (intKeyCount == 0)
             {
                 foreach (EnviroPanel tmp in CsConst.myEnviroPanels)
                 {
-                    if (tmp.DIndex == oDevice.intOFFlineDeviceIndex && tmp.MyKeys != null) intKeyCount = tmp.MyKeys.Count;
+                    if (tmp.DIndex != oDevice.intOFFlineDeviceIndex) continue;
+                    if (tmp.MyKeys == null || tmp.MyKeys.Count == 0) tmp.ReadButtonModeFrmDeviceToBuf();
+                    if (tmp.MyKeys != null) intKeyCount = tmp.MyKeys.Count;
                 }
             }
-            if (intKeyCount == 0) intKeyCount = DeviceTypeList.GetMaxValueFromPublicModeGroup(intDeviceType);
             for (int i = 1; i <= intKeyCount; i++)
             {
                 Button btnKey = new Button();

@@ -17,11 +17,14 @@ namespace ZalteRo.Tests
     /// creating, opening and saving use the program's own paths (Application.StartupPath, the
     /// test host's folder), and each test removes what it made there.
     /// </summary>
-    [Collection("CsConst")]
+    [Collection("Bus")]
     public class ProjectTests : IDisposable
     {
         // The work mode these tests choose is given back after each test, for the classes run later.
         private readonly int editMode = CsConst.MyEditMode;
+        private readonly BusStandIn bus;
+
+        public ProjectTests(BusStandIn fixture) { bus = fixture; }
 
         public void Dispose() { CsConst.MyEditMode = editMode; }
 
@@ -932,6 +935,58 @@ namespace ZalteRo.Tests
                 foreach (Form f in Application.OpenForms.OfType<frmMS04>().ToList()) f.Dispose();
                 Remove(ProjectRoot + name);
                 CsConst.myDrys = new List<MS04>();
+            }
+        }
+
+        [Fact]
+        public void KeyTargetOnAPanelWithNoKeysGoesToAKeyReadFromThePanel()
+        {
+            int panelType = 252;   // the button panel 1-52 of the stand-in
+            DeviceForProject keys = Device("Wall panel", "Panel");
+            keys.DeviceType = panelType;
+            keys.DeviceDataIndex = 6;
+            DeviceForProject lamp = Device("Lamp", "Dimmer");
+            lamp.SubnetID = 1;
+            lamp.DeviceID = 11;
+            lamp.Channel = 2;
+            lamp.bytState = 60;
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", keys, lamp))));
+            // Found on the hub: its model has an empty key list (nothing read from it yet).
+            CsConst.myPanels = new List<Panel>();
+            RENVETOSysPF.AddItsDefaultSettings(panelType, 6, "1-52\\Wall panel", "", "");
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                Call(page, "btnList_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                DataGridView targets = page.UserTableTmp.dgvTable, rows = page.UserProjectTableTmp.dgvTable;
+                UserTitle tiles = (UserTitle)Get(page, "UserTitltmp");
+                Call(tiles, "temp_Click", ((Control)Get(tiles, "pnlView")).Controls.OfType<Label>().Single(l => (string)l.Tag == "Dimmer"), EventArgs.Empty);
+                targets.Rows[0].Selected = true;
+                List<string> offered = null;
+                Answering(() => Call(page, "dgvTable_DragDrop", rows, DropOn(targets, rows, Names(page.UserProjectTableTmp).IndexOf("Wall panel"), page.UserProjectTableTmp.NameIndex)), f =>
+                {
+                    FrmChooseButton chooser = f.Controls.Find("FrmChooseButton", true).OfType<FrmChooseButton>().FirstOrDefault();
+                    if (chooser == null) { f.Close(); return; }
+                    List<Button> buttons = ((Control)Get(chooser, "pnlKeys")).Controls.OfType<Button>().ToList();
+                    offered = buttons.Select(b => b.Text).ToList();
+                    buttons[1].PerformClick();
+                    f.Close();
+                });
+                Assert.Equal(new[] { "1", "2", "3" }, offered);
+                SaveAndReopen(name);
+                UVCMD.ControlTargets target = CsConst.myPanels.Single().PanelKey[1].KeyTargets.Single();
+                Assert.Equal(new byte[] { 1, 11, 2, 60 }, new[] { target.SubnetID, target.DeviceID, target.Param1, target.Param2 });
+            }
+            finally
+            {
+                ClosePage(page);
+                Remove(ProjectRoot + name);
+                CsConst.myPanels = new List<Panel>();
             }
         }
     }
