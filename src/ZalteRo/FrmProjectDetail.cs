@@ -307,6 +307,8 @@ namespace ZalteRo
 
                             UserProjectTableTmp.dgvTable[UserProjectTableTmp.SubnetIDIndex, i].Value = bytSubID.ToString();
                             UserProjectTableTmp.dgvTable[UserProjectTableTmp.DeviceIDIndex, i].Value = bytDID.ToString();
+                            // The key-target drop reads the bound device's type from the row.
+                            UserProjectTableTmp.dgvTable[UserProjectTableTmp.DeviceTypeIndex, i].Value = _intType.ToString();
                         }
                     }
                 }

@@ -943,8 +943,6 @@ namespace ZalteRo.Tests
         {
             int panelType = 252;   // the button panel 1-52 of the stand-in
             DeviceForProject keys = Device("Wall panel", "Panel");
-            keys.DeviceType = panelType;
-            keys.DeviceDataIndex = 6;
             DeviceForProject lamp = Device("Lamp", "Dimmer");
             lamp.SubnetID = 1;
             lamp.DeviceID = 11;
@@ -961,9 +959,16 @@ namespace ZalteRo.Tests
                 UserFloor floor = FloorOf(page, "Floor 1");
                 Click(floor.FloorTmp);
                 Click(RoomOf(floor, "Room 101"));
+                // The panel row bound to the panel's module, then the key targets built.
+                DataGridView rows = page.UserProjectTableTmp.dgvTable;
+                Call(page, "btnBinded_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                rows.ClearSelection();
+                rows.Rows[0].Selected = true;
+                Call(page, "DeviceType_DragDrop", page.UserDeviceTableTmp.dgvTable, DropOn(rows, page.UserDeviceTableTmp.dgvTable, 0, page.UserDeviceTableTmp.SubnetIDIndex));
                 Call(page, "btnList_Click", null, EventArgs.Empty);
                 Application.DoEvents();
-                DataGridView targets = page.UserTableTmp.dgvTable, rows = page.UserProjectTableTmp.dgvTable;
+                DataGridView targets = page.UserTableTmp.dgvTable;
                 UserTitle tiles = (UserTitle)Get(page, "UserTitltmp");
                 Call(tiles, "temp_Click", ((Control)Get(tiles, "pnlView")).Controls.OfType<Label>().Single(l => (string)l.Tag == "Dimmer"), EventArgs.Empty);
                 targets.Rows[0].Selected = true;
