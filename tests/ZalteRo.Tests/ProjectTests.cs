@@ -17,11 +17,14 @@ namespace ZalteRo.Tests
     /// creating, opening and saving use the program's own paths (Application.StartupPath, the
     /// test host's folder), and each test removes what it made there.
     /// </summary>
-    [Collection("CsConst")]
+    [Collection("Bus")]
     public class ProjectTests : IDisposable
     {
         // The work mode these tests choose is given back after each test, for the classes run later.
         private readonly int editMode = CsConst.MyEditMode;
+        private readonly BusStandIn bus;
+
+        public ProjectTests(BusStandIn fixture) { bus = fixture; }
 
         public void Dispose() { CsConst.MyEditMode = editMode; }
 
@@ -34,15 +37,15 @@ namespace ZalteRo.Tests
             return m.Invoke(target, args);
         }
 
-        private static FrmProject NewChooser()
+        private static FrmProject NewChooser(string root = null)
         {
             Directory.CreateDirectory(ProjectRoot);
             Directory.CreateDirectory(ListRoot);
             CsConst.mstrINIDefault = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "LAN0.ini"));
             CsConst.MyEditMode = 2;
             FrmProject frm = new FrmProject(true);
-            typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ListRoot);
-            typeof(FrmProject).GetField("sProjectsFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, ListRoot);
+            typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, root ?? ListRoot);
+            typeof(FrmProject).GetField("sProjectsFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, root ?? ListRoot);
             return frm;
         }
 
@@ -109,6 +112,29 @@ namespace ZalteRo.Tests
             Call(frm, "tsmDel_Click", null, EventArgs.Empty);
             Assert.False(Directory.Exists(ListRoot + name));
             Assert.Equal(-1, RowOf(frm, name));
+        }
+
+        [Fact]
+        public void DeletedProjectIsNeitherListedNorOpenedAfterARestart()
+        {
+            string name = MakeProject();
+            KeepingDefaultIni(() =>
+            {
+                // Closing its page saved it: the project list file and the ini name the start opens.
+                RENVETOSysPF.saveProjectAllData();
+                FrmProject frm = NewChooser(ProjectRoot);
+                Call(frm, "DisPlayProjectToDataGridView");
+                DataGridView dgv = Table(frm);
+                dgv.CurrentCell = dgv.Rows[RowOf(frm, name)].Cells[2];
+                Call(frm, "tsmDel_Click", null, EventArgs.Empty);
+                Assert.False(Directory.Exists(ProjectRoot + name));
+
+                FrmProject restarted = NewChooser(ProjectRoot);
+                Call(restarted, "DisPlayProjectToDataGridView");
+                Assert.Equal(-1, RowOf(restarted, name));
+                Assert.DoesNotContain(CsConst.myProgramData, p => p.ProgramName == name);
+                Assert.Equal("", new IniFile(Application.StartupPath + @"\ini\Default.ini").IniReadValue("WizardSetup", "ProjectName", ""));
+            });
         }
 
         [Fact]
@@ -375,6 +401,37 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void DuplicateRoomNameIsRefusedAsExisting()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101"))));
+            FrmProjectDetail frm = OpenPage();
+            try
+            {
+                Click(ZoneItem(frm, "Zone A"));
+                Click(FloorOf(frm, "Floor 1").FloorTmp);
+                string told = null;
+                Answering(() => Call(frm, "btnAddRoom_Click", null, EventArgs.Empty), f =>
+                {
+                    if (f is FrmInputCardNum)
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            ((TextBox)Get(f, "txtInput")).Text = "Room 101";
+                            Call(f, "btnOK_Click", null, EventArgs.Empty);
+                            f.Close();
+                        }));
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        told = (string)Get(f, "msgbox_text");
+                        f.BeginInvoke((Action)f.Close);
+                    }
+                });
+                Assert.Equal("Room 101 already exists.", told);
+                Assert.Single(CsConst.myZoneList[0].FloorList[0].RoomList);
+            }
+            finally { ClosePage(frm); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
         public void RoomFloorAndZoneDeletedOnThePageStayDeleted()
         {
             string name = MakeProject(
@@ -385,8 +442,9 @@ namespace ZalteRo.Tests
             {
                 Click(ZoneItem(frm, "Zone A"));
                 UserFloor floor = FloorOf(frm, "Floor 1");
-                Call(RoomOf(floor, "Room 101"), "btnDelete_Click", null, EventArgs.Empty);
-                Call(FloorOf(frm, "Floor 2").FloorTmp, "btnDelete_Click", null, EventArgs.Empty);
+                // Their X buttons, as the user clicks them (a hidden button takes no click).
+                RoomOf(floor, "Room 101").btnDelete.PerformClick();
+                FloorOf(frm, "Floor 2").FloorTmp.btnDelete.PerformClick();
                 Click(ZoneItem(frm, "Zone B"));
                 Call(Get(frm, "ZoneTmp"), "deleteSelectedZoneToolStripMenuItem_Click", null, EventArgs.Empty);
                 SaveAndReopen(name);
@@ -533,6 +591,28 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void WizardCountsFollowAZoneAddedAndDeleted()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Lamp", "Dimmer")))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                Label counts = (Label)Get(wizard, "lbCount");
+                Answering(() => Call(wizard.ZoneTmp, "btnAdd_Click", null, EventArgs.Empty), f => TypeName(f, "Zone W"));
+                Assert.Equal("2 / 1 / 1 / 1", counts.Text);
+                Click(wizard.ZoneTmp.P3.Controls.OfType<UserZoneItem>().Single(z => z.lbName.Text == "Zone W"));
+                Call(wizard.ZoneTmp, "deleteSelectedZoneToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("1 / 1 / 1 / 1", counts.Text);
+                Click(wizard.ZoneTmp.P3.Controls.OfType<UserZoneItem>().Single(z => z.lbName.Text == "Zone A"));
+                RoomOf(wizard.pnlFloor2.Controls.OfType<UserFloor>().Single(), "Room 101").btnDelete.PerformClick();
+                Assert.Equal("1 / 1 / 0 / 0", counts.Text);
+                CloseWizard(wizard);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
         public void DeviceRowsPastedNamedTypedAndDeletedInTheWizardAreSaved()
         {
             string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101"))));
@@ -593,6 +673,107 @@ namespace ZalteRo.Tests
             finally { ClosePage(page); Remove(ProjectRoot + name); }
         }
     
+        [Fact]
+        public void DeviceGivenAControlTypeInTheWizardShowsOnThePage()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101"))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "Room 101");
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                Clipboard.SetText("Lamp\r\nFan\r\n");
+                Call(table, "improtFromToolStripMenuItem_Click", null, EventArgs.Empty);
+                // The user types the lamp's control type into its cell.
+                DataGridView dgv = table.dgvTable;
+                dgv.CurrentCell = dgv[table.OFFlineControlTypeIndex, 0];
+                dgv.BeginEdit(true);
+                Assert.NotNull(dgv.EditingControl);
+                dgv.EditingControl.Text = "Dimmer";
+                dgv.EndEdit();
+                CloseWizard(wizard);
+
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                Assert.Equal(new[] { "Lamp" }, Names(page.UserProjectTableTmp));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
+        public void DeviceRenamedOnThePageIsTheRowsDevice()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Lamp", "Dimmer"), Device("Fan", "Relay")))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                // The fan's row clicked and its name cell edited.
+                DataGridView rows = page.UserProjectTableTmp.dgvTable;
+                rows.ClearSelection();
+                rows.Rows[1].Selected = true;
+                rows[page.UserProjectTableTmp.NameIndex, 1].Value = "Ceiling fan";
+                SaveAndReopen(name);
+                Assert.Equal(new[] { "Lamp", "Ceiling fan" }, CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList.Select(d => d.strName));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
+        public void ChannelOfTheChosenDeviceGivenToARoomInTheWizardShowsOnThePage()
+        {
+            int dimmer = DimmerDeviceTypeList.RENVETODimmerDeviceTypeList.First(t => DeviceTypeList.GetMaxValueFromPublicModeGroup(t) > 1);
+            DeviceForProject placed = Device("Dimmer 1", "");
+            placed.DeviceType = dimmer;
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Hall lamp", "")), Room("Room 102", placed))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "Room 101");
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                List<string> seen = Answering(() => Call(table, "dgvTable_CellContentClick", table.dgvTable, new DataGridViewCellEventArgs(table.ChooseDeviceIndex, 0)), f =>
+                {
+                    UserChooseDevice choose = f.Controls.Find("UserChooseDevice", true).OfType<UserChooseDevice>().FirstOrDefault();
+                    if (choose != null)
+                    {
+                        UserFloor chooseFloor = choose.pnlPro2.Controls.OfType<UserFloor>().Single();
+                        Click(RoomOf(chooseFloor, "Room 102"));
+                        Call(chooseFloor, "tmp_UserControlClick", choose.pnlPro3.Controls.OfType<UserDevice>().Single(), EventArgs.Empty);
+                        Call(choose, "btnOK_Click", null, EventArgs.Empty);
+                        return;
+                    }
+                    // The lamp's device: its channel 2 dropped into Room 102.
+                    FrmallocateChannel allocate = f as FrmallocateChannel;
+                    if (allocate == null) { f.Close(); return; }
+                    Click(RoomOf(allocate.pnlFloor2.Controls.OfType<UserFloor>().Single(), "Room 102"));
+                    Control free = (Control)Get(allocate, "P4"), room = (Control)Get(allocate, "P3");
+                    Label channel = free.Controls.OfType<Label>().Single(l => (int)l.Tag == 2);
+                    Call(allocate, "P3_DragDrop", room, new DragEventArgs(new DataObject(channel), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    allocate.Close();
+                });
+                Assert.Contains("FrmallocateChannel", seen);
+                CloseWizard(wizard);
+
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 102"));
+                Assert.Equal(new[] { "Dimmer 1", "Hall lamp 2" }, Names(page.UserProjectTableTmp));
+                SaveAndReopen(name);
+                DeviceForProject given = CsConst.myZoneList[0].FloorList[0].RoomList[1].myDeviceList[1];
+                Assert.Equal(2, given.Channel);
+                Assert.Equal(dimmer, given.DeviceType);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
         /// <summary>A drop at the middle of a grid row, as the drag of another grid ends there.</summary>
         private static DragEventArgs DropOn(DataGridView from, DataGridView target, int row, int column)
         {
@@ -607,7 +788,8 @@ namespace ZalteRo.Tests
             DeviceForProject lamp = Device("Lamp", "Dimmer");
             string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", lamp))));
             int dimmer = DimmerDeviceTypeList.RENVETODimmerDeviceTypeList[0];
-            CsConst.myOFFlineData.Add(new RenvetoDeviceBackupAndRestore { bytSubnetID = 1, bytDeviceID = 10, intDeviceType = dimmer, intOFFlineDeviceIndex = 5, strRemark = "", strModel = "DIM" });
+            // Found on the hub (FrmAddDeviceByPressButton gives it to the project this way).
+            RENVETOSysPF.AddItsDefaultSettings(dimmer, 5, "1-10\\DIM", "", "");
             FrmProjectDetail page = OpenPage();
             try
             {
@@ -627,8 +809,9 @@ namespace ZalteRo.Tests
                 DeviceForProject bound = CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList[0];
                 Assert.Equal(5, bound.DeviceDataIndex);
                 Assert.Equal(dimmer, bound.DeviceType);
+                Assert.Equal(10, bound.DeviceID);
             }
-            finally { ClosePage(page); Remove(ProjectRoot + name); }
+            finally { ClosePage(page); Remove(ProjectRoot + name); CsConst.myDimmers = new List<Dimmer>(); }
         }
 
         [Fact]
@@ -752,6 +935,63 @@ namespace ZalteRo.Tests
                 foreach (Form f in Application.OpenForms.OfType<frmMS04>().ToList()) f.Dispose();
                 Remove(ProjectRoot + name);
                 CsConst.myDrys = new List<MS04>();
+            }
+        }
+
+        [Fact]
+        public void KeyTargetOnAPanelWithNoKeysGoesToAKeyReadFromThePanel()
+        {
+            int panelType = 252;   // the button panel 1-52 of the stand-in
+            DeviceForProject keys = Device("Wall panel", "Panel");
+            DeviceForProject lamp = Device("Lamp", "Dimmer");
+            lamp.SubnetID = 1;
+            lamp.DeviceID = 11;
+            lamp.Channel = 2;
+            lamp.bytState = 60;
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", keys, lamp))));
+            // Found on the hub: its model has an empty key list (nothing read from it yet).
+            CsConst.myPanels = new List<Panel>();
+            RENVETOSysPF.AddItsDefaultSettings(panelType, 6, "1-52\\Wall panel", "", "");
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                // The panel row bound to the panel's module, then the key targets built.
+                DataGridView rows = page.UserProjectTableTmp.dgvTable;
+                Call(page, "btnBinded_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                rows.ClearSelection();
+                rows.Rows[0].Selected = true;
+                Call(page, "DeviceType_DragDrop", page.UserDeviceTableTmp.dgvTable, DropOn(rows, page.UserDeviceTableTmp.dgvTable, 0, page.UserDeviceTableTmp.SubnetIDIndex));
+                Call(page, "btnList_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                DataGridView targets = page.UserTableTmp.dgvTable;
+                UserTitle tiles = (UserTitle)Get(page, "UserTitltmp");
+                Call(tiles, "temp_Click", ((Control)Get(tiles, "pnlView")).Controls.OfType<Label>().Single(l => (string)l.Tag == "Dimmer"), EventArgs.Empty);
+                targets.Rows[0].Selected = true;
+                List<string> offered = null;
+                Answering(() => Call(page, "dgvTable_DragDrop", rows, DropOn(targets, rows, Names(page.UserProjectTableTmp).IndexOf("Wall panel"), page.UserProjectTableTmp.NameIndex)), f =>
+                {
+                    FrmChooseButton chooser = f.Controls.Find("FrmChooseButton", true).OfType<FrmChooseButton>().FirstOrDefault();
+                    if (chooser == null) { f.Close(); return; }
+                    List<Button> buttons = ((Control)Get(chooser, "pnlKeys")).Controls.OfType<Button>().ToList();
+                    offered = buttons.Select(b => b.Text).ToList();
+                    buttons[1].PerformClick();
+                    f.Close();
+                });
+                Assert.Equal(new[] { "1", "2", "3" }, offered);
+                SaveAndReopen(name);
+                UVCMD.ControlTargets target = CsConst.myPanels.Single().PanelKey[1].KeyTargets.Single();
+                Assert.Equal(new byte[] { 1, 11, 2, 60 }, new[] { target.SubnetID, target.DeviceID, target.Param1, target.Param2 });
+            }
+            finally
+            {
+                ClosePage(page);
+                Remove(ProjectRoot + name);
+                CsConst.myPanels = new List<Panel>();
             }
         }
     }
