@@ -60,10 +60,7 @@ namespace ZalteRo.Tests
             }) { IsBackground = true }.Start();
             Thread.Sleep(500);
             HDLUDP.ShowTimeOutMessage = false;
-            // The language file and the database the program's start opens (FrmProject); device-type
-            // lists read their texts from it. They are the program's files beside the test assembly.
-            CsConst.mstrINIDefault = new IniFile(ProgramFile(@"ini\LAN0.ini"));
-            CsConst.mstrDefaultPath = ProgramFile(@"Database\Easy_Design.mdb");
+            UseProgramFiles();
             // The pictures the program loads from beside itself (Application.StartupPath, which is
             // the test host's folder here).
             string programDir = ProgramFile("");
@@ -77,6 +74,22 @@ namespace ZalteRo.Tests
             CsConst.myLocalIP = programIP;
             HDLUDP.BroadcastIP = standInIP;
             CsConst.mySends.IniTheSocket(CsConst.myLocalIP);
+        }
+
+        /// <summary>
+        /// The language file and the database the program's start opens (FrmProject), the program's
+        /// files beside the test assembly; device-type lists read their texts from them. A test that
+        /// runs the start (which takes them from the test host's folder, where there are none) gives
+        /// them back with the key modes and control types loaded from them.
+        /// </summary>
+        public static void UseProgramFiles()
+        {
+            CsConst.mstrINIDefault = new IniFile(ProgramFile(@"ini\LAN0.ini"));
+            CsConst.mstrDefaultPath = ProgramFile(@"Database\Easy_Design.mdb");
+            ButtonMode.LoadButtonModeFromDatabaseToPublicClass();
+            DryMode.LoadButtonModeFromDatabaseToPublicClass();
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
+            DryControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
         }
 
         /// <summary>Types a line into the stand-in's console (such as "press 1 10").</summary>

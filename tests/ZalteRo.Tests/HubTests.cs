@@ -61,7 +61,6 @@ namespace ZalteRo.Tests
             // ini\Default.ini; the rest of the run keeps the stand-in's addresses and the language file.
             string localIP = CsConst.myLocalIP, busIP = HDLUDP.BroadcastIP;
             int busPort = HDLUDP.BusUDPPort;
-            IniFile texts = CsConst.mstrINIDefault;
             using (FrmProject start = new FrmProject())
             try
             {
@@ -89,7 +88,7 @@ namespace ZalteRo.Tests
                 CsConst.myLocalIP = localIP;
                 HDLUDP.BroadcastIP = busIP;
                 HDLUDP.BusUDPPort = busPort;
-                CsConst.mstrINIDefault = texts;
+                BusStandIn.UseProgramFiles();
             }
         }
 

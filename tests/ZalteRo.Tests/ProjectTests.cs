@@ -504,7 +504,6 @@ namespace ZalteRo.Tests
         {
             string localIP = CsConst.myLocalIP, busIP = HDLUDP.BroadcastIP;
             int busPort = HDLUDP.BusUDPPort;
-            IniFile texts = CsConst.mstrINIDefault;
             string name = MakeProject(Zone("Zone S", Floor("Floor S")));
             KeepingDefaultIni(() =>
             {
@@ -540,7 +539,7 @@ namespace ZalteRo.Tests
                     CsConst.myLocalIP = localIP;
                     HDLUDP.BroadcastIP = busIP;
                     HDLUDP.BusUDPPort = busPort;
-                    CsConst.mstrINIDefault = texts;
+                    BusStandIn.UseProgramFiles();
                     if (localIP != null) CsConst.mySends.IniTheSocket(localIP);
                     Remove(ProjectRoot + name);
                 }
