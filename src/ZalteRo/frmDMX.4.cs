@@ -23,9 +23,8 @@ namespace ZalteRo
                 if (cmbSequenceChooseZone.SelectedIndex < 0)
                     return;
 
-                // Zone numbers start at 1, so combo index 0 is zone 1. Convert.ToByte throws above
-                // 255, and the empty catch swallows that.
-                byte bitSceneZone = Convert.ToByte(  cmbSequenceChooseZone.SelectedIndex + 1);
+                // The combo lists oDMX.Areas in order; the dialog takes the chosen zone's ID.
+                byte bitSceneZone = oDMX.Areas[cmbSequenceChooseZone.SelectedIndex].ID;
                 FrmAddSeq oFrmAddSeq = new FrmAddSeq(myStrName, mintDeviceType, bitSceneZone,oDMX.DevicestrIP,oDMX);
                 // The FormClosed handler reloads data from the device, so the grid shows the
                 // change the dialog made.
@@ -51,7 +50,7 @@ namespace ZalteRo
                 if (cmbSequenceChooseZone.SelectedIndex < 0)
                     return;
 
-                byte bitSceneZone = Convert.ToByte(cmbSequenceChooseZone.SelectedIndex + 1);
+                byte bitSceneZone = oDMX.Areas[cmbSequenceChooseZone.SelectedIndex].ID;
                 // The fourth argument picks the dialog mode: 0 here for free, 1 in the restore
                 // handler below. Everything else is the same as the restore call.
                 FrmFreeRestoreSeq oFrmSeq = new FrmFreeRestoreSeq(myStrName, mintDeviceType, bitSceneZone, 0, oDMX);
@@ -69,7 +68,7 @@ namespace ZalteRo
                 if (cmbSequenceChooseZone.SelectedIndex < 0)
                     return;
 
-                byte bitSceneZone = Convert.ToByte(cmbSequenceChooseZone.SelectedIndex + 1);
+                byte bitSceneZone = oDMX.Areas[cmbSequenceChooseZone.SelectedIndex].ID;
                 FrmFreeRestoreSeq oFrmSeq = new FrmFreeRestoreSeq(myStrName, mintDeviceType, bitSceneZone, 1, oDMX);
                 oFrmSeq.FormClosed += new FormClosedEventHandler(frmSeq_FormClosed);
                 oFrmSeq.ShowDialog();
@@ -86,7 +85,7 @@ namespace ZalteRo
                 if (cmbSequenceChooseZone.SelectedIndex < 0)
                     return;
                 
-                byte bitSceneZone = Convert.ToByte(  cmbSequenceChooseZone.SelectedIndex + 1);
+                byte bitSceneZone = oDMX.Areas[cmbSequenceChooseZone.SelectedIndex].ID;
                 FrmDelSeq oFrmDelSeq = new FrmDelSeq(myStrName, mintDeviceType, oDMX, bitSceneZone);
                 oFrmDelSeq.FormClosed += new FormClosedEventHandler(frmSeq_FormClosed);
                 oFrmDelSeq.ShowDialog();

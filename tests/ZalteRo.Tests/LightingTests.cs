@@ -758,5 +758,40 @@ namespace ZalteRo.Tests
             Assert.Equal("450", dgv[col, 1].Value.ToString());
             frm.Dispose();
         }
+
+        /// <summary>
+        /// A DMX form opened by the dispatcher on its sequence page, the model's pages marked read
+        /// (its zones given by the test).
+        /// </summary>
+        static Form OpenDmxSequences(DMX dmx, string name)
+        {
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(name, 10, dmx.DIndex);
+            Call(frm, "frmDMX_Load");
+            Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tp4");
+            frm.GetType().GetMethod("showSequence", Any).Invoke(frm, null);
+            return frm;
+        }
+
+        [Fact]
+        public void DmxSequenceAddedToTheChosenZone()
+        {
+            DMX dmx = NewDmx(4012);
+            dmx.Areas.Add(new DMX.Area { ID = 2, Remark = "Bar", Scen = new List<DMX.Scene>(), Seq = new List<DMX.Sequence>() });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                WhenShown<FrmAddSeq>(dlg =>
+                {
+                    Field<TextBox>(dlg, "txtRemark").Text = "Chase";
+                    Call(dlg, "btnOK_Click");
+                });
+                Call(frm, "btnAddSeq_Click");
+            }
+            dmx.Areas[0].Seq = null;
+            Run(0, Request(3, 41, 10, 4, 4012, 0, 0, 0));
+            DMX.Sequence seq = dmx.Areas.Single().Seq.Single();
+            Assert.Equal(1, seq.ID);
+            Assert.Equal("Chase", seq.Remark);
+        }
     }
 }
