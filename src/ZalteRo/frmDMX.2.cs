@@ -495,7 +495,7 @@ namespace ZalteRo
         /// </summary>
         private void dgvSequence_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-
+            if (isRead) return;
             if (cmbSequenceChooseZone.SelectedIndex < 0) return;
             if (oDMX == null) return;
             if (oDMX.Areas == null || oDMX.Areas.Count == 0) return;

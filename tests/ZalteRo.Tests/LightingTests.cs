@@ -793,5 +793,25 @@ namespace ZalteRo.Tests
             Assert.Equal(1, seq.ID);
             Assert.Equal("Chase", seq.Remark);
         }
+
+        /// <summary>
+        /// Showing a zone's sequences fills the grid row by row; neither the rows' texts nor the
+        /// model may be changed by it (Mono raises the cell-change handler for each cell filled).
+        /// </summary>
+        [Fact]
+        public void DmxSequenceListShownAsRead()
+        {
+            DMX dmx = NewDmx(4013);
+            List<DMX.Sequence> seqs = new List<DMX.Sequence> { new DMX.Sequence { ID = 1, Remark = "Chase", Mode = 3 }, new DMX.Sequence { ID = 2, Remark = "Wave", Mode = 1 } };
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = new List<DMX.Scene>(), Seq = seqs });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvSequence");
+                Assert.Equal(new[] { "Chase", "Wave" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray());
+                Assert.Equal("Chase", seqs[0].Remark);
+                Assert.Equal(3, seqs[0].Mode);
+                Assert.False(seqs[0].isSaveRemark);
+            }
+        }
     }
 }
