@@ -551,9 +551,8 @@ namespace ZalteRo
                 if (CsConst.mySends.AddBufToSndList(arrys, 0x1618, subnetID, deviceID, false, true, true, false, DevicestrIP))
                 {
                     HDLUDP.TimeBetwnNext(20);
-                    // Blocks are appended, never cleared. Reading again into an existing list adds
-                    // another 24 entries, and a later write would send them all.
-                    if (logic == null) logic = new List<Logic>();
+                    // Each read starts a new list of the 24 blocks.
+                    logic = new List<Logic>();
                     byte[] arang0 = new byte[channelenable];
                     byte[] arrDelay = new byte[channelenable];
                     Array.Copy(CsConst.myReceiveTmp.myRevBuf, 26, arang0, 0, channelenable);

@@ -363,5 +363,21 @@ namespace ZalteRo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void WindRainSensorLogicReadAgainListsItsBlocksOnce()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                Field<TabControl>(frm, "tab12in1").SelectedTab = Field<TabPage>(frm, "tabPage4");
+                Call(frm, "tmRead_Click");
+                Call(frm, "tmRead_Click");
+                Assert.Equal(24, Field<DataGridView>(frm, "dgvLogic").RowCount);
+                Assert.Equal(24, CsConst.myWindRainSensors.Find(x => x.DIndex == 202).logic.Count);
+                frm.Close();
+            }
+        }
     }
 }
