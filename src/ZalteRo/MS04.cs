@@ -10,7 +10,11 @@ namespace ZalteRo
     /// on top; MixHotelModuleWithZone adds zones and scenes.
     ///
     /// Opcodes: key remark read 0xE004 [key] -> [key, 20 bytes], write 0xE006 [key, 20 bytes];
-    /// key modes read 0xE008 -> one byte per key, write 0xE00A (as Vingcard); LED output mode
+    /// key modes read 0xE008 -> one byte per key, write 0xE00A (as Vingcard); key enables write
+    /// 0x012A / read 0x139C and enable locks write 0x015A / read 0x009F (one byte per key, the lock
+    /// read answering a byte before them), ON/OFF delays of keys in mode 0 or 9 write 0xD20C
+    /// [key - 1, 0 or 1, high, low] / read 0x1396 [key - 1, 0 or 1] -> delay at reply bytes 3-4 (as
+    /// the hotel module writes and reads its keys' enables, locks and delays); LED output mode
     /// write 0x1384 / read 0x1386, one byte per channel (next to the switch type, max and min
     /// pairs FrmMSTypeAndBrightness uses); channel remarks 0xF00E / 0xF010; analog curve of an
     /// input (page 5, FrmCurve) write 0x1388 [key, control type, count, 11 points high/low] / read
@@ -76,8 +80,8 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Reads the keys (remarks and modes) of "subnet-device\name" into MSKeys. Page 0 or 1
-        /// reads them; false at the first request without reply.
+        /// Reads the keys (remarks, modes, enables, locks and delays) of "subnet-device\name" into
+        /// MSKeys. Page 0 or 1 reads them; false at the first request without reply.
         /// </summary>
         public bool DownLoadInformationFrmDevice(string strDevName, int intDeviceType, int intActivePage, int num1, int num2)
         {
@@ -109,6 +113,25 @@ namespace ZalteRo
                     HDLUDP.TimeBetwnNext(20);
                 }
                 else return false;
+                if (CsConst.mySends.AddBufToSndList(null, 0x139C, sub, dev, false, true, true, wireless, DevicestrIP))
+                {
+                    for (int i = 0; i < count; i++) keys[i].bytEnable = CsConst.myReceiveTmp.myRevBuf[25 + i];
+                    HDLUDP.TimeBetwnNext(20);
+                }
+                else return false;
+                if (CsConst.mySends.AddBufToSndList(null, 0x009F, sub, dev, false, true, true, wireless, DevicestrIP))
+                {
+                    for (int i = 0; i < count; i++) keys[i].bytReflag = CsConst.myReceiveTmp.myRevBuf[26 + i];
+                    HDLUDP.TimeBetwnNext(20);
+                }
+                else return false;
+                foreach (MS04Key key in keys.Where(k => k.Mode == 0 || k.Mode == 9))
+                    for (byte j = 0; j < 2; j++)
+                    {
+                        if (!CsConst.mySends.AddBufToSndList(new byte[] { (byte)(key.ID - 1), j }, 0x1396, sub, dev, false, true, true, wireless, DevicestrIP)) return false;
+                        key.ONOFFDelay[j] = CsConst.myReceiveTmp.myRevBuf[28] * 256 + CsConst.myReceiveTmp.myRevBuf[29];
+                        HDLUDP.TimeBetwnNext(20);
+                    }
                 MSKeys = keys;
                 MyRead2UpFlags[0] = true;
             }
@@ -130,8 +153,9 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Writes the keys (remarks, then all modes in one frame) to "subnet-device\name". Page 0
-        /// or 1 writes them; false at the first request without reply.
+        /// Writes the keys (remarks, then all modes, enables and locks in one frame each, then the
+        /// delays) to "subnet-device\name". Page 0 or 1 writes them; false at the first request
+        /// without reply.
         /// </summary>
         public bool UploadMS04ToDevice(string strDevName, int intDeviceType, int intActivePage, int num1, int num2)
         {
@@ -141,7 +165,7 @@ namespace ZalteRo
             bool wireless = CsConst.minAllWirelessDeviceType.Contains(intDeviceType);
             if ((intActivePage == 0 || intActivePage == 1) && MSKeys != null && MSKeys.Count > 0)
             {
-                byte[] modes = new byte[MSKeys.Max(k => (int)k.ID)];
+                byte[] modes = new byte[MSKeys.Max(k => (int)k.ID)], enables = new byte[modes.Length], locks = new byte[modes.Length];
                 foreach (MS04Key key in MSKeys)
                 {
                     byte[] buf = new byte[21];
@@ -150,11 +174,24 @@ namespace ZalteRo
                     if (CsConst.mySends.AddBufToSndList(buf, 0xE006, sub, dev, false, true, true, wireless, DevicestrIP))
                         HDLUDP.TimeBetwnNext(20);
                     else return false;
-                    if (key.ID > 0) modes[key.ID - 1] = key.Mode;
+                    if (key.ID > 0) { modes[key.ID - 1] = key.Mode; enables[key.ID - 1] = key.bytEnable; locks[key.ID - 1] = key.bytReflag; }
                 }
                 if (CsConst.mySends.AddBufToSndList(modes, 0xE00A, sub, dev, false, true, true, wireless, DevicestrIP))
                     HDLUDP.TimeBetwnNext(20);
                 else return false;
+                if (CsConst.mySends.AddBufToSndList(enables, 0x012A, sub, dev, false, true, true, wireless, DevicestrIP))
+                    HDLUDP.TimeBetwnNext(20);
+                else return false;
+                if (CsConst.mySends.AddBufToSndList(locks, 0x015A, sub, dev, false, true, true, wireless, DevicestrIP))
+                    HDLUDP.TimeBetwnNext(20);
+                else return false;
+                foreach (MS04Key key in MSKeys.Where(k => k.ID > 0 && (k.Mode == 0 || k.Mode == 9)))
+                    for (byte j = 0; j < 2; j++)
+                    {
+                        byte[] delay = new byte[] { (byte)(key.ID - 1), j, (byte)(key.ONOFFDelay[j] / 256), (byte)(key.ONOFFDelay[j] % 256) };
+                        if (!CsConst.mySends.AddBufToSndList(delay, 0xD20C, sub, dev, false, true, true, wireless, DevicestrIP)) return false;
+                        HDLUDP.TimeBetwnNext(20);
+                    }
                 MyRead2UpFlags[0] = true;
             }
             else if (intActivePage == 5 && myRange != null && num1 >= 1 && num1 <= myRange.Count)

@@ -813,5 +813,30 @@ namespace ZalteRo.Tests
                 Assert.False(seqs[0].isSaveRemark);
             }
         }
+
+        [Fact]
+        public void DryContactEnableLockAndDelaysSavedAndReadBack()
+        {
+            using (Form frm = OpenDryContact("3-70\\Dry contact", 155, 9112))
+            {
+                DataGridView keys = DryKeys(frm);
+                keys.ClearSelection();
+                keys[2, 0].Value = Field<DataGridViewComboBoxColumn>(DryControl(frm), "clK3").Items[0];   // mode 0: with delays
+                keys[3, 0].Value = "00:30";
+                keys[4, 0].Value = "01:05";
+                keys[6, 0].Value = true;
+                keys[7, 1].Value = true;
+                Call(frm, "btnSave_Click");
+                Assert.DoesNotContain("no answer", frm.Text);
+            }
+            using (Form frm = OpenDryContact("3-70\\Dry contact", 155, 9112))
+            {
+                DataGridView keys = DryKeys(frm);
+                Assert.Equal(new object[] { "00:30", "01:05", true, false }, new[] { keys[3, 0].Value, keys[4, 0].Value, keys[6, 0].Value, keys[7, 0].Value });
+                Assert.Equal(new object[] { false, true }, new[] { keys[6, 1].Value, keys[7, 1].Value });
+                MS04Key key = CsConst.myDrys.Single(p => p.DIndex == 9112).MSKeys[0];
+                Assert.Equal(new[] { 65, 30 }, key.ONOFFDelay);
+            }
+        }
     }
 }
