@@ -67,7 +67,7 @@ namespace ZalteRo
                 BasicCurtain cur = oCurtain.Curtains.Where(x => x.id == (k - 1) * 2 + 1).FirstOrDefault();
                 if (cur == null) continue;
                 cur.remark = ChannelGridForm.CellText(dgvChannels, 1, i);
-                cur.runTime = Convert.ToInt32(HDLPF.IsNumStringMode(ChannelGridForm.CellText(dgvChannels, 2, i), 0, 65535));
+                cur.runTime = Convert.ToInt32(HDLPF.IsNumStringMode(ChannelGridForm.CellText(dgvChannels, 2, i), 0, 65535, true));
             }
             if (CsConst.MyEditMode == 1)
             {

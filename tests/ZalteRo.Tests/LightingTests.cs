@@ -838,5 +838,32 @@ namespace ZalteRo.Tests
                 Assert.Equal(new[] { 65, 30 }, key.ONOFFDelay);
             }
         }
+
+        [Fact]
+        public void CurtainModuleEmptyRunTimeSavedAsTheMinimum()
+        {
+            Func<Form> open = () =>
+            {
+                CsConst.myCurtains.RemoveAll(p => p.DIndex == 9114);
+                Form f = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-21\\Curtain", 701, 9114);
+                Call(f, "btnRead_Click");
+                return f;
+            };
+            using (Form frm = open())
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
+                Assert.True(dgv.RowCount >= 2);
+                dgv[2, 0].Value = "";
+                dgv[2, dgv.RowCount - 1].Value = "180";
+                Call(frm, "btnSave_Click");
+                Assert.DoesNotContain("no answer", frm.Text);
+            }
+            using (Form frm = open())
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
+                Assert.Equal("0", dgv[2, 0].Value.ToString());
+                Assert.Equal("180", dgv[2, dgv.RowCount - 1].Value.ToString());
+            }
+        }
     }
 }
