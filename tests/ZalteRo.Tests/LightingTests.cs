@@ -865,5 +865,21 @@ namespace ZalteRo.Tests
                 Assert.Equal("180", dgv[2, dgv.RowCount - 1].Value.ToString());
             }
         }
+
+        [Fact]
+        public void RelayFormShowsNoZonesWhileNoneAreSaved()
+        {
+            CsConst.myRelays.RemoveAll(p => p.DIndex == 9115);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("4-2\\Relay", 400, 9115))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
+                Call(frm, "btnRead_Click");
+                dgv[1, 0].Value = "Fan";
+                Call(frm, "btnSave_Click");
+                Call(frm, "btnRead_Click");
+                Assert.Equal("Fan", dgv[1, 0].Value);
+                Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("", r.Cells[2].Value));
+            }
+        }
     }
 }

@@ -379,5 +379,36 @@ namespace ZalteRo.Tests
                 frm.Close();
             }
         }
+
+        [Fact]
+        public void WindRainSensorRainTimesSavedAndReadFromItsForm()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                Field<HScrollBar>(frm, "sbTime1").Value = 12;
+                Field<HScrollBar>(frm, "sbTime2").Value = 40;
+                Call(frm, "btnSave3_Click");
+                CsConst.myWindRainSensors.Find(x => x.DIndex == 202).arayRainParam = new byte[20];
+                Call(frm, "tmRead_Click");
+                Assert.Equal(12, Field<HScrollBar>(frm, "sbTime1").Value);
+                Assert.Equal(40, Field<HScrollBar>(frm, "sbTime2").Value);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void WirelessReceiverControlWayAndDimmingSavedAndReadBack()
+        {
+            CsConst.myWirelessReceivers.RemoveAll(p => p.DIndex == 244);
+            WirelessReceiver rcv = new WirelessReceiver { DIndex = 244, ControlWay = 1, DimmingValue = 70 };
+            CsConst.myWirelessReceivers.Add(rcv);
+            Run(1, 1, 44, 325, 1, 244, 0, 8);
+            rcv.ControlWay = rcv.DimmingValue = 0;
+            Run(0, 1, 44, 325, 1, 244, 0, 8);
+            Assert.Equal(1, rcv.ControlWay);
+            Assert.Equal(70, rcv.DimmingValue);
+        }
     }
 }
