@@ -399,6 +399,30 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void WirelessSensorLuxRangeAndBroadcastItemsSavedAndReadFromItsForm()
+        {
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));   // the texts beside the program
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
+            {
+                frm.Show();   // Shown reads the sensor
+                Application.DoEvents();
+                CheckedListBox items = Field<CheckedListBox>(frm, "BroadcastChoose");
+                Field<CheckBox>(frm, "BroadcastEnable").Checked = true;
+                for (int i = 0; i < 4; i++) items.SetItemChecked(i, i == 1 || i == 3);   // lux and battery
+                Field<TextBox>(frm, "txtMax").Text = "80";
+                Call(frm, "txtMax_Leave");
+                Call(frm, "btnSave_Click");
+                MSPUBRF oModel = CsConst.myWirelessSensors.Find(x => x.DIndex == 201);
+                oModel.BroadcastAry = new byte[20];
+                oModel.mySensor.MaxLUX = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(new[] { false, true, false, true }, Enumerable.Range(0, 4).Select(i => items.GetItemChecked(i)).ToArray());
+                Assert.Equal("80", Field<TextBox>(frm, "txtMax").Text);
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void WirelessReceiverControlWayAndDimmingSavedAndReadBack()
         {
             CsConst.myWirelessReceivers.RemoveAll(p => p.DIndex == 244);
