@@ -881,5 +881,20 @@ namespace ZalteRo.Tests
                 Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("", r.Cells[2].Value));
             }
         }
+
+        [Fact]
+        public void RelayCurrentFormNamesItsAlarmTypesAndColumns()
+        {
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));   // the texts beside the program
+            CsConst.myRelays.RemoveAll(p => p.DIndex == 6004);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-60\\Relay", 406, 6004))
+            {
+                frm.Show();                                   // its Shown reads page 8
+                string[] types = Field<ComboBox>(frm, "cbAlarmType").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                Assert.Equal(3, types.Where(t => t != "").Distinct().Count());
+                foreach (string grid in new[] { "dgvCurrent", "dgvAlarmStatus", "dgvAlarmSetting" })
+                    Assert.DoesNotContain("", Field<DataGridView>(frm, grid).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+            }
+        }
     }
 }
