@@ -42,7 +42,7 @@ namespace ZalteRo
         {
             dgvChannels.Rows.Clear();
             foreach (BasicCurtain cur in oCurtain.Curtains.OrderBy(x => x.id))
-                dgvChannels.Rows.Add(new object[] { (cur.id + 1) / 2, cur.remark, cur.runTime });
+                dgvChannels.Rows.Add(new object[] { (cur.id + 1) / 2, cur.remark, cur.runTime.ToString() });
         }
 
         private void btnRead_Click(object sender, EventArgs e)

@@ -842,27 +842,20 @@ namespace ZalteRo.Tests
         [Fact]
         public void CurtainModuleEmptyRunTimeSavedAsTheMinimum()
         {
-            Func<Form> open = () =>
+            CsConst.myCurtains.RemoveAll(p => p.DIndex == 9114);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-21\\Curtain", 701, 9114))
             {
-                CsConst.myCurtains.RemoveAll(p => p.DIndex == 9114);
-                Form f = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-21\\Curtain", 701, 9114);
-                Call(f, "btnRead_Click");
-                return f;
-            };
-            using (Form frm = open())
-            {
+                frm.Show();                                   // its Shown reads the curtains
+                Application.DoEvents();
                 DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
-                Assert.True(dgv.RowCount >= 2);
-                dgv[2, 0].Value = "";
-                dgv[2, dgv.RowCount - 1].Value = "180";
+                Assert.Equal(2, dgv.RowCount);
+                TypeIntoCell(dgv, 2, 0, "");
+                TypeIntoCell(dgv, 2, 1, "180");
                 Call(frm, "btnSave_Click");
                 Assert.DoesNotContain("no answer", frm.Text);
-            }
-            using (Form frm = open())
-            {
-                DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
-                Assert.Equal("0", dgv[2, 0].Value.ToString());
-                Assert.Equal("180", dgv[2, dgv.RowCount - 1].Value.ToString());
+                CsConst.myCurtains.Single(p => p.DIndex == 9114).Curtains.ForEach(c => c.runTime = 7);
+                Call(frm, "btnRead_Click");
+                Assert.Equal(new[] { "0", "180" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToArray());
             }
         }
 
