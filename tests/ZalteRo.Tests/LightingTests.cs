@@ -758,5 +758,136 @@ namespace ZalteRo.Tests
             Assert.Equal("450", dgv[col, 1].Value.ToString());
             frm.Dispose();
         }
+
+        /// <summary>
+        /// A DMX form opened by the dispatcher on its sequence page, the model's pages marked read
+        /// (its zones given by the test).
+        /// </summary>
+        static Form OpenDmxSequences(DMX dmx, string name)
+        {
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(name, 10, dmx.DIndex);
+            Call(frm, "frmDMX_Load");
+            Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tp4");
+            frm.GetType().GetMethod("showSequence", Any).Invoke(frm, null);
+            return frm;
+        }
+
+        [Fact]
+        public void DmxSequenceAddedToTheChosenZone()
+        {
+            DMX dmx = NewDmx(4012);
+            dmx.Areas.Add(new DMX.Area { ID = 2, Remark = "Bar", Scen = new List<DMX.Scene>(), Seq = new List<DMX.Sequence>() });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                WhenShown<FrmAddSeq>(dlg =>
+                {
+                    Field<TextBox>(dlg, "txtRemark").Text = "Chase";
+                    Call(dlg, "btnOK_Click");
+                });
+                Call(frm, "btnAddSeq_Click");
+            }
+            dmx.Areas[0].Seq = null;
+            Run(0, Request(3, 41, 10, 4, 4012, 0, 0, 0));
+            DMX.Sequence seq = dmx.Areas.Single().Seq.Single();
+            Assert.Equal(1, seq.ID);
+            Assert.Equal("Chase", seq.Remark);
+        }
+
+        /// <summary>
+        /// Showing a zone's sequences fills the grid row by row; neither the rows' texts nor the
+        /// model may be changed by it (Mono raises the cell-change handler for each cell filled).
+        /// </summary>
+        [Fact]
+        public void DmxSequenceListShownAsRead()
+        {
+            DMX dmx = NewDmx(4013);
+            List<DMX.Sequence> seqs = new List<DMX.Sequence> { new DMX.Sequence { ID = 1, Remark = "Chase", Mode = 3 }, new DMX.Sequence { ID = 2, Remark = "Wave", Mode = 1 } };
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = new List<DMX.Scene>(), Seq = seqs });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvSequence");
+                Assert.Equal(new[] { "Chase", "Wave" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray());
+                Assert.Equal("Chase", seqs[0].Remark);
+                Assert.Equal(3, seqs[0].Mode);
+                Assert.False(seqs[0].isSaveRemark);
+            }
+        }
+
+        [Fact]
+        public void DryContactEnableLockAndDelaysSavedAndReadBack()
+        {
+            using (Form frm = OpenDryContact("3-70\\Dry contact", 155, 9112))
+            {
+                DataGridView keys = DryKeys(frm);
+                keys.ClearSelection();
+                keys[2, 0].Value = Field<DataGridViewComboBoxColumn>(DryControl(frm), "clK3").Items[0];   // mode 0: with delays
+                keys[3, 0].Value = "00:30";
+                keys[4, 0].Value = "01:05";
+                keys[6, 0].Value = true;
+                keys[7, 1].Value = true;
+                Call(frm, "btnSave_Click");
+                Assert.DoesNotContain("no answer", frm.Text);
+            }
+            using (Form frm = OpenDryContact("3-70\\Dry contact", 155, 9112))
+            {
+                DataGridView keys = DryKeys(frm);
+                Assert.Equal(new object[] { "00:30", "01:05", true, false }, new[] { keys[3, 0].Value, keys[4, 0].Value, keys[6, 0].Value, keys[7, 0].Value });
+                Assert.Equal(new object[] { false, true }, new[] { keys[6, 1].Value, keys[7, 1].Value });
+                MS04Key key = CsConst.myDrys.Single(p => p.DIndex == 9112).MSKeys[0];
+                Assert.Equal(new[] { 65, 30 }, key.ONOFFDelay);
+            }
+        }
+
+        [Fact]
+        public void CurtainModuleEmptyRunTimeSavedAsTheMinimum()
+        {
+            CsConst.myCurtains.RemoveAll(p => p.DIndex == 9114);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-21\\Curtain", 701, 9114))
+            {
+                frm.Show();                                   // its Shown reads the curtains
+                Application.DoEvents();
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
+                Assert.Equal(2, dgv.RowCount);
+                TypeIntoCell(dgv, 2, 0, "");
+                TypeIntoCell(dgv, 2, 1, "180");
+                Call(frm, "btnSave_Click");
+                Assert.DoesNotContain("no answer", frm.Text);
+                CsConst.myCurtains.Single(p => p.DIndex == 9114).Curtains.ForEach(c => c.runTime = 7);
+                Call(frm, "btnRead_Click");
+                Assert.Equal(new[] { "0", "180" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToArray());
+            }
+        }
+
+        [Fact]
+        public void RelayFormShowsNoZonesWhileNoneAreSaved()
+        {
+            CsConst.myRelays.RemoveAll(p => p.DIndex == 9115);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("4-2\\Relay", 400, 9115))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
+                Call(frm, "btnRead_Click");
+                dgv[1, 0].Value = "Fan";
+                Call(frm, "btnSave_Click");
+                Call(frm, "btnRead_Click");
+                Assert.Equal("Fan", dgv[1, 0].Value);
+                Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("", r.Cells[2].Value));
+            }
+        }
+
+        [Fact]
+        public void RelayCurrentFormNamesItsAlarmTypesAndColumns()
+        {
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));   // the texts beside the program
+            CsConst.myRelays.RemoveAll(p => p.DIndex == 6004);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-60\\Relay", 406, 6004))
+            {
+                frm.Show();                                   // its Shown reads page 8
+                string[] types = Field<ComboBox>(frm, "cbAlarmType").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                Assert.Equal(3, types.Where(t => t != "").Distinct().Count());
+                foreach (string grid in new[] { "dgvCurrent", "dgvAlarmStatus", "dgvAlarmSetting" })
+                    Assert.DoesNotContain("", Field<DataGridView>(frm, grid).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+            }
+        }
     }
 }
