@@ -506,6 +506,7 @@ namespace ZalteRo
             this.DatePicker.Name = "DatePicker";
             this.DatePicker.Size = new System.Drawing.Size(249, 24);
             this.DatePicker.TabIndex = 13;
+            this.DatePicker.ValueChanged += new System.EventHandler(this.DatePicker_ValueChanged);
             //
             // lbTimeHint
             //

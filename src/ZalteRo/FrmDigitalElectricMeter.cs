@@ -292,7 +292,7 @@ namespace ZalteRo
             numTime1.Value = Convert.ToDecimal(dt.Hour);
             numTime2.Value = Convert.ToDecimal(dt.Minute);
             numTime3.Value = Convert.ToDecimal(dt.Second);
-            DatePicker.Text = dt.ToString();
+            DatePicker.Value = dt;
         }
 
         private void btnSaveSysTime_Click(object sender, EventArgs e)

@@ -362,7 +362,7 @@ namespace ZalteRo
             numTime3.Value = Convert.ToDecimal(dt.Second);
             // The date goes to the picker, and the hour, minute and second go to the numeric
             // boxes.
-            DatePicker.Text = dt.ToString();
+            DatePicker.Value = dt;
 
         }
 

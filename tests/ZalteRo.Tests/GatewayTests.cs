@@ -433,6 +433,23 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void PCTimeOfTheAdvancedGatewayAndTheMeterIsSavedAndReadBack()
+        {
+            foreach (Form frm in new[] { RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1371),
+                RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-4\\Electric meter", 895, 1372) })
+                using (frm)
+                {
+                    Call(frm, "btnPC_Click");
+                    Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", "0075" + (int)DateTime.Today.DayOfWeek, ""), ((Label)Member(frm, "lbWeek")).Text);
+                    Call(frm, "btnSaveSysTime_Click");
+                    DateTimePicker date = (DateTimePicker)Member(frm, "DatePicker");
+                    date.Value = new DateTime(2001, 2, 3);
+                    Call(frm, "btnReadSysTime_Click");
+                    Assert.Equal(DateTime.Today, date.Value.Date);
+                }
+        }
+
+        [Fact]
         public void ElectricMeterSavesAnAlarmLogicAndReadsItBack()
         {
             DigitalElectricMeterData meter = new DigitalElectricMeterData();
