@@ -22,6 +22,8 @@ namespace ZalteRo
         /// </summary>
         private byte CurrentPortId = 0;
         private bool bAllFilter = false;
+        /// <summary>Set while the form fills its grids, so their change handlers copy nothing.</summary>
+        private bool isLoad = false;
 
         #endregion
 
@@ -141,6 +143,7 @@ namespace ZalteRo
                     return;
 
                 string strStartDeviceNum, strEndDeviceNum, strPortEnable, strFilterEnable;
+                isLoad = true;
                 for (int PortIndex = 0; PortIndex < intMaxPortNum; PortIndex++)
                 {
                     SinglePortGateway single = mySixPortGateway.mySinglePortGateway[PortIndex];
@@ -167,6 +170,7 @@ namespace ZalteRo
             }
             catch
             { }
+            isLoad = false;
         }
 
         private void DisplayFilterSetting()
@@ -189,6 +193,7 @@ namespace ZalteRo
                 {
                     btnPage1.BackColor = Color.DeepSkyBlue;
                 }
+                isLoad = true;
                 int Filter1 = System.Convert.ToInt32(txtFilterNum1.Text);
                 int Filter2 = System.Convert.ToInt32(txtFilterNum2.Text);
 
@@ -236,6 +241,7 @@ namespace ZalteRo
             }
             catch
             { }
+            isLoad = false;
         }
 
         #endregion
@@ -456,6 +462,7 @@ namespace ZalteRo
         {
             try
             {
+                if (isLoad) return;
                 // Header cells report an index of -1.
                 if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 {
@@ -534,6 +541,7 @@ namespace ZalteRo
         {
             try
             {
+                if (isLoad) return;
                 if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 {
                     return;

@@ -266,8 +266,13 @@ namespace ZalteRo.Tests
                     frm.Show();
                     for (int i = 0; i < 20; i++) Application.DoEvents();
                     DataGridView ports = (DataGridView)Member(frm, "dgvPortSetting");
+                    // Ports 2 and 6 get their ranges (no row selected: an edit is copied to the selected rows).
+                    string[] port1 = { ports[1, 0].Value.ToString(), ports[2, 0].Value.ToString() };
+                    ports.ClearSelection();
                     ports[1, 1].Value = "5";
                     ports[2, 1].Value = "60";
+                    ports[1, 5].Value = "70";
+                    ports[2, 5].Value = "80";
                     Call(frm, "btnSave1_Click");
 
                     gateway.mySinglePortGateway[1].bStartDeviceNum = 0;
@@ -276,6 +281,10 @@ namespace ZalteRo.Tests
                     Assert.Equal(5, gateway.mySinglePortGateway[1].bStartDeviceNum);
                     Assert.Equal(60, gateway.mySinglePortGateway[1].bEndDeviceNum);
                     Assert.Equal("60", ports[2, 1].Value.ToString());
+                    Assert.Equal(80, gateway.mySinglePortGateway[5].bEndDeviceNum);
+                    // Filling the grid leaves port 1 as it was (Mono copied each row into it).
+                    Assert.Equal(port1, new[] { ports[1, 0].Value.ToString(), ports[2, 0].Value.ToString() });
+                    Assert.Equal(port1[1], gateway.mySinglePortGateway[0].bEndDeviceNum.ToString());
                 }
             }
             finally
