@@ -1112,6 +1112,8 @@ namespace ZalteRo
             this.dgvLogic.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLogic_CellValueChanged);
             this.dgvLogic.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvLogic_CurrentCellDirtyStateChanged);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm7in1_FormClosing);
+            this.checklistLED.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checklistLED_ItemCheck);
+            this.checklistSensor.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checklistSensor_ItemCheck);
             this.sbS1.ValueChanged += new System.EventHandler(this.sbS1_ValueChanged);
             this.sbS2.ValueChanged += new System.EventHandler(this.sbS2_ValueChanged);
             this.sbS3.ValueChanged += new System.EventHandler(this.sbS3_ValueChanged);

@@ -359,6 +359,21 @@ namespace ZalteRo
             }
         }
 
+        /// <summary>
+        /// A tick sets the LED's or sensor's flag (the item index is its slot): 1 ticked, 0 not.
+        /// </summary>
+        private void checklistLED_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (isRead) return;
+            mySensor.ONLEDs[e.Index] = Convert.ToByte(e.NewValue == CheckState.Checked);
+        }
+
+        private void checklistSensor_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (isRead) return;
+            mySensor.EnableSensors[e.Index] = Convert.ToByte(e.NewValue == CheckState.Checked);
+        }
+
         /***********************************************
         * Function name:sbS1_ValueChanged
         * Description:temperature value change

@@ -237,6 +237,32 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void MultiSensorLEDAndSensorTicksSavedAndReadFromItsForm()
+        {
+            // The program's texts: under Mono a checked list keeps one state for items of the same text.
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-6\\Multi", 317, 207))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                CheckedListBox leds = Field<CheckedListBox>(frm, "checklistLED"), sensors = Field<CheckedListBox>(frm, "checklistSensor");
+                leds.SetItemChecked(0, false);
+                leds.SetItemChecked(1, true);
+                sensors.SetItemChecked(1, true);
+                sensors.SetItemChecked(4, true);
+                sensors.SetItemChecked(5, false);
+                Call(frm, "btnSave3_Click");
+                MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 207);
+                oModel.ONLEDs = new byte[5];
+                oModel.EnableSensors = new byte[15];
+                Call(frm, "tmRead_Click");
+                Assert.Equal(new[] { false, true }, new[] { leds.GetItemChecked(0), leds.GetItemChecked(1) });
+                Assert.Equal(new[] { true, true, false }, new[] { sensors.GetItemChecked(1), sensors.GetItemChecked(4), sensors.GetItemChecked(5) });
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void ThirdSensorRegisteredQueriedAndDeletedFromItsForm()
         {
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-4\\Third", 0xE295, 204))
