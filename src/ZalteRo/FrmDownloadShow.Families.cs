@@ -177,7 +177,7 @@ namespace ZalteRo
             {
                 Name = "IRACC",
                 Find = (type, dindex) => RENVETOSysPF.FindDeviceModel<IRACC>(dindex),
-                Read = (m, name, type, page, n1, n2) => ((IRACC)m).DownloadIRACCInfoFrmDevice(name, type, page),
+                Read = (m, name, type, page, n1, n2) => ((IRACC)m).DownloadIRACCInfoFrmDevice(name, type, page, n1),
                 Write = (m, name, type, page, n1, n2) => ((IRACC)m).UploadIRACCInfoToDevice(name, type, page),
             });
             families.Add(new DeviceFamily

@@ -44,10 +44,11 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Reads page intActivePage (0 for both) of the gateway named DevName ("subnet-device\remark").
+        /// Reads page intActivePage (0 for both) of the gateway named DevName ("subnet-device\remark"),
+        /// on page 1 units 1..intACCount (the AC count typed on the form).
         /// Returns false at the first request without reply.
         /// </summary>
-        public bool DownloadIRACCInfoFrmDevice(string DevName, int wdDeviceType, int intActivePage)
+        public bool DownloadIRACCInfoFrmDevice(string DevName, int wdDeviceType, int intActivePage, int intACCount)
         {
             string strDev = DevName.Split('\\')[0].Trim();
             byte bytSubID = byte.Parse(strDev.Split('-')[0]);
@@ -64,7 +65,7 @@ namespace ZalteRo
             if (intActivePage == 0 || intActivePage == 1)
             {
                 myAC = new List<byte[]>();
-                for (int i = 1; i <= Count; i++)
+                for (int i = 1; i <= Math.Min(intACCount, MaxACCount); i++)
                 {
                     if (CsConst.mySends.AddBufToSndList(new byte[] { (byte)i }, ReadACOpcode, bytSubID, bytDevID, false, true, true, blnWireless, DevicestrIP))
                     {
@@ -75,7 +76,7 @@ namespace ZalteRo
                         HDLUDP.TimeBetwnNext(20);
                     }
                     else return false;
-                    if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(i * 50 / Count);
+                    if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(i * 50 / intACCount);
                 }
                 MyRead2UpFlags[0] = true;
             }

@@ -68,7 +68,7 @@ namespace ZalteRo.Tests
             iracc.myAC = new List<byte[]> { ac };
             Assert.True(iracc.UploadIRACCInfoToDevice("3-5\\IR AC", 980, 1));
             iracc.myAC = new List<byte[]>();
-            Assert.True(iracc.DownloadIRACCInfoFrmDevice("3-5\\IR AC", 980, 1));
+            Assert.True(iracc.DownloadIRACCInfoFrmDevice("3-5\\IR AC", 980, 1, 1));
             Assert.Single(iracc.myAC);
             Assert.Equal(ac, iracc.myAC[0]);
         }
@@ -456,6 +456,41 @@ namespace ZalteRo.Tests
                     Call(frm, "btnReadSysTime_Click");
                     Assert.Equal(DateTime.Today, date.Value.Date);
                 }
+        }
+
+        [Fact]
+        public void IRACCReadsTheTypedNumberOfACsAndSavesTheirRemarks()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-5\\IR AC", 980, 1373))
+                {
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    IRACC iracc = RENVETOSysPF.FindDeviceModel<IRACC>(1373);
+                    DataGridView acs = (DataGridView)Member(frm, "dgvAC");
+                    ((TextBox)Member(frm, "txtCount")).Text = "2";
+                    Call(frm, "btnACCount_Click");
+                    Assert.Equal(2, acs.RowCount);
+                    // No row selected: an edit is copied to the selected rows.
+                    acs.ClearSelection();
+                    acs[1, 0].Value = "Office";
+                    acs[1, 1].Value = "Lobby";
+                    Call(frm, "btnSave8_Click");
+
+                    iracc.myAC.Clear();
+                    Call(frm, "btnACCount_Click");
+                    Assert.Equal(new[] { "Office", "Lobby" }, acs.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                    Assert.Equal(2, iracc.Count);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
         }
 
         [Fact]

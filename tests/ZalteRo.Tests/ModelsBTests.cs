@@ -70,7 +70,7 @@ namespace ZalteRo.Tests
             gateway.aryZhongHong = new byte[] { 2, 3, 7 };
             Assert.True(gateway.UploadIRACCInfoToDevice("1-10\\AC", 600, 0));
             gateway.ReadDefaultInfo();
-            Assert.True(gateway.DownloadIRACCInfoFrmDevice("1-10\\AC", 600, 0));
+            Assert.True(gateway.DownloadIRACCInfoFrmDevice("1-10\\AC", 600, 0, 1));
             Assert.Equal(1, gateway.Count);
             Assert.Equal(record, gateway.myAC[0]);
             Assert.Equal(new byte[] { 2, 3, 7 }, gateway.aryZhongHong);
