@@ -22,7 +22,8 @@
 //     <read>" makes that write remove the kept records of that number (a record deleted);
 //     "fill <read> <byte>" fills the answers up with that byte instead of zeros; "levels <read>
 //     <n>" answers with n and the levels of channels 1..n as the writes two below it
-//     ([channel, level, ...]) last set them; each
+//     ([channel, level, ...]) last set them; "confirm <write> <index>" answers that write with
+//     0xF8 and its byte at index (the bus number a setting names); each
 //     of these rules but clear and drop may end with "<subnet> <device>" to hold for that device only;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
@@ -163,6 +164,7 @@ namespace BusDevice
                     case "key":
                     case "fill":
                     case "levels":
+                    case "confirm":
                         AddRule(w, 3, 0);
                         break;
                     case "exact":
@@ -461,6 +463,9 @@ namespace BusDevice
                     mine.RemoveAll(w => w.SequenceEqual(payload));
                     mine.Add(payload);
                 }
+                // "confirm <write> <index>": the write is answered with 0xF8 and its byte at index.
+                Rule confirm = RuleFor("confirm", opcode, d);
+                if (confirm != null && confirm.A < payload.Length) return Pad(new byte[] { 0xF8, payload[confirm.A] }, fill);
                 // A "tail" read of something never written is answered with what it asks for
                 // without the block number (the block's byte would read as data).
                 if (tail != null) return Pad(lead, fill);
