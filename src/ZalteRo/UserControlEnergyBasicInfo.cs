@@ -40,9 +40,10 @@ namespace ZalteRo
             for (int i = 0; i < labels.Length; i++)
             {
                 labels[i].AutoSize = true;
-                labels[i].Location = new Point(15, 30 + i * 35);
-                editors[i].Location = new Point(190, 26 + i * 35);
-                editors[i].Width = 150;
+                // Side by side in one row: frmEnergy's panel for them is 60 pixels high.
+                labels[i].Location = new Point(10 + i * 320, 24);
+                editors[i].Location = new Point(180 + i * 320, 20);
+                editors[i].Width = 130;
                 gbBasic.Controls.Add(labels[i]);
                 gbBasic.Controls.Add(editors[i]);
             }

@@ -494,6 +494,46 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void EnergyModuleModbusPageShowsItsSettingsAndSavesThem()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-3\\Energy module", 4700, 1374))
+                {
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    MethodInfo page = frm.GetType().GetMethod("temp_UserControlClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                    page.Invoke(frm, new object[] { 2, EventArgs.Empty });
+                    System.Windows.Forms.Panel panel = (System.Windows.Forms.Panel)Member(frm, "p2");
+                    Func<string, Control> editor = name => (Control)Member(panel.Controls.OfType<UserControlEnergyBasicInfo>().Single(), name);
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    // Each editor lies inside the panel the form gives the page.
+                    foreach (string name in new[] { "cbRate", "cbBit", "nudPollingTime" })
+                    {
+                        Control c = editor(name);
+                        Assert.True(panel.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Bottom <= panel.ClientSize.Height, name + " below the panel");
+                    }
+                    ((ComboBox)editor("cbRate")).SelectedIndex = 3;
+                    ((ComboBox)editor("cbBit")).SelectedIndex = 2;
+                    ((NumericUpDown)editor("nudPollingTime")).Value = 25;
+                    Call(frm, "btnSavePage1_Click");
+
+                    Call(frm, "btnRefreshPage1_Click");
+                    Assert.Equal(3, ((ComboBox)editor("cbRate")).SelectedIndex);
+                    Assert.Equal(2, ((ComboBox)editor("cbBit")).SelectedIndex);
+                    Assert.Equal(25, ((NumericUpDown)editor("nudPollingTime")).Value);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
         public void ElectricMeterSavesAnAlarmLogicAndReadsItBack()
         {
             DigitalElectricMeterData meter = new DigitalElectricMeterData();
