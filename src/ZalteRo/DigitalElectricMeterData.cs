@@ -14,13 +14,17 @@ namespace ZalteRo
     /// Bus: state 0x1E40 (reply 94 bytes: voltage 12, current 12, power 24, power factor 12,
     /// energy 28, frequency 4, maximum 2), maximum energy value read 0x1E44 / write 0x1E46,
     /// logic block read 0x1E48 / write 0x1E4A (payload starts with the block number), energy
-    /// history 0x1E4C, system time read 0xDA00 / write 0xDA02 as the other time-keeping devices.
+    /// history 0x1E4C, system time read 0xDA00 / write 0xDA02 as the other time-keeping devices,
+    /// a logic's targets read 0xE000 / write 0xE002 as the multi-sensor's (table, slot, then type,
+    /// subnet, device and four parameters; table = logic number, + 24 for the false targets).
     /// </summary>
     [Serializable]
     public class DigitalElectricMeterData
     {
         public const int LogicCount = 24;
         public const int RemarkLength = 20;
+        /// <summary>Target slots of each logic's true and false lists (the target form's rows).</summary>
+        public const int TargetCount = 20;
 
         public string DevicestrIP = "";
         public byte[] VoltageAry = new byte[12];
@@ -44,6 +48,9 @@ namespace ZalteRo
             public byte Enable;
             public string Remark = "";
             public bool isSave;
+            /// <summary>Targets run when the logic turns true / false (FrmTargetFor12In1).</summary>
+            public List<UVCMD.ControlTargets> TrueTargets = new List<UVCMD.ControlTargets>();
+            public List<UVCMD.ControlTargets> FalseTargets = new List<UVCMD.ControlTargets>();
         }
 
         /// <summary>Conditions of one logic block, in the order they travel on the bus.</summary>
@@ -268,6 +275,35 @@ namespace ZalteRo
             if (!CsConst.mySends.AddBufToSndList(b.ToArray(), 0x1E4A, SubNetID, DeviceID, false, true, true, IsWireless(intDeviceType), DevicestrIP))
                 return false;
             info.isSave = false;
+            return true;
+        }
+
+        /// <summary>Reads slots 1..TargetCount of a logic's true (type 0) or false (1) targets.</summary>
+        public bool ReadTargets(byte SubNetID, byte DeviceID, int intDeviceType, LogicInfo info, int type)
+        {
+            List<UVCMD.ControlTargets> targets = new List<UVCMD.ControlTargets>();
+            for (byte i = 1; i <= TargetCount; i++)
+            {
+                if (!CsConst.mySends.AddBufToSndList(new byte[] { (byte)(info.ID + type * LogicCount), i }, 0xE000, SubNetID, DeviceID, false, true, true, IsWireless(intDeviceType), DevicestrIP))
+                    return false;
+                byte[] buf = CsConst.myReceiveTmp.myRevBuf;
+                targets.Add(new UVCMD.ControlTargets { ID = i, Type = buf[27], SubnetID = buf[28], DeviceID = buf[29], Param1 = buf[30], Param2 = buf[31], Param3 = buf[32], Param4 = buf[33] });
+                HDLUDP.TimeBetwnNext(10);
+            }
+            if (type == 0) info.TrueTargets = targets; else info.FalseTargets = targets;
+            return true;
+        }
+
+        /// <summary>Writes a logic's true (type 0) or false (1) targets, each to its slot.</summary>
+        public bool SaveTargets(byte SubNetID, byte DeviceID, int intDeviceType, LogicInfo info, int type)
+        {
+            foreach (UVCMD.ControlTargets t in type == 0 ? info.TrueTargets : info.FalseTargets)
+            {
+                byte[] b = { (byte)(info.ID + type * LogicCount), t.ID, t.Type, t.SubnetID, t.DeviceID, t.Param1, t.Param2, t.Param3, t.Param4 };
+                if (!CsConst.mySends.AddBufToSndList(b, 0xE002, SubNetID, DeviceID, false, true, true, IsWireless(intDeviceType), DevicestrIP))
+                    return false;
+                HDLUDP.TimeBetwnNext(20);
+            }
             return true;
         }
     }

@@ -9,10 +9,12 @@ namespace ZalteRo
     /// <summary>
     /// Edits the true (Type 0) or false (Type 1) targets of one logic of a sensor or hotel module.
     /// The targets live in the logic (HotelModule.myHotelLogic: TrueTargets / FalseTargets; MSW and
-    /// MSOUT logic[]: SetUp / NoSetUp) or in the device itself (MSPUBRF: TrueTargets /
+    /// MSOUT logic[]: SetUp / NoSetUp; the electric meter's myLogicInfo[]: TrueTargets /
+    /// FalseTargets) or in the device itself (MSPUBRF: TrueTargets /
     /// FalseTargets). Save puts the grid's targets there; a model that reads and saves them on its
     /// own (ReadTrueTargets / SaveTrueTargets ..., or MSPUBRF's ReadButtonRemarkAndCMDFromDevice /
-    /// UploadButtonRemarkAndCMDToDevice: true targets in slots 1-8, false ones in 9-16) is also asked
+    /// UploadButtonRemarkAndCMDToDevice: true targets in slots 1-8, false ones in 9-16; the
+    /// meter's ReadTargets / SaveTargets) is also asked
     /// to do so on a direct connection.
     /// </summary>
     public partial class FrmTargetFor12In1 : Form
@@ -66,7 +68,7 @@ namespace ZalteRo
                 }
                 return null;
             }
-            IList logics = FrmPanelKeyTarget.Member(device, "logic") as IList;
+            IList logics = (FrmPanelKeyTarget.Member(device, "logic") ?? FrmPanelKeyTarget.Member(device, "myLogicInfo")) as IList;
             if (logics != null)
                 return intLogicIndex >= 0 && intLogicIndex < logics.Count ? logics[intLogicIndex] : null;
             return device;
@@ -102,6 +104,12 @@ namespace ZalteRo
             {
                 if (strPrefix == "Save") return oWireless.UploadButtonRemarkAndCMDToDevice(SubnetID, DeviceID, DeviceType, (byte)Type, 1);
                 return oWireless.ReadButtonRemarkAndCMDFromDevice(SubnetID, DeviceID, DeviceType, (byte)Type, false, (byte)(Type == 0 ? 1 : 9), (byte)(Type == 0 ? 8 : 16));
+            }
+            DigitalElectricMeterData oMeter = myDevice as DigitalElectricMeterData;
+            if (oMeter != null && myHolder != null)
+            {
+                if (strPrefix == "Save") return oMeter.SaveTargets(SubnetID, DeviceID, DeviceType, (DigitalElectricMeterData.LogicInfo)myHolder, Type);
+                return oMeter.ReadTargets(SubnetID, DeviceID, DeviceType, (DigitalElectricMeterData.LogicInfo)myHolder, Type);
             }
             if (myHolder == null || myHolder == myDevice) return true;
             string name = strPrefix + (Type == 0 ? "TrueTargets" : "FalseTargets");

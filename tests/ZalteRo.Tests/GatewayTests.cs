@@ -534,6 +534,58 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ElectricMeterLogicTrueTargetsAreSavedAndReadBack()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-4\\Electric meter", 895, 1375))
+                {
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    TabControl tabs = (TabControl)Member(frm, "tabDigitalElectricMeter");
+                    tabs.SelectedTab = (TabPage)Member(frm, "tabLogic");
+                    DataGridView logics = (DataGridView)Member(frm, "dgvLogic");
+                    logics.CurrentCell = logics[1, 2];
+                    Call(frm, "btnTure_Click");
+                    using (FrmTargetFor12In1 targets = Application.OpenForms.OfType<FrmTargetFor12In1>().Last())
+                    {
+                        TargetsView view = (TargetsView)Member(targets, "myTargetsView");
+                        DataGridView grid = (DataGridView)Member(view, "dgvTarget");
+                        string type = ((ComboBox)Member(view, "cbControlType")).Items[1].ToString();
+                        foreach (byte dev in new byte[] { 10, 11 })
+                        {
+                            Call(view, "tsbAdd_Click");
+                            int r = grid.RowCount - 1;
+                            grid[1, r].Value = "1";
+                            grid[2, r].Value = dev.ToString();
+                            grid[3, r].Value = type;
+                            for (int c = 4; c <= 7; c++) grid[c, r].Value = (c + dev).ToString();
+                        }
+                        Call(targets, "btnSave_Click");
+
+                        DigitalElectricMeterData meter = (DigitalElectricMeterData)Member(frm, "oDigitalElectricMeter");
+                        meter.myLogicInfo[2].TrueTargets.Clear();
+                        grid.Rows.Clear();
+                        Call(targets, "btnRead_Click");
+                        var read = meter.myLogicInfo[2].TrueTargets;
+                        Assert.Equal(new byte[] { 10, 11 }, read.Take(2).Select(t => t.DeviceID));
+                        Assert.Equal(new byte[] { 1, 1 }, read.Take(2).Select(t => t.SubnetID));
+                        Assert.Equal(15, read[1].Param1);
+                        Assert.Equal(type, grid[3, 1].Value.ToString());
+                        Assert.Empty(meter.myLogicInfo[3].TrueTargets);
+                    }
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
         public void ElectricMeterSavesAnAlarmLogicAndReadsItBack()
         {
             DigitalElectricMeterData meter = new DigitalElectricMeterData();
