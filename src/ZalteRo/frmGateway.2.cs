@@ -847,8 +847,12 @@ namespace ZalteRo
                     info.myUIDInfo.output = new List<myoutput>();
                     info.myUIDInfo.isSave = true;
                     myGateway.logicLists.fileNameList.Add(info);
-                    object[] o = { false, info.myUIDInfo.DeviceIdenfy % 256, CsConst.mstrInputString, id };
+                    object[] o = { false, info.myUIDInfo.intLogicID, CsConst.mstrInputString, id };
+                    // Set while the row is added: Mono raises CellValueChanged for its cells, which
+                    // would copy them into the selected row.
+                    isLoad = true;
                     dgvLogic.Rows.Add(o);
+                    isLoad = false;
                     // The first added row becomes current so its details load.
                     if (dgvLogic.RowCount == 1)
                     {

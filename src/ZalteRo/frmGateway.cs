@@ -526,6 +526,7 @@ namespace ZalteRo
         {
             try
             {
+                isLoad = true;
                 dgvLogic.Rows.Clear();
                 // A fresh list means no logic row is selected, so the next selection counts as a
                 // new one.
@@ -551,6 +552,9 @@ namespace ZalteRo
             {
                 Debug.WriteLine(e.ToString());
             }
+            isLoad = false;
+            // The rows were added with isLoad set, so the first row's details are loaded here.
+            dgvLogic_SelectionChanged(null, null);
         }
         /// <summary>
         /// Has a FormClosing signature so it can be attached to the transfer dialog; it refreshes

@@ -459,6 +459,50 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void AdvancedGatewayKeepsEachAddedLogicUnderItsOwnNameAndID()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1376))
+                {
+                    AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1376);
+                    // Shown, then the logic tab, which reads the gateway's logic (the download dialog closes itself).
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    ((TabControl)Member(frm, "tabControl1")).SelectedTab = (TabPage)Member(frm, "tabPage4");
+                    foreach (var logic in new[] { Tuple.Create(21, "Porch"), Tuple.Create(512, "Garden") })
+                        WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
+                        {
+                            ((NumericUpDown)Member(dialog, "numID")).Value = logic.Item1;
+                            ((TextBox)Member(dialog, "txtName")).Text = logic.Item2;
+                            Call(dialog, "btnOK_Click");
+                        });
+                    DataGridView rows = (DataGridView)Member(frm, "dgvLogic");
+                    Func<string, string[]> row = name => rows.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[2].Value.ToString() == name)
+                        .Select(r => r.Cells[1].Value.ToString()).ToArray();
+                    Assert.Equal(new[] { "21" }, row("Porch"));
+                    Assert.Equal(new[] { "512" }, row("Garden"));
+                    Call(frm, "btnImport_Click");
+
+                    gateway.logicLists.fileNameList.Clear();
+                    Call(frm, "btnGetAllDeviceList_Click");
+                    Assert.Equal("Porch", gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 21).myUIDInfo.name);
+                    Assert.Equal("Garden", gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 512).myUIDInfo.name);
+                    Assert.Equal(new[] { "21" }, row("Porch"));
+                    Assert.Equal(new[] { "512" }, row("Garden"));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
         public void IRACCReadsTheTypedNumberOfACsAndSavesTheirRemarks()
         {
             int editMode = CsConst.MyEditMode;
