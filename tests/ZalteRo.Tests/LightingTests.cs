@@ -863,6 +863,8 @@ namespace ZalteRo.Tests
         public void RelayFormShowsNoZonesWhileNoneAreSaved()
         {
             CsConst.myRelays.RemoveAll(p => p.DIndex == 9115);
+            // No zones on the relay (other tests put some there).
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[ZoneSceneCommands.ZoneChannelCount(400)], 0xF014, 4, 2, false, true, true, false, ""));
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("4-2\\Relay", 400, 9115))
             {
                 DataGridView dgv = Field<DataGridView>(frm, "dgvChannels");
