@@ -880,7 +880,6 @@ namespace ZalteRo.Tests
         [Fact]
         public void RelayCurrentFormNamesItsAlarmTypesAndColumns()
         {
-            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));   // the texts beside the program
             CsConst.myRelays.RemoveAll(p => p.DIndex == 6004);
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-60\\Relay", 406, 6004))
             {

@@ -21,7 +21,7 @@ namespace ZalteRo.Tests
         public SensorTests(BusStandIn fixture)
         {
             bus = fixture;
-            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>
             {
@@ -240,7 +240,6 @@ namespace ZalteRo.Tests
         public void MultiSensorLEDAndSensorTicksSavedAndReadFromItsForm()
         {
             // The program's texts: under Mono a checked list keeps one state for items of the same text.
-            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-6\\Multi", 317, 207))
             {
                 frm.Show();   // Shown reads the sensor page
@@ -427,7 +426,6 @@ namespace ZalteRo.Tests
         [Fact]
         public void WirelessSensorLuxRangeAndBroadcastItemsSavedAndReadFromItsForm()
         {
-            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));   // the texts beside the program
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
             {
                 frm.Show();   // Shown reads the sensor
