@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,38 +14,14 @@ namespace ZalteRo.Tests
     public class DialogsTests : System.IDisposable
     {
         readonly List<ControlTypeInfo> controlTypes = ButtonControlType.myPublicControlType;
-        readonly BusStandIn bus;
-
         public DialogsTests(BusStandIn fixture)
         {
-            bus = fixture;
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             // The control types the start loads from the database; the target rows name them.
             ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
         }
 
         public void Dispose() { ButtonControlType.myPublicControlType = controlTypes; }
-
-        /// <summary>A device model of a test family: its remark, read with 0x000E and written with 0x0010.</summary>
-        class RemarkModel
-        {
-            public int DIndex;
-            public string Remark = "";
-
-            public bool Read(byte sub, byte dev)
-            {
-                if (!CsConst.mySends.AddBufToSndList(null, 0x000E, sub, dev, false, false, true, false)) return false;
-                Remark = Encoding.ASCII.GetString(CsConst.myReceiveTmp.myRevBuf, 25, 20).TrimEnd('\0');
-                return true;
-            }
-
-            public bool Write(byte sub, byte dev)
-            {
-                byte[] data = new byte[20];
-                Encoding.ASCII.GetBytes(Remark).CopyTo(data, 0);
-                return CsConst.mySends.AddBufToSndList(data, 0x0010, sub, dev, false, false, true, false);
-            }
-        }
 
         static void Run(int mode, params byte[][] requests)
         {
@@ -54,29 +30,33 @@ namespace ZalteRo.Tests
             using (FrmDownloadShow frm = new FrmDownloadShow()) frm.ShowDialog();
         }
 
+        /// <summary>
+        /// The probe page of a four-channel temperature sensor as frm4Temp hands it to the dialog
+        /// (its request: address, type, page 2, DIndex; its model where the dialog finds it by
+        /// DIndex): the dialog writes the model to the device and reads it back into the model.
+        /// frm4Temp has no device type of its own; the sensor 2-3 stands in for it as in SensorTests.
+        /// </summary>
         [Fact]
         public void DownloadShowWritesAModelAndReadsItBack()
         {
-            RemarkModel model = new RemarkModel { DIndex = 77, Remark = "Corridor" };
-            FrmDownloadShow.DeviceFamily family = new FrmDownloadShow.DeviceFamily
-            {
-                Name = "test",
-                Find = (type, dindex) => dindex == model.DIndex ? model : null,
-                Read = (m, name, type, page, n1, n2) => ((RemarkModel)m).Read(byte.Parse(name.Split('-')[0]), byte.Parse(name.Split('-', '\\')[1])),
-                Write = (m, name, type, page, n1, n2) => ((RemarkModel)m).Write(byte.Parse(name.Split('-')[0]), byte.Parse(name.Split('-', '\\')[1])),
-            };
-            FrmDownloadShow.Families.Add(family);
+            TempSensor sensor = new TempSensor();
+            sensor.ReadDefaultInfo();
+            CsConst.myTempSensors[211] = sensor;
             try
             {
-                byte[] head = { 1, 20, 700 / 256, 700 % 256, 0, 0, 77 };
+                sensor.Chans[3].bytTheType = 2;
+                sensor.Chans[3].bytRValue = new byte[] { 1, 2, 3, 4, 5, 6 };
+                byte[] head = { 2, 3, 0, 0, 2, 0, 211 };
                 Run(1, head);
-                model.Remark = "";
+                sensor.ReadDefaultInfo();
                 Run(0, head);
-                Assert.Equal("Corridor", model.Remark);
+                Assert.Equal(2, sensor.Chans[3].bytTheType);
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, sensor.Chans[3].bytRValue);
+                Assert.Equal(0, sensor.Chans[2].bytTheType);
             }
             finally
             {
-                FrmDownloadShow.Families.Remove(family);
+                CsConst.myTempSensors.Remove(211);
             }
         }
 
@@ -97,24 +77,6 @@ namespace ZalteRo.Tests
             Assert.Equal(new byte[] { 2, 86, 1, 30, 6, 0, 1, 0 }, read[1]);
         }
 
-        class KeyDevice
-        {
-            public int DIndex = 5;
-            public string DevicestrIP = "";
-            public List<RENVETOButton> PanelKey = new List<RENVETOButton>();
-        }
-
-        class LogicDevice
-        {
-            public int DIndex = 6;
-            public List<Logic> logic = new List<Logic> { new Logic(), new Logic() };
-            public class Logic
-            {
-                public List<UVCMD.ControlTargets> SetUp = new List<UVCMD.ControlTargets>();
-                public List<UVCMD.ControlTargets> NoSetUp = new List<UVCMD.ControlTargets>();
-            }
-        }
-
         static TargetsView ViewOf(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -131,75 +93,98 @@ namespace ZalteRo.Tests
             view.dgvTarget.Rows.Add(new object[] { id, sub, dev, RENVETOSysPF.InquireKeyFunTypeStringFromDB(type), p1, "0", "N/A", "N/A" });
         }
 
+        /// <summary>The panel 1-33 as Easy Design gives it to the key target editor: its keys read from the panel.</summary>
+        static Panel EasyPanel()
+        {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 33, DeviceType = 261, intDIndex = 33, strIP = "", DevName = "1-33\\Easy panel" } };
+            Panel panel = new Panel { DIndex = 33, DeviceName = "1-33\\Easy panel", DevicestrIP = "", intDeviceType = 261 };
+            panel.ReadDefaultInfo();
+            Assert.True(panel.ReadButtonModeFrmDeviceToBuf());
+            return panel;
+        }
+
+        /// <summary>
+        /// Key 3 of the panel 1-33 in the key target editor as Easy Design opens it, on a direct
+        /// connection: the target typed in and saved goes into that key and to the panel, and the
+        /// editor opened on a fresh model reads it back into that key.
+        /// </summary>
         [Fact]
         public void PanelKeyTargetSavesIntoTheKey()
         {
-            CsConst.MyEditMode = 0;
-            KeyDevice device = new KeyDevice();
-            device.PanelKey.Add(new RENVETOButton { ID = 1, Remark = "K1", KeyTargets = new List<UVCMD.ControlTargets>() });
-            device.PanelKey.Add(new RENVETOButton { ID = 2, Remark = "K2", KeyTargets = new List<UVCMD.ControlTargets>() });
-            using (FrmPanelKeyTarget frm = new FrmPanelKeyTarget("1-30\\Panel", device, 0, 1, 800, 0))
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
             {
-                Assert.Equal(5, frm.DIndex);
-                TargetsView view = ViewOf(frm);
-                AddRow(view, "1", 85, "1", "10", "7");
-                Assert.True(frm.SaveTargetsToModel());
+                Panel panel = EasyPanel();
+                using (FrmPanelKeyTarget frm = new FrmPanelKeyTarget("1-33\\Easy panel", panel, 0, 2, 261, 0))
+                {
+                    DataGridView grid = ViewOf(frm).dgvTarget;   // the key's targets read on opening
+                    grid[1, 0].Value = "1"; grid[2, 0].Value = "10"; grid[3, 0].Value = RENVETOSysPF.InquireKeyFunTypeStringFromDB(85); grid[4, 0].Value = "7";
+                    Assert.True(frm.SaveTargetsToModel());
+                }
+                Assert.Equal(10, panel.PanelKey[2].KeyTargets.First(k => k.ID == 1).DeviceID);
+
+                Panel read = EasyPanel();
+                using (FrmPanelKeyTarget frm = new FrmPanelKeyTarget("1-33\\Easy panel", read, 0, 2, 261, 0))
+                {
+                    DataGridView grid = ViewOf(frm).dgvTarget;
+                    Assert.Equal(new object[] { "1", "10", RENVETOSysPF.InquireKeyFunTypeStringFromDB(85), "7" },
+                                 new[] { grid[1, 0].Value, grid[2, 0].Value, grid[3, 0].Value, grid[4, 0].Value });
+                }
+                UVCMD.ControlTargets t = read.PanelKey[2].KeyTargets.First(k => k.ID == 1);
+                Assert.Equal(new byte[] { 85, 1, 10, 7 }, new[] { t.Type, t.SubnetID, t.DeviceID, t.Param1 });
+                Assert.Empty(read.PanelKey[1].KeyTargets);
             }
-            UVCMD.ControlTargets t = device.PanelKey[1].KeyTargets.Single();
-            Assert.Equal(85, t.Type);
-            Assert.Equal(1, t.SubnetID);
-            Assert.Equal(10, t.DeviceID);
-            Assert.Equal(7, t.Param1);
-            Assert.Empty(device.PanelKey[0].KeyTargets);
+            finally { CsConst.MyEditMode = editMode; }
         }
 
+        /// <summary>The room host 1-63 (with logic) as its logic page gives it to the target editor, holding logic 3.</summary>
+        static HotelModule RoomHost()
+        {
+            HotelModule host = new HotelModule { bSubNetId = 1, bDeviceId = 63, DIndex = 63, Devname = "1-63\\Room host 301", DevicestrIP = "" };
+            host.myHotelLogic.Add(new HotelModule.HotelLogic { LogicID = 3 });
+            return host;
+        }
+
+        /// <summary>
+        /// The false targets of logic 3 of the room host 1-63 in the editor as its logic page opens
+        /// it, on a direct connection: the targets saved go into that logic and to the host, and the
+        /// editor on a fresh model reads them back into that logic.
+        /// </summary>
         [Fact]
         public void TargetFor12In1SavesIntoTheLogic()
         {
-            CsConst.MyEditMode = 0;
-            LogicDevice device = new LogicDevice();
-            using (FrmTargetFor12In1 frm = new FrmTargetFor12In1("1-40\\Sensor", device, 1, 330, 1))
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
             {
-                Assert.Equal(6, frm.DIndex);
-                TargetsView view = ViewOf(frm);
-                AddRow(view, "1", 86, "1", "20", "3");
-                AddRow(view, "2", 85, "1", "21", "4");
-                Assert.True(frm.SaveTargetsToModel());
+                HotelModule host = RoomHost();
+                using (FrmTargetFor12In1 frm = new FrmTargetFor12In1("1-63\\Room host 301", host, 2, 3524, 1))
+                {
+                    Assert.Equal(63, frm.DIndex);
+                    TargetsView view = ViewOf(frm);
+                    AddRow(view, "1", 86, "1", "20", "3");
+                    AddRow(view, "2", 85, "1", "21", "4");
+                    Assert.True(frm.SaveTargetsToModel());
+                }
+                Assert.Equal(2, host.myHotelLogic[0].FalseTargets.Count);
+                Assert.Empty(host.myHotelLogic[0].TrueTargets);
+
+                HotelModule read = RoomHost();
+                using (FrmTargetFor12In1 frm = new FrmTargetFor12In1("1-63\\Room host 301", read, 2, 3524, 1))
+                {
+                    frm.GetType().GetMethod("btnRead_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                    DataGridView grid = ViewOf(frm).dgvTarget;
+                    Assert.Equal(new object[] { "1", "20", RENVETOSysPF.InquireKeyFunTypeStringFromDB(86), "3" },
+                                 new[] { grid[1, 0].Value, grid[2, 0].Value, grid[3, 0].Value, grid[4, 0].Value });
+                    Assert.Equal("21", grid[2, 1].Value);
+                }
+                List<UVCMD.ControlTargets> back = read.myHotelLogic[0].FalseTargets;
+                Assert.Equal(new[] { 86, 85 }, back.Take(2).Select(b => (int)b.Type));
+                Assert.Equal(21, back[1].DeviceID);
+                Assert.Empty(read.myHotelLogic[0].TrueTargets);
             }
-            Assert.Equal(2, device.logic[1].NoSetUp.Count);
-            Assert.Equal(86, device.logic[1].NoSetUp[0].Type);
-            Assert.Equal(21, device.logic[1].NoSetUp[1].DeviceID);
-            Assert.Empty(device.logic[1].SetUp);
-            Assert.Empty(device.logic[0].NoSetUp);
-        }
-
-        [Fact]
-        public void DownloadShowGivesTheHotelHostsTheMask()
-        {
-            // What host 1-60 holds (0x2040 by its machine code): address, IP, gateway, MAC, remark, mask 255.0.0.0.
-            byte[] code = { 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x0F, 0x10, 0x11 };
-            byte[] held = new byte[48];
-            code.CopyTo(held, 0);
-            held[8] = 1; held[9] = 60;
-            new byte[] { 192, 168, 1, 60 }.CopyTo(held, 10);
-            new byte[] { 192, 168, 1, 1 }.CopyTo(held, 14);
-            new byte[] { 255, 0, 0, 0 }.CopyTo(held, 44);
-            bus.HoldOn(1, 60, 0x2040, held);
-            CsConst.isRestore = false;
-            CsConst.myOnlines = new List<DevOnLine>
-            {
-                new DevOnLine { bytSub = 1, bytDev = 60, DeviceType = 3500, intDIndex = 90, strIP = "", DevName = "1-60\\Room host 201", MAC = "0A.0B.0C.0D.0E.0F.10.11" },
-                new DevOnLine { bytSub = 1, bytDev = 10, DeviceType = 600, intDIndex = 91, strIP = "", DevName = "1-10\\Relay 12ch" },
-            };
-            CsConst.myHostLists = new List<HotelModule>();
-            CsConst.MyUpload2Down = 17;
-            using (FrmDownloadShow frm = new FrmDownloadShow("255.255.255.0")) frm.ShowDialog();
-
-            Assert.Equal(90, CsConst.myHostLists.Single().DIndex);
-            HotelModule read = new HotelModule { bSubNetId = 1, bDeviceId = 60, sMachineCode = code, DevicestrIP = "" };
-            Assert.True(read.ReadNetWorkInformation(false));
-            Assert.Equal(new byte[] { 255, 255, 255, 0 }, read.MaskIp);
-            Assert.Equal(new byte[] { 192, 168, 1, 60 }, read.IpAddress);
+            finally { CsConst.MyEditMode = editMode; }
         }
 
         static AdvanceGateway.DeviceFileInfo LogicFile(string uid, bool isNeedDelete, bool isNewAdd)

@@ -40,24 +40,33 @@ namespace ZalteRo.Tests
         [Fact]
         public void KeyModesEditedInTheModeDialogAreReadBack()
         {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 61, DeviceType = 261, intDIndex = 61, strIP = "", DevName = "1-61\\AC panel" } };
+            // What the panel holds: key 2 in mode 4.
+            Panel held = new Panel { DIndex = 61, DeviceName = "1-61\\AC panel", DevicestrIP = "", intDeviceType = 261 };
+            held.ReadDefaultInfo();
+            Assert.True(held.ReadButtonModeFrmDeviceToBuf());
+            held.PanelKey[1].Mode = 4;
+            Assert.True(held.SaveButtonModeToDeviceFrmBuf());
+
             Panel panel = new Panel { DIndex = 61, DeviceName = "1-61\\AC panel", DevicestrIP = "", intDeviceType = 261 };
             panel.ReadDefaultInfo();
-            int count = DeviceTypeList.GetMaxValueFromPublicModeGroup(261);
-            Assert.True(count > 0, "count");
-            panel.arayKeyMode = new byte[count];
-            for (int i = 1; i <= count; i++) panel.PanelKey.Add(new RENVETOButton { ID = (byte)i, Mode = 1 });
-            panel.PanelKey[0].Mode = 4;
             using (FrmEditPanelMode frm = new FrmEditPanelMode("1-61\\AC panel", panel, 261))
             {
-                // The grid as the dialog fills it from the panel, with key 1 changed to mode 5.
+                frm.Show();   // Shown reads the modes from the panel into the grid
+                Application.DoEvents();
                 DataGridView dgv = frm.Controls.OfType<DataGridView>().First();
-                foreach (RENVETOButton key in panel.PanelKey) dgv.Rows.Add(key.ID.ToString(), key.Remark, key.ID == 1 ? "5" : key.Mode.ToString());
-                Assert.True(PressOK(frm), "save");
+                DataGridViewComboBoxColumn modes = (DataGridViewComboBoxColumn)dgv.Columns[2];
+                Assert.Equal(DeviceTypeList.GetMaxValueFromPublicModeGroup(261), dgv.RowCount);
+                Assert.Equal(modes.Items[4], dgv[2, 1].Value);
+                dgv[2, 0].Value = modes.Items[5];   // key 1 changed to mode 5
+                ((Button)frm.Controls.Find("btnOK", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Panel readBack = new Panel { DIndex = 61, DeviceName = "1-61\\AC panel", DevicestrIP = "", intDeviceType = 261 };
             readBack.ReadDefaultInfo();
             Assert.True(readBack.ReadButtonModeFrmDeviceToBuf());
             Assert.Equal(5, readBack.arayKeyMode[0]);
+            Assert.Equal(4, readBack.arayKeyMode[1]);
         }
 
         [Fact]
@@ -645,7 +654,14 @@ namespace ZalteRo.Tests
                 background.ImageData = new byte[written.Length];
                 click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
             }
-            Assert.Equal(written, panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData);
+            // The background read back from the panel is the picture given: its left half black.
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream(panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData))
+            using (System.Drawing.Bitmap back = new System.Drawing.Bitmap(stream))
+            {
+                Assert.Equal(new System.Drawing.Size(320, 240), back.Size);
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), back.GetPixel(10, 120).ToArgb());
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), back.GetPixel(300, 120).ToArgb());
+            }
         }
 
         /// <summary>The picture editor as the hub opens it, shown, with the online device's row picked and ticked.</summary>

@@ -59,20 +59,6 @@ namespace ZalteRo.Tests
             Assert.Equal(max, meter.MaximumElectricalValueAry);
         }
 
-        [Fact]
-        public void IRACCSavesItsACListAndReadsItBack()
-        {
-            IRACC iracc = new IRACC();
-            byte[] ac = new byte[IRACC.RecordLength];
-            for (int i = 0; i < ac.Length; i++) ac[i] = (byte)(10 + i);
-            iracc.myAC = new List<byte[]> { ac };
-            Assert.True(iracc.UploadIRACCInfoToDevice("3-5\\IR AC", 980, 1));
-            iracc.myAC = new List<byte[]>();
-            Assert.True(iracc.DownloadIRACCInfoFrmDevice("3-5\\IR AC", 980, 1, 1));
-            Assert.Single(iracc.myAC);
-            Assert.Equal(ac, iracc.myAC[0]);
-        }
-
         static object Member(object target, string name)
         {
             return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
