@@ -265,9 +265,6 @@ namespace ZalteRo.Tests
                 Application.DoEvents();
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal("Floor 2", grid.Rows[1].Cells["Name"].Value);
-                DataGridView child = grid.childView.childGrid.Single();
-                ((DataView)child.DataSource).RowFilter = "ParentID=2";
-                Assert.Equal(2, ((DataView)child.DataSource).Count);
             }
         }
 

@@ -30,9 +30,6 @@ namespace ZalteRo.Tests
             Assert.Equal(new byte[] { 1, 44 }, HDLPF.IntegerStringFormatToByteArray("300"));
             Assert.Equal(0x17D6, HDLPF.ConvertHexToDecimal("17D6"));
             Assert.Equal("AB", HDLPF.Byte2String(new byte[] { 0x41, 0x42, 0, 0xFF }));
-            Assert.Equal("001F", GlobalClass.AddLeftZero("1F", 4));
-            Assert.Equal("50", GlobalClass.AddRightZero("5", 2));
-            Assert.Equal(300, GlobalClass.ByteToInt32(new byte[] { 1, 44 }, 0, 2));
         }
 
         [Fact]

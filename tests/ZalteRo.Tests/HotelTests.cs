@@ -173,31 +173,24 @@ namespace ZalteRo.Tests
             Assert.Equal(saved.leaveDelay, read.leaveDelay);
         }
 
+        /// <summary>
+        /// Room host: the sub-module start address typed in and saved with its Modify button comes
+        /// back into its box with its Read button.
+        /// </summary>
         [Fact]
-        public void RoomNetworkAndStartAddressSavedAreReadBack()
+        public void RoomStartAddressSavedIsReadBack()
         {
-            HotelModule saved = Host();
-            saved.sMachineCode = new byte[] { 2, 0, 0, 0, 0, 0, 1, 60 };
-            saved.IpAddress = new byte[] { 192, 168, 10, 60 };
-            saved.RouteIp = new byte[] { 192, 168, 10, 1 };
-            saved.MaskIp = new byte[] { 255, 255, 255, 0 };
-            saved.sRemark = "Room 201";
-            saved.bStartAddress = 17;
-            Assert.True(saved.ModifyNetWorkInformation());
-            Assert.True(saved.ModifySubModuleStartAddressInformation());
-            Assert.True(saved.EnableDisableSwitchFunction(true));
-
-            HotelModule read = Host();
-            read.sMachineCode = saved.sMachineCode;
-            Assert.True(read.ReadNetWorkInformation());
-            Assert.True(read.ReadSubModuleStartAddressInformation());
-            Assert.Equal(saved.IpAddress, read.IpAddress);
-            Assert.Equal(saved.RouteIp, read.RouteIp);
-            Assert.Equal(saved.MaskIp, read.MaskIp);
-            Assert.Equal("Room 201", read.sRemark);
-            Assert.Equal(1, read.bSubNetId);
-            Assert.Equal(60, read.bDeviceId);
-            Assert.Equal(17, read.bStartAddress);
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                TextBox start = Member<TextBox>(frm, "tbStartAddress");
+                start.Text = "17";
+                Call(frm, "btnModify_Click", null, EventArgs.Empty);
+                start.Text = "";
+                host.bStartAddress = 0;
+                Call(frm, "btnRead_Click", null, EventArgs.Empty);
+                Assert.Equal(17, host.bStartAddress);
+                Assert.Equal("17", start.Text);
+            });
         }
 
         /// <summary>

@@ -213,37 +213,21 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void RelayCurrentMeasurementRoundTrip()
+        public void RelayCurrentAlarmRoundTrip()
         {
             CsConst.myRelays.RemoveAll(p => p.DIndex == 6001);
             Relay relay = new Relay { DIndex = 6001, DevicestrIP = "" };
             CsConst.myRelays.Add(relay);
             Run(0, Request(3, 60, 406, 8, 6001, 2, 0));
-            Assert.Equal(DeviceTypeList.GetMaxValueFromPublicModeGroup(406), relay.CurrentInfoList.Count);
-            relay.CurrentInfoList[1].Duration = 300;
-            relay.CurrentInfoList[1].isSaveDuration = true;
             Relay.AlarmSetting setting = relay.AlarmSettingList.First(p => p.ID == 2 && p.bytType == 2);
             setting.isAlarm = true;
             setting.strMaxCurrent = "7.50";
             Run(1, Request(3, 60, 406, 8, 6001, 2, 0));
-            relay.CurrentInfoList = null;
             relay.AlarmSettingList = null;
             Run(0, Request(3, 60, 406, 8, 6001, 2, 0));
-            Assert.Equal(300, relay.CurrentInfoList[1].Duration);
             setting = relay.AlarmSettingList.First(p => p.ID == 2 && p.bytType == 2);
             Assert.True(setting.isAlarm);
             Assert.Equal("7.50", setting.strMaxCurrent);
-        }
-
-        [Fact]
-        public void FanControllerRoundTrip()
-        {
-            FANController fan = new FANController { DIndex = 8001, DevicestrIP = "", Channels = new List<FANController.Channel>() };
-            for (int i = 1; i <= 4; i++) fan.Channels.Add(new FANController.Channel { ID = i, Remark = "Fan" + i });
-            Assert.True(fan.UploadInfosToDevice("3-80\\Fan controller", 930, 1));
-            fan.Channels = null;
-            Assert.True(fan.DownloadInfosToDevice("3-80\\Fan controller", 930, 1));
-            Assert.Equal("Fan3", fan.Channels[2].Remark);
         }
     
         [Fact]

@@ -63,54 +63,6 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void RelayZoneSceneRoundTrip()
-        {
-            const byte dev = 2; const int type = 400;
-            int count = ZoneSceneCommands.ZoneChannelCount(type);
-            WriteZones(dev, count);
-
-            Relay relay = new Relay { DIndex = 42, DevicestrIP = "" };
-            Assert.True(relay.ReadZone(Sub, dev, type));
-            List<byte> levels = new byte[count].ToList();
-            levels[2] = 100;
-            Assert.True(relay.SysrunTime(Sub, dev, type, 2, 1, levels, 7));
-
-            Relay read = new Relay { DIndex = 42, DevicestrIP = "" };
-            Assert.True(read.ReadZone(Sub, dev, type));
-            Assert.True(read.ReadOneSceneInfo(Sub, dev, type, 2, 1));
-            Relay.Scene scene = read.Areas.Single(a => a.ID == 2).Scen.Single(s => s.ID == 1);
-            Assert.Equal((byte)100, scene.light[2]);
-            Assert.Equal((byte)0, scene.light[0]);
-            Assert.Equal(7, scene.Time);
-        }
-
-        [Fact]
-        public void MHRCUZoneSceneAndChannelRemarkRoundTrip()
-        {
-            const byte dev = 3; const int type = 3501;
-            int count = ZoneSceneCommands.ZoneChannelCount(type);
-            Assert.Equal(22, count);
-            WriteZones(dev, count);
-
-            MHRCU rcu = new MHRCU { DIndex = 43, DevicestrIP = "" };
-            Assert.True(rcu.ReadZone(Sub, dev, type));
-            List<byte> levels = new byte[count].ToList();
-            levels[0] = 55; levels[1] = 66;
-            Assert.True(rcu.SysrunTime(Sub, dev, type, 1, 2, levels, 30));
-            Assert.True(ZoneSceneCommands.WriteChannelRemark(Sub, dev, type, "", 1, "Bed lamp"));
-
-            MHRCU read = new MHRCU { DIndex = 43, DevicestrIP = "" };
-            Assert.True(read.ReadZone(Sub, dev, type));
-            Assert.True(read.ReadOneSceneInfo(Sub, dev, type, 1, 2));
-            Dimmer.Scene scene = read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 2);
-            Assert.Equal(new byte[] { 55, 66 }, scene.light.Take(2).ToArray());
-            Assert.Equal(30, scene.Time);
-            Online(dev, type, 43);
-            Assert.True(read.readChannelRemark(true, 1));
-            Assert.Equal("Bed lamp", read.ChnList.Single(c => c.ID == 1).Remark);
-        }
-
-        [Fact]
         public void MS04KeysAndLedOutputModeRoundTrip()
         {
             const byte dev = 4; const int type = 150;

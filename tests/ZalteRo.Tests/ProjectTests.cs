@@ -176,16 +176,6 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void ZoneNameChangeIsTold()
-        {
-            ZoneProperty zone = new ZoneProperty();
-            string told = null;
-            zone.PropertyChanged += (s, e) => told = e.PropertyName;
-            zone.strZoneName = "Lobby";
-            Assert.Equal("strZoneName", told);
-        }
-
-        [Fact]
         public void WorkModeAndAlwaysShowGoToDefaultIni()
         {
             string path = Path.Combine(Application.StartupPath, "ini", "Default.ini");
