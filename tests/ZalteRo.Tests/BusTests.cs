@@ -6,24 +6,31 @@ namespace ZalteRo.Tests
 {
     /// <summary>
     /// The bus layer as every device job uses it: a request through CsConst.mySends is answered by
-    /// the stand-in's device 1-10 and matched, a request to an absent device times out, the reply
+    /// the device it was sent to and matched, a request to an absent device times out, the reply
     /// checks of CsConst.IsCheckParam1 hold a reply back, and the hotel socket's search is answered.
     /// </summary>
     [Collection("Bus")]
     public class BusTests
     {
-        public BusTests(BusStandIn fixture) { }
+        readonly BusStandIn bus;
 
+        public BusTests(BusStandIn fixture) { bus = fixture; }
+
+        /// <summary>
+        /// Each of two devices answers the program's remark read (0x000E) with its own remark, and
+        /// the program takes each reply for the request to its device.
+        /// </summary>
         [Fact]
         public void RequestIsAnsweredByItsDeviceAndMatched()
         {
             CsConst.IsCheckParam1 = false;
-            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 3, 60, 0, 0 }, 0x0031, 1, 10, false, false, false, false));
-            byte[] reply = CsConst.myReceiveTmp.myRevBuf;
-            Assert.Equal(0x0032, reply[21] * 256 + reply[22]);
-            Assert.Equal(1, reply[17]);
-            Assert.Equal(10, reply[18]);
-            Assert.Equal(3, reply[25]);
+            bus.HoldOn(1, 10, 0x000E, System.Text.Encoding.ASCII.GetBytes("Relay 12ch"));
+            bus.HoldOn(1, 20, 0x000E, System.Text.Encoding.ASCII.GetBytes("Curtain"));
+            string remark = "";
+            Assert.True(RENVETOSysPF.ReadDeviceMainRemark(1, 10, ref remark));
+            Assert.Equal("Relay 12ch", remark);
+            Assert.True(RENVETOSysPF.ReadDeviceMainRemark(1, 20, ref remark));
+            Assert.Equal("Curtain", remark);
         }
 
         [Fact]

@@ -515,16 +515,23 @@ namespace ZalteRo.Tests
             }
         }
 
-        /// <summary>Host list: Reset sends the selected host's reset, which the host acknowledges.</summary>
+        /// <summary>
+        /// Host list: Reset sends the selected host's reset with the machine code the form read from
+        /// that host (a host takes a reset only for its own code), which the host acknowledges. The
+        /// program keeps nothing of the acknowledgement: the reset's result is what the host got.
+        /// </summary>
         [Fact]
         public void HotelListResetIsAcknowledgedByTheHost()
         {
             OnHotelListWithHostSelected(frm =>
             {
+                HotelModule host = Member<HotelModule>(frm, "tmpHotelHost");
+                Assert.Equal(new byte[] { 2, 0, 0, 0, 0, 0, 1, 60 }, host.sMachineCode);   // as the host answered the search
                 CsConst.myReceiveTmp.myRevBuf[21] = 0;
                 Call(frm, "btnReset_Click", null, EventArgs.Empty);
                 byte[] reply = CsConst.myReceiveTmp.myRevBuf;
                 Assert.Equal(new byte[] { 1, 60, 0x20, 0xA3, 0xF8 }, new[] { reply[17], reply[18], reply[21], reply[22], reply[25] });
+                Assert.Equal(host.sMachineCode, reply.Skip(26).Take(8).ToArray());
             });
         }
 
@@ -754,18 +761,26 @@ namespace ZalteRo.Tests
             });
         }
 
-        /// <summary>Room host, other page: the port-6000 switch button enables, then disables the switch function, each acknowledged by the host.</summary>
+        /// <summary>
+        /// Room host, other page: the port-6000 switch button enables, then disables the switch
+        /// function of the host with its machine code, each acknowledged by the host, and the button
+        /// turns to the other state. The program keeps nothing else of the acknowledgement.
+        /// </summary>
         [Fact]
         public void RoomPort6000SwitchIsAcknowledged()
         {
             OnRoomHost(60, 3500, (frm, host, page) =>
             {
                 page("tabOther");
+                Button button = Member<Button>(frm, "btnEnable6000");
+                Assert.Equal(new byte[] { 2, 0, 0, 0, 0, 0, 1, 60 }, host.sMachineCode);   // as read from the host
                 foreach (byte state in new byte[] { 1, 2 })
                 {
                     Call(frm, "btnEnable6000_Click", null, EventArgs.Empty);
                     byte[] reply = CsConst.myReceiveTmp.myRevBuf;
                     Assert.Equal(new byte[] { 1, 60, 0x20, 0x46, 0xF8, state }, new[] { reply[17], reply[18], reply[21], reply[22], reply[25], reply[34] });
+                    Assert.Equal(host.sMachineCode, reply.Skip(26).Take(8).ToArray());
+                    Assert.Equal(state % 2 + 1, Convert.ToInt32(button.Tag));   // what the next click sends
                 }
             });
         }

@@ -540,6 +540,7 @@ namespace ZalteRo.Tests
             {
                 Field<TextBox>(frm, "tbNo").Text = "7";
                 Call(frm, "btnEliminate_Click");
+                // The form keeps nothing of the answer and has no read of it: what the relay got.
                 byte[] reply = CsConst.myReceiveTmp.myRevBuf;
                 Assert.Equal(0xE0A6, reply[21] * 256 + reply[22]);
                 Assert.Equal(61, reply[18]);

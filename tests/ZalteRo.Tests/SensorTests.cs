@@ -124,6 +124,8 @@ namespace ZalteRo.Tests
                 Field<TextBox>(frm, "txtWindTest").Text = "3.25";
                 Call(frm, "btnAdjustWind_Click");
             }
+            // The program has no read of the wind adjustment (0x16B5 is only written, by this
+            // button) and keeps nothing of its answer: what the sensor holds is asked here.
             Assert.True(CsConst.mySends.AddBufToSndList(new byte[0], 0x16B3, 2, 2, false, true, true, false));
             Assert.Equal(325, CsConst.myReceiveTmp.myRevBuf[25] * 256 + CsConst.myReceiveTmp.myRevBuf[26]);
         }
