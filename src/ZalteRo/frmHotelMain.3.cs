@@ -459,7 +459,7 @@ namespace ZalteRo
                         }
 
                         // Writes the clamped text back so the cell shows what was actually stored.
-                        dgAc[5, e.RowIndex].Value = str;
+                        if (str != dgAc[5, e.RowIndex].Value.ToString()) dgAc[5, e.RowIndex].Value = str;
                         break;
                     case 5:
                         str = dgAc[5, e.RowIndex].Value.ToString();
@@ -477,7 +477,7 @@ namespace ZalteRo
                             myHotelModule.AcLists[SelectedIndex].ModesDelay[2] = (byte)(i_Timer & 0xff);
                         }
 
-                        dgAc[5, e.RowIndex].Value = str;
+                        if (str != dgAc[5, e.RowIndex].Value.ToString()) dgAc[5, e.RowIndex].Value = str;
                         break;
                     case 6:
                     case 7:
@@ -898,7 +898,7 @@ namespace ZalteRo
                         break;
                     case 3:
                         strTxt = HDLPF.IsNumStringMode(str, 0, 3600);
-                        dgSceneRoomStatus[e.ColumnIndex, e.RowIndex].Value =strTxt;
+                        if (strTxt != str) dgSceneRoomStatus[e.ColumnIndex, e.RowIndex].Value =strTxt;
                         // The leave delay is clamped to 0..3600 before it is converted to bytes.
                         myHotelModule.leaveDelay = HDLPF.IntegerStringFormatToByteArray(strTxt);
                         break;
