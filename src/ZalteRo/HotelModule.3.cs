@@ -1178,6 +1178,8 @@ namespace ZalteRo
             {
                 // 读取节电模式和夜间模式相关参数
                 if (ReadRoomConfigInformation(0x01) == false) return;
+                // the room status list names the scenes: their remarks, when no scene page was read
+                if (sceneLists == null) for (Byte i = 0; i < 50; i++) if (ReadSceneRemark(i) == false) return;
                 // Progress on this page restarts at 62 after the scene page reached 71.
                 if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(62);
 
