@@ -425,10 +425,9 @@ namespace ZalteRo
             }
             try
             {
-                // A new 13-byte buffer replaces the old one, so bytes 8–12 (building, floor, room,
-                // enable) go back to zero here. The name bytes start at 0. A name longer than 13
-                // bytes makes Array.Copy throw, and the change is dropped.
-                MyMHBRF.arayHotel = new Byte[13];
+                // The name takes bytes 0–7; bytes 8–12 (building, floor, room, enable) are kept.
+                if (MyMHBRF.arayHotel == null) MyMHBRF.arayHotel = new Byte[13];
+                Array.Clear(MyMHBRF.arayHotel, 0, 8);
                 string _str = txtName.Text.Trim();
                 byte[] _arayTmpA = HDLUDP.StringToByte(_str);
                 Array.Copy(_arayTmpA, 0, MyMHBRF.arayHotel, 0, _arayTmpA.Length);
