@@ -575,8 +575,8 @@ namespace ZalteRo
                 if (dgvAlarmPassType.RowCount > intAlarmPassType)
                 {
                     this.dgvAlarmPassType.Rows[intAlarmPassType].Selected = true;
-                    dgvAlarmPassType_CellClick(dgvAlarmPassType, new DataGridViewCellEventArgs(0, intAlarmPassType));
                     this.dgvAlarmPassType.CurrentCell = this.dgvAlarmPassType.Rows[intAlarmPassType].Cells[0];
+                    dgvAlarmPassType_CellClick(dgvAlarmPassType, new DataGridViewCellEventArgs(0, intAlarmPassType));
                 }
             }
             catch
