@@ -37,7 +37,7 @@ namespace ZalteRo
         public FrmPanelKeyTarget(string strDevName, object device, int intGroup, int intKeyIndex, int deviceType, int functionType) : this()
         {
             FunctionType = functionType;
-            Setup(strDevName, device, KeysOf(device), (byte)intGroup, intKeyIndex, deviceType);
+            Setup(strDevName, device, KeysOf(device, functionType), (byte)intGroup, intKeyIndex, deviceType);
         }
 
         /// <summary>Takes the device, its keys and the key to show; used by the constructors.</summary>
@@ -74,10 +74,13 @@ namespace ZalteRo
             if (intKeyIndex >= 0 && intKeyIndex < cbKey.Items.Count) cbKey.SelectedIndex = intKeyIndex;
         }
 
-        /// <summary>The key list of a device model: PanelKey, MSKeys or myRENVETOButton, whichever it has.</summary>
-        internal static List<RENVETOButton> KeysOf(object device)
+        /// <summary>
+        /// The key list of a device model: MSKeys, PanelKey or myRENVETOButton, whichever it has; a
+        /// hotel module has both, its dry contacts (MSKeys) and, for function 1, its panel keys (PanelKey).
+        /// </summary>
+        internal static List<RENVETOButton> KeysOf(object device, int functionType = 0)
         {
-            foreach (string name in new string[] { "PanelKey", "MSKeys", "myRENVETOButton" })
+            foreach (string name in functionType == 1 ? new string[] { "PanelKey", "MSKeys", "myRENVETOButton" } : new string[] { "MSKeys", "PanelKey", "myRENVETOButton" })
             {
                 IEnumerable list = Member(device, name) as IEnumerable;
                 if (list != null) return list.OfType<RENVETOButton>().ToList();
