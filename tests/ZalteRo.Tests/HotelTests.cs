@@ -776,5 +776,146 @@ namespace ZalteRo.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// Room host, AC page: a delay typed out of range is clamped in its cell (not repeated
+        /// until the program dies), a delay type chosen clamps the delay to its range, and both
+        /// saved come back with Read.
+        /// </summary>
+        [Fact]
+        public void RoomACDelayAndDelayTypeTypedAreSavedAndReadBack()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabAc");
+                foreach (HotelModule.AC ac in host.AcLists) ac.ModesDelay = new byte[] { 1, 0, 30, 0, 0, 0 };
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                DataGridView grid = Member<DataGridView>(frm, "dgAc");
+                DataGridViewComboBoxColumn types = Member<DataGridViewComboBoxColumn>(frm, "clDelayType");
+                Edit(grid, 5, 0, "200");
+                Assert.Equal("127", grid[5, 0].Value.ToString());
+                Edit(grid, 5, 1, "45");
+                Edit(grid, 4, 1, types.Items[1]);
+                Assert.Equal("10", grid[5, 1].Value.ToString());
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                foreach (HotelModule.AC ac in host.AcLists) ac.ModesDelay = new byte[] { 1, 0, 30, 0, 0, 0 };
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new byte[] { 1, 0, 127 }, host.AcLists[0].ModesDelay.Take(3).ToArray());
+                Assert.Equal(new byte[] { 2, 2, 88 }, host.AcLists[1].ModesDelay.Take(3).ToArray());
+                Assert.Equal(new[] { "127", "10" }, new[] { grid[5, 0].Value.ToString(), grid[5, 1].Value.ToString() });
+            });
+        }
+
+        /// <summary>
+        /// Room host, room-status page read before any scene page: the statuses are listed with
+        /// their names and the scenes' remarks; the leave delay typed (clamped when out of range)
+        /// is saved and comes back with Read.
+        /// </summary>
+        [Fact]
+        public void RoomStatusPageListsItsScenesAndItsLeaveDelayIsSavedAndReadBack()
+        {
+            HotelModule named = Host();
+            named.sceneLists = new HotelModule.sceneInHost[50];
+            named.sceneLists[1] = new HotelModule.sceneInHost { Remark = "Welcome" };
+            Assert.True(named.ModifySceneRemark(1));
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                host.sceneLists = null;
+                page("tabRoomStatus");
+                DataGridView grid = Member<DataGridView>(frm, "dgSceneRoomStatus");
+                Assert.Equal(13, grid.RowCount);
+                Assert.Equal("Room status 4 (leave delay)", grid[1, 3].Value);
+                Assert.Contains("2-Welcome", Member<DataGridViewComboBoxColumn>(frm, "dgSceneList").Items.Cast<object>().Select(i => i.ToString()));
+                Edit(grid, 3, 3, "5000");
+                Assert.Equal("3600", grid[3, 3].Value.ToString());
+                Edit(grid, 3, 3, "30");
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.leaveDelay = new byte[2];
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal("30", grid[3, 3].Value.ToString());
+            });
+        }
+
+        /// <summary>
+        /// Room host, dry-contact page: a key's reflag and LED level set in the key grid and saved
+        /// come back with Read.
+        /// </summary>
+        [Fact]
+        public void RoomDryReflagAndLEDLevelSavedAreReadBack()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabDry");
+                DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                Edit(keys, 4, 2, true);
+                Edit(keys, 8, 2, "55");
+                Edit(keys, 8, 3, "20");
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                foreach (MS04Key key in host.MSKeys) { key.bytReflag = 0; key.InputOrOutputLevel = 0; }
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 0, 1, 0 }, new[] { 1, 2, 3 }.Select(k => (int)host.MSKeys[k].bytReflag));
+                Assert.Equal(new[] { 0, 55, 20 }, new[] { 1, 2, 3 }.Select(k => (int)host.MSKeys[k].InputOrOutputLevel));
+                Assert.Equal(true, keys[4, 2].Value);
+                Assert.Equal("55", keys[8, 2].Value.ToString());
+            });
+        }
+
+        /// <summary>
+        /// Room host, dry-contact page: Key modes lists the page's dry contacts and Key targets
+        /// opens on the current row's contact; a target saved there comes back with its Read.
+        /// </summary>
+        [Fact]
+        public void RoomDryKeyModesAndTargetsEditThePagesKeys()
+        {
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // the target type names, as the program's start loads them
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabDry");
+                DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                Edit(keys, 1, 2, "Window");
+                using (frmButtonSetup modes = new frmButtonSetup(host, "1-60\\Room host", null, 3500, null))
+                    Assert.Equal(host.MSKeys.Select(k => k.Remark), Member<DataGridView>(modes, "dgvKey").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+                Call(frm, "btnCMD_Click", null, EventArgs.Empty);
+                using (FrmPanelKeyTarget targets = Application.OpenForms.OfType<FrmPanelKeyTarget>().Single())
+                {
+                    ComboBox key = targets.cbKey;
+                    Assert.Equal(host.MSKeys.Count, key.Items.Count);
+                    Assert.Equal(2, key.SelectedIndex);
+                    host.MSKeys[2].KeyTargets = new List<UVCMD.ControlTargets> { new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 10, Param1 = 3, Param2 = 80 } };
+                    Member<TargetsView>(targets, "myTargetsView").ShowTargets(host.MSKeys[2].KeyTargets);
+                    Assert.True(targets.SaveTargetsToModel());
+                    host.MSKeys[2].KeyTargets = null;
+                    targets.ReadTargetsFromDevice();
+                    UVCMD.ControlTargets back = host.MSKeys[2].KeyTargets[0];
+                    Assert.Equal(new[] { 89, 1, 10, 3, 80 }, new[] { back.Type, back.SubnetID, back.DeviceID, back.Param1, back.Param2 }.Select(v => (int)v));
+                }
+            });
+        }
+
+        /// <summary>
+        /// Room host, doorbell page: an LED's additional targets saved in the window its button
+        /// opens come back with that window's Read.
+        /// </summary>
+        [Fact]
+        public void RoomDoorbellLEDTargetsSavedAreReadBack()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                using (FrmDoorbellAdditionalTarget targets = new FrmDoorbellAdditionalTarget(host, 1, 60, 3500, 60, "1-60\\Room host"))
+                {
+                    targets.Show();
+                    ComboBox led = Member<ComboBox>(targets, "cbLed");
+                    led.SelectedIndex = 2;
+                    DataGridView grid = Member<DataGridView>(targets, "dgvTargets");
+                    for (int c = 1; c < 8; c++) grid[c, 1].Value = (c * 10).ToString();
+                    Call(targets, "btnSave_Click", null, EventArgs.Empty);
+                    host.LedTargetInfo.Clear();
+                    Call(targets, "btnRead_Click", null, EventArgs.Empty);
+                    Assert.Equal(Enumerable.Range(1, 7).Select(c => (c * 10).ToString()), Enumerable.Range(1, 7).Select(c => grid[c, 1].Value.ToString()));
+                    Assert.Equal("0", grid[1, 0].Value.ToString());
+                }
+            });
+        }
     }
 }
