@@ -781,5 +781,68 @@ namespace ZalteRo.Tests
                 Assert.Equal("90", grid[5, 1].Value.ToString().Split('(')[0]);
             }
         }
+
+        /// <summary>
+        /// Door panel, basic page: the hotel name typed after building, floor and room keeps
+        /// them; all four saved come back with Read.
+        /// </summary>
+        [Fact]
+        public void DoorPanelHotelNameTypedKeepsBuildingFloorAndRoom()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                TextBox name = Field<TextBox>(frm, "txtName"), building = Field<TextBox>(frm, "txtBuilding"), floor = Field<TextBox>(frm, "txtStorey"), room = Field<TextBox>(frm, "txtRoom");
+                building.Text = "1A";
+                floor.Text = "05";
+                room.Text = "0512";
+                name.Text = "Lotus";
+                Call(frm, "btnSaveBasic_Click");
+                Field<MHBRF>(frm, "MyMHBRF").arayHotel = new byte[13];
+                Call(frm, "tmRead_Click");
+                Assert.Equal(new[] { "Lotus", "1A", "05", "0512" }, new[] { name.Text, building.Text, floor.Text, room.Text });
+            }
+        }
+
+        /// <summary>
+        /// Security module, bypass page: with a zone other than the first chosen, reading the zones
+        /// reads the chosen zone's targets once and lists them (it read the first zone's again and
+        /// again, a progress dialog inside the last).
+        /// </summary>
+        [Fact]
+        public void SecurityBypassZonesAreReadOnceWithTheChosenZonesTargets()
+        {
+            bus.HoldOn(1, 43, 0x012E, 1, 1, 1, 1, 1, 70, 3);
+            bus.HoldOn(1, 43, 0x012E, 1, 2, 2, 1, 1, 71, 4);
+            bus.HoldOn(1, 43, 0x1300, 1, 2, 1, 0, 89, 1, 12, 5, 40);
+            CsConst.mySecurities.RemoveAll(p => p.DIndex == 43);
+            bool looped = false;
+            Timer watch = new Timer { Interval = 300 };
+            watch.Tick += (s, e) =>
+            {
+                if (Application.OpenForms.OfType<FrmDownloadShow>().Count() < 3) return;
+                looped = true;                  // ends the loop: the next read asks first, and is refused
+                CsConst.MyEditMode = 0;
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null) box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
+            };
+            try
+            {
+                using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+                {
+                    Field<TabControl>(frm, "tabSecurity").SelectedTab = Field<TabPage>(frm, "tabByPassSetting");
+                    DataGridView zones = Field<DataGridView>(frm, "dgvAlarmPassType");
+                    frm.GetType().GetField("intAlarmPassType", Any).SetValue(frm, 1);
+                    watch.Start();
+                    Call(frm, "btnAlarmByPassTypeRead_Click");
+                    watch.Stop();
+                    Assert.False(looped);
+                    Assert.Equal("2", zones[0, 1].Value.ToString());
+                    DataGridView targets = Field<TargetsView>(frm, "myTagetsView5").dgvTarget;
+                    Assert.Equal(8, targets.RowCount);
+                    Assert.Equal(new[] { "1", "12" }, new[] { targets[1, 0].Value.ToString(), targets[2, 0].Value.ToString() });
+                }
+            }
+            finally { watch.Dispose(); CsConst.MyEditMode = 1; }
+        }
     }
 }
