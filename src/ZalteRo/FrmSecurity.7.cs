@@ -219,7 +219,7 @@ namespace ZalteRo
                 if (mySecurity == null) { return; }
                 if (mySecurity.MyArea == null) { return; }
                 if (mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters == null) { return; }
-                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[0].AreaModeParametersTemp[2] = System.Convert.ToByte(numA11.Value);
+                mySecurity.MyArea[cmbArmingSettingSelectArea.SelectedIndex].MyAreaModeParameters[0].AreaModeParametersTemp[2] = System.Convert.ToByte(numA12.Value);
             }
             catch { }
         }
