@@ -599,7 +599,7 @@ namespace ZalteRo
             try
             {
                 if (isRead) return;
-                mySecurity.MyArea[cmbAutoDialOutSelectArea.SelectedIndex].GPRSDevID = Convert.ToByte(txtGPRSSubID.Text);
+                mySecurity.MyArea[cmbAutoDialOutSelectArea.SelectedIndex].GPRSSubID = Convert.ToByte(txtGPRSSubID.Text);
             }
             catch
             { }

@@ -2766,8 +2766,9 @@ namespace ZalteRo
                             {
                                 if (CsConst.isRestore && sTmp.AreaEnable || Convert.ToByte(num1 + 1) == sTmp.AreaID)
                                 {
-                                    // The order is dial modes, then GPRS host, then the eight dial
-                                    // targets; each failure aborts the rest.
+                                    // The order is the dial-out delay, dial modes, then GPRS host, then
+                                    // the eight dial targets; each failure aborts the rest.
+                                    if (!sTmp.ModifyEnableDelayValueD(temRemark, temoldmark, sTmp.AreaID, intDeviceType)) return;
                                     if (!sTmp.ModifyAutoDialOutMode(temRemark, temoldmark, sTmp.AreaID, intDeviceType)) return;//注意24
                                     if (!sTmp.ModifyGPRSSubnetIDAndDeviceID(temRemark, temoldmark, sTmp.AreaID, intDeviceType)) return;
                                     if (!sTmp.ModifyAutoDialOutTargets(temRemark, temoldmark, sTmp.AreaID, intDeviceType)) return;//发送支持8组数据
