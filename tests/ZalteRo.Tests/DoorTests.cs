@@ -844,5 +844,50 @@ namespace ZalteRo.Tests
             }
             finally { watch.Dispose(); CsConst.MyEditMode = 1; }
         }
+
+        /// <summary>
+        /// Security module, arming page: a schedule's hour and minute set in the form are saved and
+        /// read back, and the arming types' leave trigger sits on that page, whose Save writes it.
+        /// </summary>
+        [Fact]
+        public void SecurityArmingScheduleSetInTheFormIsSavedAndReadBack()
+        {
+            Security sec = SecurityRead(3, 0, 0, 0, 0, 0, 0);
+            using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+            {
+                Assert.True(Field<TabPage>(frm, "tabArmingSetting").Contains(Field<CheckBox>(frm, "chkAlarmCommandsTriggerWhenLeaving")));
+                Field<NumericUpDown>(frm, "numA11").Value = 7;
+                Field<NumericUpDown>(frm, "numA12").Value = 30;
+            }
+            Run(1, 43, 922, 3, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].MyAreaModeParameters[0].AreaModeParametersTemp = new byte[4];
+            Run(0, 43, 922, 3, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(new byte[] { 7, 30 }, sec.MyArea[0].MyAreaModeParameters[0].AreaModeParametersTemp.Skip(1).Take(2).ToArray());
+        }
+
+        /// <summary>
+        /// Security module, auto dial-out page: the GPRS host and the dial-out delay typed into the
+        /// form are saved and read back; the dial modes' messages are on that page and the 9th/10th
+        /// alarm settings on the advanced page, each saved with its own page.
+        /// </summary>
+        [Fact]
+        public void SecurityDialOutTypedInTheFormIsSavedAndReadBack()
+        {
+            Security sec = SecurityRead(8, 0, 0, 0, 0, 0, 0);
+            using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+            {
+                Assert.True(Field<TabPage>(frm, "tabAutoDialOut").Contains(Field<CheckBox>(frm, "chkMessage1")));
+                Assert.True(Field<TabPage>(frm, "tabAdvancedSecurity").Contains(Field<CheckBox>(frm, "chk9thAlarmEnable")));
+                Field<TextBox>(frm, "txtGPRSSubID").Text = "2";
+                Field<TextBox>(frm, "txtGPRSDevID").Text = "77";
+                Field<CheckBox>(frm, "chkEnableDelay").Checked = true;
+                Field<TextBox>(frm, "txtEnableDelay").Text = "15";
+            }
+            Run(1, 43, 922, 8, 0, 0, 0, 0, 0, 0);
+            Security.SecurityArea area = sec.MyArea[0];
+            area.GPRSSubID = area.GPRSDevID = area.EnableDelay = area.EnableDelayValue = 0;
+            Run(0, 43, 922, 8, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(new[] { 2, 77, 1, 15 }, new[] { area.GPRSSubID, area.GPRSDevID, area.EnableDelay, area.EnableDelayValue }.Select(v => (int)v));
+        }
     }
 }
