@@ -1129,6 +1129,7 @@ namespace ZalteRo
             this.cboMenu.Name = "cboMenu";
             this.cbIcon.Name = "cbIcon";
             this.PicMenu.Name = "PicMenu";
+            this.PicMenu.Size = new System.Drawing.Size(272, 480);   // the upright screen picture saveEnviroColorPictures encodes
             this.picMain.Name = "picMain";
             this.picIcon.Name = "picIcon";
             this.picTxt.Name = "picTxt";
@@ -1336,6 +1337,7 @@ namespace ZalteRo
             this.picH80.Name = "picH80";
             this.picO80.Name = "picO80";
             this.tabFz.Name = "tabFz";
+            this.tabFz.Size = new System.Drawing.Size(440, 300);
             this.cbFzIcon.Name = "cbFzIcon";
             this.cbLanguage.Name = "cbLanguage";
             this.lbLanguage.Name = "lbLanguage";
@@ -1750,6 +1752,7 @@ namespace ZalteRo
             this.flLeft.Height = 64;
             this.tabControl1.Dock = DockStyle.Fill;
             this.pnLibrary.Size = new System.Drawing.Size(300, 300);
+            this.pnLibrary.Dock = DockStyle.Right;
             this.dgvIcon.Dock = this.dgvBack.Dock = this.dgvFresh.Dock = this.dgvSelvidex.Dock = this.dgvKeluger.Dock = DockStyle.None;
             this.dgvIcon.Size = this.dgvBack.Size = this.dgvFresh.Size = this.dgvSelvidex.Size = this.dgvKeluger.Size = new System.Drawing.Size(420, 260);
             this.flTools.Dock = DockStyle.Top;
@@ -1936,6 +1939,7 @@ namespace ZalteRo
             this.flLeft.Controls.Add(this.btnDefault);
             this.flLeft.Controls.Add(this.btnMiddle);
             this.splitMain.Panel2.Controls.Add(this.tabControl1);
+            this.splitMain.Panel2.Controls.Add(this.pnLibrary);   // beside every page: the DLP keys take its pictures too
             this.tabControl1.Controls.Add(this.TabList);
             this.TabList.Controls.Add(this.flTabList);
             this.tabControl1.Controls.Add(this.tabBtn);
@@ -2111,9 +2115,6 @@ namespace ZalteRo
             this.fltabColor.Controls.Add(this.lbWidthValue);
             this.fltabColor.Controls.Add(this.sbHeight);
             this.fltabColor.Controls.Add(this.lbHeightValue);
-            this.fltabColor.Controls.Add(this.dgvIcon);
-            this.fltabColor.Controls.Add(this.dgvBack);
-            this.fltabColor.Controls.Add(this.pnLibrary);
             this.fltabFresh.Controls.Add(this.cbFreshType);
             this.fltabFresh.Controls.Add(this.numFresh);
             this.fltabFresh.Controls.Add(this.dgvFresh);
@@ -2284,6 +2285,8 @@ namespace ZalteRo
             this.fltabPicture3.Controls.Add(this.dgvSelvidex);
             this.tabFz.Controls.Add(this.tabFz0);
             this.tabFz.Controls.Add(this.tabFz1);
+            this.tabFz0.Controls.Add(this.dgvBack);   // the pages the colour DLP save reads: 0 backgrounds, 1 icons
+            this.tabFz1.Controls.Add(this.dgvIcon);
             this.fltabkeluger.Controls.Add(this.cbKeluger);
             this.fltabkeluger.Controls.Add(this.dgvKeluger);
             this.flTabList.Controls.Add(this.cbType);
@@ -2363,6 +2366,7 @@ namespace ZalteRo
             this.btnRead.Click += new System.EventHandler(this.btnDownload_Click);
             this.btnWrite.Click += new System.EventHandler(this.btnDownload_Click);
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmDownloadRefresh.Tick += new System.EventHandler(this.timer1_Tick);
             this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             this.btnPaste.Click += new System.EventHandler(this.btnPaste_Click);
             this.btnDefault.Click += new System.EventHandler(this.btnDefault_Click);

@@ -341,9 +341,9 @@ namespace ZalteRo
                     {
                         if (pnlChannel4.Controls[i] is UserChannel)
                         {
-                            // A channel already stored in the global scene list for this scene and
-                            // device is hidden, because it is shown in the scene panel instead.
-                            IEnumerable<GloableScen> temp = CsConst.myGloableScene.Where(P => { return P.SceneID == (this.pnlChannel4.Controls[i] as UserChannel).SceneID && P.SubnetID == (this.pnlChannel4.Controls[i] as UserChannel).SubnetID && P.DevID == (this.pnlChannel4.Controls[i] as UserChannel).DevID && P.DevType == (this.pnlChannel4.Controls[i] as UserChannel).DevType; });
+                            // A channel that already has a row in the open scene is hidden, because
+                            // it is shown in the scene panel instead.
+                            IEnumerable<UserChannel> temp = pnlScene2.Controls.OfType<UserChannel>().Where(P => { return P.ChannelID == (this.pnlChannel4.Controls[i] as UserChannel).ChannelID && P.SubnetID == (this.pnlChannel4.Controls[i] as UserChannel).SubnetID && P.DevID == (this.pnlChannel4.Controls[i] as UserChannel).DevID && P.DevType == (this.pnlChannel4.Controls[i] as UserChannel).DevType; });
                             if (temp != null && temp.Count() > 0)
                             {
                                 pnlChannel4.Controls[i].Visible = false;
@@ -372,6 +372,10 @@ namespace ZalteRo
                     FrmDownloadShow frmReadSceneInfoTmp = new FrmDownloadShow(CurrentSelectedZoneID, CurSceneID, pnlScene2);
                     frmReadSceneInfoTmp.TaskEvent5 += new FrmDownloadShow.TaskDelegate5(frmReadSceneInfoTmp_TaskEvent);
                     frmReadSceneInfoTmp.ShowDialog();
+                    // The row shows the scene's run time as the read left it (read from the device with the scene).
+                    GloableSceneList sceneShown = GloableScenTmp.myGloableSceneList.Where(P => P.SubnetID == CurSubnetID && P.DeviceID == CurDeviceID && P.SceneID == CurSceneID).FirstOrDefault();
+                    if (sceneShown != null && Convert.ToString(dgvScenes[SceneRuntimeIndex, dgvScenes.CurrentRow.Index].Value) != sceneShown.strSceneruntime)
+                        dgvScenes[SceneRuntimeIndex, dgvScenes.CurrentRow.Index].Value = sceneShown.strSceneruntime;
                 }
 
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -99,6 +100,12 @@ namespace ZalteRo
 
             UserProjectTableTmp = new UserProjectTable(this);
             UserProjectTableTmp.Dock = DockStyle.Fill;
+            // The rows are given their device (choose-device button) and control type here; the
+            // table's handlers write both to the room's device, and the project page lists the
+            // devices that have a control type.
+            UserProjectTableTmp.dgvTable.Columns[UserProjectTableTmp.ChooseDeviceIndex].Visible = true;
+            UserProjectTableTmp.dgvTable.Columns[UserProjectTableTmp.OFFlineControlTypeIndex].Visible = true;
+            UserProjectTableTmp.dgvTable.Columns[UserProjectTableTmp.OFFlineControlTypeIndex].ReadOnly = false;
             this.Controls.Add(UserProjectTableTmp);
             UserProjectTableTmp.BringToFront();
 
@@ -109,6 +116,13 @@ namespace ZalteRo
             pnlZone.Controls.Add(ZoneTmp);
             ZoneTmp.LoadList(pnlFloor2);
             CheckList();
+            CsConst.myZoneList.CollectionChanged += myZoneList_CollectionChanged;
+        }
+
+        /// <summary>A zone added or deleted (UserZone) changes the counts.</summary>
+        private void myZoneList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            CheckList();
         }
 
         /// <summary>
@@ -118,6 +132,7 @@ namespace ZalteRo
         private void FrmNewProject_FormClosed(object sender, FormClosedEventArgs e)
         {
             Form host = ProjectDetailTmp == null || ProjectDetailTmp.Parent == null ? null : ProjectDetailTmp.Parent.Parent as Form;
+            CsConst.myZoneList.CollectionChanged -= myZoneList_CollectionChanged;
             if (host != null) host.Show();
         }
 

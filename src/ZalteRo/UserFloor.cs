@@ -126,6 +126,7 @@ namespace ZalteRo
                     FloorTmp.lbName.Text = CsConst.myZoneList[ProjectTmp.CurSelectedZoneIndex].FloorList[ItemIndex].strFloorName;
                     FloorTmp.UserControlClick += temp_UserControlClick;
                     FloorTmp.UserControlRemove += temp_UserControlRemove;
+                    FloorTmp.btnDelete.Visible = true;
                     FloorTmp.UserControlTextChanged += temp_UserControlTextChanged;
 
                     P1.Controls.Add(FloorTmp);
@@ -153,6 +154,7 @@ namespace ZalteRo
                     FloorTmp.lbName.Text = CsConst.myZoneList[ProjectDetailTmp.CurSelectedZoneIndex].FloorList[ItemIndex].strFloorName;
                     FloorTmp.UserControlClick += temp_UserControlClick;
                     FloorTmp.UserControlRemove += temp_UserControlRemove;
+                    FloorTmp.btnDelete.Visible = true;
                     FloorTmp.UserControlTextChanged += temp_UserControlTextChanged;
 
                     P1.Controls.Add(FloorTmp);
@@ -283,6 +285,7 @@ namespace ZalteRo
                             }
                         }
                     }
+                    ProjectTmp.CheckList();
                 }
                 else     if (ProjectDetailTmp != null)
                 {
@@ -620,6 +623,7 @@ namespace ZalteRo
                     temp.UserControlClick += Roomtemp_UserControlClick;
                     temp.UserControlTextChanged += Roomtemp_UserControlTextChanged;
                     temp.UserControlRemove += Roomtemp_UserControlRemove;
+                    temp.btnDelete.Visible = true;
 
                     
 
@@ -640,6 +644,7 @@ namespace ZalteRo
                     temp.UserControlClick += Roomtemp_UserControlClick;
                     temp.UserControlTextChanged += Roomtemp_UserControlTextChanged;
                     temp.UserControlRemove += Roomtemp_UserControlRemove;
+                    temp.btnDelete.Visible = true;
 
 
 
@@ -703,6 +708,7 @@ namespace ZalteRo
                 // Each room tile is counted as 45 pixels under the 40-pixel header. Example: 3
                 // rooms give 40 + 3 * 45 = 175.
                 this.Height = P1.Height + pnlRoom2.Controls.Count * 45;
+                if (ProjectTmp != null) ProjectTmp.CheckList();
             }
             catch (Exception ex)
             {
@@ -997,6 +1003,9 @@ namespace ZalteRo
                     for (int i = 0; i < CsConst.myZoneList[ProjectDetailTmp.CurSelectedZoneIndex].FloorList[ProjectDetailTmp.CurSelectedFloorIndex].RoomList[ProjectDetailTmp.CurSlectedRoomIndex].myDeviceList.Count; i++)
                     {
                         DeviceForProject tempDevice = CsConst.myZoneList[ProjectDetailTmp.CurSelectedZoneIndex].FloorList[ProjectDetailTmp.CurSelectedFloorIndex].RoomList[ProjectDetailTmp.CurSlectedRoomIndex].myDeviceList[i];
+                        // The row's DIndex cell is the device's place in the room's list: the page's
+                        // rename, binding and key targets find the device by it.
+                        tempDevice.CurDIndex = i;
 
                        // In the project-detail view, only devices with a non-blank control type
                        // other than "N/A" get a row. A room whose devices all lack one shows an

@@ -296,6 +296,70 @@ namespace ZalteRo.Tests
             finally { cloud.Close(); cloud.Dispose(); }
         }
 
+        /// <summary>
+        /// The add-device dialog on a home holding a dimmer and an RGB light: each row gets its
+        /// own Data typed in, both are ticked and bound; the scene read back from the cloud holds
+        /// each device with its own Data (the dimmer's level, the RGB light's level and colour).
+        /// </summary>
+        [Fact]
+        public void CloudSceneBindsEachDeviceWithItsOwnData()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            int region = info.myZoneInfo[zone].RegionID;
+            foreach (ElriTia.Device device in new[] {
+                new ElriTia.Device { DeviceName = "Lamp", DeviceType = ElriTia.DeviceType.LightDimming.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true },
+                new ElriTia.Device { DeviceName = "Strip", DeviceType = ElriTia.DeviceType.LightRGB.ToString(), LoopID = 1, MAC = "1,31", RegionID = region, isNewAdd = true } })
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strUploadDeviceUrl"), new ElriTia.Devices { Device = device }, info));
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strAddSceneURL"), JsonConvert.SerializeObject(new ElriTia.Scenes { RegionID = region, SceneMark = "Evening" }), true, info));
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage3");
+            try
+            {
+                Dictionary<string, string> data = new Dictionary<string, string> { { "Lamp", "40" }, { "Strip", "50,10,20,30" } };
+                Answer<FrmAddBindDevice>(add =>
+                {
+                    DataGridView rows = ((UserTable)Member(add, "table")).dgvTable;
+                    for (int row = 0; row < rows.RowCount; row++)
+                    {
+                        rows[7, row].Value = data[(string)rows[1, row].Value];
+                        rows[0, row].Value = true;
+                    }
+                    Call(add, "btnBind_Click", null, EventArgs.Empty);
+                    Call(add, "btnModifyScene_Click", null, EventArgs.Empty);
+                });
+                Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
+                List<ElriTia.SceneObjectiveRes> bound = info.myZoneInfo[zone].mySceneList[0].myObjectList;
+                Assert.Equal(2, bound.Count);
+                Assert.Equal("40", bound.Single(o => o.DeviceName == "Lamp").DataString);
+                Assert.Equal("50,10,20,30", bound.Single(o => o.DeviceName == "Strip").DataString);
+                // The scene's grid names what the Data of each sets.
+                DataGridViewRow lamp = ((UserTable)Member(cloud, "table")).dgvTable.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "Lamp");
+                Assert.Equal("Level (0-100)", lamp.Cells[4].Value);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+        }
+
+        /// <summary>The house renamed with the cloud form's button: the form and the account's home list name it anew.</summary>
+        [Fact]
+        public void CloudHomeRenamedComesBack()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            int region = info.myZoneInfo[zone].RegionID;
+            string name = "Home" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int before = CloseMessageBoxes();
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage1");
+            try
+            {
+                Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = name; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                Call(cloud, "btnClear_Click", null, EventArgs.Empty);
+                Assert.Equal(name, ((ComboBox)Member(cloud, "cbAccount")).Text);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+            Assert.Equal(before, CloseMessageBoxes());
+            Assert.Equal(name, LoggedIn().myZoneInfo.Single(z => z.RegionID == region).RegionName);
+        }
+
         [Fact]
         public void AppProjectIsSavedAndReloaded()
         {
@@ -352,6 +416,64 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// An app project edited and reopened: its dimmer picked in the tree lists its channels,
+        /// a subnet typed into a row becomes the device's (every row shows it); the window closed
+        /// saves it, and a double-click on its row in the project list opens it again.
+        /// </summary>
+        [Fact]
+        public void AppProjectEditedIsReopenedByDoubleClick()
+        {
+            string folder = Path.Combine(Application.StartupPath, "iLifeData");
+            bool madeFolder = !Directory.Exists(folder);
+            Directory.CreateDirectory(folder);
+            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dat = Path.Combine(folder, name + ".dat");
+            try
+            {
+                using (ProjectList list = new ProjectList(0))
+                {
+                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
+                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
+                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
+                }
+                frmThirdApp app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                TreeView tree = (TreeView)Member(app, "tvAll");
+                tree.SelectedNode = tree.Nodes[0];
+                Call(app, "dimmerToolStripMenuItem_Click", Member(app, "dimmerToolStripMenuItem2"), EventArgs.Empty);
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                DataGridView grid = (DataGridView)Member(app, "dgvCMD");
+                Assert.Equal(new[] { "1", "2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value.ToString()));
+                grid[2, 0].Value = "5";
+                Assert.Equal(new[] { "5", "5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()));
+                app.Close();
+                app.Dispose();
+
+                // The project list as the program shows it; its row double-clicked.
+                ProjectList shown = new ProjectList(0);
+                shown.Show();
+                Application.DoEvents();
+                DataGridView rows = (DataGridView)Member(shown, "dgvProjectList");
+                rows.CurrentCell = rows[2, Enumerable.Range(0, rows.RowCount).Single(i => rows[2, i].Value.ToString() == name)];
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { EventArgs.Empty });
+                for (int i = 0; i < 20 && !shown.IsDisposed; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.True(shown.IsDisposed);
+                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                try
+                {
+                    RenvetoDevice dimmer = Assert.Single(Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList[0].DevicesList);
+                    Assert.Equal(5, dimmer.subnetID);
+                }
+                finally { app.Close(); app.Dispose(); }
+            }
+            finally
+            {
+                if (File.Exists(dat)) File.Delete(dat);
+                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
+            }
+        }
+
         [Fact]
         public void GatewayUploadComesBackOnDownload()
         {
@@ -381,7 +503,7 @@ namespace ZalteRo.Tests
         /// port 8290, 1 the app gateway on 6001), uploads, then downloads; the project the app
         /// shows afterwards is what came back.
         /// </summary>
-        ProjectInformation ThirdPartyRoundTrip(int target, out int messages)
+        ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null)
         {
             string folder = Path.Combine(Application.StartupPath, "iLifeData");
             bool madeFolder = !Directory.Exists(folder);
@@ -403,6 +525,7 @@ namespace ZalteRo.Tests
                 RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
                 // The channel is marked for the app (its second status byte 0xF8, as the app page leaves it).
                 dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = "Lamp", curStatus = new byte[] { 0, 0xF8 } });
+                if (second != null) dimmer.sumLightChns.Add(second);
                 project.RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
                 ControlTemplates evening = new ControlTemplates { ID = 1, Name = "Evening" };
                 evening.GpCMD.Add(new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 30, Param1 = 2, Param2 = 60 });
@@ -486,6 +609,22 @@ namespace ZalteRo.Tests
             Assert.Equal(0, messages);
         }
 
+        /// <summary>
+        /// A dimmer with two channels marked for the app comes back from the app gateway as one
+        /// device holding both channels with their names.
+        /// </summary>
+        [Fact]
+        public void AppGatewayGivesBackATwoChannelDimmerWhole()
+        {
+            int messages;
+            ProjectInformation back = ThirdPartyRoundTrip(1, out messages, new DimmerChannel { id = 3, remark = "Spot", curStatus = new byte[] { 0, 0xF8 } });
+            RenvetoSimpleLights light = (RenvetoSimpleLights)Assert.Single(back.RoomsList.SelectMany(r => r.DevicesList));
+            Assert.Equal(new[] { 2, 3 }, light.sumLightChns.Select(c => (int)c.id));
+            Assert.Equal(new[] { "Lamp", "Spot" }, light.sumLightChns.Select(c => c.remark));
+            // The device is named, as its tree node shows it.
+            Assert.Equal("Lamp", light.remark);
+        }
+
         [Fact]
         public void SolbeVioHostTakesTheMarkedChannels()
         {
@@ -504,6 +643,67 @@ namespace ZalteRo.Tests
             Newtonsoft.Json.Linq.JToken scene = devices.Single(d => (string)d["method"] == "special")["properties"][0]["control"].Single();
             Assert.Equal("Evening", (string)scene["name"]);
             Assert.Equal((int)lamp["address"], (int)scene["actions"].Single()["address"]);
+        }
+
+        /// <summary>
+        /// frmTirdPart from frmThirdApp's third-party button: a SolbeVio upload (its device list
+        /// answered OK), then the dialog's Upload button clicked again for the third-party host,
+        /// which then holds the project's channel.
+        /// </summary>
+        [Fact]
+        public void SolbeVioUploadIsFollowedByAnotherUpload()
+        {
+            string folder = Path.Combine(Application.StartupPath, "iLifeData");
+            bool madeFolder = !Directory.Exists(folder);
+            Directory.CreateDirectory(folder);
+            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dat = Path.Combine(folder, name + ".dat");
+            frmThirdApp app = null;
+            try
+            {
+                using (ProjectList list = new ProjectList(0))
+                {
+                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
+                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
+                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
+                }
+                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
+                dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = name, curStatus = new byte[] { 0, 0xF8 } });
+                Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
+
+                bool started = false;
+                System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
+                drive.Tick += (o, e) =>
+                {
+                    frmTirdPart tp = Application.OpenForms.OfType<frmTirdPart>().FirstOrDefault();
+                    if (started || tp == null || !tp.Visible) return;
+                    started = true;
+                    ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP;
+                    ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = 2;
+                    Answer<frmSolbeVio>(sv => ((Button)Member(sv, "btnOK")).PerformClick());
+                    ((Button)Member(tp, "btnOK")).PerformClick();
+                    // The third-party host next, through the same (enabled) Upload button.
+                    ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = 0;
+                    ((Button)Member(tp, "btnOK")).PerformClick();
+                    Call(tp, "btnExit_Click", null, EventArgs.Empty);
+                };
+                drive.Start();
+                Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
+                drive.Dispose();
+                Assert.True(started);
+            }
+            finally
+            {
+                if (app != null) { app.Close(); app.Dispose(); }
+                if (File.Exists(dat)) File.Delete(dat);
+                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
+            }
+            string kept;
+            using (System.Net.WebClient web = new System.Net.WebClient())
+                kept = web.DownloadString("http://" + servers.IP + ":8290/goform/Services?type=get");
+            Assert.Contains(name, kept);
         }
 
         static object Prop(object o, string name) { return o.GetType().GetProperty(name).GetValue(o, null); }

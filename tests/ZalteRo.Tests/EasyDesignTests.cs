@@ -40,24 +40,33 @@ namespace ZalteRo.Tests
         [Fact]
         public void KeyModesEditedInTheModeDialogAreReadBack()
         {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 61, DeviceType = 261, intDIndex = 61, strIP = "", DevName = "1-61\\AC panel" } };
+            // What the panel holds: key 2 in mode 4.
+            Panel held = new Panel { DIndex = 61, DeviceName = "1-61\\AC panel", DevicestrIP = "", intDeviceType = 261 };
+            held.ReadDefaultInfo();
+            Assert.True(held.ReadButtonModeFrmDeviceToBuf());
+            held.PanelKey[1].Mode = 4;
+            Assert.True(held.SaveButtonModeToDeviceFrmBuf());
+
             Panel panel = new Panel { DIndex = 61, DeviceName = "1-61\\AC panel", DevicestrIP = "", intDeviceType = 261 };
             panel.ReadDefaultInfo();
-            int count = DeviceTypeList.GetMaxValueFromPublicModeGroup(261);
-            Assert.True(count > 0, "count");
-            panel.arayKeyMode = new byte[count];
-            for (int i = 1; i <= count; i++) panel.PanelKey.Add(new RENVETOButton { ID = (byte)i, Mode = 1 });
-            panel.PanelKey[0].Mode = 4;
             using (FrmEditPanelMode frm = new FrmEditPanelMode("1-61\\AC panel", panel, 261))
             {
-                // The grid as the dialog fills it from the panel, with key 1 changed to mode 5.
+                frm.Show();   // Shown reads the modes from the panel into the grid
+                Application.DoEvents();
                 DataGridView dgv = frm.Controls.OfType<DataGridView>().First();
-                foreach (RENVETOButton key in panel.PanelKey) dgv.Rows.Add(key.ID.ToString(), key.Remark, key.ID == 1 ? "5" : key.Mode.ToString());
-                Assert.True(PressOK(frm), "save");
+                DataGridViewComboBoxColumn modes = (DataGridViewComboBoxColumn)dgv.Columns[2];
+                Assert.Equal(DeviceTypeList.GetMaxValueFromPublicModeGroup(261), dgv.RowCount);
+                Assert.Equal(modes.Items[4], dgv[2, 1].Value);
+                dgv[2, 0].Value = modes.Items[5];   // key 1 changed to mode 5
+                ((Button)frm.Controls.Find("btnOK", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Panel readBack = new Panel { DIndex = 61, DeviceName = "1-61\\AC panel", DevicestrIP = "", intDeviceType = 261 };
             readBack.ReadDefaultInfo();
             Assert.True(readBack.ReadButtonModeFrmDeviceToBuf());
             Assert.Equal(5, readBack.arayKeyMode[0]);
+            Assert.Equal(4, readBack.arayKeyMode[1]);
         }
 
         [Fact]
@@ -166,6 +175,112 @@ namespace ZalteRo.Tests
             Assert.Equal(2, target.Param1);
             Assert.Equal(100, target.Param2);
             Assert.Equal("Spots", target.Hint);
+        }
+
+        /// <summary>All controls inside the control, at any depth.</summary>
+        static List<Control> Descendants(Control parent)
+        {
+            List<Control> all = new List<Control>();
+            foreach (Control c in parent.Controls) { all.Add(c); all.AddRange(Descendants(c)); }
+            return all;
+        }
+
+        /// <summary>
+        /// Answers the program's file dialogs (Mono's dialog form) with the file strFile, its "OK"
+        /// questions with OK and its other message boxes by closing them, while the test waits in a handler.
+        /// </summary>
+        static Timer AnswerDialogs(string strFile)
+        {
+            Timer answer = new Timer { Interval = 150 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                {
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        List<Control> all = Descendants(f);
+                        all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                        all.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                        f.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick();
+                }
+            };
+            answer.Start();
+            return answer;
+        }
+
+        /// <summary>
+        /// Easy Design opened as the hub opens it, with the dimmer 1-11 (six channels) and the panel
+        /// 1-33 online, its question "read the remarks now?" answered OK: its grids filled, the
+        /// remarks read.
+        /// </summary>
+        static FrmEasyDesign OpenReadingRemarks()
+        {
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 1, strIP = "", DevName = "1-11\\Hall", isHasSimpleDesign = true, bytSimpleParam = new byte[] { 1, 0, 6 } },
+                new DevOnLine { bytSub = 1, bytDev = 33, DeviceType = 261, intDIndex = 33, strIP = "", DevName = "1-33\\Easy panel" },
+            };
+            CsConst.myDimmers = new List<Dimmer>();
+            CsConst.myRelays = new List<Relay>();
+            CsConst.myDmxs = new List<DMX>();
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            FrmEasyDesign frm = new FrmEasyDesign();
+            using (AnswerDialogs(""))
+            {
+                frm.Show();
+                Application.DoEvents();
+            }
+            return frm;
+        }
+
+        [Fact]
+        public void OpeningEasyDesignAndReadingItsRemarksSwitchesNoLight()
+        {
+            // Channel 1 of the dimmer 1-11 (its first row) at 60, as a channel control sets it.
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 60, 0, 0 }, 0x0031, 1, 11, false, true, true, false, ""));
+            using (FrmEasyDesign frm = OpenReadingRemarks())
+                Assert.Equal(6, Field<DataGridView>(frm, "dgvLighting").RowCount);
+            // The dimmer's current levels (0x0033: the channel count, then each channel's level).
+            Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 11, false, true, true, false, ""));
+            Assert.Equal(60, CsConst.myReceiveTmp.myRevBuf[25 + 1]);
+        }
+
+        [Fact]
+        public void ReadAllRemarksShowsTheRemarksTheDevicesHold()
+        {
+            // What the devices hold: channel 4 of the dimmer 1-11 and key 2 of the panel 1-33 named
+            // (the remark writes 0xF010 and 0xE006: number, then 20 bytes of text).
+            byte[] channel = new byte[21], key = new byte[21];
+            channel[0] = 4; HDLUDP.StringToByte("Stairs").CopyTo(channel, 1);
+            key[0] = 2; HDLUDP.StringToByte("Landing").CopyTo(key, 1);
+            Assert.True(CsConst.mySends.AddBufToSndList(channel, 0xF010, 1, 11, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(key, 0xE006, 1, 33, false, true, true, false, ""));
+            using (FrmEasyDesign frm = OpenReadingRemarks())
+            {
+                Assert.Equal("Stairs", Field<DataGridView>(frm, "dgvLighting")[3, 3].Value);
+                Assert.Equal("Landing", Field<DataGridView>(frm, "dgvButton")[3, 1].Value);
+            }
+        }
+
+        [Fact]
+        public void ExportToAPlainFileNameWritesTheWorkbook()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "easy-export-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, "remarks.xls");
+            try
+            {
+                using (FrmEasyDesign frm = OpenReadingRemarks())
+                using (AnswerDialogs(file))
+                    typeof(FrmEasyDesign).GetMethod("tsbDrag_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                // Its lighting sheet: the six channel rows of the dimmer.
+                System.Data.DataTable lighting = ExcelHelp.ExcelToDataSet(file).Tables["dgvLighting"];
+                Assert.NotNull(lighting);
+                Assert.Equal(6, lighting.Rows.Count);
+            }
+            finally { System.IO.Directory.Delete(folder, true); }
         }
     
         /// <summary>The easy design form as the hub opens it, shown (drops land by screen position), with the panel 1-33 and the dimmer 1-11 online.</summary>
@@ -539,7 +654,189 @@ namespace ZalteRo.Tests
                 background.ImageData = new byte[written.Length];
                 click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
             }
-            Assert.Equal(written, panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData);
+            // The background read back from the panel is the picture given: its left half black.
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream(panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData))
+            using (System.Drawing.Bitmap back = new System.Drawing.Bitmap(stream))
+            {
+                Assert.Equal(new System.Drawing.Size(320, 240), back.Size);
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), back.GetPixel(10, 120).ToArgb());
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), back.GetPixel(300, 120).ToArgb());
+            }
+        }
+
+        /// <summary>The picture editor as the hub opens it, shown, with the online device's row picked and ticked.</summary>
+        static FrmEditPanlePicture OpenPictureEditor(byte bytDev, int intDeviceType, string strName)
+        {
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = bytDev, DeviceType = intDeviceType, intDIndex = bytDev, strIP = "", DevName = "1-" + bytDev + "\\" + strName } };
+            FrmEditPanlePicture frm = new FrmEditPanlePicture();
+            frm.Show();
+            Application.DoEvents();
+            DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
+            devices.CurrentCell = devices[0, 0];
+            devices[0, 0].Value = true;
+            Application.DoEvents();
+            return frm;
+        }
+
+        [Fact]
+        public void DLPPageReadFromThePanelIsShown()
+        {
+            Panel panel = new Panel { DIndex = 34, DeviceName = "1-34\\DLP panel", DevicestrIP = "", intDeviceType = 272 };
+            CsConst.myPanels = new List<Panel> { panel };
+            using (FrmEditPanlePicture frm = OpenPictureEditor(34, 272, "DLP panel"))
+            {
+                // The panel's first key of page 1 (OFF) black, written; then drawn white in the editor.
+                PictureBox key = Field<PictureBox>(frm, "pag1OFF1");
+                System.Drawing.Bitmap black = new System.Drawing.Bitmap(key.Width, key.Height);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(black)) g.Clear(System.Drawing.Color.Black);
+                key.Image = black;
+                MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
+                System.Drawing.Bitmap white = new System.Drawing.Bitmap(key.Width, key.Height);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(white)) g.Clear(System.Drawing.Color.White);
+                key.Image = white;
+                click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+                // The page as read from the panel.
+                key = Field<PictureBox>(frm, "pag1OFF1");
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), ((System.Drawing.Bitmap)key.Image).GetPixel(2, 2).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void PictureLibraryIsShownBesideADLPPanelsKeys()
+        {
+            CsConst.myPanels = new List<Panel> { new Panel { DIndex = 34, DeviceName = "1-34\\DLP panel", DevicestrIP = "", intDeviceType = 272, IconOFF = new byte[5124], IconON = new byte[5124] } };
+            using (FrmEditPanlePicture frm = OpenPictureEditor(34, 272, "DLP panel"))
+            {
+                Assert.True(Field<TabPage>(frm, "tabBtn").Visible, "key pages");
+                Assert.True(Field<FrmPictrueLibrary>(frm, "frmAdd").Visible, "library");
+            }
+        }
+
+        [Fact]
+        public void ColourDLPBackgroundsAndIconsAreOnThePagesTheSaveReads()
+        {
+            CsConst.myPanels = new List<Panel>();   // found on the hub: the editor makes its model
+            using (FrmEditPanlePicture frm = OpenPictureEditor(36, 276, "Colour DLP"))
+            {
+                TabControl pages = Field<TabControl>(frm, "tabFz");
+                pages.SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.True(Field<DataGridView>(frm, "dgvBack").Visible, "backgrounds");
+                Assert.Equal(7, Field<DataGridView>(frm, "dgvBack").RowCount);
+                pages.SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.True(Field<DataGridView>(frm, "dgvIcon").Visible, "icons");
+            }
+        }
+
+        [Fact]
+        public void EnviroMenuPictureOfTheScreenSizeIsTakenByItsDoubleClick()
+        {
+            CsConst.myEnviroPanels = new List<EnviroPanel>();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "easy-menu-" + Guid.NewGuid().ToString("N") + ".png");
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(272, 480))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image)) g.Clear(System.Drawing.Color.Black);
+                image.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            try
+            {
+                using (FrmEditPanlePicture frm = OpenPictureEditor(35, 170, "Enviro panel"))
+                {
+                    PictureBox menu = Field<PictureBox>(frm, "PicMenu");
+                    using (AnswerDialogs(file))
+                        typeof(FrmEditPanlePicture).GetMethod("PicMenu_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { menu, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                    Assert.NotNull(menu.Image);
+                    Assert.Equal(new System.Drawing.Size(272, 480), menu.Image.Size);
+                    Assert.Equal(System.Drawing.Color.Black.ToArgb(), ((System.Drawing.Bitmap)menu.Image).GetPixel(10, 10).ToArgb());
+                }
+            }
+            finally { System.IO.File.Delete(file); }
+        }
+
+        [Fact]
+        public void EnviroKeyLightStylesWithTheLanguageFileTextsAreSavedAndReadBack()
+        {
+            Form host;
+            using (Timer answer = CloseMessageBoxes())
+            using (FrrmEnviroStyle frm = OpenFromEnviroHost<FrrmEnviroStyle>("btnStyle", out host))
+            using (host)
+            {
+                DataGridViewComboBoxColumn states = Field<DataGridViewComboBoxColumn>(frm, "cl3");
+                object off = states.Items[0], on = states.Items[1];
+                Assert.NotEqual(off, on);
+                DataGridView keys = Field<DataGridView>(frm, "dgvLightKeys");
+                keys[2, 1].Value = on;    // key 2 lit when on
+                keys[3, 4].Value = on;    // key 5 lit when pressed
+                typeof(FrrmEnviroStyle).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                typeof(FrrmEnviroStyle).GetMethod("btnRef_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(on, keys[2, 1].Value);
+                Assert.Equal(on, keys[3, 4].Value);
+                Assert.Equal(off, keys[2, 0].Value);
+                Assert.Equal(off, keys[1, 1].Value);
+            }
+        }
+
+        [Fact]
+        public void NewPictureKeyRowsKeepTheirOwnValues()
+        {
+            CsConst.myPanels = new List<Panel>();
+            Form host;
+            using (FrmNewPicture frm = OpenFromEnviroHost<FrmNewPicture>("btnNewPicture", out host))
+            using (host)
+            {
+                DataGridView keys = Field<DataGridView>(frm, "dgvLightKeys");
+                // Key 1's icon is the first of the page's picture block, after half a page; key 16's style is 15.
+                Assert.Equal("1", keys[0, 0].Value);
+                Assert.Equal((0x41DB0 + 0xFF00 / 2).ToString(), keys[4, 0].Value);
+                Assert.Equal("0", keys[8, 0].Value);
+                Assert.Equal("15", keys[8, 15].Value);
+            }
+        }
+
+        [Fact]
+        public void EnviroPicturesAreDownloadedByTheDownloadForm()
+        {
+            CsConst.myPanels = new List<Panel>();
+            Form host;
+            using (FrmDownloadPicture frm = OpenFromEnviroHost<FrmDownloadPicture>("btnDownloadPicture", out host))
+            using (host)
+            {
+                DataGridView slots = Field<DataGridView>(frm, "dgvPic");
+                Assert.Equal(6 * 3, slots.RowCount);   // layout 14: six buttons, three pictures each
+                EnviroPanel enviro = CsConst.myEnviroPanels.Single(p => p.DIndex == 37);
+                // The panel holds a picture in the slot of button 2's first picture (written as a page upload writes).
+                long address = Field<long>(frm, "addressS14B2P1T1");
+                byte[] picture = Enumerable.Range(0, 1024).Select(i => (byte)(i * 3 + 1)).ToArray();
+                enviro.myPicInfo = new List<EnviroPanel.PicInfo> { new EnviroPanel.PicInfo { picAddress = address, arayPic = picture } };
+                CsConst.MyUPload2DownLists = new List<byte[]> { new byte[] { 1, 37, 0, 192, 0, 0, 37 } };
+                using (FrmDownloadShow write = new FrmDownloadShow()) write.RunQueuedRequests(3);
+                // Only that slot set to download.
+                string off = CsConst.mstrINIDefault.IniReadValue("Public", "01200", "");
+                for (int i = 0; i < slots.RowCount; i++)
+                    if (slots[5, i].Value.ToString() != address.ToString()) slots[3, i].Value = off;
+                Field<Button>(frm, "btnSure").PerformClick();
+                EnviroPanel.PicInfo read = enviro.myPicInfo.Single();
+                Assert.Equal(address, read.picAddress);
+                Assert.Equal(picture, read.arayPic);
+            }
+        }
+
+        [Fact]
+        public void TemperaturesShowsEachChannelsPictureInItsPictureColumn()
+        {
+            Dimmer dimmer = new Dimmer { DIndex = 1, DeviceName = "1-11\\Dimmer", DevicestrIP = "" };
+            dimmer.Chans = new List<Dimmer.Channel> { new Dimmer.Channel { ID = 1, Remark = "Hall" } };
+            CsConst.myDimmers = new List<Dimmer> { dimmer };
+            CsConst.myRelays = new List<Relay>();
+            using (frmTemperatures frm = new frmTemperatures())
+            {
+                typeof(frmTemperatures).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                DataGridView dgv = Field<DataGridView>(frm, "dgTemperature");
+                Assert.IsAssignableFrom<System.Drawing.Image>(dgv[1, 0].FormattedValue);
+                Assert.Equal("Hall", dgv[2, 0].FormattedValue);
+            }
         }
 }
 }

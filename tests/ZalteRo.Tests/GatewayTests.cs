@@ -59,20 +59,6 @@ namespace ZalteRo.Tests
             Assert.Equal(max, meter.MaximumElectricalValueAry);
         }
 
-        [Fact]
-        public void IRACCSavesItsACListAndReadsItBack()
-        {
-            IRACC iracc = new IRACC();
-            byte[] ac = new byte[IRACC.RecordLength];
-            for (int i = 0; i < ac.Length; i++) ac[i] = (byte)(10 + i);
-            iracc.myAC = new List<byte[]> { ac };
-            Assert.True(iracc.UploadIRACCInfoToDevice("3-5\\IR AC", 980, 1));
-            iracc.myAC = new List<byte[]>();
-            Assert.True(iracc.DownloadIRACCInfoFrmDevice("3-5\\IR AC", 980, 1));
-            Assert.Single(iracc.myAC);
-            Assert.Equal(ac, iracc.myAC[0]);
-        }
-
         static object Member(object target, string name)
         {
             return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
@@ -266,8 +252,13 @@ namespace ZalteRo.Tests
                     frm.Show();
                     for (int i = 0; i < 20; i++) Application.DoEvents();
                     DataGridView ports = (DataGridView)Member(frm, "dgvPortSetting");
+                    // Ports 2 and 6 get their ranges (no row selected: an edit is copied to the selected rows).
+                    string[] port1 = { ports[1, 0].Value.ToString(), ports[2, 0].Value.ToString() };
+                    ports.ClearSelection();
                     ports[1, 1].Value = "5";
                     ports[2, 1].Value = "60";
+                    ports[1, 5].Value = "70";
+                    ports[2, 5].Value = "80";
                     Call(frm, "btnSave1_Click");
 
                     gateway.mySinglePortGateway[1].bStartDeviceNum = 0;
@@ -276,6 +267,10 @@ namespace ZalteRo.Tests
                     Assert.Equal(5, gateway.mySinglePortGateway[1].bStartDeviceNum);
                     Assert.Equal(60, gateway.mySinglePortGateway[1].bEndDeviceNum);
                     Assert.Equal("60", ports[2, 1].Value.ToString());
+                    Assert.Equal(80, gateway.mySinglePortGateway[5].bEndDeviceNum);
+                    // Filling the grid leaves port 1 as it was (Mono copied each row into it).
+                    Assert.Equal(port1, new[] { ports[1, 0].Value.ToString(), ports[2, 0].Value.ToString() });
+                    Assert.Equal(port1[1], gateway.mySinglePortGateway[0].bEndDeviceNum.ToString());
                 }
             }
             finally
@@ -429,6 +424,194 @@ namespace ZalteRo.Tests
                 AdvanceGateway.UIDObjectInfo bound = scene.objects.Single();
                 Assert.Equal(sid, bound.sid);
                 Assert.Equal(80, bound.value);
+            }
+        }
+
+        [Fact]
+        public void PCTimeOfTheAdvancedGatewayAndTheMeterIsSavedAndReadBack()
+        {
+            foreach (Form frm in new[] { RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1371),
+                RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-4\\Electric meter", 895, 1372) })
+                using (frm)
+                {
+                    Call(frm, "btnPC_Click");
+                    Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", "0075" + (int)DateTime.Today.DayOfWeek, ""), ((Label)Member(frm, "lbWeek")).Text);
+                    Call(frm, "btnSaveSysTime_Click");
+                    DateTimePicker date = (DateTimePicker)Member(frm, "DatePicker");
+                    date.Value = new DateTime(2001, 2, 3);
+                    Call(frm, "btnReadSysTime_Click");
+                    Assert.Equal(DateTime.Today, date.Value.Date);
+                }
+        }
+
+        [Fact]
+        public void AdvancedGatewayKeepsEachAddedLogicUnderItsOwnNameAndID()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1376))
+                {
+                    AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1376);
+                    // Shown, then the logic tab, which reads the gateway's logic (the download dialog closes itself).
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    ((TabControl)Member(frm, "tabControl1")).SelectedTab = (TabPage)Member(frm, "tabPage4");
+                    foreach (var logic in new[] { Tuple.Create(21, "Porch"), Tuple.Create(512, "Garden") })
+                        WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
+                        {
+                            ((NumericUpDown)Member(dialog, "numID")).Value = logic.Item1;
+                            ((TextBox)Member(dialog, "txtName")).Text = logic.Item2;
+                            Call(dialog, "btnOK_Click");
+                        });
+                    DataGridView rows = (DataGridView)Member(frm, "dgvLogic");
+                    Func<string, string[]> row = name => rows.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[2].Value.ToString() == name)
+                        .Select(r => r.Cells[1].Value.ToString()).ToArray();
+                    Assert.Equal(new[] { "21" }, row("Porch"));
+                    Assert.Equal(new[] { "512" }, row("Garden"));
+                    Call(frm, "btnImport_Click");
+
+                    gateway.logicLists.fileNameList.Clear();
+                    Call(frm, "btnGetAllDeviceList_Click");
+                    Assert.Equal("Porch", gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 21).myUIDInfo.name);
+                    Assert.Equal("Garden", gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 512).myUIDInfo.name);
+                    Assert.Equal(new[] { "21" }, row("Porch"));
+                    Assert.Equal(new[] { "512" }, row("Garden"));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
+        public void IRACCReadsTheTypedNumberOfACsAndSavesTheirRemarks()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-5\\IR AC", 980, 1373))
+                {
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    IRACC iracc = RENVETOSysPF.FindDeviceModel<IRACC>(1373);
+                    DataGridView acs = (DataGridView)Member(frm, "dgvAC");
+                    ((TextBox)Member(frm, "txtCount")).Text = "2";
+                    Call(frm, "btnACCount_Click");
+                    Assert.Equal(2, acs.RowCount);
+                    // No row selected: an edit is copied to the selected rows.
+                    acs.ClearSelection();
+                    acs[1, 0].Value = "Office";
+                    acs[1, 1].Value = "Lobby";
+                    Call(frm, "btnSave8_Click");
+
+                    iracc.myAC.Clear();
+                    Call(frm, "btnACCount_Click");
+                    Assert.Equal(new[] { "Office", "Lobby" }, acs.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                    Assert.Equal(2, iracc.Count);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
+        public void EnergyModuleModbusPageShowsItsSettingsAndSavesThem()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-3\\Energy module", 4700, 1374))
+                {
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    MethodInfo page = frm.GetType().GetMethod("temp_UserControlClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                    page.Invoke(frm, new object[] { 2, EventArgs.Empty });
+                    System.Windows.Forms.Panel panel = (System.Windows.Forms.Panel)Member(frm, "p2");
+                    Func<string, Control> editor = name => (Control)Member(panel.Controls.OfType<UserControlEnergyBasicInfo>().Single(), name);
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    // Each editor lies inside the panel the form gives the page.
+                    foreach (string name in new[] { "cbRate", "cbBit", "nudPollingTime" })
+                    {
+                        Control c = editor(name);
+                        Assert.True(panel.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Bottom <= panel.ClientSize.Height, name + " below the panel");
+                    }
+                    ((ComboBox)editor("cbRate")).SelectedIndex = 3;
+                    ((ComboBox)editor("cbBit")).SelectedIndex = 2;
+                    ((NumericUpDown)editor("nudPollingTime")).Value = 25;
+                    Call(frm, "btnSavePage1_Click");
+
+                    Call(frm, "btnRefreshPage1_Click");
+                    Assert.Equal(3, ((ComboBox)editor("cbRate")).SelectedIndex);
+                    Assert.Equal(2, ((ComboBox)editor("cbBit")).SelectedIndex);
+                    Assert.Equal(25, ((NumericUpDown)editor("nudPollingTime")).Value);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
+        [Fact]
+        public void ElectricMeterLogicTrueTargetsAreSavedAndReadBack()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-4\\Electric meter", 895, 1375))
+                {
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    TabControl tabs = (TabControl)Member(frm, "tabDigitalElectricMeter");
+                    tabs.SelectedTab = (TabPage)Member(frm, "tabLogic");
+                    DataGridView logics = (DataGridView)Member(frm, "dgvLogic");
+                    logics.CurrentCell = logics[1, 2];
+                    Call(frm, "btnTure_Click");
+                    using (FrmTargetFor12In1 targets = Application.OpenForms.OfType<FrmTargetFor12In1>().Last())
+                    {
+                        TargetsView view = (TargetsView)Member(targets, "myTargetsView");
+                        DataGridView grid = (DataGridView)Member(view, "dgvTarget");
+                        string type = ((ComboBox)Member(view, "cbControlType")).Items[1].ToString();
+                        foreach (byte dev in new byte[] { 10, 11 })
+                        {
+                            Call(view, "tsbAdd_Click");
+                            int r = grid.RowCount - 1;
+                            grid[1, r].Value = "1";
+                            grid[2, r].Value = dev.ToString();
+                            grid[3, r].Value = type;
+                            for (int c = 4; c <= 7; c++) grid[c, r].Value = (c + dev).ToString();
+                        }
+                        Call(targets, "btnSave_Click");
+
+                        DigitalElectricMeterData meter = (DigitalElectricMeterData)Member(frm, "oDigitalElectricMeter");
+                        meter.myLogicInfo[2].TrueTargets.Clear();
+                        grid.Rows.Clear();
+                        Call(targets, "btnRead_Click");
+                        var read = meter.myLogicInfo[2].TrueTargets;
+                        Assert.Equal(new byte[] { 10, 11 }, read.Take(2).Select(t => t.DeviceID));
+                        Assert.Equal(new byte[] { 1, 1 }, read.Take(2).Select(t => t.SubnetID));
+                        Assert.Equal(15, read[1].Param1);
+                        Assert.Equal(type, grid[3, 1].Value.ToString());
+                        Assert.Empty(meter.myLogicInfo[3].TrueTargets);
+                    }
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
             }
         }
 

@@ -21,7 +21,7 @@ namespace ZalteRo.Tests
         public SensorTests(BusStandIn fixture)
         {
             bus = fixture;
-            CsConst.mstrINIDefault = new IniFile(Application.StartupPath + @"\ini\LAN0.ini");
+            CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
             CsConst.MyEditMode = 1;
             CsConst.myOnlines = new List<DevOnLine>
             {
@@ -124,6 +124,8 @@ namespace ZalteRo.Tests
                 Field<TextBox>(frm, "txtWindTest").Text = "3.25";
                 Call(frm, "btnAdjustWind_Click");
             }
+            // The program has no read of the wind adjustment (0x16B5 is only written, by this
+            // button) and keeps nothing of its answer: what the sensor holds is asked here.
             Assert.True(CsConst.mySends.AddBufToSndList(new byte[0], 0x16B3, 2, 2, false, true, true, false));
             Assert.Equal(325, CsConst.myReceiveTmp.myRevBuf[25] * 256 + CsConst.myReceiveTmp.myRevBuf[26]);
         }
@@ -232,6 +234,31 @@ namespace ZalteRo.Tests
                 oModel.ParamSensors[0] = 0;
                 Call(frm, "tmRead_Click");
                 Assert.Equal(-3, Field<HScrollBar>(frm, "sbS1").Value);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void MultiSensorLEDAndSensorTicksSavedAndReadFromItsForm()
+        {
+            // The program's texts: under Mono a checked list keeps one state for items of the same text.
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-6\\Multi", 317, 207))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                CheckedListBox leds = Field<CheckedListBox>(frm, "checklistLED"), sensors = Field<CheckedListBox>(frm, "checklistSensor");
+                leds.SetItemChecked(0, false);
+                leds.SetItemChecked(1, true);
+                sensors.SetItemChecked(1, true);
+                sensors.SetItemChecked(4, true);
+                sensors.SetItemChecked(5, false);
+                Call(frm, "btnSave3_Click");
+                MSOUT oModel = CsConst.myOutdoorSensors.Find(x => x.DIndex == 207);
+                oModel.ONLEDs = new byte[5];
+                oModel.EnableSensors = new byte[15];
+                Call(frm, "tmRead_Click");
+                Assert.Equal(new[] { false, true }, new[] { leds.GetItemChecked(0), leds.GetItemChecked(1) });
+                Assert.Equal(new[] { true, true, false }, new[] { sensors.GetItemChecked(1), sensors.GetItemChecked(4), sensors.GetItemChecked(5) });
                 frm.Close();
             }
         }
@@ -362,6 +389,76 @@ namespace ZalteRo.Tests
                     frm.Close();
                 }
             }
+        }
+
+        [Fact]
+        public void WindRainSensorLogicReadAgainListsItsBlocksOnce()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                Field<TabControl>(frm, "tab12in1").SelectedTab = Field<TabPage>(frm, "tabPage4");
+                Call(frm, "tmRead_Click");
+                Call(frm, "tmRead_Click");
+                Assert.Equal(24, Field<DataGridView>(frm, "dgvLogic").RowCount);
+                Assert.Equal(24, CsConst.myWindRainSensors.Find(x => x.DIndex == 202).logic.Count);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void WindRainSensorRainTimesSavedAndReadFromItsForm()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                Field<HScrollBar>(frm, "sbTime1").Value = 12;
+                Field<HScrollBar>(frm, "sbTime2").Value = 40;
+                Call(frm, "btnSave3_Click");
+                CsConst.myWindRainSensors.Find(x => x.DIndex == 202).arayRainParam = new byte[20];
+                Call(frm, "tmRead_Click");
+                Assert.Equal(12, Field<HScrollBar>(frm, "sbTime1").Value);
+                Assert.Equal(40, Field<HScrollBar>(frm, "sbTime2").Value);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void WirelessSensorLuxRangeAndBroadcastItemsSavedAndReadFromItsForm()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
+            {
+                frm.Show();   // Shown reads the sensor
+                Application.DoEvents();
+                CheckedListBox items = Field<CheckedListBox>(frm, "BroadcastChoose");
+                Field<CheckBox>(frm, "BroadcastEnable").Checked = true;
+                for (int i = 0; i < 4; i++) items.SetItemChecked(i, i == 1 || i == 3);   // lux and battery
+                Field<TextBox>(frm, "txtMax").Text = "80";
+                Call(frm, "txtMax_Leave");
+                Call(frm, "btnSave_Click");
+                MSPUBRF oModel = CsConst.myWirelessSensors.Find(x => x.DIndex == 201);
+                oModel.BroadcastAry = new byte[20];
+                oModel.mySensor.MaxLUX = 0;
+                Call(frm, "tmRead_Click");
+                Assert.Equal(new[] { false, true, false, true }, Enumerable.Range(0, 4).Select(i => items.GetItemChecked(i)).ToArray());
+                Assert.Equal("80", Field<TextBox>(frm, "txtMax").Text);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void WirelessReceiverControlWayAndDimmingSavedAndReadBack()
+        {
+            CsConst.myWirelessReceivers.RemoveAll(p => p.DIndex == 244);
+            WirelessReceiver rcv = new WirelessReceiver { DIndex = 244, ControlWay = 1, DimmingValue = 70 };
+            CsConst.myWirelessReceivers.Add(rcv);
+            Run(1, 1, 44, 325, 1, 244, 0, 8);
+            rcv.ControlWay = rcv.DimmingValue = 0;
+            Run(0, 1, 44, 325, 1, 244, 0, 8);
+            Assert.Equal(1, rcv.ControlWay);
+            Assert.Equal(70, rcv.DimmingValue);
         }
     }
 }
