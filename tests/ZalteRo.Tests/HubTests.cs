@@ -501,6 +501,10 @@ namespace ZalteRo.Tests
                 Assert.Equal(CsConst.myOnlines.Count, CsConst.DgvMain.RowCount);
                 Assert.Contains(CsConst.DgvMain.Rows.Cast<DataGridViewRow>(), r => r.Cells[3].Value.ToString() == "1" && r.Cells[4].Value.ToString() == "60");
             }
+            // The search gave every module found a host entry by its index (FrmDownloadShow finds
+            // models by index): later tests start without them.
+            CsConst.myHostLists.Clear();
+            CsConst.myOnlines = new List<DevOnLine>();
         }
 
         /// <summary>
