@@ -51,6 +51,12 @@ namespace ZalteRo
         {
             Cursor.Current = Cursors.WaitCursor;
             bool blnOK = myCommonConfig.DownloadConfig(mintDeviceType, strName, 0, 0, 0);
+            // CommonConfig reads the AC, floor heating, music and fresh air items (pages 6-9) one
+            // item at a time, the item given as num1.
+            byte[] bytCounts = { myCommonConfig.ACHVACCount, myCommonConfig.FHPanleCount, myCommonConfig.MusicThirdCount, myCommonConfig.FreshAirSysCount };
+            for (int intPage = 6; intPage <= 9; intPage++)
+                for (byte i = 1; blnOK && i <= bytCounts[intPage - 6]; i++)
+                    blnOK = myCommonConfig.readAllTypeChannel(intPage, mintDeviceType, SubNetID, DevID, i, 0);
             Cursor.Current = Cursors.Default;
             ShowAllPages();
             lbStatus.Text = blnOK ? "Read done" : "Read failed";

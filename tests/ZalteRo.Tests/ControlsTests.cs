@@ -93,6 +93,71 @@ namespace ZalteRo.Tests
             }
         }
 
+        const byte AllPages = 53;
+
+        /// <summary>
+        /// The four-inch panel 1-53 of the stand-in's devices file (basic page with shortcuts and
+        /// link pages, two each of buttons, ACs, floor heatings, music zones and RS232 channels) as
+        /// the hub opens it: FrmFourInchPanel from the dispatcher on a model of its own, shown and
+        /// read with its Read.
+        /// </summary>
+        static FrmFourInchPanel OpenAllPagesPanel()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = Sub, bytDev = AllPages, DeviceType = 943, intDIndex = AllPages, strIP = "" } };
+            ((System.Collections.IDictionary)typeof(RENVETOSysPF).GetField("myDeviceModels", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Remove((int)AllPages);
+            FrmFourInchPanel frm = (FrmFourInchPanel)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-53\\Panel", 943, AllPages);
+            frm.Show();
+            Application.DoEvents();
+            Assert.True(frm.ReadFromDevice());
+            Application.DoEvents();
+            return frm;
+        }
+
+        static CommonConfig PanelModel(FrmFourInchPanel frm)
+        {
+            return (CommonConfig)typeof(FrmFourInchPanel).GetField("myCommonConfig", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+        }
+
+        static void ShowPage(FrmFourInchPanel frm, string tab)
+        {
+            Find<TabControl>(frm, "tabControl1").SelectedTab = Find<TabPage>(frm, tab);
+            Application.DoEvents();
+        }
+
+        static string Text20(byte[] remark)
+        {
+            return System.Text.Encoding.UTF8.GetString(remark).Trim('\0', ' ');
+        }
+
+        [Fact]
+        public void TouchPanelFloorHeatingAndMusicItemsAreReadBack()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                Assert.Equal(2, PanelModel(frm).myCommonAC.Count);
+                ShowPage(frm, "tabHeat");
+                UserFloorHeatingControl[] heats = AllControls(frm).OfType<UserFloorHeatingControl>().ToArray();
+                Assert.Equal(2, heats.Length);
+                Find<TextBox>(heats[0], "txtRemark").Text = "Bath";
+                Find<TextBox>(heats[1], "txtRemark").Text = "Hall";
+                ShowPage(frm, "tabMusic");
+                userMusicControl[] zones = AllControls(frm).OfType<userMusicControl>().ToArray();
+                Assert.Equal(2, zones.Length);
+                Find<TextBox>(zones[0], "txtRemark").Text = "Living";
+                Find<TextBox>(zones[1], "txtRemark").Text = "Kitchen";
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                CommonConfig read = PanelModel(frm);
+                Assert.Equal(new[] { "Bath", "Hall" }, read.myCommonHeat.OrderBy(h => h.ID).Select(h => Text20(h.aryRemark)));
+                Assert.Equal(new[] { "Living", "Kitchen" }, read.myCommonMusic.OrderBy(m => m.ID).Select(m => Text20(m.aryRemark)));
+                ShowPage(frm, "tabMusic");
+                Assert.Equal("Kitchen", AllControls(frm).OfType<userMusicControl>().Select(z => Find<TextBox>(z, "txtRemark").Text.Trim('\0')).Last());
+            }
+        }
+
         static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
