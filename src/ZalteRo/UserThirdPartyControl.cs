@@ -17,9 +17,8 @@ namespace ZalteRo
 
         public int iDeviceType = 0;//设备类型,查询PF获取或导入数据文件获取
         /// <summary>
-        /// This starts as a detached record that is never stored, so edits made before any cell
-        /// click are lost. After a click it becomes the selected channel's record in
-        /// myCommonConfig, and every edit then writes into that record directly.
+        /// The record of the row being edited: CellValueChanged takes the edited row's record in
+        /// myCommonConfig (a detached record where the row has none) and writes into it.
         /// </summary>
         CommonRS232 tempCommonRS232 = new CommonRS232();//存储修改值后的数据
         public UserThirdPartyControl(CommonConfig oCommonConfig, byte bLargetype, byte bSmalltype, int devicetype)
@@ -135,14 +134,14 @@ namespace ZalteRo
         /// <summary>
         /// This runs only after a load has finished, so values written by the loader are not taken
         /// as user edits. Each branch sets the matching isSave/isSaved flag and writes into
-        /// tempCommonRS232, which is whatever record the last cell click selected, not necessarily
-        /// row e.RowIndex.
+        /// tempCommonRS232, the record of row e.RowIndex.
         /// </summary>
         private void dgvChannels_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (isLoadFinished)
             {
                 int cRow = e.RowIndex;
+                tempCommonRS232 = myCommonConfig.myCommonRS232.Where(P => P.bytLargeType == LargeType && P.byteSmalType == SmallType).ElementAtOrDefault(cRow) ?? new CommonRS232();
                 ///是否启用按钮
                 if (e.ColumnIndex == iColumnEnable)
                 {
@@ -413,11 +412,9 @@ namespace ZalteRo
 
                 var myAttribute = from P in myCommonConfig.myCommonRS232 where P.bytLargeType == LargeType && P.byteSmalType == SmallType select P;
                 List<CommonRS232> oAttribute = myAttribute.ToList();
-                // Edits only take effect through this reference: the grid's CellValueChanged
-                // handler writes straight into the record found here by row index. The match is
-                // the InRow-th record, in list order, of the current large and small type. If the
-                // click hits no row, or there are fewer matching records than rows, the empty
-                // catch leaves the previous record in place.
+                // The match is the InRow-th record, in list order, of the current large and small
+                // type. If the click hits no row, or there are fewer matching records than rows,
+                // the empty catch leaves the previous record in place.
                 tempCommonRS232 = oAttribute[InRow];
 
             }

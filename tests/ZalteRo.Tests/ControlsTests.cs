@@ -131,6 +131,31 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void TouchPanelRS232RemarksEditedGoToTheirOwnChannels()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                ShowPage(frm, "tabRS232");
+                UserThirdPartyControl rs232 = AllControls(frm).OfType<UserThirdPartyControl>().Single();
+                DataGridView dgv = AllControls(rs232).OfType<DataGridView>().Single();
+                // Channel 1's remark clicked and typed, Enter, channel 2's typed.
+                typeof(UserThirdPartyControl).GetMethod("dgvChannels_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(rs232, new object[] { dgv, new DataGridViewCellEventArgs(rs232.iColumnRemark, 0) });
+                dgv[rs232.iColumnRemark, 0].Value = "Proj";
+                dgv[rs232.iColumnRemark, 1].Value = "Scr";
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                List<CommonRS232> channels = PanelModel(frm).myCommonRS232;
+                Assert.Equal("Proj", Text20(channels.Single(c => c.ID == 1).aryRemark));
+                Assert.Equal("Scr", Text20(channels.Single(c => c.ID == 2).aryRemark));
+                ShowPage(frm, "tabRS232");
+                DataGridView dgv = AllControls(frm).OfType<UserThirdPartyControl>().SelectMany(c => AllControls(c).OfType<DataGridView>()).Single();
+                Assert.Equal("Scr", dgv[2, 1].Value.ToString().Trim('\0'));
+            }
+        }
+
+        [Fact]
         public void TouchPanelFloorHeatingAndMusicItemsAreReadBack()
         {
             using (FrmFourInchPanel frm = OpenAllPagesPanel())
