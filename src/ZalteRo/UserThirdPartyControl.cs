@@ -172,10 +172,11 @@ namespace ZalteRo
                 if (e.ColumnIndex == iColumnID1 || e.ColumnIndex == iColumnID2 ||
                     e.ColumnIndex == iColumnID3 || e.ColumnIndex == iColumnID4)
                 {
-                    // Writing the cell again raises CellValueChanged once more for the same cell.
-                    // The second pass leaves the text unchanged, since it is already padded and
-                    // upper-case, so there is no further loop. Example: "a" becomes "0A".
-                    dgvChannels.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dgvChannels.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().PadLeft(2, '0').ToUpper();
+                    // Writing the cell again raises CellValueChanged once more for the same cell
+                    // (under Mono on every write), so it is written only when the padded,
+                    // upper-case text differs. Example: "a" becomes "0A".
+                    string strID = dgvChannels.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().PadLeft(2, '0').ToUpper();
+                    if (strID != dgvChannels.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) dgvChannels.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = strID;
                 }
                 if (e.ColumnIndex == iColumnID1)
                 {

@@ -156,6 +156,24 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void TouchPanelRS232AddressTypedIsPaddedAndReadBack()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                ShowPage(frm, "tabRS232");
+                UserThirdPartyControl rs232 = AllControls(frm).OfType<UserThirdPartyControl>().Single();
+                DataGridView dgv = AllControls(rs232).OfType<DataGridView>().Single();
+                dgv[rs232.iColumnID1, 1].Value = "b";
+                Assert.Equal("0B", dgv[rs232.iColumnID1, 1].Value);
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                Assert.Equal("0B", PanelModel(frm).myCommonRS232.Single(c => c.ID == 2).theThirdPartAddress.TheThirdPartAddress[0]);
+            }
+        }
+
+        [Fact]
         public void TouchPanelFloorHeatingAndMusicItemsAreReadBack()
         {
             using (FrmFourInchPanel frm = OpenAllPagesPanel())
