@@ -106,12 +106,7 @@ namespace ZalteRo
                 o.UserControlRemove += (s, c) => flpCurtain.Controls.Remove((Control)s);
                 return o;
             });
-            FillPage(flpButton, myCommonConfig.myCommonButton, x =>
-            {
-                UserButtonControl o = new UserButtonControl(mintDeviceType, x, mintIDIndex, SubNetID, DevID);
-                o.UserControlRemove += (s, c) => flpButton.Controls.Remove((Control)s);
-                return o;
-            });
+            FillPage(flpButton, myCommonConfig.myCommonButton, x => new UserButtonControl(mintDeviceType, x, mintIDIndex, SubNetID, DevID));
             FillPage(flpSensor, myCommonConfig.myCommonSensor, x => new UserSensorControl(mintDeviceType, x));
             FillPage(flpHeat, myCommonConfig.myCommonHeat, x => new UserFloorHeatingControl(mintDeviceType, x));
             FillPage(flpMusic, myCommonConfig.myCommonMusic, x => new userMusicControl(mintDeviceType, x));

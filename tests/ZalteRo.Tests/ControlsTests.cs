@@ -201,6 +201,31 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void TouchPanelButtonsEnabledStayOnTheirPageAndAreReadBack()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                ShowPage(frm, "tabButton");
+                UserButtonControl[] keys = AllControls(frm).OfType<UserButtonControl>().ToArray();
+                Assert.Equal(2, keys.Length);
+                Find<CheckBox>(keys[0], "chbEnable").Checked = true;
+                keys[0].txtRemark.Text = "Door";
+                Find<CheckBox>(keys[1], "chbEnable").Checked = true;
+                keys[1].txtRemark.Text = "Bed";
+                Assert.Equal(2, AllControls(Find<TabPage>(frm, "tabButton")).OfType<UserButtonControl>().Count());
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                Assert.All(PanelModel(frm).myCommonButton, b => Assert.Equal((byte)1, b.Mode));
+                ShowPage(frm, "tabButton");
+                UserButtonControl[] keys = AllControls(frm).OfType<UserButtonControl>().ToArray();
+                Assert.Equal(new[] { "Door", "Bed" }, keys.Select(k => k.txtRemark.Text.Trim('\0')));
+                Assert.All(keys, k => Assert.True(Find<CheckBox>(k, "chbEnable").Checked));
+            }
+        }
+
         static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
