@@ -44,6 +44,10 @@ namespace ZalteRo
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             ShowAllPages();
+            // Under Mono the controls of a page once shown, built again while it is hidden (a Read
+            // from another tab), load as hidden and show none of their settings: a page shown is
+            // built again from the model.
+            tabControl1.SelectedIndexChanged += (s, e) => ShowAllPages();
         }
 
         /// <summary>Reads every page of the panel into the model, then shows it.</summary>

@@ -202,6 +202,34 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void TouchPanelLinkPagesAndShortcutsChosenAreReadBack()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                UserSwitchPage link = AllControls(frm).OfType<UserSwitchPage>().Single(u => u.LinkID == 2);
+                Find<CheckBox>(link, "lbLink").Checked = true;
+                Find<ComboBox>(link, "cbLink").SelectedItem = "Curtain";
+                UserShortCutButton shortcut = AllControls(frm).OfType<UserShortCutButton>().Single(u => u.ShortCutID == 1);
+                Find<CheckBox>(shortcut, "lbShortCut").Checked = true;
+                Find<ComboBox>(shortcut, "cbShort").SelectedItem = "2";
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                // Read again from another page: the basic page shown then shows what was read.
+                ShowPage(frm, "tabRS232");
+                Assert.True(frm.ReadFromDevice());
+                ShowPage(frm, "tabBasic");
+                UserSwitchPage link = AllControls(frm).OfType<UserSwitchPage>().Single(u => u.LinkID == 2);
+                Assert.True(Find<CheckBox>(link, "lbLink").Checked);
+                Assert.Equal("Curtain", Find<ComboBox>(link, "cbLink").Text);
+                UserShortCutButton shortcut = AllControls(frm).OfType<UserShortCutButton>().Single(u => u.ShortCutID == 1);
+                Assert.True(Find<CheckBox>(shortcut, "lbShortCut").Checked);
+                Assert.Equal("2", Find<ComboBox>(shortcut, "cbShort").Text);
+            }
+        }
+
+        [Fact]
         public void TouchPanelButtonsEnabledStayOnTheirPageAndAreReadBack()
         {
             using (FrmFourInchPanel frm = OpenAllPagesPanel())
