@@ -44,6 +44,10 @@ namespace ZalteRo
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             ShowAllPages();
+            // Under Mono the controls of a page once shown, built again while it is hidden (a Read
+            // from another tab), load as hidden and show none of their settings: a page shown is
+            // built again from the model.
+            tabControl1.SelectedIndexChanged += (s, e) => ShowAllPages();
         }
 
         /// <summary>Reads every page of the panel into the model, then shows it.</summary>
@@ -51,6 +55,12 @@ namespace ZalteRo
         {
             Cursor.Current = Cursors.WaitCursor;
             bool blnOK = myCommonConfig.DownloadConfig(mintDeviceType, strName, 0, 0, 0);
+            // CommonConfig reads the AC, floor heating, music and fresh air items (pages 6-9) one
+            // item at a time, the item given as num1.
+            byte[] bytCounts = { myCommonConfig.ACHVACCount, myCommonConfig.FHPanleCount, myCommonConfig.MusicThirdCount, myCommonConfig.FreshAirSysCount };
+            for (int intPage = 6; intPage <= 9; intPage++)
+                for (byte i = 1; blnOK && i <= bytCounts[intPage - 6]; i++)
+                    blnOK = myCommonConfig.readAllTypeChannel(intPage, mintDeviceType, SubNetID, DevID, i, 0);
             Cursor.Current = Cursors.Default;
             ShowAllPages();
             lbStatus.Text = blnOK ? "Read done" : "Read failed";
@@ -100,12 +110,7 @@ namespace ZalteRo
                 o.UserControlRemove += (s, c) => flpCurtain.Controls.Remove((Control)s);
                 return o;
             });
-            FillPage(flpButton, myCommonConfig.myCommonButton, x =>
-            {
-                UserButtonControl o = new UserButtonControl(mintDeviceType, x, mintIDIndex, SubNetID, DevID);
-                o.UserControlRemove += (s, c) => flpButton.Controls.Remove((Control)s);
-                return o;
-            });
+            FillPage(flpButton, myCommonConfig.myCommonButton, x => new UserButtonControl(mintDeviceType, x, mintIDIndex, SubNetID, DevID));
             FillPage(flpSensor, myCommonConfig.myCommonSensor, x => new UserSensorControl(mintDeviceType, x));
             FillPage(flpHeat, myCommonConfig.myCommonHeat, x => new UserFloorHeatingControl(mintDeviceType, x));
             FillPage(flpMusic, myCommonConfig.myCommonMusic, x => new userMusicControl(mintDeviceType, x));

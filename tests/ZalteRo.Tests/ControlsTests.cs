@@ -93,6 +93,167 @@ namespace ZalteRo.Tests
             }
         }
 
+        const byte AllPages = 53;
+
+        /// <summary>
+        /// The four-inch panel 1-53 of the stand-in's devices file (basic page with shortcuts and
+        /// link pages, two each of buttons, ACs, floor heatings, music zones and RS232 channels) as
+        /// the hub opens it: FrmFourInchPanel from the dispatcher on a model of its own, shown and
+        /// read with its Read.
+        /// </summary>
+        static FrmFourInchPanel OpenAllPagesPanel()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = Sub, bytDev = AllPages, DeviceType = 943, intDIndex = AllPages, strIP = "" } };
+            ((System.Collections.IDictionary)typeof(RENVETOSysPF).GetField("myDeviceModels", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Remove((int)AllPages);
+            FrmFourInchPanel frm = (FrmFourInchPanel)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-53\\Panel", 943, AllPages);
+            frm.Show();
+            Application.DoEvents();
+            Assert.True(frm.ReadFromDevice());
+            Application.DoEvents();
+            return frm;
+        }
+
+        static CommonConfig PanelModel(FrmFourInchPanel frm)
+        {
+            return (CommonConfig)typeof(FrmFourInchPanel).GetField("myCommonConfig", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+        }
+
+        static void ShowPage(FrmFourInchPanel frm, string tab)
+        {
+            Find<TabControl>(frm, "tabControl1").SelectedTab = Find<TabPage>(frm, tab);
+            Application.DoEvents();
+        }
+
+        static string Text20(byte[] remark)
+        {
+            return System.Text.Encoding.UTF8.GetString(remark).Trim('\0', ' ');
+        }
+
+        [Fact]
+        public void TouchPanelRS232RemarksEditedGoToTheirOwnChannels()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                ShowPage(frm, "tabRS232");
+                UserThirdPartyControl rs232 = AllControls(frm).OfType<UserThirdPartyControl>().Single();
+                DataGridView dgv = AllControls(rs232).OfType<DataGridView>().Single();
+                // Channel 1's remark clicked and typed, Enter, channel 2's typed.
+                typeof(UserThirdPartyControl).GetMethod("dgvChannels_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(rs232, new object[] { dgv, new DataGridViewCellEventArgs(rs232.iColumnRemark, 0) });
+                dgv[rs232.iColumnRemark, 0].Value = "Proj";
+                dgv[rs232.iColumnRemark, 1].Value = "Scr";
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                List<CommonRS232> channels = PanelModel(frm).myCommonRS232;
+                Assert.Equal("Proj", Text20(channels.Single(c => c.ID == 1).aryRemark));
+                Assert.Equal("Scr", Text20(channels.Single(c => c.ID == 2).aryRemark));
+                ShowPage(frm, "tabRS232");
+                DataGridView dgv = AllControls(frm).OfType<UserThirdPartyControl>().SelectMany(c => AllControls(c).OfType<DataGridView>()).Single();
+                Assert.Equal("Scr", dgv[2, 1].Value.ToString().Trim('\0'));
+            }
+        }
+
+        [Fact]
+        public void TouchPanelRS232AddressTypedIsPaddedAndReadBack()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                ShowPage(frm, "tabRS232");
+                UserThirdPartyControl rs232 = AllControls(frm).OfType<UserThirdPartyControl>().Single();
+                DataGridView dgv = AllControls(rs232).OfType<DataGridView>().Single();
+                dgv[rs232.iColumnID1, 1].Value = "b";
+                Assert.Equal("0B", dgv[rs232.iColumnID1, 1].Value);
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                Assert.Equal("0B", PanelModel(frm).myCommonRS232.Single(c => c.ID == 2).theThirdPartAddress.TheThirdPartAddress[0]);
+            }
+        }
+
+        [Fact]
+        public void TouchPanelFloorHeatingAndMusicItemsAreReadBack()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                Assert.Equal(2, PanelModel(frm).myCommonAC.Count);
+                ShowPage(frm, "tabHeat");
+                UserFloorHeatingControl[] heats = AllControls(frm).OfType<UserFloorHeatingControl>().ToArray();
+                Assert.Equal(2, heats.Length);
+                Find<TextBox>(heats[0], "txtRemark").Text = "Bath";
+                Find<TextBox>(heats[1], "txtRemark").Text = "Hall";
+                ShowPage(frm, "tabMusic");
+                userMusicControl[] zones = AllControls(frm).OfType<userMusicControl>().ToArray();
+                Assert.Equal(2, zones.Length);
+                Find<TextBox>(zones[0], "txtRemark").Text = "Living";
+                Find<TextBox>(zones[1], "txtRemark").Text = "Kitchen";
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                CommonConfig read = PanelModel(frm);
+                Assert.Equal(new[] { "Bath", "Hall" }, read.myCommonHeat.OrderBy(h => h.ID).Select(h => Text20(h.aryRemark)));
+                Assert.Equal(new[] { "Living", "Kitchen" }, read.myCommonMusic.OrderBy(m => m.ID).Select(m => Text20(m.aryRemark)));
+                ShowPage(frm, "tabMusic");
+                Assert.Equal("Kitchen", AllControls(frm).OfType<userMusicControl>().Select(z => Find<TextBox>(z, "txtRemark").Text.Trim('\0')).Last());
+            }
+        }
+
+        [Fact]
+        public void TouchPanelLinkPagesAndShortcutsChosenAreReadBack()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                UserSwitchPage link = AllControls(frm).OfType<UserSwitchPage>().Single(u => u.LinkID == 2);
+                Find<CheckBox>(link, "lbLink").Checked = true;
+                Find<ComboBox>(link, "cbLink").SelectedItem = "Curtain";
+                UserShortCutButton shortcut = AllControls(frm).OfType<UserShortCutButton>().Single(u => u.ShortCutID == 1);
+                Find<CheckBox>(shortcut, "lbShortCut").Checked = true;
+                Find<ComboBox>(shortcut, "cbShort").SelectedItem = "2";
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                // Read again from another page: the basic page shown then shows what was read.
+                ShowPage(frm, "tabRS232");
+                Assert.True(frm.ReadFromDevice());
+                ShowPage(frm, "tabBasic");
+                UserSwitchPage link = AllControls(frm).OfType<UserSwitchPage>().Single(u => u.LinkID == 2);
+                Assert.True(Find<CheckBox>(link, "lbLink").Checked);
+                Assert.Equal("Curtain", Find<ComboBox>(link, "cbLink").Text);
+                UserShortCutButton shortcut = AllControls(frm).OfType<UserShortCutButton>().Single(u => u.ShortCutID == 1);
+                Assert.True(Find<CheckBox>(shortcut, "lbShortCut").Checked);
+                Assert.Equal("2", Find<ComboBox>(shortcut, "cbShort").Text);
+            }
+        }
+
+        [Fact]
+        public void TouchPanelButtonsEnabledStayOnTheirPageAndAreReadBack()
+        {
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                ShowPage(frm, "tabButton");
+                UserButtonControl[] keys = AllControls(frm).OfType<UserButtonControl>().ToArray();
+                Assert.Equal(2, keys.Length);
+                Find<CheckBox>(keys[0], "chbEnable").Checked = true;
+                keys[0].txtRemark.Text = "Door";
+                Find<CheckBox>(keys[1], "chbEnable").Checked = true;
+                keys[1].txtRemark.Text = "Bed";
+                Assert.Equal(2, AllControls(Find<TabPage>(frm, "tabButton")).OfType<UserButtonControl>().Count());
+                Assert.True(frm.SaveToDevice());
+            }
+            using (FrmFourInchPanel frm = OpenAllPagesPanel())
+            {
+                Assert.All(PanelModel(frm).myCommonButton, b => Assert.Equal((byte)1, b.Mode));
+                ShowPage(frm, "tabButton");
+                UserButtonControl[] keys = AllControls(frm).OfType<UserButtonControl>().ToArray();
+                Assert.Equal(new[] { "Door", "Bed" }, keys.Select(k => k.txtRemark.Text.Trim('\0')));
+                Assert.All(keys, k => Assert.True(Find<CheckBox>(k, "chbEnable").Checked));
+            }
+        }
+
         static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
