@@ -513,6 +513,10 @@ namespace ZalteRo.Tests
                 job(frm);
                 frm.Close();
             }
+            // The search gave every module found a host entry by its index (FrmDownloadShow finds
+            // models by index): later tests start without them.
+            CsConst.myHostLists.Clear();
+            CsConst.myOnlines = new List<DevOnLine>();
         }
 
         /// <summary>

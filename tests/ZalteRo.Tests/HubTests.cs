@@ -436,21 +436,21 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// A DMX module found on the hub (3-41) and picked in Global Scenes before its own form was
+        /// A DMX module found on the hub (3-42) and picked in Global Scenes before its own form was
         /// opened: its model is there, so its 48 channels are read and listed.
         /// </summary>
         [Fact]
         public void DmxFoundOnTheHubListsItsChannelsInGlobalScenes()
         {
             CsConst.MyEditMode = 1;
-            CsConst.myOnlines = new List<DevOnLine> { Device(3, 41, 10, 4101, "DMX") };
+            CsConst.myOnlines = new List<DevOnLine> { Device(3, 42, 10, 4101, "DMX") };
             CsConst.myDmxs.RemoveAll(d => d.DIndex == 4101);
-            RENVETOSysPF.AddItsDefaultSettings(10, 4101, "3-41\\DMX", "", "");
+            RENVETOSysPF.AddItsDefaultSettings(10, 4101, "3-42\\DMX", "", "");
             using (FrmGloableScene frm = new FrmGloableScene())
             {
                 frm.Show();
                 ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
-                devices.SelectedIndex = devices.Items.IndexOf("3-41\\DMX");
+                devices.SelectedIndex = devices.Items.IndexOf("3-42\\DMX");
                 Pump(1000);
                 Assert.Equal(48, Field<System.Windows.Forms.Panel>(frm, "pnlChannel4").Controls.OfType<UserChannel>().Count());
             }
