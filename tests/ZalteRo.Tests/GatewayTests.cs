@@ -26,6 +26,30 @@ namespace ZalteRo.Tests
             CsConst.mstrINIDefault = new IniFile(BusStandIn.ProgramFile(@"ini\LAN0.ini"));
         }
 
+        /// <summary>
+        /// Opens a device's form as the hub does (edit mode 1), shown and its first read done, for
+        /// job, and closes it.
+        /// </summary>
+        static void OnHubForm(string name, int type, int dIndex, Action<Form> job)
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(name, type, dIndex))
+                {
+                    frm.Show();
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    job(frm);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                CsConst.MyEditMode = editMode;
+            }
+        }
+
         [Fact]
         public void EnergyModuleSavesModbusPollingTimeAndReadsItBack()
         {
@@ -448,171 +472,123 @@ namespace ZalteRo.Tests
         public void AdvancedGatewayKeepsEachAddedLogicUnderItsOwnNameAndID()
         {
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
-            int editMode = CsConst.MyEditMode;
-            CsConst.MyEditMode = 1;
-            try
+            OnHubForm("3-1\\Advanced gateway", 960, 1376, frm =>
             {
-                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1376))
-                {
-                    AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1376);
-                    // Shown, then the logic tab, which reads the gateway's logic (the download dialog closes itself).
-                    frm.Show();
-                    for (int i = 0; i < 20; i++) Application.DoEvents();
-                    ((TabControl)Member(frm, "tabControl1")).SelectedTab = (TabPage)Member(frm, "tabPage4");
-                    foreach (var logic in new[] { Tuple.Create(21, "Porch"), Tuple.Create(512, "Garden") })
-                        WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
-                        {
-                            ((NumericUpDown)Member(dialog, "numID")).Value = logic.Item1;
-                            ((TextBox)Member(dialog, "txtName")).Text = logic.Item2;
-                            Call(dialog, "btnOK_Click");
-                        });
-                    DataGridView rows = (DataGridView)Member(frm, "dgvLogic");
-                    Func<string, string[]> row = name => rows.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[2].Value.ToString() == name)
-                        .Select(r => r.Cells[1].Value.ToString()).ToArray();
-                    Assert.Equal(new[] { "21" }, row("Porch"));
-                    Assert.Equal(new[] { "512" }, row("Garden"));
-                    Call(frm, "btnImport_Click");
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1376);
+                // Shown, then the logic tab, which reads the gateway's logic (the download dialog closes itself).
+                ((TabControl)Member(frm, "tabControl1")).SelectedTab = (TabPage)Member(frm, "tabPage4");
+                foreach (var logic in new[] { Tuple.Create(21, "Porch"), Tuple.Create(512, "Garden") })
+                    WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
+                    {
+                        ((NumericUpDown)Member(dialog, "numID")).Value = logic.Item1;
+                        ((TextBox)Member(dialog, "txtName")).Text = logic.Item2;
+                        Call(dialog, "btnOK_Click");
+                    });
+                DataGridView rows = (DataGridView)Member(frm, "dgvLogic");
+                Func<string, string[]> row = name => rows.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[2].Value.ToString() == name)
+                    .Select(r => r.Cells[1].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "21" }, row("Porch"));
+                Assert.Equal(new[] { "512" }, row("Garden"));
+                Call(frm, "btnImport_Click");
 
-                    gateway.logicLists.fileNameList.Clear();
-                    Call(frm, "btnGetAllDeviceList_Click");
-                    Assert.Equal("Porch", gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 21).myUIDInfo.name);
-                    Assert.Equal("Garden", gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 512).myUIDInfo.name);
-                    Assert.Equal(new[] { "21" }, row("Porch"));
-                    Assert.Equal(new[] { "512" }, row("Garden"));
-                    frm.Close();
-                }
-            }
-            finally
-            {
-                CsConst.MyEditMode = editMode;
-            }
+                gateway.logicLists.fileNameList.Clear();
+                Call(frm, "btnGetAllDeviceList_Click");
+                Assert.Equal("Porch", gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 21).myUIDInfo.name);
+                Assert.Equal("Garden", gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 512).myUIDInfo.name);
+                Assert.Equal(new[] { "21" }, row("Porch"));
+                Assert.Equal(new[] { "512" }, row("Garden"));
+            });
         }
 
         [Fact]
         public void IRACCReadsTheTypedNumberOfACsAndSavesTheirRemarks()
         {
-            int editMode = CsConst.MyEditMode;
-            CsConst.MyEditMode = 1;
-            try
+            OnHubForm("3-5\\IR AC", 980, 1373, frm =>
             {
-                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-5\\IR AC", 980, 1373))
-                {
-                    frm.Show();
-                    for (int i = 0; i < 20; i++) Application.DoEvents();
-                    IRACC iracc = RENVETOSysPF.FindDeviceModel<IRACC>(1373);
-                    DataGridView acs = (DataGridView)Member(frm, "dgvAC");
-                    ((TextBox)Member(frm, "txtCount")).Text = "2";
-                    Call(frm, "btnACCount_Click");
-                    Assert.Equal(2, acs.RowCount);
-                    // No row selected: an edit is copied to the selected rows.
-                    acs.ClearSelection();
-                    acs[1, 0].Value = "Office";
-                    acs[1, 1].Value = "Lobby";
-                    Call(frm, "btnSave8_Click");
+                IRACC iracc = RENVETOSysPF.FindDeviceModel<IRACC>(1373);
+                DataGridView acs = (DataGridView)Member(frm, "dgvAC");
+                ((TextBox)Member(frm, "txtCount")).Text = "2";
+                Call(frm, "btnACCount_Click");
+                Assert.Equal(2, acs.RowCount);
+                // No row selected: an edit is copied to the selected rows.
+                acs.ClearSelection();
+                acs[1, 0].Value = "Office";
+                acs[1, 1].Value = "Lobby";
+                Call(frm, "btnSave8_Click");
 
-                    iracc.myAC.Clear();
-                    Call(frm, "btnACCount_Click");
-                    Assert.Equal(new[] { "Office", "Lobby" }, acs.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
-                    Assert.Equal(2, iracc.Count);
-                    frm.Close();
-                }
-            }
-            finally
-            {
-                CsConst.MyEditMode = editMode;
-            }
+                iracc.myAC.Clear();
+                Call(frm, "btnACCount_Click");
+                Assert.Equal(new[] { "Office", "Lobby" }, acs.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                Assert.Equal(2, iracc.Count);
+            });
         }
 
         [Fact]
         public void EnergyModuleModbusPageShowsItsSettingsAndSavesThem()
         {
-            int editMode = CsConst.MyEditMode;
-            CsConst.MyEditMode = 1;
-            try
+            OnHubForm("3-3\\Energy module", 4700, 1374, frm =>
             {
-                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-3\\Energy module", 4700, 1374))
+                MethodInfo page = frm.GetType().GetMethod("temp_UserControlClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                page.Invoke(frm, new object[] { 2, EventArgs.Empty });
+                System.Windows.Forms.Panel panel = (System.Windows.Forms.Panel)Member(frm, "p2");
+                Func<string, Control> editor = name => (Control)Member(panel.Controls.OfType<UserControlEnergyBasicInfo>().Single(), name);
+                for (int i = 0; i < 20; i++) Application.DoEvents();
+                // Each editor lies inside the panel the form gives the page.
+                foreach (string name in new[] { "cbRate", "cbBit", "nudPollingTime" })
                 {
-                    frm.Show();
-                    for (int i = 0; i < 20; i++) Application.DoEvents();
-                    MethodInfo page = frm.GetType().GetMethod("temp_UserControlClick", BindingFlags.Instance | BindingFlags.NonPublic);
-                    page.Invoke(frm, new object[] { 2, EventArgs.Empty });
-                    System.Windows.Forms.Panel panel = (System.Windows.Forms.Panel)Member(frm, "p2");
-                    Func<string, Control> editor = name => (Control)Member(panel.Controls.OfType<UserControlEnergyBasicInfo>().Single(), name);
-                    for (int i = 0; i < 20; i++) Application.DoEvents();
-                    // Each editor lies inside the panel the form gives the page.
-                    foreach (string name in new[] { "cbRate", "cbBit", "nudPollingTime" })
-                    {
-                        Control c = editor(name);
-                        Assert.True(panel.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Bottom <= panel.ClientSize.Height, name + " below the panel");
-                    }
-                    ((ComboBox)editor("cbRate")).SelectedIndex = 3;
-                    ((ComboBox)editor("cbBit")).SelectedIndex = 2;
-                    ((NumericUpDown)editor("nudPollingTime")).Value = 25;
-                    Call(frm, "btnSavePage1_Click");
-
-                    Call(frm, "btnRefreshPage1_Click");
-                    Assert.Equal(3, ((ComboBox)editor("cbRate")).SelectedIndex);
-                    Assert.Equal(2, ((ComboBox)editor("cbBit")).SelectedIndex);
-                    Assert.Equal(25, ((NumericUpDown)editor("nudPollingTime")).Value);
-                    frm.Close();
+                    Control c = editor(name);
+                    Assert.True(panel.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Bottom <= panel.ClientSize.Height, name + " below the panel");
                 }
-            }
-            finally
-            {
-                CsConst.MyEditMode = editMode;
-            }
+                ((ComboBox)editor("cbRate")).SelectedIndex = 3;
+                ((ComboBox)editor("cbBit")).SelectedIndex = 2;
+                ((NumericUpDown)editor("nudPollingTime")).Value = 25;
+                Call(frm, "btnSavePage1_Click");
+
+                Call(frm, "btnRefreshPage1_Click");
+                Assert.Equal(3, ((ComboBox)editor("cbRate")).SelectedIndex);
+                Assert.Equal(2, ((ComboBox)editor("cbBit")).SelectedIndex);
+                Assert.Equal(25, ((NumericUpDown)editor("nudPollingTime")).Value);
+            });
         }
 
         [Fact]
         public void ElectricMeterLogicTrueTargetsAreSavedAndReadBack()
         {
-            int editMode = CsConst.MyEditMode;
-            CsConst.MyEditMode = 1;
-            try
+            OnHubForm("3-4\\Electric meter", 895, 1375, frm =>
             {
-                using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-4\\Electric meter", 895, 1375))
+                TabControl tabs = (TabControl)Member(frm, "tabDigitalElectricMeter");
+                tabs.SelectedTab = (TabPage)Member(frm, "tabLogic");
+                DataGridView logics = (DataGridView)Member(frm, "dgvLogic");
+                logics.CurrentCell = logics[1, 2];
+                Call(frm, "btnTure_Click");
+                using (FrmTargetFor12In1 targets = Application.OpenForms.OfType<FrmTargetFor12In1>().Last())
                 {
-                    frm.Show();
-                    for (int i = 0; i < 20; i++) Application.DoEvents();
-                    TabControl tabs = (TabControl)Member(frm, "tabDigitalElectricMeter");
-                    tabs.SelectedTab = (TabPage)Member(frm, "tabLogic");
-                    DataGridView logics = (DataGridView)Member(frm, "dgvLogic");
-                    logics.CurrentCell = logics[1, 2];
-                    Call(frm, "btnTure_Click");
-                    using (FrmTargetFor12In1 targets = Application.OpenForms.OfType<FrmTargetFor12In1>().Last())
+                    TargetsView view = (TargetsView)Member(targets, "myTargetsView");
+                    DataGridView grid = (DataGridView)Member(view, "dgvTarget");
+                    string type = ((ComboBox)Member(view, "cbControlType")).Items[1].ToString();
+                    foreach (byte dev in new byte[] { 10, 11 })
                     {
-                        TargetsView view = (TargetsView)Member(targets, "myTargetsView");
-                        DataGridView grid = (DataGridView)Member(view, "dgvTarget");
-                        string type = ((ComboBox)Member(view, "cbControlType")).Items[1].ToString();
-                        foreach (byte dev in new byte[] { 10, 11 })
-                        {
-                            Call(view, "tsbAdd_Click");
-                            int r = grid.RowCount - 1;
-                            grid[1, r].Value = "1";
-                            grid[2, r].Value = dev.ToString();
-                            grid[3, r].Value = type;
-                            for (int c = 4; c <= 7; c++) grid[c, r].Value = (c + dev).ToString();
-                        }
-                        Call(targets, "btnSave_Click");
-
-                        DigitalElectricMeterData meter = (DigitalElectricMeterData)Member(frm, "oDigitalElectricMeter");
-                        meter.myLogicInfo[2].TrueTargets.Clear();
-                        grid.Rows.Clear();
-                        Call(targets, "btnRead_Click");
-                        var read = meter.myLogicInfo[2].TrueTargets;
-                        Assert.Equal(new byte[] { 10, 11 }, read.Take(2).Select(t => t.DeviceID));
-                        Assert.Equal(new byte[] { 1, 1 }, read.Take(2).Select(t => t.SubnetID));
-                        Assert.Equal(15, read[1].Param1);
-                        Assert.Equal(type, grid[3, 1].Value.ToString());
-                        Assert.Empty(meter.myLogicInfo[3].TrueTargets);
+                        Call(view, "tsbAdd_Click");
+                        int r = grid.RowCount - 1;
+                        grid[1, r].Value = "1";
+                        grid[2, r].Value = dev.ToString();
+                        grid[3, r].Value = type;
+                        for (int c = 4; c <= 7; c++) grid[c, r].Value = (c + dev).ToString();
                     }
-                    frm.Close();
+                    Call(targets, "btnSave_Click");
+
+                    DigitalElectricMeterData meter = (DigitalElectricMeterData)Member(frm, "oDigitalElectricMeter");
+                    meter.myLogicInfo[2].TrueTargets.Clear();
+                    grid.Rows.Clear();
+                    Call(targets, "btnRead_Click");
+                    var read = meter.myLogicInfo[2].TrueTargets;
+                    Assert.Equal(new byte[] { 10, 11 }, read.Take(2).Select(t => t.DeviceID));
+                    Assert.Equal(new byte[] { 1, 1 }, read.Take(2).Select(t => t.SubnetID));
+                    Assert.Equal(15, read[1].Param1);
+                    Assert.Equal(type, grid[3, 1].Value.ToString());
+                    Assert.Empty(meter.myLogicInfo[3].TrueTargets);
                 }
-            }
-            finally
-            {
-                CsConst.MyEditMode = editMode;
-            }
+            });
         }
 
         [Fact]
