@@ -758,6 +758,7 @@ namespace ZalteRo
             this.btnSetupMode.Location = new System.Drawing.Point(5, 157);
             this.btnSetupMode.Name = "btnSetupMode";
             this.btnSetupMode.Size = new System.Drawing.Size(153, 24);
+            this.btnSetupMode.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSetupMode.TabIndex = 128;
             this.btnSetupMode.Tag = "0";
             this.btnSetupMode.Text = "Start setup";
@@ -1376,6 +1377,7 @@ namespace ZalteRo
             this.btnAddZone.Location = new System.Drawing.Point(306, 3);
             this.btnAddZone.Name = "btnAddZone";
             this.btnAddZone.Size = new System.Drawing.Size(160, 23);
+            this.btnAddZone.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnAddZone.TabIndex = 2;
             this.btnAddZone.Text = "Add new zone";
             this.btnAddZone.UseVisualStyleBackColor = false;
@@ -1968,6 +1970,7 @@ namespace ZalteRo
             this.btnAddTime.Location = new System.Drawing.Point(81, 2);
             this.btnAddTime.Name = "btnAddTime";
             this.btnAddTime.Size = new System.Drawing.Size(182, 23);
+            this.btnAddTime.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnAddTime.TabIndex = 1;
             this.btnAddTime.Text = "Add new time";
             this.btnAddTime.UseVisualStyleBackColor = false;
@@ -2185,6 +2188,7 @@ namespace ZalteRo
             this.btnRestar.Location = new System.Drawing.Point(7, 4);
             this.btnRestar.Name = "btnRestar";
             this.btnRestar.Size = new System.Drawing.Size(118, 23);
+            this.btnRestar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRestar.TabIndex = 31;
             this.btnRestar.Text = "Restart device";
             this.btnRestar.UseVisualStyleBackColor = false;
@@ -2196,6 +2200,7 @@ namespace ZalteRo
             this.btnUpdate.Location = new System.Drawing.Point(266, 4);
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(118, 23);
+            this.btnUpdate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnUpdate.TabIndex = 30;
             this.btnUpdate.Text = "Update list";
             this.btnUpdate.UseVisualStyleBackColor = false;
