@@ -360,34 +360,52 @@ namespace ZalteRo.Tests
             Assert.Equal(name, LoggedIn().myZoneInfo.Single(z => z.RegionID == region).RegionName);
         }
 
-        [Fact]
-        public void AppProjectIsSavedAndReloaded()
+        /// <summary>
+        /// A new app project made from ProjectList, as a user makes one: its frmThirdApp with the
+        /// given number of rooms, for job (given the project's name); the window is closed and the
+        /// project's file removed afterwards.
+        /// </summary>
+        static void WithNewAppProject(int rooms, Action<string, frmThirdApp> job)
         {
             string folder = Path.Combine(Application.StartupPath, "iLifeData");
             bool madeFolder = !Directory.Exists(folder);
             Directory.CreateDirectory(folder);
             string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string dat = Path.Combine(folder, name + ".dat");
+            frmThirdApp app = null;
             try
             {
-                // A new project from ProjectList opens its frmThirdApp; two rooms and a dimmer are
-                // added and closing the window saves the project.
                 using (ProjectList list = new ProjectList(0))
                 {
                     ((TextBox)Member(list, "txtNewProjectName")).Text = name;
                     Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
                     Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
                 }
-                frmThirdApp app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
-                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
-                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
-                // A two-channel dimmer from the device menu into the first room.
+                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
+                for (int i = 0; i < rooms; i++) Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                job(name, app);
+            }
+            finally
+            {
+                if (app != null && !app.IsDisposed) { app.Close(); app.Dispose(); }
+                if (File.Exists(dat)) File.Delete(dat);
+                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
+            }
+        }
+
+        [Fact]
+        public void AppProjectIsSavedAndReloaded()
+        {
+            // A new project with two rooms and a two-channel dimmer from the device menu in the
+            // first; closing the window saves the project.
+            WithNewAppProject(2, (name, app) =>
+            {
                 TreeView tree = (TreeView)Member(app, "tvAll");
                 tree.SelectedNode = tree.Nodes[0];
                 Call(app, "dimmerToolStripMenuItem_Click", Member(app, "dimmerToolStripMenuItem2"), EventArgs.Empty);
                 app.Close();
                 app.Dispose();
-                Assert.True(File.Exists(dat));
+                Assert.True(File.Exists(Path.Combine(Application.StartupPath, "iLifeData", name + ".dat")));
 
                 // ProjectList lists it and opens it again with its rooms.
                 using (ProjectList list = new ProjectList(0))
@@ -408,12 +426,7 @@ namespace ZalteRo.Tests
                     Assert.Equal("2 Channel dimmer", Assert.Single(((TreeView)Member(app, "tvAll")).Nodes[0].Nodes.Cast<TreeNode>()).Text);
                 }
                 finally { app.Close(); app.Dispose(); }
-            }
-            finally
-            {
-                if (File.Exists(dat)) File.Delete(dat);
-                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
-            }
+            });
         }
 
         /// <summary>
@@ -424,21 +437,8 @@ namespace ZalteRo.Tests
         [Fact]
         public void AppProjectEditedIsReopenedByDoubleClick()
         {
-            string folder = Path.Combine(Application.StartupPath, "iLifeData");
-            bool madeFolder = !Directory.Exists(folder);
-            Directory.CreateDirectory(folder);
-            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string dat = Path.Combine(folder, name + ".dat");
-            try
+            WithNewAppProject(1, (name, app) =>
             {
-                using (ProjectList list = new ProjectList(0))
-                {
-                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
-                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
-                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
-                }
-                frmThirdApp app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
-                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
                 TreeView tree = (TreeView)Member(app, "tvAll");
                 tree.SelectedNode = tree.Nodes[0];
                 Call(app, "dimmerToolStripMenuItem_Click", Member(app, "dimmerToolStripMenuItem2"), EventArgs.Empty);
@@ -466,12 +466,7 @@ namespace ZalteRo.Tests
                     Assert.Equal(5, dimmer.subnetID);
                 }
                 finally { app.Close(); app.Dispose(); }
-            }
-            finally
-            {
-                if (File.Exists(dat)) File.Delete(dat);
-                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
-            }
+            });
         }
 
         [Fact]
@@ -505,22 +500,10 @@ namespace ZalteRo.Tests
         /// </summary>
         ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null)
         {
-            string folder = Path.Combine(Application.StartupPath, "iLifeData");
-            bool madeFolder = !Directory.Exists(folder);
-            Directory.CreateDirectory(folder);
-            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string dat = Path.Combine(folder, name + ".dat");
-            frmThirdApp app = null;
-            try
+            int count = 0;
+            ProjectInformation result = null;
+            WithNewAppProject(1, (name, app) =>
             {
-                using (ProjectList list = new ProjectList(0))
-                {
-                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
-                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
-                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
-                }
-                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
-                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
                 ProjectInformation project = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
                 RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
                 // The channel is marked for the app (its second status byte 0xF8, as the app page leaves it).
@@ -566,18 +549,14 @@ namespace ZalteRo.Tests
                 Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
                 drive.Dispose();
                 okSolbeVio.Dispose();
-                messages = CloseMessageBoxes() - before;
+                count = CloseMessageBoxes() - before;
 
                 ProjectInformation back = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
                 Assert.Equal(target == 2, ReferenceEquals(project, back));
-                return back;
-            }
-            finally
-            {
-                if (app != null) { app.Close(); app.Dispose(); }
-                if (File.Exists(dat)) File.Delete(dat);
-                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
-            }
+                result = back;
+            });
+            messages = count;
+            return result;
         }
 
         static void AssertLampAndEvening(ProjectInformation back)
@@ -653,22 +632,10 @@ namespace ZalteRo.Tests
         [Fact]
         public void SolbeVioUploadIsFollowedByAnotherUpload()
         {
-            string folder = Path.Combine(Application.StartupPath, "iLifeData");
-            bool madeFolder = !Directory.Exists(folder);
-            Directory.CreateDirectory(folder);
-            string name = "AppTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string dat = Path.Combine(folder, name + ".dat");
-            frmThirdApp app = null;
-            try
+            string name = null;
+            WithNewAppProject(1, (project, app) =>
             {
-                using (ProjectList list = new ProjectList(0))
-                {
-                    ((TextBox)Member(list, "txtNewProjectName")).Text = name;
-                    Call(list, "txtNewProjectName_Leave", null, EventArgs.Empty);
-                    Call(list, "btnCreateNewProject_Click", null, EventArgs.Empty);
-                }
-                app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == name);
-                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
+                name = project;
                 RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
                 dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = name, curStatus = new byte[] { 0, 0xF8 } });
                 Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
@@ -693,13 +660,7 @@ namespace ZalteRo.Tests
                 Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
                 drive.Dispose();
                 Assert.True(started);
-            }
-            finally
-            {
-                if (app != null) { app.Close(); app.Dispose(); }
-                if (File.Exists(dat)) File.Delete(dat);
-                if (madeFolder && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
-            }
+            });
             string kept;
             using (System.Net.WebClient web = new System.Net.WebClient())
                 kept = web.DownloadString("http://" + servers.IP + ":8290/goform/Services?type=get");
