@@ -33,7 +33,7 @@ namespace ZalteRo.Tests
         {
             Random r = new Random();
             IP = "127." + r.Next(1, 250) + "." + r.Next(1, 250) + ".3";
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = BusStandIn.TestFolder;
             while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "AppServers"))) dir = Path.GetDirectoryName(dir);
             string stub = Path.Combine(dir, "stubs", "AppServers");
             standIn = Process.Start(new ProcessStartInfo("dotnet", "run --project \"" + stub + "\" -- --listen " + IP)
@@ -58,7 +58,7 @@ namespace ZalteRo.Tests
             PointCloudHere();
 
             FirmwareConfig = Path.Combine(Path.GetTempPath(), "ZalteRo.AppTests." + Guid.NewGuid().ToString("N") + ".config");
-            string config = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalteRo.exe.config"));
+            string config = File.ReadAllText(Path.Combine(BusStandIn.TestFolder, "ZalteRo.exe.config"));
             File.WriteAllText(FirmwareConfig, config.Replace("127.0.0.1:8092", IP + ":8092"), Encoding.UTF8);
         }
 

@@ -703,7 +703,7 @@ namespace ZalteRo.Tests
         [Fact]
         public void FirmwareListComesFromTheService()
         {
-            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = servers.FirmwareConfig };
+            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = BusStandIn.TestFolder, ConfigurationFile = servers.FirmwareConfig };
             AppDomain domain = AppDomain.CreateDomain("FirmwareList", null, setup);
             try
             {

@@ -21,10 +21,13 @@ namespace ZalteRo.Tests
         readonly Process standIn;
         readonly System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
 
+        /// <summary>The test assembly's folder, where the build puts the program beside it.</summary>
+        public static readonly string TestFolder = Path.GetDirectoryName(typeof(BusStandIn).Assembly.Location) + Path.DirectorySeparatorChar;
+
         /// <summary>The program's own folder (its ini\ and Database\ files), beside the test assembly.</summary>
         public static string ProgramFile(string relative)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, relative.Replace('\\', Path.DirectorySeparatorChar));
+            return Path.Combine(BusStandIn.TestFolder, relative.Replace('\\', Path.DirectorySeparatorChar));
         }
 
         public BusStandIn()
@@ -32,7 +35,7 @@ namespace ZalteRo.Tests
             Random r = new Random();
             string net = "127." + r.Next(1, 250) + "." + r.Next(1, 250) + ".";
             string programIP = net + "1", standInIP = net + "2";
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = BusStandIn.TestFolder;
             while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "BusDevice"))) dir = Path.GetDirectoryName(dir);
             string stub = Path.Combine(dir, "stubs", "BusDevice");
             standIn = Process.Start(new ProcessStartInfo("dotnet", "run --project \"" + stub + "\" -- \"" + Path.Combine(stub, "devices.txt") + "\" --listen " + standInIP)

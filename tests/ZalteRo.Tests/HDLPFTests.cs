@@ -67,7 +67,7 @@ namespace ZalteRo.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "hdlpf-db-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Easy_Design.sql");
+            string script = Path.Combine(BusStandIn.TestFolder, "Database", "Easy_Design.sql");
             File.Copy(script, Path.Combine(dir, "Easy_Design.sql"));
             string oldPath = CsConst.mstrDefaultPath;
             int oldLanguage = CsConst.iLanguageId;

@@ -29,7 +29,7 @@ namespace ZalteRo.Tests
         public void Dispose() { CsConst.MyEditMode = editMode; }
 
         private static readonly string ProjectRoot = Application.StartupPath + @"\ProjectData\";
-        private static readonly string ListRoot = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProjectData") + Path.DirectorySeparatorChar;
+        private static readonly string ListRoot = Path.Combine(BusStandIn.TestFolder, "ProjectData") + Path.DirectorySeparatorChar;
 
         private static object Call(object target, string name, params object[] args)
         {
@@ -41,7 +41,7 @@ namespace ZalteRo.Tests
         {
             Directory.CreateDirectory(ProjectRoot);
             Directory.CreateDirectory(ListRoot);
-            CsConst.mstrINIDefault = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "LAN0.ini"));
+            CsConst.mstrINIDefault = new IniFile(Path.Combine(BusStandIn.TestFolder, "ini", "LAN0.ini"));
             CsConst.MyEditMode = 2;
             FrmProject frm = new FrmProject(true);
             typeof(FrmProject).GetField("strFolderFullName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, root ?? ListRoot);
@@ -228,7 +228,7 @@ namespace ZalteRo.Tests
             CsConst.myOnlines = new List<DevOnLine>();
             CsConst.myGloableSceneList = new ObservableCollection<Scene>();
             CsConst.myGloableSysLedPanelList = new ObservableCollection<GloableSysLedPanelList>();
-            CsConst.mstrINIDefault = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "LAN0.ini"));
+            CsConst.mstrINIDefault = new IniFile(Path.Combine(BusStandIn.TestFolder, "ini", "LAN0.ini"));
             return CsConst.strProjectName;
         }
 
