@@ -58,7 +58,7 @@ namespace ZalteRo
             families.Add(new DeviceFamily
             {
                 Name = "HotelModule",
-                Find = (type, dindex) => CsConst.myHostLists.FirstOrDefault(p => p.DIndex == dindex),
+                Find = (type, dindex) => HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(type) ? CsConst.myHostLists.FirstOrDefault(p => p.DIndex == dindex) : null,
                 Read = (m, name, type, page, n1, n2) => { ((HotelModule)m).DownloadMHRCUInforsFrmDevice(name, type, page, n1, n2); return true; },
                 Write = (m, name, type, page, n1, n2) => { ((HotelModule)m).UploadPanelInfosToDevice(name, type, page, n1, n2); return true; },
             });

@@ -508,6 +508,38 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// A device's form opened on the hub after Tools > Hotel List has searched reads that
+        /// device (the search gave every module a host entry by its index): SH5106BG 2-5 shows its
+        /// five serial ports, not the room host's settings.
+        /// </summary>
+        [Fact]
+        public void FormOpenedAfterAHotelListSearchReadsItsOwnDevice()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine>();
+            using (frmMain main = new frmMain())
+            try
+            {
+                KeepProgram(main);
+                main.ShowOnlineDevices();
+                Call(main, "tsmHotelList_Click", null, EventArgs.Empty);
+                FrmHotelList list = OtherForms(main).OfType<FrmHotelList>().Single();
+                for (DateTime until = DateTime.Now.AddSeconds(10); DateTime.Now < until && !CsConst.myOnlines.Exists(d => d.bytSub == 2 && d.bytDev == 5); ) Pump(100);
+                Pump(1000);
+                list.Close();
+                int row = CsConst.DgvMain.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[3].Value.ToString() == "2" && r.Cells[4].Value.ToString() == "5").Index;
+                FrmSH5106BG frm = OpenRow<FrmSH5106BG>(main, row);
+                try { Assert.Equal(5, Field<DataGridView>(frm, "dgvRS").RowCount); }
+                finally { frm.ParentForm.Close(); }
+            }
+            finally
+            {
+                CsConst.myHostLists.Clear();
+                CsConst.myOnlines = new List<DevOnLine>();
+            }
+        }
+
+        /// <summary>
         /// Tools > Offline Devices By Control Type: two dimmer tiles of the first tab dropped on the
         /// grid are kept in the project's OFFlineData.dat when the form closes, and shown again
         /// when the project is read and the form opened again.
