@@ -257,6 +257,7 @@ namespace ZalteRo
                     // matching ItemIndex. Every other floor panel at or after that index is then
                     // moved down by one, keeping panel indexes equal to FloorList positions.
                     CsConst.myZoneList[ProjectTmp.CurSelectedZoneIndex].FloorList.RemoveAt(ItemIndex);
+                    ProjectTmp.CurSelectedFloorIndex = IndexAfterRemove(ProjectTmp.CurSelectedFloorIndex, ItemIndex, ProjectTmp.UserProjectTableTmp);
 
 
                     for (int i = 0; i < ProjectTmp.pnlFloor2.Controls.Count; i++)
@@ -290,6 +291,7 @@ namespace ZalteRo
                 else     if (ProjectDetailTmp != null)
                 {
                     CsConst.myZoneList[ProjectDetailTmp.CurSelectedZoneIndex].FloorList.RemoveAt(ItemIndex);
+                    ProjectDetailTmp.CurSelectedFloorIndex = IndexAfterRemove(ProjectDetailTmp.CurSelectedFloorIndex, ItemIndex, ProjectDetailTmp.UserProjectTableTmp);
 
 
                     for (int i = 0; i < ProjectDetailTmp.pnlFloor2.Controls.Count; i++)
@@ -690,6 +692,12 @@ namespace ZalteRo
                 else if (ProjectDetailTmp != null)
                     CsConst.myZoneList[ProjectDetailTmp.CurSelectedZoneIndex].FloorList[ItemIndex].RoomList.RemoveAt(itemIndex);
 
+                // The room the table shows, or one after it, on this floor: its index follows the removal.
+                if (ProjectTmp != null && ProjectTmp.CurSelectedFloorIndex == ItemIndex)
+                    ProjectTmp.CurSlectedRoomIndex = IndexAfterRemove(ProjectTmp.CurSlectedRoomIndex, itemIndex, ProjectTmp.UserProjectTableTmp);
+                else if (ProjectDetailTmp != null && ProjectDetailTmp.CurSelectedFloorIndex == ItemIndex)
+                    ProjectDetailTmp.CurSlectedRoomIndex = IndexAfterRemove(ProjectDetailTmp.CurSlectedRoomIndex, itemIndex, ProjectDetailTmp.UserProjectTableTmp);
+
                 this.pnlRoom2.Controls.Remove((sender as UserZoneItem));
 
                 // After a room is removed from RoomList, every tile whose ItemIndex was at or past
@@ -714,6 +722,16 @@ namespace ZalteRo
             {
                 Debug.WriteLine(ex.ToString() );
             }
+        }
+
+        /// <summary>
+        /// The selected floor or room index after the item at removed is taken out: the removed
+        /// one's table is cleared and the index points at none (-1); a later one moves down by one.
+        /// </summary>
+        static int IndexAfterRemove(int selected, int removed, UserProjectTable table)
+        {
+            if (selected == removed) table.dgvTable.Rows.Clear();
+            return selected == removed ? -1 : (selected > removed ? selected - 1 : selected);
         }
 
         private void Roomtemp_UserControlTextChanged(object sender, EventArgs e)

@@ -445,6 +445,36 @@ namespace ZalteRo.Tests
             }
             finally { ClosePage(frm); Remove(ProjectRoot + name); }
         }
+
+        /// <summary>
+        /// A room and a floor before the shown room deleted on the page: a rename in the table goes
+        /// to the shown room's device; the shown room deleted: its table goes with it.
+        /// </summary>
+        [Fact]
+        public void RoomAndFloorDeletedOnThePageLeaveTheTableToItsRoom()
+        {
+            string name = MakeProject(Zone("Zone A",
+                Floor("Floor 0", Room("R0", Device("Spare", "Dimmer"))),
+                Floor("Floor 1", Room("R1", Device("Hall light", "Dimmer")), Room("R2", Device("Curtain1", "Curtain")))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                Click(ZoneItem(page, "Zone A"));
+                UserFloor floor = FloorOf(page, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "R2"));
+                RoomOf(floor, "R1").btnDelete.PerformClick();
+                FloorOf(page, "Floor 0").FloorTmp.btnDelete.PerformClick();
+                DataGridView rows = page.UserProjectTableTmp.dgvTable;
+                rows.ClearSelection();
+                rows.Rows[0].Selected = true;
+                rows[page.UserProjectTableTmp.NameIndex, 0].Value = "Drape";
+                Assert.Equal("Drape", CsConst.myZoneList[0].FloorList.Single().RoomList.Single().myDeviceList[0].strName);
+                RoomOf(floor, "R2").btnDelete.PerformClick();
+                Assert.Empty(Names(page.UserProjectTableTmp));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
     
         /// <summary>Runs a job that writes ini\Default.ini beside the program and gives the file back afterwards.</summary>
         private static void KeepingDefaultIni(Action job)
@@ -596,6 +626,31 @@ namespace ZalteRo.Tests
                 Click(wizard.ZoneTmp.P3.Controls.OfType<UserZoneItem>().Single(z => z.lbName.Text == "Zone A"));
                 RoomOf(wizard.pnlFloor2.Controls.OfType<UserFloor>().Single(), "Room 101").btnDelete.PerformClick();
                 Assert.Equal("1 / 1 / 0 / 0", counts.Text);
+                CloseWizard(wizard);
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        /// <summary>
+        /// In the wizard, a room before the shown one deleted: a rename in the table goes to the
+        /// shown room's device; the shown room deleted: its table goes with it.
+        /// </summary>
+        [Fact]
+        public void RoomDeletedInTheWizardLeavesTheTableToItsRoom()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("R1", Device("Hall light", "Dimmer")), Room("R2", Device("Curtain1", "Curtain")))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "R2");
+                UserFloor floor = wizard.pnlFloor2.Controls.OfType<UserFloor>().Single();
+                RoomOf(floor, "R1").btnDelete.PerformClick();
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                table.dgvTable[table.NameIndex, 0].Value = "Drape";
+                Assert.Equal("Drape", CsConst.myZoneList[0].FloorList[0].RoomList.Single().myDeviceList[0].strName);
+                RoomOf(floor, "R2").btnDelete.PerformClick();
+                Assert.Empty(Names(table));
                 CloseWizard(wizard);
             }
             finally { ClosePage(page); Remove(ProjectRoot + name); }
