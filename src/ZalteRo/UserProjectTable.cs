@@ -34,6 +34,8 @@ namespace ZalteRo
         FrmNewProject ProjectTmp;
         FrmProjectDetail ProjectDetailTmp;
         NumericUpDown numButtonCount = new NumericUpDown();
+        // The row numButtonCount was opened on (dgvTable_CellClick).
+        int intButtonCountRow = 0;
 
 
         public int ZoneIndex = 1;
@@ -126,7 +128,11 @@ namespace ZalteRo
                 // in CellClick before the box is shown does not write over the cell.
                 if (numButtonCount.Visible)
                 {
-                    this.dgvTable.Rows[this.dgvTable.CurrentRow.Index].Cells[intButtonCountIndex].Value = "" + numButtonCount.Value;
+                    // The value goes to the box's row. Enter moves the grid's current row and
+                    // selection on before the box gives its value (when it is left): selected rows
+                    // without the box's row take no copy of it (dgvTable_CellValueChanged).
+                    if (!this.dgvTable.Rows[intButtonCountRow].Selected) this.dgvTable.ClearSelection();
+                    this.dgvTable.Rows[intButtonCountRow].Cells[intButtonCountIndex].Value = "" + numButtonCount.Value;
                 }
             }
             catch { }
@@ -1159,6 +1165,7 @@ namespace ZalteRo
                         if (dgvTable[e.ColumnIndex, e.RowIndex].Value.ToString() != CsConst.mstrInvalid)
                         {
                             numButtonCount.Value = Convert.ToInt32(HDLPF.IsNumStringMode(dgvTable[e.ColumnIndex, e.RowIndex].Value.ToString(), 0, 60));
+                            intButtonCountRow = e.RowIndex;
                             RENVETOSysPF.addcontrols(this.intButtonCountIndex, e.RowIndex, numButtonCount, dgvTable);
                         }
                     }

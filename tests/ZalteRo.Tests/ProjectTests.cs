@@ -656,6 +656,43 @@ namespace ZalteRo.Tests
             finally { ClosePage(page); Remove(ProjectRoot + name); }
         }
 
+        /// <summary>
+        /// In the wizard, the button count typed into the box of a panel's row goes to that panel,
+        /// when Enter has moved the table on to the next row before the box gives its value.
+        /// </summary>
+        [Fact]
+        public void ButtonCountTypedInTheWizardGoesToItsPanel()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("R1", Device("Panel1", ""), Device("Curtain1", "")))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "R1");
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                DataGridView dgv = table.dgvTable;
+                int count = table.intButtonCountIndex;
+                foreach (var type in new[] { Tuple.Create(0, "Panel"), Tuple.Create(1, "Curtain") })
+                {
+                    dgv.CurrentCell = dgv[table.OFFlineControlTypeIndex, type.Item1];
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = type.Item2;
+                    dgv.EndEdit();
+                }
+                dgv.CurrentCell = dgv[count, 0];
+                Call(table, "dgvTable_CellClick", dgv, new DataGridViewCellEventArgs(count, 0));
+                NumericUpDown box = (NumericUpDown)Get(table, "numButtonCount");
+                Assert.True(box.Visible);
+                dgv.CurrentCell = dgv[count, 1];     // Enter
+                box.Value = 4;                       // given when the box is left
+                Assert.Equal(new[] { "4", "N/A" }, new[] { dgv[count, 0].Value, dgv[count, 1].Value });
+                CloseWizard(wizard);
+                SaveAndReopen(name);
+                Assert.Equal(new byte[] { 4, 0 }, CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList.Select(d => d.bytPanelKeyCount));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
         [Fact]
         public void DeviceRowsPastedNamedTypedAndDeletedInTheWizardAreSaved()
         {
