@@ -338,10 +338,10 @@ namespace ZalteRo
                     #region 读
                     MSW.Logic tempLogic = mySensor.logic[e.RowIndex];
                     byte[] sendbuf = new byte[1];
-                    // Column 0 holds the rule number sent with request 0x1606. It must parse as a
+                    // Column 0 holds the rule number sent with request 0x160E. It must parse as a
                     // byte, or the exception ends the handler.
                     sendbuf[0] = Convert.ToByte(dgvLogic[0, e.RowIndex].Value.ToString());
-                    if (CsConst.mySends.AddBufToSndList(sendbuf, 0x1606, SubNetID, DevID, false, true, true, false, mySensor.DevicestrIP))
+                    if (CsConst.mySends.AddBufToSndList(sendbuf, 0x160E, SubNetID, DevID, false, true, true, false, mySensor.DevicestrIP))
                     {
                         tempLogic.bytRelation = CsConst.myReceiveTmp.myRevBuf[27];
                         tempLogic.EnableSensors = new byte[15];

@@ -407,6 +407,37 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// A logic row clicked shows what the device holds for that rule: logic 2 named "Hot"
+        /// and saved with AND shows AND again when it is clicked after logic 1 (the rule's read,
+        /// not the name's, gives the relation).
+        /// </summary>
+        [Fact]
+        public void WindRainSensorLogicRelationShownAsSaved()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                frm.Show();   // Shown reads the sensor page
+                Application.DoEvents();
+                Field<TabControl>(frm, "tab12in1").SelectedTab = Field<TabPage>(frm, "tabPage4");
+                DataGridView dgv = Field<DataGridView>(frm, "dgvLogic");
+                MethodInfo click = frm.GetType().GetMethod("dgvLogic_CellClick", Any);
+                dgv.CurrentCell = dgv[1, 1];
+                click.Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, 1) });
+                dgv[1, 1].Value = "Hot";
+                Field<RadioButton>(frm, "rbAnd").Checked = true;
+                Call(frm, "btnSave3_Click");
+                foreach (int row in new[] { 0, 1 })
+                {
+                    dgv.CurrentCell = dgv[0, row];
+                    click.Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(0, row) });
+                }
+                Assert.True(Field<RadioButton>(frm, "rbAnd").Checked);
+                Assert.Equal(1, CsConst.myWindRainSensors.Find(x => x.DIndex == 202).logic[1].bytRelation);
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void WindRainSensorRainTimesSavedAndReadFromItsForm()
         {
