@@ -595,6 +595,7 @@ namespace ZalteRo
         {
             try
             {
+                isRead = true;
                 dgvZoneChn1.Rows.Clear();
                 for (int i = 0; i < oDMX.arayZoneChnInfo.Length; i++)
                 {
@@ -615,6 +616,7 @@ namespace ZalteRo
             {
 
             }
+            isRead = false;
         }
 
         private void btn1_Click(object sender, EventArgs e)//DMX
@@ -790,6 +792,8 @@ namespace ZalteRo
             {
                 // Header cells report index -1 and are ignored.
                 if (e.RowIndex == -1 || e.ColumnIndex == -1) return;
+                // isRead blocks this handler while the grid is being filled by code.
+                if (isRead) return;
 
                 if (e.ColumnIndex == 2)
                 {

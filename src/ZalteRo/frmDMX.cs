@@ -655,6 +655,7 @@ namespace ZalteRo
 		{
 			try
 			{
+				isRead = true;
 				tvZone.Nodes.Clear();
 				dgvZoneChn1.Rows.Clear();
 				if (oDMX == null)
@@ -696,9 +697,9 @@ namespace ZalteRo
 					}
 					for (int j = 0; j < oDMX.arayZoneChnInfo.Length; j++)
 					{
-						// Zone 0, zone 255 and any zone number above the area count are treated as
+						// Zone 0, zone 255 and any zone number no area has are treated as
 						// unassigned. Those channels go into the free-channel grid.
-						if (oDMX.arayZoneChnInfo[j] == 0 || oDMX.arayZoneChnInfo[j] == 255 || (int)oDMX.arayZoneChnInfo[j] > oDMX.Areas.Count)
+						if (oDMX.arayZoneChnInfo[j] == 0 || oDMX.arayZoneChnInfo[j] == 255 || !oDMX.Areas.Exists(a => a.ID == oDMX.arayZoneChnInfo[j]))
 						{
 							string text = "";
 							text = (j + 1).ToString();
@@ -722,6 +723,7 @@ namespace ZalteRo
 			catch
 			{
 			}
+			isRead = false;
 		}
 		private void showSceneInfo()
 		{

@@ -758,6 +758,59 @@ namespace ZalteRo.Tests
             return frm;
         }
 
+        /// <summary>
+        /// The zones of dmx saved to DMX 3-41, then a fresh model's form opened as the hub opens it
+        /// (in its host window) on its Zones tab, which reads them back; job runs on the form.
+        /// </summary>
+        static void OnDmxZonesTab(DMX dmx, Action<Form> job)
+        {
+            Run(1, Request(3, 41, 10, 2, dmx.DIndex, 1, 0, 0));
+            NewDmx(dmx.DIndex);
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-41\\DMX zones", 10, dmx.DIndex, false, true);
+            try
+            {
+                Application.DoEvents();
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabZone");
+                job(frm);
+            }
+            finally { frm.Close(); }
+        }
+
+        /// <summary>
+        /// Filling the free-channel list sends the DMX nothing (Mono raises the tick column's
+        /// change for each row filled, which is the live test's "channel off"); a tick still does.
+        /// </summary>
+        [Fact]
+        public void DmxZonesTabListsFreeChannelsWithoutSwitchingThem()
+        {
+            OnDmxZonesTab(NewDmx(4014), frm =>
+            {
+                byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+                Assert.NotEqual(0x0032, reply[21] * 256 + reply[22]);
+                DataGridView free = Field<DataGridView>(frm, "dgvZoneChn1");
+                Assert.Equal(48, free.RowCount);
+                free[2, 4].Value = true;
+                reply = CsConst.myReceiveTmp.myRevBuf;
+                Assert.Equal(0x0032, reply[21] * 256 + reply[22]);
+                Assert.Equal(new byte[] { 5, 100 }, new[] { reply[25], reply[26] });
+            });
+        }
+
+        /// <summary>Zone 2 the only zone of the DMX: its channels 1-3 are listed under it, not as free.</summary>
+        [Fact]
+        public void DmxZonesTabListsAZonesChannelsOnlyUnderIt()
+        {
+            DMX dmx = NewDmx(4015);
+            dmx.arayZoneChnInfo[0] = dmx.arayZoneChnInfo[1] = dmx.arayZoneChnInfo[2] = 2;
+            OnDmxZonesTab(dmx, frm =>
+            {
+                TreeView zones = Field<TreeView>(frm, "tvZone");
+                Assert.Equal(new[] { "1", "2", "3" }, zones.Nodes.Cast<TreeNode>().Single().Nodes.Cast<TreeNode>().Select(n => n.Text.Split('-')[0]).OrderBy(s => s));
+                DataGridView free = Field<DataGridView>(frm, "dgvZoneChn1");
+                Assert.Equal(Enumerable.Range(4, 45).Select(i => i.ToString()), free.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+            });
+        }
+
         [Fact]
         public void DmxSequenceAddedToTheChosenZone()
         {
