@@ -20,9 +20,9 @@ namespace ZalteRo
         {
             if (ModelOtherInfo(oModel) == null) SetOtherInfo(oModel, new OtherInfo());
             UserLEDConfigurationControl oLED = new UserLEDConfigurationControl(oModel);
+            frm.ClientSize = new Size(Math.Max(frm.ClientSize.Width, oLED.Width), frm.ClientSize.Height + oLED.Height);
             oLED.Dock = DockStyle.Top;
             frm.Controls.Add(oLED);
-            frm.ClientSize = new Size(Math.Max(frm.ClientSize.Width, oLED.Width), frm.ClientSize.Height + oLED.Height);
 
             Control btnRead = frm.Controls.Find("btnRead", true).FirstOrDefault();
             Control btnSave = frm.Controls.Find("btnSave", true).FirstOrDefault();

@@ -915,6 +915,30 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// A relay's form with panel lights (1-51) as the hub opens it: its window holds the
+        /// panel-light settings at the right (eco-mode delay, standby level, "Trigger button when
+        /// LCD wake up"), not cut off at the channel form's width.
+        /// </summary>
+        [Fact]
+        public void RelayPanelLightSettingsLieInsideItsWindow()
+        {
+            CsConst.myRelays.RemoveAll(p => p.DIndex == 9116);
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-51\\Relay", 400, 9116, false, true);
+            try
+            {
+                Application.DoEvents();
+                Form host = frm.ParentForm;
+                foreach (string name in new[] { "tbLCDelay", "sb3", "lbv3", "chbAutoLock" })
+                {
+                    Control c = frm.Controls.Find(name, true).Single();
+                    System.Drawing.Point corner = host.PointToClient(c.Parent.PointToScreen(new System.Drawing.Point(c.Right, c.Bottom)));
+                    Assert.True(host.ClientRectangle.Contains(corner), name + " ends at " + corner + ", outside " + host.ClientSize);
+                }
+            }
+            finally { frm.Close(); }
+        }
+
         [Fact]
         public void RelayCurrentFormNamesItsAlarmTypesAndColumns()
         {
