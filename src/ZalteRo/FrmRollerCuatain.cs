@@ -50,6 +50,7 @@ namespace ZalteRo
             this.DevID = Convert.ToByte(strTmp.Split('-')[1]);
             tsl3.Text = strName;
             this.Text = strName;
+            LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 
         private void 

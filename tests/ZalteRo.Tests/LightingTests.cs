@@ -343,10 +343,6 @@ namespace ZalteRo.Tests
                 {
                     DataGridView dgv = Field<DataGridView>(frm, "dgvTarget");
                     DataGridViewComboBoxColumn types = Field<DataGridViewComboBoxColumn>(frm, "cl2"), modes = Field<DataGridViewComboBoxColumn>(frm, "cl6");
-                    // the language file of the tests has no texts for the two lists: they get their own
-                    types.Items.Clear(); types.Items.AddRange("Switch", "Dimmer");
-                    modes.Items.Clear(); modes.Items.AddRange("Mode 1", "Mode 2", "Mode 3", "Mode 4");
-                    Call(frm, "btnRead_Click");
                     dgv.ClearSelection();
                     dgv[1, 1].Value = types.Items[1];
                     // the levels typed into the cells' editors, as the user does
