@@ -305,6 +305,7 @@ namespace ZalteRo
             this.btnSave.Location = new System.Drawing.Point(460, 57);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
+            this.btnSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSave.TabIndex = 5;
             this.btnSave.Text = "Save";
             this.btnSave.UseVisualStyleBackColor = true;
@@ -315,6 +316,7 @@ namespace ZalteRo
             this.btnRead.Location = new System.Drawing.Point(358, 57);
             this.btnRead.Name = "btnRead";
             this.btnRead.Size = new System.Drawing.Size(75, 23);
+            this.btnRead.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRead.TabIndex = 4;
             this.btnRead.Text = "Read";
             this.btnRead.UseVisualStyleBackColor = true;

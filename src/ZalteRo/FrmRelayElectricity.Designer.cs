@@ -432,6 +432,7 @@ namespace ZalteRo
             this.btnOK.Location = new System.Drawing.Point(190, 20);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(60, 23);
+            this.btnOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnOK.TabIndex = 2;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
@@ -518,6 +519,7 @@ namespace ZalteRo
             this.btnEliminate.Location = new System.Drawing.Point(78, 2);
             this.btnEliminate.Name = "btnEliminate";
             this.btnEliminate.Size = new System.Drawing.Size(172, 23);
+            this.btnEliminate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnEliminate.TabIndex = 25;
             this.btnEliminate.Text = "Eliminate the bottom noise";
             this.btnEliminate.UseVisualStyleBackColor = true;
