@@ -493,17 +493,35 @@ namespace ZalteRo.Tests
             }
         }
     
+        /// <summary>
+        /// Door panel, LED colour page of a panel whose keys hold sensitivity 0 (as from new): a
+        /// click on a key's ON or OFF colour opens the colour dialog; the colours chosen there are
+        /// saved and read back.
+        /// </summary>
         [Fact]
         public void DoorPanelLEDColoursSavedAreReadBack()
         {
             using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
             {
+                frm.Show();                 // the cell's colour panel opens the dialog only while on screen
                 TabControl tab = Field<TabControl>(frm, "tabDLP");
                 tab.SelectedTab = Field<TabPage>(frm, "tabOther");
                 Call(frm, "tabDLP_SelectedIndexChanged");
                 DataGridView colours = Field<DataGridView>(frm, "dgvOther");
-                colours[1, 0].Style.BackColor = System.Drawing.Color.FromArgb(10, 20, 30);
-                colours[2, 0].Style.BackColor = System.Drawing.Color.FromArgb(200, 100, 50);
+                Assert.Equal("0", colours[3, 0].Value.ToString());
+                foreach (Tuple<int, System.Drawing.Color> pick in new[] { Tuple.Create(1, System.Drawing.Color.FromArgb(10, 20, 30)), Tuple.Create(2, System.Drawing.Color.FromArgb(200, 100, 50)) })
+                {
+                    colours.CurrentCell = colours[pick.Item1, 0];
+                    bool shown = false;
+                    AnswerDialog<Form>(dialog =>
+                    {
+                        shown = true;
+                        Field<ColorDialog>(frm, "PanelColorDialog").Color = pick.Item2;
+                        dialog.DialogResult = DialogResult.OK;
+                    }, "DialogForm");
+                    frm.GetType().GetMethod("dgvOther_CellClick", Any).Invoke(frm, new object[] { colours, new DataGridViewCellEventArgs(pick.Item1, 0) });
+                    Assert.True(shown);
+                }
                 Call(frm, "btnSaveBasic_Click");
                 colours[1, 0].Style.BackColor = colours[2, 0].Style.BackColor = System.Drawing.Color.Black;
                 Array.Clear(Field<MHBRF>(frm, "MyMHBRF").arayButtonColor, 0, 6);
