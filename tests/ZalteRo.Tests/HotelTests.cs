@@ -929,5 +929,50 @@ namespace ZalteRo.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// Room host, doorbell page: the states chosen with the radios for LED 1 stay LED 1's when
+        /// LED 2 is chosen (its radios show its own states); they and the wait delay saved with the
+        /// page, and the 1/4 and 3/4 levels saved with the other page, come back with the other
+        /// page's Read, which reads them all.
+        /// </summary>
+        [Fact]
+        public void RoomDoorbellLEDStatesDelayAndLevelsSavedAreReadBack()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabDoorbell");
+                ComboBox led = Member<ComboBox>(frm, "cbLED");
+                Func<int, int, RadioButton> radio = (state, value) => Member<RadioButton>(frm, "rb" + state + "UV" + value);
+                TextBox delay = Member<TextBox>(frm, "txtDelay");
+                led.SelectedIndex = 0;
+                Member<RadioButton>(frm, "rbON").Checked = true;
+                radio(1, 2).Checked = true;
+                radio(3, 1).Checked = true;
+                led.SelectedIndex = 1;
+                Assert.True(radio(1, 0).Checked && radio(3, 0).Checked);
+                delay.Text = "300";
+                Call(frm, "txtDelay_Leave", null, EventArgs.Empty);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+
+                page("tabOther");
+                TextBox quarter = Member<TextBox>(frm, "txtCustomScene1"), threeQuarters = Member<TextBox>(frm, "txtCustomScene5");
+                quarter.Text = "25";
+                Call(frm, "txtCustomScene1_Leave", null, EventArgs.Empty);
+                threeQuarters.Text = "75";
+                Call(frm, "txtCustomScene5_Leave", null, EventArgs.Empty);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.WaitDelay = 0;
+                host.arayUVStaus = new byte[72];
+                host.arayCustomScene = new byte[18];
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "25", "75" }, new[] { quarter.Text, threeQuarters.Text });
+
+                page("tabDoorbell");
+                Assert.Equal("300", delay.Text);
+                led.SelectedIndex = 0;
+                Assert.True(radio(1, 2).Checked && radio(3, 1).Checked && radio(2, 0).Checked);
+            });
+        }
     }
 }
