@@ -622,5 +622,29 @@ namespace ZalteRo.Tests
             var preset = em.oModbus[0].channelInfo.alarmPreset;
             Assert.Equal(new[] { 100, 200, 300, 400 }, new[] { preset.iAlarmValue1, preset.iAlarmValue2, preset.iAlarmValue3, preset.iAlarmValue4 });
         }
+
+        /// <summary>
+        /// Energy module, Local page: a channel added from the grid's channel list and ticked as
+        /// enabled is saved with the page and shown again after Refresh.
+        /// </summary>
+        [Fact]
+        public void EnergyModuleLocalChannelEnabledIsSavedAndShownAgain()
+        {
+            OnHubForm("3-3\\Energy module", 4700, 1374, frm =>
+            {
+                // The Local page: the control the form builds in its panel p3 for it, each time it is shown.
+                Func<UserControlEnergyParamSetting> page = () => ((System.Windows.Forms.Panel)Member(frm, "p3")).Controls.OfType<UserControlEnergyParamSetting>().Single();
+                frm.GetType().GetMethod("temp_UserControlClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { 1, EventArgs.Empty });
+                ToolStripComboBox channels = (ToolStripComboBox)Member(page(), "tscbChannel");
+                channels.SelectedItem = channels.Items.Cast<object>().Single(c => c.ToString() == "2");
+                DataGridView rows = (DataGridView)Member(page(), "dgvChannel");
+                rows.CurrentCell = rows[0, rows.RowCount - 1];
+                rows.CurrentCell.Value = true;
+                Call(frm, "btnSavePage1_Click");
+                Call(frm, "btnRefreshPage1_Click");
+                rows = (DataGridView)Member(page(), "dgvChannel");
+                Assert.Equal(new[] { "2" }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()));
+            });
+        }
     }
 }
