@@ -974,5 +974,44 @@ namespace ZalteRo.Tests
                 Assert.True(radio(1, 2).Checked && radio(3, 1).Checked && radio(2, 0).Checked);
             });
         }
+
+        /// <summary>
+        /// Bus RCU, connection page: the network settings and the server typed in and saved, each
+        /// with its own Save button, come back with their Read buttons.
+        /// </summary>
+        [Fact]
+        public void BusRCUNetworkAndServerSavedAreReadBack()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    NetworkInForm net = Member<NetworkInForm>(frm, "networkinfo");
+                    Connetion server = Member<Connetion>(frm, "conn");
+                    IPAddressNew ip = Member<IPAddressNew>(net, "ipAddress"), serverIP = Member<IPAddressNew>(server, "ipServer");
+                    TextBox mac = Member<TextBox>(net, "txtMAC"), port = Member<TextBox>(server, "txtPort");
+                    ip.UserControlText = "192.168.5.62";
+                    Member<IPAddressNew>(net, "ipGateway").UserControlText = "192.168.5.1";
+                    mac.Text = "48:44:4C:00:01:3E";
+                    Member<IPAddressNew>(net, "ipMask").UserControlText = "255.255.255.0";
+                    Call(net, "btnSave_Click", null, EventArgs.Empty);
+                    serverIP.UserControlText = "10.0.0.9";
+                    port.Text = "9000";
+                    Call(server, "btnSave_Click", null, EventArgs.Empty);
+                    ip.UserControlText = serverIP.UserControlText = "0.0.0.0";
+                    mac.Text = port.Text = "";
+                    Call(net, "btnRead_Click", null, EventArgs.Empty);
+                    Call(server, "btnRead_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "192.168.5.62", "192.168.5.1", "48:44:4C:00:01:3E", "255.255.255.0" },
+                                 new[] { ip.UserControlText, Member<IPAddressNew>(net, "ipGateway").UserControlText, mac.Text, Member<IPAddressNew>(net, "ipMask").UserControlText });
+                    Assert.Equal(new[] { "10.0.0.9", "9000" }, new[] { serverIP.UserControlText, port.Text });
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+        }
     }
 }
