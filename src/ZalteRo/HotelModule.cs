@@ -653,6 +653,7 @@ namespace ZalteRo
                             // 7-byte frame: the mode ID first, then enable and five scene numbers.
                             byte[] tempData = new byte[7];
                             CsConst.IsCheckParam1 = true;
+                            CsConst.bytParam1 = temp.ID;
                             tempData[0] = temp.ID;
                             tempData[1] = temp.Enable;
                             tempData[2] = temp.bytCallScene1;

@@ -724,7 +724,9 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// Room host with logic: the sleep mode (logic page) and the restore, cycle and balcony
-        /// modes (energy page) saved with their pages come back with Read.
+        /// modes (energy page) saved with their pages come back with Read; cycle modes 1 and 3 are
+        /// saved (the save checks each reply against its own mode's number, and stops at the first
+        /// that fails).
         /// </summary>
         [Fact]
         public void RoomSleepRestoreCycleAndBalconyModesSavedAreReadBack()
@@ -744,9 +746,13 @@ namespace ZalteRo.Tests
                 host.myResortList[2].bytData[1] = 1;
                 host.myResortList[2].bytData[5] = 1;
                 host.myResortList[2].isSave = true;
-                Member<ComboBox>(frm, "cbCycle").SelectedIndex = 1;
-                host.myHotelCycleMode[1].bytCallScene3 = 12;
-                Member<CheckBox>(frm, "chbCycle").Checked = true;
+                foreach (int mode in new[] { 0, 2 })
+                {
+                    Member<ComboBox>(frm, "cbCycle").SelectedIndex = mode;
+                    host.myHotelCycleMode[mode].bytCallScene1 = 5;
+                    host.myHotelCycleMode[mode].bytCallScene2 = (byte)(7 + mode);
+                    Member<CheckBox>(frm, "chbCycle").Checked = true;
+                }
                 host.myBalconyACECO.bytEnable = 1;
                 host.myBalconyACECO.bytKeyNo = 5;
                 host.myBalconyACECO.CallSceneDelay = 40;
@@ -759,7 +765,7 @@ namespace ZalteRo.Tests
                 host.myResortList = new List<HotelModule.RestoreMode>();
                 page("TabECO");
                 Assert.Equal(new byte[] { 3, 1, 0, 0, 0, 1 }, host.myResortList[2].bytData.Take(6).ToArray());
-                Assert.Equal(new[] { 1, 12 }, new[] { host.myHotelCycleMode[1].Enable, host.myHotelCycleMode[1].bytCallScene3 }.Select(v => (int)v));
+                Assert.Equal(new[] { 1, 5, 7, 1, 5, 9 }, new[] { 0, 2 }.SelectMany(m => new[] { host.myHotelCycleMode[m].Enable, host.myHotelCycleMode[m].bytCallScene1, host.myHotelCycleMode[m].bytCallScene2 }).Select(v => (int)v));
                 Assert.Equal(new[] { 1, 5, 40 }, new[] { host.myBalconyACECO.bytEnable, host.myBalconyACECO.bytKeyNo, host.myBalconyACECO.CallSceneDelay }.Select(v => (int)v));
                 Assert.True(Member<CheckBox>(frm, "chbBalcony").Checked);
             });
