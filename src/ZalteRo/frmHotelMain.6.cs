@@ -138,6 +138,7 @@ namespace ZalteRo
                         }
                     }
                 }
+                myHotelModule.myHotelSleepMode.isSave = true;
             }
             catch { }
         }

@@ -1599,6 +1599,8 @@ namespace ZalteRo
             this.chbClosePanleList = new System.Windows.Forms.CheckedListBox();
             this.chbClosePanleList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chbClosePanleList.CheckOnClick = true;
+            this.chbClosePanleList.Items.AddRange(new object[] { "Panel 1", "Panel 2", "Panel 3", "Panel 4", "Panel 5", "Panel 6", "Panel 7", "Panel 8", "Panel 9", "Panel 10",
+                "Panel 11", "Panel 12", "Panel 13", "Panel 14", "Panel 15", "Panel 16", "Panel 17", "Panel 18", "Panel 19", "Panel 20" });
             this.grpCloseBacklight.Controls.Add(this.chbClosePanleList);
             this.chbClosePanleList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.chbClosePanleList_ItemCheck);
             this.lblAuto37 = new System.Windows.Forms.Label();

@@ -982,6 +982,33 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Room host with logic, sleep mode: with the backlight option that closes the listed
+        /// panels saved and read back, the panels then ticked in its list (nothing else changed)
+        /// are saved and come back ticked with Read.
+        /// </summary>
+        [Fact]
+        public void RoomSleepModePanelsTickedAreSavedAndReadBack()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabLogic");
+                ComboBox backlight = Member<ComboBox>(frm, "cbCloseBacklight");
+                CheckedListBox panels = Member<CheckedListBox>(frm, "chbClosePanleList");
+                backlight.SelectedIndex = 1;
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(20, panels.Items.Count);
+                panels.SetItemChecked(2, true);
+                panels.SetItemChecked(16, true);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.myHotelSleepMode = new HotelModule.HotelSleepMode();
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(1, backlight.SelectedIndex);
+                Assert.Equal(new[] { 2, 16 }, panels.CheckedIndices.Cast<int>());
+            });
+        }
+
+        /// <summary>
         /// Bus RCU, connection page: the network settings and the server typed in and saved, each
         /// with its own Save button, come back with their Read buttons.
         /// </summary>
