@@ -278,14 +278,18 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// Wireless receiver: the dimming flags ticked in the button status window of address block
+        /// 2 (the only block read, MyAddress[0]) are saved and read back into that block.
+        /// </summary>
         [Fact]
         public void WirelessReceiverButtonStatusSavedIsReadBack()
         {
             WirelessReceiver rcv = new WirelessReceiver { DIndex = 44 };
             CsConst.myWirelessReceivers.RemoveAll(p => p.DIndex == 44);
             CsConst.myWirelessReceivers.Add(rcv);
-            Run(0, 44, 325, 2, 0, 1);
-            using (FrmWireLessReceiverButtonStatus frm = new FrmWireLessReceiverButtonStatus(rcv, "1-44\\Wireless receiver", 0, 1, 325))
+            Run(0, 44, 325, 2, 2, 1);
+            using (FrmWireLessReceiverButtonStatus frm = new FrmWireLessReceiverButtonStatus(rcv, "1-44\\Wireless receiver", 2, 1, 325))
             {
                 Call(frm, "FrmWireLessReceiverButtonStatus_Shown");
                 DataGridView list = Field<DataGridView>(frm, "dgvListA");
@@ -295,7 +299,7 @@ namespace ZalteRo.Tests
             }
             rcv.MyAddress[0].WirelessReceiverKey[3].IsDimmer = 0;
             rcv.MyAddress[0].WirelessReceiverKey[5].SaveDimmer = 0;
-            Run(0, 44, 325, 2, 0, 1);
+            Run(0, 44, 325, 2, 2, 1);
             Assert.Equal(1, rcv.MyAddress[0].WirelessReceiverKey[3].IsDimmer);
             Assert.Equal(1, rcv.MyAddress[0].WirelessReceiverKey[5].SaveDimmer);
             Assert.Equal(0, rcv.MyAddress[0].WirelessReceiverKey[4].IsDimmer);
