@@ -673,6 +673,7 @@ namespace ZalteRo
             this.btnSwitch.Location = new System.Drawing.Point(174, 2);
             this.btnSwitch.Name = "btnSwitch";
             this.btnSwitch.Size = new System.Drawing.Size(130, 23);
+            this.btnSwitch.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSwitch.TabIndex = 4;
             this.btnSwitch.Tag = "0";
             this.btnSwitch.Text = "Switch view";
@@ -683,7 +684,8 @@ namespace ZalteRo
             // 
             this.btnSysRuntime.Location = new System.Drawing.Point(308, 3);
             this.btnSysRuntime.Name = "btnSysRuntime";
-            this.btnSysRuntime.Size = new System.Drawing.Size(130, 23);
+            this.btnSysRuntime.Size = new System.Drawing.Size(150, 23);
+            this.btnSysRuntime.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSysRuntime.TabIndex = 3;
             this.btnSysRuntime.Text = "Sync scene runtime";
             this.btnSysRuntime.UseVisualStyleBackColor = true;
@@ -694,6 +696,7 @@ namespace ZalteRo
             this.btnSysName.Location = new System.Drawing.Point(40, 2);
             this.btnSysName.Name = "btnSysName";
             this.btnSysName.Size = new System.Drawing.Size(130, 23);
+            this.btnSysName.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSysName.TabIndex = 2;
             this.btnSysName.Text = "Sync scene name";
             this.btnSysName.UseVisualStyleBackColor = true;

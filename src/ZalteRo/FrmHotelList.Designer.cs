@@ -402,6 +402,7 @@ namespace ZalteRo
             this.btnStop.Location = new System.Drawing.Point(291, 4);
             this.btnStop.Name = "btnStop";
             this.btnStop.Size = new System.Drawing.Size(102, 23);
+            this.btnStop.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnStop.TabIndex = 4;
             this.btnStop.Tag = "0";
             this.btnStop.Text = "Stop search";
