@@ -95,13 +95,20 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Saves the project and ends the program, as closing FrmProjectDetail does.
+        /// Saves the project and ends the program, as closing FrmProjectDetail does. A hub opened
+        /// from the project page ("Device view", which makes the page's window its Owner and hides
+        /// it) shows the page again instead.
         /// </summary>
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
                 RENVETOSysPF.saveProjectAllData();
+                if (this.Owner is FrmBorder)
+                {
+                    this.Owner.Show();
+                    return;
+                }
                 System.Diagnostics.Process.GetCurrentProcess().Kill();
             }
             catch

@@ -548,5 +548,46 @@ namespace ZalteRo.Tests
                 frm.Close();
             }
         }
+
+        /// <summary>
+        /// The project page's Device view hides the page and opens the hub over it; closing the
+        /// hub saves the project and shows the page again, the program still running.
+        /// </summary>
+        [Fact]
+        public void HubFromTheProjectPageShowsThePageAgainWhenClosed()
+        {
+            string ini = Path.Combine(Application.StartupPath, "ini", "Default.ini"), iniText = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            string project = CsConst.strProjectName;
+            var projects = CsConst.myProgramData;
+            CsConst.strProjectName = "Hub" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            CsConst.myProgramData = null;                      // the project list file stays as it is
+            CsConst.myOnlines = new List<DevOnLine> { Device(1, 10, 600, 2, "Relay") };
+            string folder = Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName);
+            FrmProjectDetail page = new FrmProjectDetail();
+            page.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), page, "FrmProjectDetail_FormClosed");
+            FrmBorder border = new FrmBorder(page);
+            try
+            {
+                border.Show();
+                Pump();
+                Call(page, "btnDevice_Click", null, EventArgs.Empty);
+                frmMain hub = Application.OpenForms.OfType<frmMain>().Single();
+                Pump();
+                Assert.False(border.Visible);
+                hub.Close();
+                Pump();
+                Assert.True(border.Visible);
+                Assert.True(File.Exists(Path.Combine(folder, "List.dat")));
+            }
+            finally
+            {
+                page.Close();
+                border.Dispose();
+                if (iniText != null) File.WriteAllText(ini, iniText); else File.Delete(ini);
+                CsConst.strProjectName = project;
+                CsConst.myProgramData = projects;
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
     }
 }
