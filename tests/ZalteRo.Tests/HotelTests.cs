@@ -724,7 +724,9 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// Room host with logic: the sleep mode (logic page) and the restore, cycle and balcony
-        /// modes (energy page) saved with their pages come back with Read.
+        /// modes (energy page) saved with their pages come back with Read; cycle modes 1 and 3 are
+        /// saved (the save checks each reply against its own mode's number, and stops at the first
+        /// that fails).
         /// </summary>
         [Fact]
         public void RoomSleepRestoreCycleAndBalconyModesSavedAreReadBack()
@@ -744,9 +746,13 @@ namespace ZalteRo.Tests
                 host.myResortList[2].bytData[1] = 1;
                 host.myResortList[2].bytData[5] = 1;
                 host.myResortList[2].isSave = true;
-                Member<ComboBox>(frm, "cbCycle").SelectedIndex = 1;
-                host.myHotelCycleMode[1].bytCallScene3 = 12;
-                Member<CheckBox>(frm, "chbCycle").Checked = true;
+                foreach (int mode in new[] { 0, 2 })
+                {
+                    Member<ComboBox>(frm, "cbCycle").SelectedIndex = mode;
+                    host.myHotelCycleMode[mode].bytCallScene1 = 5;
+                    host.myHotelCycleMode[mode].bytCallScene2 = (byte)(7 + mode);
+                    Member<CheckBox>(frm, "chbCycle").Checked = true;
+                }
                 host.myBalconyACECO.bytEnable = 1;
                 host.myBalconyACECO.bytKeyNo = 5;
                 host.myBalconyACECO.CallSceneDelay = 40;
@@ -759,7 +765,7 @@ namespace ZalteRo.Tests
                 host.myResortList = new List<HotelModule.RestoreMode>();
                 page("TabECO");
                 Assert.Equal(new byte[] { 3, 1, 0, 0, 0, 1 }, host.myResortList[2].bytData.Take(6).ToArray());
-                Assert.Equal(new[] { 1, 12 }, new[] { host.myHotelCycleMode[1].Enable, host.myHotelCycleMode[1].bytCallScene3 }.Select(v => (int)v));
+                Assert.Equal(new[] { 1, 5, 7, 1, 5, 9 }, new[] { 0, 2 }.SelectMany(m => new[] { host.myHotelCycleMode[m].Enable, host.myHotelCycleMode[m].bytCallScene1, host.myHotelCycleMode[m].bytCallScene2 }).Select(v => (int)v));
                 Assert.Equal(new[] { 1, 5, 40 }, new[] { host.myBalconyACECO.bytEnable, host.myBalconyACECO.bytKeyNo, host.myBalconyACECO.CallSceneDelay }.Select(v => (int)v));
                 Assert.True(Member<CheckBox>(frm, "chbBalcony").Checked);
             });
@@ -928,6 +934,117 @@ namespace ZalteRo.Tests
                     Assert.Equal("0", grid[1, 0].Value.ToString());
                 }
             });
+        }
+
+        /// <summary>
+        /// Room host, doorbell page: the states chosen with the radios for LED 1 stay LED 1's when
+        /// LED 2 is chosen (its radios show its own states); they and the wait delay saved with the
+        /// page, and the 1/4 and 3/4 levels saved with the other page, come back with the other
+        /// page's Read, which reads them all.
+        /// </summary>
+        [Fact]
+        public void RoomDoorbellLEDStatesDelayAndLevelsSavedAreReadBack()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabDoorbell");
+                ComboBox led = Member<ComboBox>(frm, "cbLED");
+                Func<int, int, RadioButton> radio = (state, value) => Member<RadioButton>(frm, "rb" + state + "UV" + value);
+                TextBox delay = Member<TextBox>(frm, "txtDelay");
+                led.SelectedIndex = 0;
+                Member<RadioButton>(frm, "rbON").Checked = true;
+                radio(1, 2).Checked = true;
+                radio(3, 1).Checked = true;
+                led.SelectedIndex = 1;
+                Assert.True(radio(1, 0).Checked && radio(3, 0).Checked);
+                delay.Text = "300";
+                Call(frm, "txtDelay_Leave", null, EventArgs.Empty);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+
+                page("tabOther");
+                TextBox quarter = Member<TextBox>(frm, "txtCustomScene1"), threeQuarters = Member<TextBox>(frm, "txtCustomScene5");
+                quarter.Text = "25";
+                Call(frm, "txtCustomScene1_Leave", null, EventArgs.Empty);
+                threeQuarters.Text = "75";
+                Call(frm, "txtCustomScene5_Leave", null, EventArgs.Empty);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.WaitDelay = 0;
+                host.arayUVStaus = new byte[72];
+                host.arayCustomScene = new byte[18];
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "25", "75" }, new[] { quarter.Text, threeQuarters.Text });
+
+                page("tabDoorbell");
+                Assert.Equal("300", delay.Text);
+                led.SelectedIndex = 0;
+                Assert.True(radio(1, 2).Checked && radio(3, 1).Checked && radio(2, 0).Checked);
+            });
+        }
+
+        /// <summary>
+        /// Room host with logic, sleep mode: with the backlight option that closes the listed
+        /// panels saved and read back, the panels then ticked in its list (nothing else changed)
+        /// are saved and come back ticked with Read.
+        /// </summary>
+        [Fact]
+        public void RoomSleepModePanelsTickedAreSavedAndReadBack()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabLogic");
+                ComboBox backlight = Member<ComboBox>(frm, "cbCloseBacklight");
+                CheckedListBox panels = Member<CheckedListBox>(frm, "chbClosePanleList");
+                backlight.SelectedIndex = 1;
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(20, panels.Items.Count);
+                panels.SetItemChecked(2, true);
+                panels.SetItemChecked(16, true);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.myHotelSleepMode = new HotelModule.HotelSleepMode();
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(1, backlight.SelectedIndex);
+                Assert.Equal(new[] { 2, 16 }, panels.CheckedIndices.Cast<int>());
+            });
+        }
+
+        /// <summary>
+        /// Bus RCU, connection page: the network settings and the server typed in and saved, each
+        /// with its own Save button, come back with their Read buttons.
+        /// </summary>
+        [Fact]
+        public void BusRCUNetworkAndServerSavedAreReadBack()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    NetworkInForm net = Member<NetworkInForm>(frm, "networkinfo");
+                    Connetion server = Member<Connetion>(frm, "conn");
+                    IPAddressNew ip = Member<IPAddressNew>(net, "ipAddress"), serverIP = Member<IPAddressNew>(server, "ipServer");
+                    TextBox mac = Member<TextBox>(net, "txtMAC"), port = Member<TextBox>(server, "txtPort");
+                    ip.UserControlText = "192.168.5.62";
+                    Member<IPAddressNew>(net, "ipGateway").UserControlText = "192.168.5.1";
+                    mac.Text = "48:44:4C:00:01:3E";
+                    Member<IPAddressNew>(net, "ipMask").UserControlText = "255.255.255.0";
+                    Call(net, "btnSave_Click", null, EventArgs.Empty);
+                    serverIP.UserControlText = "10.0.0.9";
+                    port.Text = "9000";
+                    Call(server, "btnSave_Click", null, EventArgs.Empty);
+                    ip.UserControlText = serverIP.UserControlText = "0.0.0.0";
+                    mac.Text = port.Text = "";
+                    Call(net, "btnRead_Click", null, EventArgs.Empty);
+                    Call(server, "btnRead_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "192.168.5.62", "192.168.5.1", "48:44:4C:00:01:3E", "255.255.255.0" },
+                                 new[] { ip.UserControlText, Member<IPAddressNew>(net, "ipGateway").UserControlText, mac.Text, Member<IPAddressNew>(net, "ipMask").UserControlText });
+                    Assert.Equal(new[] { "10.0.0.9", "9000" }, new[] { serverIP.UserControlText, port.Text });
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
         }
     }
 }
