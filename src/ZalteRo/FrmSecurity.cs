@@ -19,7 +19,8 @@ namespace ZalteRo
         private int iCurrentAreaID = 0;
 
         /// <summary>
-        /// True only while the form is filling its controls during Load.
+        /// True while the form fills its controls (during Load and a page's display) and once it
+        /// closes.
         /// </summary>
         private bool isRead = false;
 
@@ -493,6 +494,16 @@ namespace ZalteRo
             isRead = true;
             Initialization();
             isRead = false;
+        }
+
+        /// <summary>
+        /// Under Mono closing the form raises its grids' SelectionChanged, whose replayed row click
+        /// reads the page's targets again (and each read's display again): those handlers return
+        /// once the form closes.
+        /// </summary>
+        private void FrmSecurity_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            isRead = true;
         }
     }
 }

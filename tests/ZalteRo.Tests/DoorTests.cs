@@ -889,5 +889,41 @@ namespace ZalteRo.Tests
             Run(0, 43, 922, 8, 0, 0, 0, 0, 0, 0);
             Assert.Equal(new[] { 2, 77, 1, 15 }, new[] { area.GPRSSubID, area.GPRSDevID, area.EnableDelay, area.EnableDelayValue }.Select(v => (int)v));
         }
+
+        /// <summary>
+        /// Security module opened as the hub opens it: closing its window while the arming page is
+        /// shown reads nothing more (Mono raised the arming grid's SelectionChanged on closing,
+        /// whose replayed row click read the targets again and again, a progress dialog inside the last).
+        /// </summary>
+        [Fact]
+        public void SecurityClosedOnItsArmingPageReadsNoMore()
+        {
+            CsConst.mySecurities.RemoveAll(p => p.DIndex == 43);
+            bool read = false;
+            Timer watch = new Timer { Interval = 200 };
+            watch.Tick += (s, e) =>
+            {
+                if (!Application.OpenForms.OfType<FrmDownloadShow>().Any()) return;
+                read = true;                    // ends the loop: the next read asks first, and is refused
+                CsConst.MyEditMode = 0;
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null) box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
+            };
+            try
+            {
+                FrmSecurity frm = (FrmSecurity)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-43\\Security module", 922, 43);
+                RENVETOSysPF.FormShow(frm, "1-43\\Security module");
+                Form host = frm.ParentForm;
+                Field<TabControl>(frm, "tabSecurity").SelectedTab = Field<TabPage>(frm, "tabArmingSetting");
+                Assert.True(Field<TargetsView>(frm, "myTagetsView2").dgvTarget.RowCount > 0);
+                watch.Start();
+                host.Close();
+                for (DateTime until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                watch.Stop();
+                Assert.True(host.IsDisposed);
+                Assert.False(read);
+            }
+            finally { watch.Dispose(); CsConst.MyEditMode = 1; }
+        }
     }
 }
