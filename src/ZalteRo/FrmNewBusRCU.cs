@@ -1041,6 +1041,7 @@ namespace ZalteRo
             this.btnRef.Name = "btnRef";
             this.btnRef.Size = new System.Drawing.Size(140, 28);
             this.btnRef.TabIndex = 23;
+            this.btnRef.Text = "Read";
             this.btnRef.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRef.UseVisualStyleBackColor = true;
             this.btnRef.Click += new System.EventHandler(this.btnRef_Click);
@@ -1064,6 +1065,7 @@ namespace ZalteRo
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(140, 28);
             this.btnSave.TabIndex = 21;
+            this.btnSave.Text = "Save";
             this.btnSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

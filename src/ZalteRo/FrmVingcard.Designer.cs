@@ -151,6 +151,7 @@ namespace ZalteRo
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(120, 28);
             this.btnSave.TabIndex = 10;
+            this.btnSave.Text = "Save";
             this.btnSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
@@ -162,6 +163,7 @@ namespace ZalteRo
             this.btnRef.Name = "btnRef";
             this.btnRef.Size = new System.Drawing.Size(120, 28);
             this.btnRef.TabIndex = 12;
+            this.btnRef.Text = "Read";
             this.btnRef.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRef.UseVisualStyleBackColor = true;
             this.btnRef.Click += new System.EventHandler(this.btnRef_Click);
@@ -305,6 +307,7 @@ namespace ZalteRo
             this.btnRefresh.Size = new System.Drawing.Size(244, 23);
             this.btnRefresh.TabIndex = 0;
             this.btnRefresh.Text = "Refresh lock status";
+            this.btnRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRefresh.UseVisualStyleBackColor = true;
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 

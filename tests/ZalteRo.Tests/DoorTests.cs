@@ -528,6 +528,8 @@ namespace ZalteRo.Tests
                 while (!frm.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 Assert.True(frm.Enabled);
                 Assert.Equal(new byte[] { 1, 0, 1, 1, 0, 1, 0 }, Field<Vingcard>(frm, "myVingcard").arayLockStatus.Take(7).ToArray());
+                DataGridView rows = Field<DataGridView>(frm, "dgvHistory");   // each status named, with its result
+                Assert.Equal(new[] { "Status 1", "On", "Status 2", "Off", "Status 7", "Off" }, new[] { rows[1, 0], rows[2, 0], rows[1, 1], rows[2, 1], rows[1, 6], rows[2, 6] }.Select(c => c.Value.ToString()));
             }
         }
 
