@@ -875,7 +875,10 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// Room host, dry-contact page: Key modes lists the page's dry contacts and Key targets
-        /// opens on the current row's contact; a target saved there comes back with its Read.
+        /// opens on the current row's contact; a target saved there comes back with its Read. A
+        /// contact's remark and dry mode set in Key modes are saved as the page saves them and come
+        /// back into the page with its Read (the dialog wrote the remark with the panel keys' write
+        /// and no mode).
         /// </summary>
         [Fact]
         public void RoomDryKeyModesAndTargetsEditThePagesKeys()
@@ -902,6 +905,18 @@ namespace ZalteRo.Tests
                     UVCMD.ControlTargets back = host.MSKeys[2].KeyTargets[0];
                     Assert.Equal(new[] { 89, 1, 10, 3, 80 }, new[] { back.Type, back.SubnetID, back.DeviceID, back.Param1, back.Param2 }.Select(v => (int)v));
                 }
+                object mode = Member<DataGridViewComboBoxColumn>(frm, "clK3").Items[4];
+                using (frmButtonSetup modes = new frmButtonSetup(host, "1-60\\Room host", null, 3500, null))
+                {
+                    DataGridView grid = Member<DataGridView>(modes, "dgvKey");
+                    grid[1, 1].Value = "DoorA";
+                    grid[2, 1].Value = mode;
+                    Call(modes, "btnSave_Click", null, EventArgs.Empty);
+                }
+                host.MSKeys[1].Remark = "";
+                host.MSKeys[1].Mode = 0;
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "DoorA", mode }, new[] { keys[1, 1].Value, keys[2, 1].Value });
             });
         }
 

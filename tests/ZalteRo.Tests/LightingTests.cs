@@ -332,6 +332,37 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// Dry-contact module 4-4, Key modes (frmButtonSetup, from its key page's button): it lists
+        /// the dry modes as the key page does, and a key's mode and remark set there are saved and
+        /// read back into the key page (it listed the panel keys' modes and wrote no mode).
+        /// </summary>
+        [Fact]
+        public void DryContactKeyModeSetInKeyModesIsSavedAndReadBack()
+        {
+            string onOff = DryMode.ConvertorKeyModeToPublicModeGroup(3, false, null);
+            List<object> listed = null, shown;
+            using (Form frm = OpenDryContact("4-4\\Dry contact", 150, 9113))
+            {
+                shown = Field<DataGridViewComboBoxColumn>(DryControl(frm), "clK3").Items.Cast<object>().ToList();
+                WhenShown<frmButtonSetup>(dlg =>
+                {
+                    DataGridView keys = Field<DataGridView>(dlg, "dgvKey");
+                    listed = Field<DataGridViewComboBoxColumn>(dlg, "clMode").Items.Cast<object>().ToList();
+                    keys[1, 1].Value = "Hall";
+                    keys[2, 1].Value = onOff;
+                    Call(dlg, "btnSave_Click");
+                });
+                Call(DryControl(frm), "btnMode_Click");
+            }
+            Assert.Equal(shown, listed);   // the key page's modes
+            using (Form frm = OpenDryContact("4-4\\Dry contact", 150, 9113))
+            {
+                Assert.Equal("Hall", DryKeys(frm)[1, 1].Value);
+                Assert.Equal(onOff, DryKeys(frm)[2, 1].Value);
+            }
+        }
+
         [Fact]
         public void DryContactOutputTypeAndBrightnessSavedAndRead()
         {
