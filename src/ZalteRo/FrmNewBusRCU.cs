@@ -407,8 +407,10 @@ namespace ZalteRo
                 if (dgvGroup.RowCount > 0 && dgvGroup.CurrentRow != null && dgvGroup.CurrentRow.Index >= 0)
                 {
                     // Syncs the group combo to the selected contact's on group. The group number
-                    // is matched as text, so a value of 0 or above 180 gives index -1.
-                    cbGroup.SelectedIndex = cbGroup.Items.IndexOf(dgvGroup[3, dgvGroup.CurrentRow.Index].Value.ToString());
+                    // is matched as text; a contact without one (0, or above 180) keeps the group
+                    // chosen, which the page's read and the on/off group buttons take.
+                    int intGroup = cbGroup.Items.IndexOf(dgvGroup[3, dgvGroup.CurrentRow.Index].Value.ToString());
+                    if (intGroup >= 0) cbGroup.SelectedIndex = intGroup;
                 }
                 
             }

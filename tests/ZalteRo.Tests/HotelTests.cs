@@ -228,6 +228,39 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// New-bus RCU, targets page: a group chosen and read stays chosen when the page is shown
+        /// again, and "Use as on group" / "Use as off group" make it the current contact's on and
+        /// off groups (the page set the group back to the contact's, none for group 0, and both
+        /// buttons then did nothing).
+        /// </summary>
+        [Fact]
+        public void BusRCUGroupChosenIsUsedAsTheContactsOnAndOffGroup()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    TabControl tabs = Member<TabControl>(frm, "tabControl");
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage4");   // reads the contacts and the group's targets
+                    ComboBox group = Member<ComboBox>(frm, "cbGroup");
+                    group.SelectedIndex = 8;                                // group 9, read
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage3");
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage4");
+                    Assert.Equal(8, group.SelectedIndex);
+                    Call(frm, "btn1_Click", null, EventArgs.Empty);
+                    Call(frm, "btn2_Click", null, EventArgs.Empty);
+                    DataGridView contacts = Member<DataGridView>(frm, "dgvGroup");
+                    Assert.Equal(new object[] { "9", "9" }, new[] { contacts[3, 0].Value, contacts[4, 0].Value });
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+        }
+
+        /// <summary>
         /// Host list: the room host found by the form's search is selected; its network settings
         /// typed in and saved come back into the fields with Refresh.
         /// </summary>
