@@ -23,7 +23,9 @@
 //     "fill <read> <byte>" fills the answers up with that byte instead of zeros; "levels <read>
 //     <n>" answers with n and the levels of channels 1..n as the writes two below it
 //     ([channel, level, ...]) last set them; "confirm <write> <index>" answers that write with
-//     0xF8 and its byte at index (the bus number a setting names); each
+//     0xF8 and its byte at index (the bus number a setting names); "half <read> <marker>" (a table
+//     kept in two halves, written as [first] and [marker, second]) answers an empty read with the
+//     first half and the read [marker] with the second, without the marker; each
 //     of these rules but clear and drop may end with "<subnet> <device>" to hold for that device only;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
@@ -69,7 +71,7 @@ namespace BusDevice
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
         static readonly Dictionary<int, int> pairs = new Dictionary<int, int>();
         // The rules of the devices file that change how a read is answered ("gap", "echo", "cut",
-        // "tail", "key", "exact", "clear", "record", "drop", "fill", "levels"), each for one opcode, on every device or on the one it names.
+        // "tail", "key", "exact", "clear", "record", "drop", "fill", "levels", "half"), each for one opcode, on every device or on the one it names.
         class Rule
         {
             public string Kind;
@@ -165,6 +167,7 @@ namespace BusDevice
                     case "fill":
                     case "levels":
                     case "confirm":
+                    case "half":
                         AddRule(w, 3, 0);
                         break;
                     case "exact":
@@ -417,7 +420,7 @@ namespace BusDevice
                 // "key n": only the last n bytes of the read (a record number; 0: any read) are
                 // looked for at the start of the kept payloads; "tail n": the last n bytes of the
                 // read (a block number) are the last n of the kept payload, the others its start.
-                Rule key = RuleFor("key", opcode, d), tail = RuleFor("tail", opcode, d);
+                Rule key = RuleFor("key", opcode, d), tail = RuleFor("tail", opcode, d), half = RuleFor("half", opcode, d);
                 byte[] lead = payload, end = new byte[0];
                 if (key != null) lead = payload.Skip(Math.Max(0, payload.Length - key.A)).ToArray();
                 else if (tail != null && payload.Length >= tail.A)
@@ -432,6 +435,13 @@ namespace BusDevice
                     for (int i = kept.Count - 1; i >= 0; i--)
                     {
                         byte[] w = kept[i];
+                        // "half": the half the read asks for (empty: the first, [marker]: the second).
+                        if (half != null && payload.Length <= 1)
+                        {
+                            bool second = w.Length > 0 && w[0] == half.A;
+                            if (second != (payload.Length == 1 && payload[0] == half.A)) continue;
+                            return Pad(second ? w.Skip(1).ToArray() : w, fill);
+                        }
                         if (record != null)
                         {
                             if (w.Length > record.A + payload.Length && StartsWith(w.Skip(record.A).ToArray(), payload))
@@ -454,6 +464,8 @@ namespace BusDevice
                         }
                     }
                 }
+                // A half never written is empty.
+                if (half != null && payload.Length <= 1) return Pad(new byte[0], fill);
                 if (payload.Length > 0)
                 {
                     // Every record written is kept (a record of another index or key beside it

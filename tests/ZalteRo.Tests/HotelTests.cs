@@ -907,6 +907,28 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Room host with 120 dry contacts (1-63), dry-contact page: reflags set on contacts of both
+        /// halves (2 and 62, 100) are saved and come back with Read (the halves are written and read
+        /// apart, the second after 0xF1).
+        /// </summary>
+        [Fact]
+        public void Room120ContactReflagsSavedAreReadBack()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabDry");
+                DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                Assert.Equal(120, keys.RowCount);
+                foreach (int row in new[] { 1, 61, 99 }) Edit(keys, 4, row, true);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                foreach (MS04Key key in host.MSKeys) key.bytReflag = 0;
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1, 61, 99 }, host.MSKeys.Select((k, i) => k.bytReflag == 1 ? i : -1).Where(i => i >= 0));
+                Assert.Equal(true, keys[4, 61].Value);
+            });
+        }
+
+        /// <summary>
         /// Room host, dry-contact page: Key modes lists the page's dry contacts and Key targets
         /// opens on the current row's contact; a target saved there comes back with its Read. A
         /// contact's remark and dry mode set in Key modes are saved as the page saves them and come
