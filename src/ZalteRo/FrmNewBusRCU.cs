@@ -407,8 +407,10 @@ namespace ZalteRo
                 if (dgvGroup.RowCount > 0 && dgvGroup.CurrentRow != null && dgvGroup.CurrentRow.Index >= 0)
                 {
                     // Syncs the group combo to the selected contact's on group. The group number
-                    // is matched as text, so a value of 0 or above 180 gives index -1.
-                    cbGroup.SelectedIndex = cbGroup.Items.IndexOf(dgvGroup[3, dgvGroup.CurrentRow.Index].Value.ToString());
+                    // is matched as text; a contact without one (0, or above 180) keeps the group
+                    // chosen, which the page's read and the on/off group buttons take.
+                    int intGroup = cbGroup.Items.IndexOf(dgvGroup[3, dgvGroup.CurrentRow.Index].Value.ToString());
+                    if (intGroup >= 0) cbGroup.SelectedIndex = intGroup;
                 }
                 
             }
@@ -1041,6 +1043,7 @@ namespace ZalteRo
             this.btnRef.Name = "btnRef";
             this.btnRef.Size = new System.Drawing.Size(140, 28);
             this.btnRef.TabIndex = 23;
+            this.btnRef.Text = "Read";
             this.btnRef.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRef.UseVisualStyleBackColor = true;
             this.btnRef.Click += new System.EventHandler(this.btnRef_Click);
@@ -1064,6 +1067,7 @@ namespace ZalteRo
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(140, 28);
             this.btnSave.TabIndex = 21;
+            this.btnSave.Text = "Save";
             this.btnSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

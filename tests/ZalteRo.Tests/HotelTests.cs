@@ -228,6 +228,39 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// New-bus RCU, targets page: a group chosen and read stays chosen when the page is shown
+        /// again, and "Use as on group" / "Use as off group" make it the current contact's on and
+        /// off groups (the page set the group back to the contact's, none for group 0, and both
+        /// buttons then did nothing).
+        /// </summary>
+        [Fact]
+        public void BusRCUGroupChosenIsUsedAsTheContactsOnAndOffGroup()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    TabControl tabs = Member<TabControl>(frm, "tabControl");
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage4");   // reads the contacts and the group's targets
+                    ComboBox group = Member<ComboBox>(frm, "cbGroup");
+                    group.SelectedIndex = 8;                                // group 9, read
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage3");
+                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage4");
+                    Assert.Equal(8, group.SelectedIndex);
+                    Call(frm, "btn1_Click", null, EventArgs.Empty);
+                    Call(frm, "btn2_Click", null, EventArgs.Empty);
+                    DataGridView contacts = Member<DataGridView>(frm, "dgvGroup");
+                    Assert.Equal(new object[] { "9", "9" }, new[] { contacts[3, 0].Value, contacts[4, 0].Value });
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+        }
+
+        /// <summary>
         /// Host list: the room host found by the form's search is selected; its network settings
         /// typed in and saved come back into the fields with Refresh.
         /// </summary>
@@ -880,8 +913,33 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Room host with 120 dry contacts (1-63), dry-contact page: reflags set on contacts of both
+        /// halves (2 and 62, 100) are saved and come back with Read (the halves are written and read
+        /// apart, the second after 0xF1).
+        /// </summary>
+        [Fact]
+        public void Room120ContactReflagsSavedAreReadBack()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabDry");
+                DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                Assert.Equal(120, keys.RowCount);
+                foreach (int row in new[] { 1, 61, 99 }) Edit(keys, 4, row, true);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                foreach (MS04Key key in host.MSKeys) key.bytReflag = 0;
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1, 61, 99 }, host.MSKeys.Select((k, i) => k.bytReflag == 1 ? i : -1).Where(i => i >= 0));
+                Assert.Equal(true, keys[4, 61].Value);
+            });
+        }
+
+        /// <summary>
         /// Room host, dry-contact page: Key modes lists the page's dry contacts and Key targets
-        /// opens on the current row's contact; a target saved there comes back with its Read.
+        /// opens on the current row's contact; a target saved there comes back with its Read. A
+        /// contact's remark and dry mode set in Key modes are saved as the page saves them and come
+        /// back into the page with its Read (the dialog wrote the remark with the panel keys' write
+        /// and no mode).
         /// </summary>
         [Fact]
         public void RoomDryKeyModesAndTargetsEditThePagesKeys()
@@ -908,6 +966,18 @@ namespace ZalteRo.Tests
                     UVCMD.ControlTargets back = host.MSKeys[2].KeyTargets[0];
                     Assert.Equal(new[] { 89, 1, 10, 3, 80 }, new[] { back.Type, back.SubnetID, back.DeviceID, back.Param1, back.Param2 }.Select(v => (int)v));
                 }
+                object mode = Member<DataGridViewComboBoxColumn>(frm, "clK3").Items[4];
+                using (frmButtonSetup modes = new frmButtonSetup(host, "1-60\\Room host", null, 3500, null))
+                {
+                    DataGridView grid = Member<DataGridView>(modes, "dgvKey");
+                    grid[1, 1].Value = "DoorA";
+                    grid[2, 1].Value = mode;
+                    Call(modes, "btnSave_Click", null, EventArgs.Empty);
+                }
+                host.MSKeys[1].Remark = "";
+                host.MSKeys[1].Mode = 0;
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "DoorA", mode }, new[] { keys[1, 1].Value, keys[2, 1].Value });
             });
         }
 
