@@ -124,8 +124,8 @@ namespace ZalteRo
             }
             if (intActivePage == 0 || intActivePage == 2)
             {
-                // During a backup the list is rebuilt. Otherwise new ports are appended to the
-                // existing list.
+                // During a backup the list is rebuilt. Otherwise the port read replaces its entry
+                // in the existing list.
                 if (CsConst.isBackUp || myFilterInfos == null) { myFilterInfos = new List<SinglePortGateway>(); }
 
                 // The six filter ports are fixed here and do not follow x. Outside a backup, only
@@ -150,6 +150,7 @@ namespace ZalteRo
                                 CsConst.calculationWorker.ReportProgress(((my3.bPort + 1) * 100) / x);
                             else return;
                         }
+                        myFilterInfos.RemoveAll(p => p.bPort == b1);
                         myFilterInfos.Add(my3);
                     }
                 }

@@ -304,6 +304,33 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void SixPortGatewayFilterReadShowsWhatThePortHolds()
+        {
+            OnHubForm("3-2\\Six-port gateway", 4500, 1303, frm =>
+            {
+                SixPortGateway gateway = RENVETOSysPF.FindDeviceModel<SixPortGateway>(1303);
+                TabControl tabs = (TabControl)Member(frm, "tabSixPortGateway");
+                tabs.SelectedTab = (TabPage)Member(frm, "tabFilterSetting");
+                for (int i = 0; i < 20; i++) Application.DoEvents();
+                DataGridView filters = (DataGridView)Member(frm, "dgvFilterSetting");
+                // No row selected: an edit is copied to the selected rows.
+                filters.ClearSelection();
+                filters[1, 0].Value = "12";
+                filters[2, 0].Value = "1234";
+                filters[1, 1].Value = "34";
+                filters[2, 1].Value = "ABCD";
+                Call(frm, "btnSave1_Click");
+
+                filters[1, 0].Value = "77";
+                Call(frm, "btnRef1_Click");
+                Assert.Equal("12", filters[1, 0].Value.ToString());
+                Assert.Equal("ABCD", filters[2, 1].Value.ToString());
+                // The port read stands once, so a Save writes its filters once.
+                Assert.Single(gateway.myFilterInfos.Where(p => p.bPort == 0));
+            });
+        }
+
+        [Fact]
         public void AdvancedGatewaySavesItsWirelessSettingsAndReadsThemBack()
         {
             int editMode = CsConst.MyEditMode;
