@@ -237,7 +237,10 @@ namespace ZalteRo
         {
             try
             {
-                DisplayAcList();
+                // The settings read are shown as LoadValue shows them, without marking them changed.
+                isLoadFinish = false;
+                LoadValue();
+                isLoadFinish = true;
                 temp.LoadDGVBasicPart(hm);
             }
             catch { }

@@ -186,6 +186,29 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ModbusModuleReadShowsItsBaudRateParityAndPollingTime()
+        {
+            OnHubForm("3-6\\Modbus module", 1076, 1307, frm =>
+            {
+                ComboBox rate = (ComboBox)Member(frm, "cbRate");
+                ComboBox parity = (ComboBox)Member(frm, "cbBit");
+                NumericUpDown polling = (NumericUpDown)Member(frm, "nudPollingTime");
+                rate.SelectedIndex = 3;
+                parity.SelectedIndex = 4;
+                polling.Value = 20;
+                Call(frm, "btnSavePage1_Click");
+
+                rate.SelectedIndex = 1;
+                parity.SelectedIndex = 3;
+                polling.Value = 5;
+                Call(frm, "btnRefreshPage1_Click");
+                Assert.Equal("9600", rate.Text);
+                Assert.Equal(4, parity.SelectedIndex);
+                Assert.Equal(20, polling.Value);
+            });
+        }
+
+        [Fact]
         public void AdvancedGatewayWritesItsScenesAndLogicAndReadsThemBack()
         {
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
