@@ -2177,6 +2177,7 @@ namespace ZalteRo
             this.btnUpdateDriver.Location = new System.Drawing.Point(138, 4);
             this.btnUpdateDriver.Name = "btnUpdateDriver";
             this.btnUpdateDriver.Size = new System.Drawing.Size(118, 23);
+            this.btnUpdateDriver.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnUpdateDriver.TabIndex = 32;
             this.btnUpdateDriver.Text = "Update driver";
             this.btnUpdateDriver.UseVisualStyleBackColor = false;
