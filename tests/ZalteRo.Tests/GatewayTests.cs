@@ -186,6 +186,29 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ModbusModuleReadShowsItsBaudRateParityAndPollingTime()
+        {
+            OnHubForm("3-6\\Modbus module", 1076, 1307, frm =>
+            {
+                ComboBox rate = (ComboBox)Member(frm, "cbRate");
+                ComboBox parity = (ComboBox)Member(frm, "cbBit");
+                NumericUpDown polling = (NumericUpDown)Member(frm, "nudPollingTime");
+                rate.SelectedIndex = 3;
+                parity.SelectedIndex = 4;
+                polling.Value = 20;
+                Call(frm, "btnSavePage1_Click");
+
+                rate.SelectedIndex = 1;
+                parity.SelectedIndex = 3;
+                polling.Value = 5;
+                Call(frm, "btnRefreshPage1_Click");
+                Assert.Equal("9600", rate.Text);
+                Assert.Equal(4, parity.SelectedIndex);
+                Assert.Equal(20, polling.Value);
+            });
+        }
+
+        [Fact]
         public void AdvancedGatewayWritesItsScenesAndLogicAndReadsThemBack()
         {
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
@@ -301,6 +324,33 @@ namespace ZalteRo.Tests
             {
                 CsConst.MyEditMode = editMode;
             }
+        }
+
+        [Fact]
+        public void SixPortGatewayFilterReadShowsWhatThePortHolds()
+        {
+            OnHubForm("3-2\\Six-port gateway", 4500, 1303, frm =>
+            {
+                SixPortGateway gateway = RENVETOSysPF.FindDeviceModel<SixPortGateway>(1303);
+                TabControl tabs = (TabControl)Member(frm, "tabSixPortGateway");
+                tabs.SelectedTab = (TabPage)Member(frm, "tabFilterSetting");
+                for (int i = 0; i < 20; i++) Application.DoEvents();
+                DataGridView filters = (DataGridView)Member(frm, "dgvFilterSetting");
+                // No row selected: an edit is copied to the selected rows.
+                filters.ClearSelection();
+                filters[1, 0].Value = "12";
+                filters[2, 0].Value = "1234";
+                filters[1, 1].Value = "34";
+                filters[2, 1].Value = "ABCD";
+                Call(frm, "btnSave1_Click");
+
+                filters[1, 0].Value = "77";
+                Call(frm, "btnRef1_Click");
+                Assert.Equal("12", filters[1, 0].Value.ToString());
+                Assert.Equal("ABCD", filters[2, 1].Value.ToString());
+                // The port read stands once, so a Save writes its filters once.
+                Assert.Single(gateway.myFilterInfos.Where(p => p.bPort == 0));
+            });
         }
 
         [Fact]
