@@ -363,10 +363,12 @@ namespace ZalteRo.Tests
         /// <summary>
         /// A new app project made from ProjectList, as a user makes one: its frmThirdApp with the
         /// given number of rooms, for job (given the project's name); the window is closed and the
-        /// project's file removed afterwards.
+        /// project's file removed afterwards. The program's pictures are put beside the test host
+        /// first, as the bus tests do: the app's device grid loads them and stays empty without them.
         /// </summary>
         static void WithNewAppProject(int rooms, Action<string, frmThirdApp> job)
         {
+            BusStandIn.CopyProgramPictures();
             string folder = Path.Combine(Application.StartupPath, "iLifeData");
             bool madeFolder = !Directory.Exists(folder);
             Directory.CreateDirectory(folder);

@@ -64,16 +64,7 @@ namespace ZalteRo.Tests
             Thread.Sleep(500);
             HDLUDP.ShowTimeOutMessage = false;
             UseProgramFiles();
-            // The pictures the program loads from beside itself (Application.StartupPath, which is
-            // the test host's folder here).
-            string programDir = ProgramFile("");
-            foreach (string file in Directory.GetFiles(ProgramFile("Icon"), "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(System.Windows.Forms.Application.StartupPath, file.Substring(programDir.Length).TrimStart(Path.DirectorySeparatorChar));
-                if (File.Exists(target)) continue;
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
+            CopyProgramPictures();
             CsConst.myLocalIP = programIP;
             HDLUDP.BroadcastIP = standInIP;
             CsConst.mySends.IniTheSocket(CsConst.myLocalIP);
@@ -93,6 +84,22 @@ namespace ZalteRo.Tests
             DryMode.LoadButtonModeFromDatabaseToPublicClass();
             ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
             DryControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
+        }
+
+        /// <summary>
+        /// The pictures the program loads from beside itself (Application.StartupPath, which is
+        /// the test host's folder here), copied there where missing.
+        /// </summary>
+        public static void CopyProgramPictures()
+        {
+            string programDir = ProgramFile("");
+            foreach (string file in Directory.GetFiles(ProgramFile("Icon"), "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(System.Windows.Forms.Application.StartupPath, file.Substring(programDir.Length).TrimStart(Path.DirectorySeparatorChar));
+                if (File.Exists(target)) continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
         }
 
         /// <summary>Types a line into the stand-in's console (such as "press 1 10").</summary>
