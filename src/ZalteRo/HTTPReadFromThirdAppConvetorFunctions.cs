@@ -640,8 +640,8 @@ namespace ZalteRo
 
         /// <summary>
         /// Builds grouped devices from parsed room data. The lookup key is subnet, device and a
-        /// kind (the types a new light or curtain-model device is stamped with, else the record's
-        /// BigClass and MinClass), so different kinds at one address stay separate. Device types with no
+        /// kind (the types a new device is stamped with; the record's BigClass and MinClass for
+        /// infrared and IP modules), so different kinds at one address stay separate. Device types with no
         /// branch are skipped silently. An exception returns the list built so far.
         /// </summary>
         public static List<RenvetoDevice> ReadLoadListssJson(List<Shared.Common> myRoom)
@@ -767,11 +767,12 @@ namespace ZalteRo
                     else if (tmpDevice.Type == Shared.DeviceType.CurtainRoller) //BasicCurtain
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleCurtains TmpCurtains = (RenvetoSimpleCurtains)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleCurtains TmpCurtains = (RenvetoSimpleCurtains)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 2, 1);
                         int index = ListToReturn.IndexOf(TmpCurtains);
                         if (TmpCurtains == null)
                         {
                             TmpCurtains = new RenvetoSimpleCurtains();
+                            TmpCurtains.remark = tmpDevice.Name;
                             TmpCurtains.bigType = 2;
                             TmpCurtains.smallType = 1;
                             TmpCurtains.sumCurtainChns = new List<BasicCurtain>();
@@ -798,11 +799,12 @@ namespace ZalteRo
                     else if (tmpDevice.Type == Shared.DeviceType.CurtainTrietex) //BasicCurtain
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleCurtains TmpCurtains = (RenvetoSimpleCurtains)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleCurtains TmpCurtains = (RenvetoSimpleCurtains)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 2, 0);
                         int index = ListToReturn.IndexOf(TmpCurtains);
                         if (TmpCurtains == null)
                         {
                             TmpCurtains = new RenvetoSimpleCurtains();
+                            TmpCurtains.remark = tmpDevice.Name;
                             TmpCurtains.bigType = 2;
                             TmpCurtains.smallType = 0;
                             TmpCurtains.sumCurtainChns = new List<BasicCurtain>();
@@ -871,11 +873,12 @@ namespace ZalteRo
                     else if (tmpDevice.Type == Shared.DeviceType.HVAC) //ACChannel
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleHVAC TmpHVAC = (RenvetoSimpleHVAC)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleHVAC TmpHVAC = (RenvetoSimpleHVAC)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 7, 0);
                         int index = ListToReturn.IndexOf(TmpHVAC);
                         if (TmpHVAC == null)
                         {
                             TmpHVAC = new RenvetoSimpleHVAC();
+                            TmpHVAC.remark = tmpDevice.Name;
                             TmpHVAC.bigType = 7;
                             TmpHVAC.smallType = 0;
                             TmpHVAC.sumACChnnels = new List<ACChannel>();
@@ -901,11 +904,12 @@ namespace ZalteRo
                     else if (tmpDevice.Type == Shared.DeviceType.ACPanel) //ACChannel
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleHVAC TmpHVAC = (RenvetoSimpleHVAC)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleHVAC TmpHVAC = (RenvetoSimpleHVAC)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 7, 3);
                         int index = ListToReturn.IndexOf(TmpHVAC);
                         if (TmpHVAC == null)
                         {
                             TmpHVAC = new RenvetoSimpleHVAC();
+                            TmpHVAC.remark = tmpDevice.Name;
                             TmpHVAC.bigType = 7;
                             // The HVAC kinds share bigType 7 and are told apart only by smallType:
                             // 0 for HVAC, 3 for ACPanel and 2 for ACInfrared.
@@ -933,11 +937,12 @@ namespace ZalteRo
                     else if (tmpDevice.Type == Shared.DeviceType.ACInfrared) //ACChannel
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleHVAC TmpHVAC = (RenvetoSimpleHVAC)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleHVAC TmpHVAC = (RenvetoSimpleHVAC)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 7, 2);
                         int index = ListToReturn.IndexOf(TmpHVAC);
                         if (TmpHVAC == null)
                         {
                             TmpHVAC = new RenvetoSimpleHVAC();
+                            TmpHVAC.remark = tmpDevice.Name;
                             TmpHVAC.bigType = 7;
                             TmpHVAC.smallType = 2;
                             TmpHVAC.sumACChnnels = new List<ACChannel>();
@@ -1043,11 +1048,13 @@ namespace ZalteRo
                        || tmpDevice.Type == Shared.DeviceType.A31MusicModel)
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleMusicModel TmpMusic = (RenvetoSimpleMusicModel)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleMusicModel TmpMusic = (RenvetoSimpleMusicModel)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 9,
+                            (byte)(tmpDevice.Type == Shared.DeviceType.MusicModel ? 0 : tmpDevice.Type == Shared.DeviceType.A31MusicModel ? 1 : 2));
                         int index = ListToReturn.IndexOf(TmpMusic);
                         if (TmpMusic == null)
                         {
                             TmpMusic = new RenvetoSimpleMusicModel();
+                            TmpMusic.remark = tmpDevice.Name;
                             TmpMusic.bigType = 9;
                             // The music types share bigType 9: MusicModel is 0, A31MusicModel is 1
                             // and MusicPanel is 2.
@@ -1153,11 +1160,12 @@ namespace ZalteRo
                         tmpDevice.Type == Shared.DeviceType.DryContact)
                     {
                         bool NewDeviceFlag = false;
-                        RenvetoSimpleButtons TmpButton = (RenvetoSimpleButtons)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, tmpDevice.BigClass, tmpDevice.MinClass);
+                        RenvetoSimpleButtons TmpButton = (RenvetoSimpleButtons)IfAlreadyExistDeviceInBuffer(ListToReturn, SubNetID, DeviceID, 4, (byte)(tmpDevice.Type == Shared.DeviceType.DryContact ? 0 : 1));
                         int index = ListToReturn.IndexOf(TmpButton);
                         if (TmpButton == null)
                         {
                             TmpButton = new RenvetoSimpleButtons();
+                            TmpButton.remark = tmpDevice.Name;
                             TmpButton.bigType = 4;
                             // DryContact is smallType 0 and ButtonPanel is 1, both under bigType
                             // 4.

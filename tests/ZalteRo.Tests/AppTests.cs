@@ -498,9 +498,10 @@ namespace ZalteRo.Tests
         /// light channel and a scene: frmTirdPart, opened by it as a dialog, is pointed at the
         /// stand-in with the target chosen (index 0 the third-party host's goform services on
         /// port 8290, 1 the app gateway on 6001), uploads, then downloads; the project the app
-        /// shows afterwards is what came back.
+        /// shows afterwards is what came back. Other devices given join the dimmer in the room;
+        /// beforeDownload runs between the upload and the download.
         /// </summary>
-        ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null)
+        ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null, Action beforeDownload = null, params RenvetoDevice[] others)
         {
             int count = 0;
             ProjectInformation result = null;
@@ -512,6 +513,7 @@ namespace ZalteRo.Tests
                 dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = "Lamp", curStatus = new byte[] { 0, 0xF8 } });
                 if (second != null) dimmer.sumLightChns.Add(second);
                 project.RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
+                project.RoomsList[0].DevicesList.AddRange(others);
                 ControlTemplates evening = new ControlTemplates { ID = 1, Name = "Evening" };
                 evening.GpCMD.Add(new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 30, Param1 = 2, Param2 = 60 });
                 project.ScenesList = new List<ControlTemplates> { evening };
@@ -537,6 +539,7 @@ namespace ZalteRo.Tests
                     else if (step == 1 && ((Button)Member(tp, "btnOK")).Enabled)
                     {
                         step++;
+                        if (beforeDownload != null) beforeDownload();
                         Call(tp, "btnDownload_Click", null, EventArgs.Empty);
                     }
                 };
@@ -604,6 +607,48 @@ namespace ZalteRo.Tests
             Assert.Equal(new[] { "Lamp", "Spot" }, light.sumLightChns.Select(c => c.remark));
             // The device is named, as its tree node shows it.
             Assert.Equal("Lamp", light.remark);
+        }
+
+        /// <summary>
+        /// A two-channel HVAC, a roller curtain and a music device of the app project, and a
+        /// two-channel dry contact the gateway holds beside them in the room (as the phone app
+        /// adds one; the program's upload sends no buttons), come back from the app gateway each
+        /// as one device holding its channels, named as its tree node shows it.
+        /// </summary>
+        [Fact]
+        public void AppGatewayGivesBackHVACCurtainMusicAndDryContactWhole()
+        {
+            RenvetoSimpleHVAC hvac = new RenvetoSimpleHVAC { bigType = 7, smallType = 0, subnetID = 1, deviceID = 40, remark = "HVAC" };
+            hvac.sumACChnnels.Add(new ACChannel { id = 1, remark = "Hall AC", curStatus = new byte[] { 0, 0xF8 } });
+            hvac.sumACChnnels.Add(new ACChannel { id = 2, remark = "Bed AC", curStatus = new byte[] { 0, 0xF8 } });
+            RenvetoSimpleCurtains roller = new RenvetoSimpleCurtains { bigType = 2, smallType = 1, subnetID = 1, deviceID = 20, remark = "Roller" };
+            roller.sumCurtainChns.Add(new BasicCurtain { id = 1, remark = "Blind", curStatus = new byte[] { 0, 0xF8 } });
+            RenvetoSimpleMusicModel music = new RenvetoSimpleMusicModel { bigType = 9, smallType = 0, subnetID = 1, deviceID = 30, remark = "Music" };
+            music.sumMusicModels.Add(new BasicRenvetoSimpleMusicModel { id = 1, remark = "Radio", curStatus = new byte[] { 0, 0xF8 } });
+            Action dryContact = () =>
+            {
+                string gateway = "http://" + servers.IP + ":6001/?Command=";
+                using (System.Net.WebClient web = new System.Net.WebClient())
+                {
+                    Newtonsoft.Json.Linq.JObject room = Newtonsoft.Json.Linq.JObject.Parse(web.DownloadString(gateway + "GetRoom_Room1"));
+                    for (byte loop = 1; loop <= 2; loop++)
+                    {
+                        Assert.True(Shared.FileUtils.SendJsonString(new Shared.DryContact { SubnetID = 1, DeviceID = 50, LoopID = loop, Name = "Door" + loop }, servers.IP));
+                        ((Newtonsoft.Json.Linq.JArray)room["DeviceFilePathList"]).Add("Equipment_DryContact_1_50_0" + loop);
+                    }
+                    web.UploadString(gateway + "UploadRoom_Room1", room.ToString());
+                }
+            };
+            int messages;
+            List<RenvetoDevice> back = ThirdPartyRoundTrip(1, out messages, null, dryContact, hvac, roller, music).RoomsList.SelectMany(r => r.DevicesList).ToList();
+            RenvetoSimpleHVAC ac = Assert.Single(back.OfType<RenvetoSimpleHVAC>());
+            Assert.Equal(new[] { "Hall AC", "Bed AC" }, ac.sumACChnnels.Select(c => c.remark));
+            Assert.Equal("Hall AC", ac.remark);
+            Assert.Equal("Blind", Assert.Single(back.OfType<RenvetoSimpleCurtains>()).remark);
+            Assert.Equal("Radio", Assert.Single(back.OfType<RenvetoSimpleMusicModel>()).remark);
+            RenvetoSimpleButtons door = Assert.Single(back.OfType<RenvetoSimpleButtons>());
+            Assert.Equal(new[] { "Door1", "Door2" }, door.sumButtonDrys.Select(b => b.Remark));
+            Assert.Equal("Door1", door.remark);
         }
 
         [Fact]
