@@ -705,6 +705,7 @@ namespace ZalteRo
         {
             if (CsConst.oTmpXiaoBaiDeviceList == null) return;
 
+            bIsReading = true;
             try
             {
                 bool bIsFishtank = false;
@@ -856,6 +857,7 @@ namespace ZalteRo
             }
             catch
             { }
+            bIsReading = false;
         }
 
         private void frmSolbeVio_Shown(System.Object sender, System.EventArgs e)

@@ -651,19 +651,29 @@ namespace ZalteRo.Tests
             Assert.Equal("Door1", door.remark);
         }
 
+        /// <summary>
+        /// The SolbeVio host takes each marked channel with the type its row in the device list
+        /// shows: the lamp's own, not the music device's listed after it (a kind picked for it
+        /// in an earlier upload, which the project keeps).
+        /// </summary>
         [Fact]
         public void SolbeVioHostTakesTheMarkedChannels()
         {
+            RenvetoSimpleMusicModel music = new RenvetoSimpleMusicModel { bigType = 9, smallType = 0, subnetID = 1, deviceID = 31, remark = "Music" };
+            music.sumMusicModels.Add(new BasicRenvetoSimpleMusicModel { id = 1, remark = "Radio", curStatus = new byte[] { 0, 0xF8 },
+                bytIconType = (byte)SolbeVio.SolbeVioDeviceType.music });
             int messages;
-            ThirdPartyRoundTrip(2, out messages);
+            ThirdPartyRoundTrip(2, out messages, null, null, music);
             Assert.Equal(0, messages);
             // What the host keeps (its GET gives back the last upload).
             string kept;
             using (System.Net.WebClient web = new System.Net.WebClient())
                 kept = web.DownloadString("http://" + servers.IP + ":8080/uploadRenvetoDevices");
             Newtonsoft.Json.Linq.JArray devices = (Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(kept)["devices"];
-            Newtonsoft.Json.Linq.JToken lamp = devices.Single(d => (string)d["method"] == "common");
-            Assert.Equal("Lamp", (string)lamp["name"]);
+            Newtonsoft.Json.Linq.JToken lamp = devices.Single(d => (string)d["name"] == "Lamp");
+            Assert.Equal("common", (string)lamp["method"]);
+            Assert.Equal("light", (string)lamp["type"]);
+            Assert.Equal("music", (string)devices.Single(d => (string)d["name"] == "Radio")["type"]);
             Assert.Equal((1 << 16) + (30 << 8) + 2, (int)lamp["address"]);
             // The scenes go in the one special entry, each with its actions.
             Newtonsoft.Json.Linq.JToken scene = devices.Single(d => (string)d["method"] == "special")["properties"][0]["control"].Single();
