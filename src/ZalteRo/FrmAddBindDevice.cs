@@ -354,6 +354,7 @@ namespace ZalteRo
             this.btnClose.Size = new System.Drawing.Size(160, 23);
             this.btnClose.TabIndex = 8;
             this.btnClose.Text = "Close";
+            this.btnClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnModifyScene_Click);
             // 
@@ -365,6 +366,7 @@ namespace ZalteRo
             this.btnBind.Size = new System.Drawing.Size(160, 23);
             this.btnBind.TabIndex = 7;
             this.btnBind.Text = "Bind selected";
+            this.btnBind.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnBind.UseVisualStyleBackColor = true;
             this.btnBind.Click += new System.EventHandler(this.btnBind_Click);
             // 

@@ -339,6 +339,40 @@ namespace ZalteRo.Tests
             finally { cloud.Close(); cloud.Dispose(); }
         }
 
+        /// <summary>
+        /// The scene page's add-device dialog (FrmAddBindDevice) shows the captions of its two
+        /// text buttons, Bind selected and Close, as the dialog draws them.
+        /// </summary>
+        [Fact]
+        public void CloudAddDeviceDialogShowsItsButtonTexts()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            FrmRENVETOClound cloud = OpenCloud(info, NewHome(info), "tabPage3");
+            try
+            {
+                Dictionary<string, int> inked = new Dictionary<string, int>();
+                Answer<FrmAddBindDevice>(add =>
+                {
+                    foreach (Button button in new[] { (Button)Member(add, "btnBind"), (Button)Member(add, "btnClose") })
+                        using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(button.Width, button.Height))
+                        {
+                            button.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, button.Width, button.Height));
+                            // The caption's pixels: dark ones inside the border, on the light face.
+                            int dark = 0;
+                            for (int x = 4; x < shot.Width - 4; x++)
+                                for (int y = 4; y < shot.Height - 4; y++)
+                                    if (shot.GetPixel(x, y).GetBrightness() < 0.4f) dark++;
+                            inked[button.Text] = dark;
+                        }
+                    Call(add, "btnModifyScene_Click", null, EventArgs.Empty);
+                });
+                Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Bind selected", "Close" }, inked.Keys);
+                Assert.All(inked, caption => Assert.True(caption.Value > 20, caption.Key + " is drawn blank"));
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+        }
+
         /// <summary>The house renamed with the cloud form's button: the form and the account's home list name it anew.</summary>
         [Fact]
         public void CloudHomeRenamedComesBack()
