@@ -258,6 +258,22 @@ namespace ZalteRo
             try
             {
                 string strProjectName = dgvProjectList[2, dgvProjectList.CurrentRow.Index].Value.ToString();
+                // The new name is asked in the program's input dialog; a name another row holds
+                // is refused as Create refuses it, and the project's file and row take the name.
+                FrmInputCardNum frmInput = new FrmInputCardNum(renameProjectToolStripMenuItem.Text, strProjectName);
+                if (frmInput.ShowDialog() != DialogResult.OK || CsConst.mstrInputString == strProjectName) return;
+                for (int i = 0; i < dgvProjectList.RowCount; i++)
+                {
+                    if (dgvProjectList[2, i].Value.ToString() == CsConst.mstrInputString)
+                    {
+                        MessageBox.Show(CsConst.mstrInputString + " " + CsConst.mstrINIDefault.IniReadValue("public", "99509", ""));
+                        return;
+                    }
+                }
+                string strFileName = strFolderFullName + CsConst.mstrInputString + ".dat";
+                File.Move(dgvProjectList[1, dgvProjectList.CurrentRow.Index].Value.ToString(), strFileName);
+                dgvProjectList[1, dgvProjectList.CurrentRow.Index].Value = strFileName;
+                dgvProjectList[2, dgvProjectList.CurrentRow.Index].Value = CsConst.mstrInputString;
             }
             catch
             {

@@ -505,6 +505,56 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// Rename project on a project's row of the list: a name another project has, typed in
+        /// the input dialog, is refused with a message; a new one renames the project's file and
+        /// row, and the row opens the project with its rooms under the new name.
+        /// </summary>
+        [Fact]
+        public void AppProjectRenamedInTheListOpensUnderItsNewName()
+        {
+            WithNewAppProject(0, (taken, other) =>
+            {
+                other.Close();
+                other.Dispose();
+                WithNewAppProject(2, (name, app) =>
+                {
+                    app.Close();
+                    app.Dispose();
+                    string folder = Path.Combine(Application.StartupPath, "iLifeData");
+                    string renamed = name + "R";
+                    ProjectList list = new ProjectList(0);
+                    try
+                    {
+                        list.Show();
+                        Application.DoEvents();
+                        DataGridView rows = (DataGridView)Member(list, "dgvProjectList");
+                        rows.CurrentCell = rows[2, Enumerable.Range(0, rows.RowCount).Single(i => rows[2, i].Value.ToString() == name)];
+                        int before = CloseMessageBoxes();
+                        Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = taken; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                        Call(list, "renameProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Assert.Equal(1, CloseMessageBoxes() - before);
+                        Assert.Equal(name, rows.CurrentCell.Value);
+
+                        Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = renamed; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                        Call(list, "renameProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Assert.Equal(renamed, rows.CurrentCell.Value);
+                        Assert.True(File.Exists(Path.Combine(folder, renamed + ".dat")));
+                        Assert.False(File.Exists(Path.Combine(folder, name + ".dat")));
+                        Call(list, "runProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                        app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == renamed);
+                        Assert.Equal(2, Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList.Count);
+                    }
+                    finally
+                    {
+                        if (!list.IsDisposed) list.Close();
+                        if (!app.IsDisposed) { app.Close(); app.Dispose(); }
+                        File.Delete(Path.Combine(folder, renamed + ".dat"));
+                    }
+                });
+            });
+        }
+
         [Fact]
         public void GatewayUploadComesBackOnDownload()
         {
