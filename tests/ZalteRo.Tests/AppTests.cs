@@ -339,6 +339,40 @@ namespace ZalteRo.Tests
             finally { cloud.Close(); cloud.Dispose(); }
         }
 
+        /// <summary>
+        /// The scene page's add-device dialog (FrmAddBindDevice) shows the captions of its two
+        /// text buttons, Bind selected and Close, as the dialog draws them.
+        /// </summary>
+        [Fact]
+        public void CloudAddDeviceDialogShowsItsButtonTexts()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            FrmRENVETOClound cloud = OpenCloud(info, NewHome(info), "tabPage3");
+            try
+            {
+                Dictionary<string, int> inked = new Dictionary<string, int>();
+                Answer<FrmAddBindDevice>(add =>
+                {
+                    foreach (Button button in new[] { (Button)Member(add, "btnBind"), (Button)Member(add, "btnClose") })
+                        using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(button.Width, button.Height))
+                        {
+                            button.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, button.Width, button.Height));
+                            // The caption's pixels: dark ones inside the border, on the light face.
+                            int dark = 0;
+                            for (int x = 4; x < shot.Width - 4; x++)
+                                for (int y = 4; y < shot.Height - 4; y++)
+                                    if (shot.GetPixel(x, y).GetBrightness() < 0.4f) dark++;
+                            inked[button.Text] = dark;
+                        }
+                    Call(add, "btnModifyScene_Click", null, EventArgs.Empty);
+                });
+                Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Bind selected", "Close" }, inked.Keys);
+                Assert.All(inked, caption => Assert.True(caption.Value > 20, caption.Key + " is drawn blank"));
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+        }
+
         /// <summary>The house renamed with the cloud form's button: the form and the account's home list name it anew.</summary>
         [Fact]
         public void CloudHomeRenamedComesBack()
@@ -363,10 +397,12 @@ namespace ZalteRo.Tests
         /// <summary>
         /// A new app project made from ProjectList, as a user makes one: its frmThirdApp with the
         /// given number of rooms, for job (given the project's name); the window is closed and the
-        /// project's file removed afterwards.
+        /// project's file removed afterwards. The program's pictures are put beside the test host
+        /// first, as the bus tests do: the app's device grid loads them and stays empty without them.
         /// </summary>
         static void WithNewAppProject(int rooms, Action<string, frmThirdApp> job)
         {
+            BusStandIn.CopyProgramPictures();
             string folder = Path.Combine(Application.StartupPath, "iLifeData");
             bool madeFolder = !Directory.Exists(folder);
             Directory.CreateDirectory(folder);
@@ -469,6 +505,56 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// Rename project on a project's row of the list: a name another project has, typed in
+        /// the input dialog, is refused with a message; a new one renames the project's file and
+        /// row, and the row opens the project with its rooms under the new name.
+        /// </summary>
+        [Fact]
+        public void AppProjectRenamedInTheListOpensUnderItsNewName()
+        {
+            WithNewAppProject(0, (taken, other) =>
+            {
+                other.Close();
+                other.Dispose();
+                WithNewAppProject(2, (name, app) =>
+                {
+                    app.Close();
+                    app.Dispose();
+                    string folder = Path.Combine(Application.StartupPath, "iLifeData");
+                    string renamed = name + "R";
+                    ProjectList list = new ProjectList(0);
+                    try
+                    {
+                        list.Show();
+                        Application.DoEvents();
+                        DataGridView rows = (DataGridView)Member(list, "dgvProjectList");
+                        rows.CurrentCell = rows[2, Enumerable.Range(0, rows.RowCount).Single(i => rows[2, i].Value.ToString() == name)];
+                        int before = CloseMessageBoxes();
+                        Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = taken; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                        Call(list, "renameProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Assert.Equal(1, CloseMessageBoxes() - before);
+                        Assert.Equal(name, rows.CurrentCell.Value);
+
+                        Answer<FrmInputCardNum>(d => { ((TextBox)Member(d, "txtInput")).Text = renamed; Call(d, "btnOK_Click", null, EventArgs.Empty); });
+                        Call(list, "renameProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Assert.Equal(renamed, rows.CurrentCell.Value);
+                        Assert.True(File.Exists(Path.Combine(folder, renamed + ".dat")));
+                        Assert.False(File.Exists(Path.Combine(folder, name + ".dat")));
+                        Call(list, "runProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                        app = Application.OpenForms.OfType<frmThirdApp>().Single(f => (string)Member(f, "strProjectName") == renamed);
+                        Assert.Equal(2, Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList.Count);
+                    }
+                    finally
+                    {
+                        if (!list.IsDisposed) list.Close();
+                        if (!app.IsDisposed) { app.Close(); app.Dispose(); }
+                        File.Delete(Path.Combine(folder, renamed + ".dat"));
+                    }
+                });
+            });
+        }
+
         [Fact]
         public void GatewayUploadComesBackOnDownload()
         {
@@ -496,9 +582,10 @@ namespace ZalteRo.Tests
         /// light channel and a scene: frmTirdPart, opened by it as a dialog, is pointed at the
         /// stand-in with the target chosen (index 0 the third-party host's goform services on
         /// port 8290, 1 the app gateway on 6001), uploads, then downloads; the project the app
-        /// shows afterwards is what came back.
+        /// shows afterwards is what came back. Other devices given join the dimmer in the room;
+        /// beforeDownload runs between the upload and the download.
         /// </summary>
-        ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null)
+        ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null, Action beforeDownload = null, params RenvetoDevice[] others)
         {
             int count = 0;
             ProjectInformation result = null;
@@ -510,6 +597,7 @@ namespace ZalteRo.Tests
                 dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = "Lamp", curStatus = new byte[] { 0, 0xF8 } });
                 if (second != null) dimmer.sumLightChns.Add(second);
                 project.RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
+                project.RoomsList[0].DevicesList.AddRange(others);
                 ControlTemplates evening = new ControlTemplates { ID = 1, Name = "Evening" };
                 evening.GpCMD.Add(new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 30, Param1 = 2, Param2 = 60 });
                 project.ScenesList = new List<ControlTemplates> { evening };
@@ -535,6 +623,7 @@ namespace ZalteRo.Tests
                     else if (step == 1 && ((Button)Member(tp, "btnOK")).Enabled)
                     {
                         step++;
+                        if (beforeDownload != null) beforeDownload();
                         Call(tp, "btnDownload_Click", null, EventArgs.Empty);
                     }
                 };
@@ -604,19 +693,71 @@ namespace ZalteRo.Tests
             Assert.Equal("Lamp", light.remark);
         }
 
+        /// <summary>
+        /// A two-channel HVAC, a roller curtain and a music device of the app project, and a
+        /// two-channel dry contact the gateway holds beside them in the room (as the phone app
+        /// adds one; the program's upload sends no buttons), come back from the app gateway each
+        /// as one device holding its channels, named as its tree node shows it.
+        /// </summary>
+        [Fact]
+        public void AppGatewayGivesBackHVACCurtainMusicAndDryContactWhole()
+        {
+            RenvetoSimpleHVAC hvac = new RenvetoSimpleHVAC { bigType = 7, smallType = 0, subnetID = 1, deviceID = 40, remark = "HVAC" };
+            hvac.sumACChnnels.Add(new ACChannel { id = 1, remark = "Hall AC", curStatus = new byte[] { 0, 0xF8 } });
+            hvac.sumACChnnels.Add(new ACChannel { id = 2, remark = "Bed AC", curStatus = new byte[] { 0, 0xF8 } });
+            RenvetoSimpleCurtains roller = new RenvetoSimpleCurtains { bigType = 2, smallType = 1, subnetID = 1, deviceID = 20, remark = "Roller" };
+            roller.sumCurtainChns.Add(new BasicCurtain { id = 1, remark = "Blind", curStatus = new byte[] { 0, 0xF8 } });
+            RenvetoSimpleMusicModel music = new RenvetoSimpleMusicModel { bigType = 9, smallType = 0, subnetID = 1, deviceID = 30, remark = "Music" };
+            music.sumMusicModels.Add(new BasicRenvetoSimpleMusicModel { id = 1, remark = "Radio", curStatus = new byte[] { 0, 0xF8 } });
+            Action dryContact = () =>
+            {
+                string gateway = "http://" + servers.IP + ":6001/?Command=";
+                using (System.Net.WebClient web = new System.Net.WebClient())
+                {
+                    Newtonsoft.Json.Linq.JObject room = Newtonsoft.Json.Linq.JObject.Parse(web.DownloadString(gateway + "GetRoom_Room1"));
+                    for (byte loop = 1; loop <= 2; loop++)
+                    {
+                        Assert.True(Shared.FileUtils.SendJsonString(new Shared.DryContact { SubnetID = 1, DeviceID = 50, LoopID = loop, Name = "Door" + loop }, servers.IP));
+                        ((Newtonsoft.Json.Linq.JArray)room["DeviceFilePathList"]).Add("Equipment_DryContact_1_50_0" + loop);
+                    }
+                    web.UploadString(gateway + "UploadRoom_Room1", room.ToString());
+                }
+            };
+            int messages;
+            List<RenvetoDevice> back = ThirdPartyRoundTrip(1, out messages, null, dryContact, hvac, roller, music).RoomsList.SelectMany(r => r.DevicesList).ToList();
+            RenvetoSimpleHVAC ac = Assert.Single(back.OfType<RenvetoSimpleHVAC>());
+            Assert.Equal(new[] { "Hall AC", "Bed AC" }, ac.sumACChnnels.Select(c => c.remark));
+            Assert.Equal("Hall AC", ac.remark);
+            Assert.Equal("Blind", Assert.Single(back.OfType<RenvetoSimpleCurtains>()).remark);
+            Assert.Equal("Radio", Assert.Single(back.OfType<RenvetoSimpleMusicModel>()).remark);
+            RenvetoSimpleButtons door = Assert.Single(back.OfType<RenvetoSimpleButtons>());
+            Assert.Equal(new[] { "Door1", "Door2" }, door.sumButtonDrys.Select(b => b.Remark));
+            Assert.Equal("Door1", door.remark);
+        }
+
+        /// <summary>
+        /// The SolbeVio host takes each marked channel with the type its row in the device list
+        /// shows: the lamp's own, not the music device's listed after it (a kind picked for it
+        /// in an earlier upload, which the project keeps).
+        /// </summary>
         [Fact]
         public void SolbeVioHostTakesTheMarkedChannels()
         {
+            RenvetoSimpleMusicModel music = new RenvetoSimpleMusicModel { bigType = 9, smallType = 0, subnetID = 1, deviceID = 31, remark = "Music" };
+            music.sumMusicModels.Add(new BasicRenvetoSimpleMusicModel { id = 1, remark = "Radio", curStatus = new byte[] { 0, 0xF8 },
+                bytIconType = (byte)SolbeVio.SolbeVioDeviceType.music });
             int messages;
-            ThirdPartyRoundTrip(2, out messages);
+            ThirdPartyRoundTrip(2, out messages, null, null, music);
             Assert.Equal(0, messages);
             // What the host keeps (its GET gives back the last upload).
             string kept;
             using (System.Net.WebClient web = new System.Net.WebClient())
                 kept = web.DownloadString("http://" + servers.IP + ":8080/uploadRenvetoDevices");
             Newtonsoft.Json.Linq.JArray devices = (Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(kept)["devices"];
-            Newtonsoft.Json.Linq.JToken lamp = devices.Single(d => (string)d["method"] == "common");
-            Assert.Equal("Lamp", (string)lamp["name"]);
+            Newtonsoft.Json.Linq.JToken lamp = devices.Single(d => (string)d["name"] == "Lamp");
+            Assert.Equal("common", (string)lamp["method"]);
+            Assert.Equal("light", (string)lamp["type"]);
+            Assert.Equal("music", (string)devices.Single(d => (string)d["name"] == "Radio")["type"]);
             Assert.Equal((1 << 16) + (30 << 8) + 2, (int)lamp["address"]);
             // The scenes go in the one special entry, each with its actions.
             Newtonsoft.Json.Linq.JToken scene = devices.Single(d => (string)d["method"] == "special")["properties"][0]["control"].Single();
