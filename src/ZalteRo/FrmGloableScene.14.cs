@@ -270,6 +270,10 @@ namespace ZalteRo
                             // though several rows point to it.
                             if (GloableScenSceneLeveleTmp.isSaveLevel)
                             {
+                                // The run time sent is the one the scene grid shows (the zone's scene list).
+                                GloableSceneList sceneShown = (pnlScenes.Controls[i] as UserChannel).GloableScenTmp.myGloableSceneList.Where(P => P.SubnetID == GloableScenSceneLeveleTmp.SubnetID
+                                                                               && P.DeviceID == GloableScenSceneLeveleTmp.DeviceID && P.SceneID == GloableScenSceneLeveleTmp.SceneID).FirstOrDefault();
+                                if (sceneShown != null) GloableScenSceneLeveleTmp.Time = sceneShown.SceneRuntime;
                                 // The array starts as a copy of the stored levels, so channels
                                 // without a row in the panel keep their last saved value.
                                 bytLevel = new Byte[GloableScenSceneLeveleTmp.LevelList.Count];

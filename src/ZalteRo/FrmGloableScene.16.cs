@@ -174,6 +174,9 @@ namespace ZalteRo
         {
             try
             {
+                // The run-time editor writes into the current row: it stays only over that row's run-time cell.
+                if (dgvScenes.CurrentRow == null || TimeTextTmp.Top != dgvScenes.GetCellDisplayRectangle(SceneRuntimeIndex, dgvScenes.CurrentRow.Index, true).Top)
+                    TimeTextTmp.Visible = false;
                 if (isLoadScene || isLoad) return;
                 if (GloableScenTmp == null || dgvScenes.CurrentRow == null || dgvScenes.RowCount == 0) return;
                 byte CurSceneID = Convert.ToByte(dgvScenes[0, dgvScenes.CurrentRow.Index].Value.ToString());
@@ -280,7 +283,11 @@ namespace ZalteRo
 
         private void dgvScenes_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
-            if (dgvScenes.RowCount == 0) RENVETOSysPF.DisposePanel(pnlScene2);
+            if (dgvScenes.RowCount == 0)
+            {
+                RENVETOSysPF.DisposePanel(pnlScene2);
+                TimeTextTmp.Visible = false;
+            }
         }
 
         /// <summary>Keeps the add-scene button at the right end of the remark column header.</summary>

@@ -279,6 +279,39 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void RunTimeTypedInTheSceneGridIsSavedAndItsEditorStaysWithItsCell()
+        {
+            // Scene 1 of a new zone of 1-10 (levels set first), its run time typed into the grid's editor.
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 60 });
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+            Call(frm, "dgvScenes_CellClick", scenes, new DataGridViewCellEventArgs(2, 1));
+            TimeText editor = Field<TimeText>(frm, "TimeTextTmp");
+            Assert.True(editor.Visible);
+            Field<TextBox>(editor, "sencond").Text = "30";
+            Assert.Equal("00:30", scenes[2, 1].Value);
+            using (AnswerOK())
+                Call(frm, "tsbSave_Click", null, EventArgs.Empty);
+            Pump(frm);
+
+            // Another scene chosen: the editor opened on scene 1 goes; one opened on scene 2 goes when another device is chosen.
+            scenes.CurrentCell = scenes[0, 2];
+            Pump(frm);
+            Assert.False(editor.Visible);
+            Call(frm, "dgvScenes_CellClick", scenes, new DataGridViewCellEventArgs(2, 2));
+            ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
+            devices.SelectedIndex = devices.Items.IndexOf("1-11\\");
+            Pump(frm);
+            Assert.False(editor.Visible);
+            frm.Close();
+
+            Dimmer read = new Dimmer { DevicestrIP = "" };
+            Assert.True(read.ReadZone(1, 10, 600));
+            Assert.True(read.ReadOneSceneInfo(1, 10, 600, 1, 1));
+            Assert.Equal(30, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).Time);
+        }
+
+        [Fact]
         public void SceneNamesAreSyncedUnderTheirOwnZoneAndDevice()
         {
             // "Dinner" in zone 1 of 1-10, "Night" in zone 2 of 1-11 (the device and zone left open).
