@@ -733,6 +733,15 @@ namespace ZalteRo
             return true;
         }
 
+        /// <summary>Writes the zone table in blocks, as ReadZone reads it.</summary>
+        public bool WriteZone(byte SubnetID, byte DeviceID, int DeviceType, byte[] zones)
+        {
+            this.SubnetID = SubnetID;
+            this.DeviceID = DeviceID;
+            this.DeviceType = DeviceType;
+            return WriteTable(WriteZoneTableCmd, new byte[0], zones);
+        }
+
         /// <summary>
         /// Reads one scene of a zone (levels and run time) into the zone's scene list, adding the
         /// scene when it is missing. False when the zone is unknown or the device does not answer.

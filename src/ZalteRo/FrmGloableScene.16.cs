@@ -345,7 +345,11 @@ namespace ZalteRo
                 if (zones != null && src.ChannelID >= 1 && src.ChannelID <= zones.Length)
                 {
                     zones[src.ChannelID - 1] = GloableScenTmp.ZoneID;
-                    if (!ZoneSceneCommands.WriteZoneTable(CurSubnetID, CurDeviceID, CurDeviceType, CurDevicestrIP, zones)) return;
+                    // A DMX writes its zone table in blocks, as it reads it (DMX.ReadZone).
+                    bool written = RenvetoDeviceBackupAndRestoreTmp is DMX
+                        ? (RenvetoDeviceBackupAndRestoreTmp as DMX).WriteZone(CurSubnetID, CurDeviceID, CurDeviceType, zones)
+                        : ZoneSceneCommands.WriteZoneTable(CurSubnetID, CurDeviceID, CurDeviceType, CurDevicestrIP, zones);
+                    if (!written) return;
                     if (!readZoneInfo(CurSubnetID, CurDeviceID)) return;
                 }
                 AddSceneChannel(src.ChannelID, CurSceneID);

@@ -13,7 +13,7 @@ namespace ZalteRo
     ///   channel remark  read 0xF00E [chn] -> [chn, 20 bytes]; write 0xF010 [chn, 20 bytes]
     ///                   (as MS04GenerationOneD reads and writes its channel names)
     ///   zone table      read 0xF012 [] -> one zone number per channel, channel 1 first;
-    ///                   write 0xF014 [the same] (as DMX writes its zone table)
+    ///                   write 0xF014 [the same] (a DMX reads and writes its own in blocks: DMX.ReadZone, WriteZone)
     ///   scene levels    read 0xF072 [zone, scene] -> [zone, scene, levels]; write 0xF074
     ///                   [zone, scene, levels] (the layout FrmGloableScene sends); the levels are
     ///                   those of the zone's channels in device channel order. 512-channel DMX

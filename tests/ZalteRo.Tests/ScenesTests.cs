@@ -262,15 +262,21 @@ namespace ZalteRo.Tests
             return Field<System.Windows.Forms.Panel>(frm, panel).Controls.OfType<UserChannel>().Single(c => c.ChannelID == channel);
         }
 
+        /// <summary>Save clicked (its question answered OK), its sends let run, the form closed.</summary>
+        static void SaveAndClose(FrmGloableScene frm)
+        {
+            using (AnswerOK())
+                Call(frm, "tsbSave_Click", null, EventArgs.Empty);
+            Pump(frm);
+            frm.Close();
+        }
+
         [Fact]
         public void SaveInTheZoneViewSendsTheSceneShown()
         {
             FrmGloableScene frm = NewZoneView();
             MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 60, 20 });
-            using (AnswerOK())
-                Call(frm, "tsbSave_Click", null, EventArgs.Empty);
-            Pump(frm);
-            frm.Close();
+            SaveAndClose(frm);
 
             Dimmer read = new Dimmer { DevicestrIP = "" };
             Assert.True(read.ReadZone(1, 10, 600));
@@ -392,12 +398,15 @@ namespace ZalteRo.Tests
             frm.Close();
         }
 
-        [Fact]
-        public void SceneAbove12AddedInTheDialogKeepsItsWholeRemark()
+        /// <summary>
+        /// DMX 3-40 (type 10, 48 channels, 99 scenes) as opened from the hub: online with its model,
+        /// no zones (its zone table, written in one block of 48 channels, cleared); the Global
+        /// Scenes form open in the zone view.
+        /// </summary>
+        static FrmGloableScene NewDmxZoneView()
         {
-            // DMX 3-40 (type 10, 99 scenes) as opened from the hub: online with its model, no zones.
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Assert.True(CsConst.mySends.AddBufToSndList(new byte[48], 0xF014, 3, 40, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 0, 48 }.Concat(new byte[48]).ToArray(), 0xF014, 3, 40, false, true, true, false, ""));
             CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 3, bytDev = 40, DeviceType = 10, intDIndex = 40, DevName = "3-40\\", strIP = "" } };
             CsConst.myDmxs = new List<DMX> { new DMX { DIndex = 40, DeviceType = 10, SubnetID = 3, DeviceID = 40, DevicestrIP = "" } };
             CsConst.myDmxs[0].ReadDefaultInfo();
@@ -406,6 +415,28 @@ namespace ZalteRo.Tests
             FrmGloableScene frm = new FrmGloableScene();
             frm.Show();
             Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty);
+            return frm;
+        }
+
+        [Fact]
+        public void ChannelDroppedIntoADmxZoneStaysThereWithItsLevel()
+        {
+            FrmGloableScene frm = NewDmxZoneView();
+            MakeScene(frm, "3-40\\", new byte[] { 1 }, new byte[] { 60 });
+            SaveAndClose(frm);
+
+            // Read back as the DMX reads its zones and scenes: channel 1 in zone 1, at 60 % (153 of 255) in scene 1.
+            DMX read = new DMX { DevicestrIP = "" };
+            Assert.True(read.ReadZone(3, 40, 10));
+            Assert.Equal(1, read.arayZoneChnInfo[0]);
+            Assert.True(read.ReadOneSceneInfo(3, 40, 10, 1, 1));
+            Assert.Equal(153, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).light[0]);
+        }
+
+        [Fact]
+        public void SceneAbove12AddedInTheDialogKeepsItsWholeRemark()
+        {
+            FrmGloableScene frm = NewDmxZoneView();
             MakeScene(frm, "3-40\\", new byte[] { 1 }, new byte[] { 50 });
             DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
 
