@@ -509,6 +509,33 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// The device's target view as FrmGloableScene hosts it when the device is chosen as a
+        /// target device, in the hub's mode (1, online editing), the one in which saving writes to
+        /// the device.
+        /// </summary>
+        static void OnDeviceControlView(object device, byte subnetID, byte deviceID, int deviceType, Action<UserControlDeviceControl> act)
+        {
+            CsConst.MyEditMode = 1;
+            using (Form host = new Form())
+            {
+                UserControlDeviceControl view = new UserControlDeviceControl(device, subnetID, deviceID, deviceType, "");
+                view.Dock = DockStyle.Fill;
+                host.Controls.Add(view);
+                host.Show();
+                act(view);
+            }
+        }
+
+        /// <summary>The view's Save clicked, its target grid emptied and its targets read again.</summary>
+        static void SaveAndReadTargetsAgain(UserControlDeviceControl view)
+        {
+            view.btnSave_Click(view.btnSave, null);
+            view.myTagetsView.dgvTarget.Rows.Clear();
+            view.dgvButton_SelectionChanged(view.dgvButton, null);
+            WaitForTargets(view, 1);
+        }
+
         [Fact]
         public void TargetEditedInTheDeviceControlViewIsSavedAndReadBack()
         {
@@ -520,27 +547,44 @@ namespace ZalteRo.Tests
             for (byte i = 1; i <= DeviceTypeList.GetMaxValueFromPublicModeGroup(250); i++) panel.PanelKey.Add(new RENVETOButton { ID = i, Mode = 1 });
             CsConst.myPanels = new List<Panel> { panel };
 
-            // As FrmGloableScene hosts it when the panel is chosen as a target device; the hub's
-            // mode (1, online editing) is the one in which saving writes to the device.
-            CsConst.MyEditMode = 1;
-            using (Form host = new Form())
+            OnDeviceControlView(panel, 1, 12, 250, view =>
             {
-                UserControlDeviceControl view = new UserControlDeviceControl(panel, 1, 12, 250, "");
-                view.Dock = DockStyle.Fill;
-                host.Controls.Add(view);
-                host.Show();
                 view.dgvButton_SelectionChanged(view.dgvButton, null);
                 WaitForTargets(view, 1);
                 DataGridView grid = view.myTagetsView.dgvTarget;
                 Assert.Equal("20", grid[2, 0].Value.ToString());
 
                 grid[2, 0].Value = "21";
-                view.btnSave_Click(view.btnSave, null);
-                grid.Rows.Clear();
-                view.dgvButton_SelectionChanged(view.dgvButton, null);
-                WaitForTargets(view, 1);
+                SaveAndReadTargetsAgain(view);
                 Assert.Equal("21", grid[2, 0].Value.ToString());
-            }
+            });
+        }
+
+        [Fact]
+        public void LogicTargetSavedInTheDeviceControlViewIsReadBackAsSaved()
+        {
+            // The logic module 4-5 (type 950) as added from the hub, its view's block 1 chosen.
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 4, bytDev = 5, DeviceType = 950, intDIndex = 5, DevName = "4-5\\", strIP = "" } };
+            CsConst.myLogics = new List<Logic>();
+            RENVETOSysPF.AddItsDefaultSettings(950, 5, "4-5\\", "", "");
+            Logic logic = CsConst.myLogics.Single();
+            for (int i = 0; i < logic.MyDesign.Length; i++) logic.MyDesign[i] = new Logic.LogicBlock();
+            OnDeviceControlView(logic, 4, 5, 950, view =>
+            {
+                Field<ComboBox>(view, "cbBlock").SelectedIndex = 0;
+                WaitForTargets(view, 1);
+
+                // Target 1 of table 1: scene 2 of zone 1 on 1-10, saved, then read again.
+                DataGridView grid = view.myTagetsView.dgvTarget;
+                Assert.Equal("Scene", grid[3, 0].Value.ToString());
+                grid[1, 0].Value = "1";
+                grid[2, 0].Value = "10";
+                grid[4, 0].Value = "1";
+                grid[5, 0].Value = "2";
+                SaveAndReadTargetsAgain(view);
+                Assert.Equal(new[] { "1", "10", "Scene" }, new[] { 1, 2, 3 }.Select(c => grid[c, 0].Value.ToString()).ToArray());
+            });
         }
     }
 }
