@@ -262,20 +262,59 @@ namespace ZalteRo.Tests
             return Field<System.Windows.Forms.Panel>(frm, panel).Controls.OfType<UserChannel>().Single(c => c.ChannelID == channel);
         }
 
+        /// <summary>Save clicked (its question answered OK), its sends let run, the form closed.</summary>
+        static void SaveAndClose(FrmGloableScene frm)
+        {
+            using (AnswerOK())
+                Call(frm, "tsbSave_Click", null, EventArgs.Empty);
+            Pump(frm);
+            frm.Close();
+        }
+
         [Fact]
         public void SaveInTheZoneViewSendsTheSceneShown()
         {
             FrmGloableScene frm = NewZoneView();
             MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 60, 20 });
-            using (AnswerOK())
-                Call(frm, "tsbSave_Click", null, EventArgs.Empty);
-            Pump(frm);
-            frm.Close();
+            SaveAndClose(frm);
 
             Dimmer read = new Dimmer { DevicestrIP = "" };
             Assert.True(read.ReadZone(1, 10, 600));
             Assert.True(read.ReadOneSceneInfo(1, 10, 600, 1, 1));
             Assert.Equal(new byte[] { 60, 20 }, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).light.Take(2).ToArray());
+        }
+
+        [Fact]
+        public void RunTimeTypedInTheSceneGridIsSavedAndItsEditorStaysWithItsCell()
+        {
+            // Scene 1 of a new zone of 1-10 (levels set first), its run time typed into the grid's editor.
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 60 });
+            DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
+            Call(frm, "dgvScenes_CellClick", scenes, new DataGridViewCellEventArgs(2, 1));
+            TimeText editor = Field<TimeText>(frm, "TimeTextTmp");
+            Assert.True(editor.Visible);
+            Field<TextBox>(editor, "sencond").Text = "30";
+            Assert.Equal("00:30", scenes[2, 1].Value);
+            using (AnswerOK())
+                Call(frm, "tsbSave_Click", null, EventArgs.Empty);
+            Pump(frm);
+
+            // Another scene chosen: the editor opened on scene 1 goes; one opened on scene 2 goes when another device is chosen.
+            scenes.CurrentCell = scenes[0, 2];
+            Pump(frm);
+            Assert.False(editor.Visible);
+            Call(frm, "dgvScenes_CellClick", scenes, new DataGridViewCellEventArgs(2, 2));
+            ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
+            devices.SelectedIndex = devices.Items.IndexOf("1-11\\");
+            Pump(frm);
+            Assert.False(editor.Visible);
+            frm.Close();
+
+            Dimmer read = new Dimmer { DevicestrIP = "" };
+            Assert.True(read.ReadZone(1, 10, 600));
+            Assert.True(read.ReadOneSceneInfo(1, 10, 600, 1, 1));
+            Assert.Equal(30, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).Time);
         }
 
         [Fact]
@@ -359,12 +398,15 @@ namespace ZalteRo.Tests
             frm.Close();
         }
 
-        [Fact]
-        public void SceneAbove12AddedInTheDialogKeepsItsWholeRemark()
+        /// <summary>
+        /// DMX 3-40 (type 10, 48 channels, 99 scenes) as opened from the hub: online with its model,
+        /// no zones (its zone table, written in one block of 48 channels, cleared); the Global
+        /// Scenes form open in the zone view.
+        /// </summary>
+        static FrmGloableScene NewDmxZoneView()
         {
-            // DMX 3-40 (type 10, 99 scenes) as opened from the hub: online with its model, no zones.
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Assert.True(CsConst.mySends.AddBufToSndList(new byte[48], 0xF014, 3, 40, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 0, 48 }.Concat(new byte[48]).ToArray(), 0xF014, 3, 40, false, true, true, false, ""));
             CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 3, bytDev = 40, DeviceType = 10, intDIndex = 40, DevName = "3-40\\", strIP = "" } };
             CsConst.myDmxs = new List<DMX> { new DMX { DIndex = 40, DeviceType = 10, SubnetID = 3, DeviceID = 40, DevicestrIP = "" } };
             CsConst.myDmxs[0].ReadDefaultInfo();
@@ -373,6 +415,28 @@ namespace ZalteRo.Tests
             FrmGloableScene frm = new FrmGloableScene();
             frm.Show();
             Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty);
+            return frm;
+        }
+
+        [Fact]
+        public void ChannelDroppedIntoADmxZoneStaysThereWithItsLevel()
+        {
+            FrmGloableScene frm = NewDmxZoneView();
+            MakeScene(frm, "3-40\\", new byte[] { 1 }, new byte[] { 60 });
+            SaveAndClose(frm);
+
+            // Read back as the DMX reads its zones and scenes: channel 1 in zone 1, at 60 % (153 of 255) in scene 1.
+            DMX read = new DMX { DevicestrIP = "" };
+            Assert.True(read.ReadZone(3, 40, 10));
+            Assert.Equal(1, read.arayZoneChnInfo[0]);
+            Assert.True(read.ReadOneSceneInfo(3, 40, 10, 1, 1));
+            Assert.Equal(153, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).light[0]);
+        }
+
+        [Fact]
+        public void SceneAbove12AddedInTheDialogKeepsItsWholeRemark()
+        {
+            FrmGloableScene frm = NewDmxZoneView();
             MakeScene(frm, "3-40\\", new byte[] { 1 }, new byte[] { 50 });
             DataGridView scenes = Field<DataGridView>(frm, "dgvScenes");
 
@@ -445,6 +509,33 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// The device's target view as FrmGloableScene hosts it when the device is chosen as a
+        /// target device, in the hub's mode (1, online editing), the one in which saving writes to
+        /// the device.
+        /// </summary>
+        static void OnDeviceControlView(object device, byte subnetID, byte deviceID, int deviceType, Action<UserControlDeviceControl> act)
+        {
+            CsConst.MyEditMode = 1;
+            using (Form host = new Form())
+            {
+                UserControlDeviceControl view = new UserControlDeviceControl(device, subnetID, deviceID, deviceType, "");
+                view.Dock = DockStyle.Fill;
+                host.Controls.Add(view);
+                host.Show();
+                act(view);
+            }
+        }
+
+        /// <summary>The view's Save clicked, its target grid emptied and its targets read again.</summary>
+        static void SaveAndReadTargetsAgain(UserControlDeviceControl view)
+        {
+            view.btnSave_Click(view.btnSave, null);
+            view.myTagetsView.dgvTarget.Rows.Clear();
+            view.dgvButton_SelectionChanged(view.dgvButton, null);
+            WaitForTargets(view, 1);
+        }
+
         [Fact]
         public void TargetEditedInTheDeviceControlViewIsSavedAndReadBack()
         {
@@ -456,27 +547,44 @@ namespace ZalteRo.Tests
             for (byte i = 1; i <= DeviceTypeList.GetMaxValueFromPublicModeGroup(250); i++) panel.PanelKey.Add(new RENVETOButton { ID = i, Mode = 1 });
             CsConst.myPanels = new List<Panel> { panel };
 
-            // As FrmGloableScene hosts it when the panel is chosen as a target device; the hub's
-            // mode (1, online editing) is the one in which saving writes to the device.
-            CsConst.MyEditMode = 1;
-            using (Form host = new Form())
+            OnDeviceControlView(panel, 1, 12, 250, view =>
             {
-                UserControlDeviceControl view = new UserControlDeviceControl(panel, 1, 12, 250, "");
-                view.Dock = DockStyle.Fill;
-                host.Controls.Add(view);
-                host.Show();
                 view.dgvButton_SelectionChanged(view.dgvButton, null);
                 WaitForTargets(view, 1);
                 DataGridView grid = view.myTagetsView.dgvTarget;
                 Assert.Equal("20", grid[2, 0].Value.ToString());
 
                 grid[2, 0].Value = "21";
-                view.btnSave_Click(view.btnSave, null);
-                grid.Rows.Clear();
-                view.dgvButton_SelectionChanged(view.dgvButton, null);
-                WaitForTargets(view, 1);
+                SaveAndReadTargetsAgain(view);
                 Assert.Equal("21", grid[2, 0].Value.ToString());
-            }
+            });
+        }
+
+        [Fact]
+        public void LogicTargetSavedInTheDeviceControlViewIsReadBackAsSaved()
+        {
+            // The logic module 4-5 (type 950) as added from the hub, its view's block 1 chosen.
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 4, bytDev = 5, DeviceType = 950, intDIndex = 5, DevName = "4-5\\", strIP = "" } };
+            CsConst.myLogics = new List<Logic>();
+            RENVETOSysPF.AddItsDefaultSettings(950, 5, "4-5\\", "", "");
+            Logic logic = CsConst.myLogics.Single();
+            for (int i = 0; i < logic.MyDesign.Length; i++) logic.MyDesign[i] = new Logic.LogicBlock();
+            OnDeviceControlView(logic, 4, 5, 950, view =>
+            {
+                Field<ComboBox>(view, "cbBlock").SelectedIndex = 0;
+                WaitForTargets(view, 1);
+
+                // Target 1 of table 1: scene 2 of zone 1 on 1-10, saved, then read again.
+                DataGridView grid = view.myTagetsView.dgvTarget;
+                Assert.Equal("Scene", grid[3, 0].Value.ToString());
+                grid[1, 0].Value = "1";
+                grid[2, 0].Value = "10";
+                grid[4, 0].Value = "1";
+                grid[5, 0].Value = "2";
+                SaveAndReadTargetsAgain(view);
+                Assert.Equal(new[] { "1", "10", "Scene" }, new[] { 1, 2, 3 }.Select(c => grid[c, 0].Value.ToString()).ToArray());
+            });
         }
     }
 }
