@@ -519,14 +519,12 @@ namespace ZalteRo
         {
             try
             {
-                // Only BMP files are offered here, but a background is saved to the panel only
-                // when the image's format is PNG.
-                string strFile = HDLPF.OpenFileDialog(@"BMP Image|*.bmp", "Add Icons");
+                string strFile = HDLPF.OpenFileDialog(@"PNG Image|*.png", "Add Icons");
                 if (strFile == null || strFile == "") return;
                 Image pic = Image.FromFile(strFile);
                 // In dgvBack the size is read from column 4 and the address from column 2. In
                 // dgvIcon these columns are the other way round.
-                string strRectWH = (sender as DataGridView)[4, dgvBack.CurrentRow.Index].Value.ToString();
+                string strRectWH = dgvBack[4, dgvBack.CurrentRow.Index].Value.ToString();
                 int WIndom = Convert.ToInt32(strRectWH.Split('*')[0].ToString());
                 int HIndom = Convert.ToInt32(strRectWH.Split('*')[1].ToString());
                 if (pic.Width != WIndom || pic.Height != HIndom)
@@ -535,6 +533,7 @@ namespace ZalteRo
                     return;
                 }
                 picMain.Image = pic;                
+                dgvBack[3, dgvBack.CurrentRow.Index].Value = pic;   // the picture the save takes for a background it has no entry of
 
                 long iAdd = Convert.ToInt64(dgvBack[2, dgvBack.CurrentRow.Index].Value.ToString());
                 if (SelectedPanel.myIconInfo != null)

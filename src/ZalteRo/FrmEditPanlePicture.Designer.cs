@@ -1337,7 +1337,7 @@ namespace ZalteRo
             this.picH80.Name = "picH80";
             this.picO80.Name = "picO80";
             this.tabFz.Name = "tabFz";
-            this.tabFz.Size = new System.Drawing.Size(440, 300);
+            this.tabFz.Size = new System.Drawing.Size(440, 540);
             this.cbFzIcon.Name = "cbFzIcon";
             this.cbLanguage.Name = "cbLanguage";
             this.lbLanguage.Name = "lbLanguage";
@@ -1765,6 +1765,8 @@ namespace ZalteRo
             this.pnlPic.Size = new System.Drawing.Size(80, 32);
             this.picCreat.Dock = DockStyle.Fill;
             this.picMain.Size = new System.Drawing.Size(320, 240);
+            this.picMain.Location = new System.Drawing.Point(0, 265);   // under the backgrounds it shows
+            this.picMain.BorderStyle = BorderStyle.FixedSingle;
             this.openFileDialog1.Filter = "BMP Image|*.bmp|JPEG Image|*.jpg|PNG Image|*.png";
             this.picMain.ContextMenuStrip = this.cmsSave;
             this.dgvFresh.ContextMenuStrip = this.cmsU;
@@ -2104,7 +2106,6 @@ namespace ZalteRo
             this.fltabColor.Controls.Add(this.cboMenu);
             this.fltabColor.Controls.Add(this.cbIcon);
             this.fltabColor.Controls.Add(this.PicMenu);
-            this.fltabColor.Controls.Add(this.picMain);
             this.fltabColor.Controls.Add(this.picIcon);
             this.fltabColor.Controls.Add(this.picTxt);
             this.fltabColor.Controls.Add(this.picTxtTmp);
@@ -2286,6 +2287,7 @@ namespace ZalteRo
             this.tabFz.Controls.Add(this.tabFz0);
             this.tabFz.Controls.Add(this.tabFz1);
             this.tabFz0.Controls.Add(this.dgvBack);   // the pages the colour DLP save reads: 0 backgrounds, 1 icons
+            this.tabFz0.Controls.Add(this.picMain);
             this.tabFz1.Controls.Add(this.dgvIcon);
             this.fltabkeluger.Controls.Add(this.cbKeluger);
             this.fltabkeluger.Controls.Add(this.dgvKeluger);

@@ -624,36 +624,42 @@ namespace ZalteRo.Tests
         [Fact]
         public void ColourDLPBackgroundPickedInThePictureEditorIsWrittenAndReadBack()
         {
-            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 36, DeviceType = 276, intDIndex = 36, strIP = "", DevName = "1-36\\Colour DLP" } };
             CsConst.myPanels = new List<Panel>();   // found on the hub: the editor makes its model
-            Panel panel;
-            byte[] written;
-            using (FrmEditPanlePicture frm = new FrmEditPanlePicture())
+            // A background picture (PNG, the panel's 320*240), its left half black.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "easy-back-" + Guid.NewGuid().ToString("N") + ".png");
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(320, 240))
             {
-                frm.Show();
-                Application.DoEvents();
-                DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
-                devices.CurrentCell = devices[0, 0];
-                devices[0, 0].Value = true;
-                panel = CsConst.myPanels.Single(p => p.DIndex == 36);
-                // Background 1 ticked and given a picture (as the background page's picture menu does).
-                DataGridView backs = Field<DataGridView>(frm, "dgvBack");
-                System.Drawing.Bitmap image = new System.Drawing.Bitmap(320, 240);
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
                 {
                     g.Clear(System.Drawing.Color.White);
                     g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, 160, 240);
                 }
-                backs[0, 0].Value = true;
-                backs[3, 0].Value = image;
-                Field<TabControl>(frm, "tabFz").SelectedIndex = 0;
-                MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-                click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
-                Panel.IconInfo background = panel.myIconInfo.Single(i => i.IconAddress == 2097152);
-                written = (byte[])background.ImageData.Clone();
-                background.ImageData = new byte[written.Length];
-                click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+                image.Save(file, System.Drawing.Imaging.ImageFormat.Png);
             }
+            Panel panel;
+            try
+            {
+                using (FrmEditPanlePicture frm = OpenPictureEditor(36, 276, "Colour DLP"))
+                {
+                    panel = CsConst.myPanels.Single(p => p.DIndex == 36);
+                    Field<TabControl>(frm, "tabFz").SelectedIndex = 0;
+                    Application.DoEvents();
+                    // Background 1 ticked, then its picture box (beside the list) double-clicked and the file chosen.
+                    DataGridView backs = Field<DataGridView>(frm, "dgvBack");
+                    backs.CurrentCell = backs[1, 0];
+                    backs[0, 0].Value = true;
+                    PictureBox picture = Field<PictureBox>(frm, "picMain");
+                    Assert.True(picture.Visible, "picture box on the backgrounds page");
+                    using (AnswerDialogs(file))
+                        typeof(FrmEditPanlePicture).GetMethod("picMain_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { picture, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                    MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
+                    Panel.IconInfo background = panel.myIconInfo.Single(i => i.IconAddress == 2097152);
+                    background.ImageData = new byte[background.ImageData.Length];
+                    click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+                }
+            }
+            finally { System.IO.File.Delete(file); }
             // The background read back from the panel is the picture given: its left half black.
             using (System.IO.MemoryStream stream = new System.IO.MemoryStream(panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData))
             using (System.Drawing.Bitmap back = new System.Drawing.Bitmap(stream))
