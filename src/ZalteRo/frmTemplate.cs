@@ -330,8 +330,9 @@ namespace ZalteRo
             try
             {
                 // A left press starts the drag with the grid itself as the data. DragEnter checks
-                // for that type.
-                if (e.Button == MouseButtons.Left)
+                // for that type. The second press of a double-click starts none: the drag would
+                // take its release, and the grid would see no double-click.
+                if (e.Button == MouseButtons.Left && e.Clicks == 1)
                 {
                     DataGridView dgv = (DataGridView)sender;
                     if (dgv == null)
@@ -423,11 +424,11 @@ namespace ZalteRo
                 if (e.ColumnIndex == 1)
                 {//手动点灯
                     int RowIndex = e.RowIndex;
-                    string sLbName = dgList[0, dgList.SelectedRows[RowIndex].Index].Value.ToString();
+                    string sLbName = dgList[0, RowIndex].Value.ToString();
                     byte iChannelId, bSubnetId, bDeviceId;
-                    iChannelId = Convert.ToByte(dgList[2, dgList.SelectedRows[RowIndex].Index].Value.ToString());
-                    bSubnetId = Convert.ToByte(dgList[3, dgList.SelectedRows[RowIndex].Index].Value.ToString());
-                    bDeviceId = Convert.ToByte(dgList[4, dgList.SelectedRows[RowIndex].Index].Value.ToString());
+                    iChannelId = Convert.ToByte(dgList[3, RowIndex].Value.ToString());
+                    bSubnetId = Convert.ToByte(dgList[4, RowIndex].Value.ToString());
+                    bDeviceId = Convert.ToByte(dgList[5, RowIndex].Value.ToString());
                     if (CsConst.MyEditMode == 1)//编辑模式
                     { 
                         byte[] b_Data = new byte[4];
@@ -438,6 +439,7 @@ namespace ZalteRo
                             b_Data[1] = (byte)100;
                         else
                             b_Data[1] = (byte)0;
+                        CsConst.mySends.AddBufToSndList(b_Data, 0x0031, bSubnetId, bDeviceId, false, false, false, false, "");
                         HDLUDP.TimeBetwnNext(20);
                     }
                     else

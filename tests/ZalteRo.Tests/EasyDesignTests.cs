@@ -177,6 +177,35 @@ namespace ZalteRo.Tests
             Assert.Equal("Spots", target.Hint);
         }
 
+        [Fact]
+        public void TemplateChannelIconDoubleClickedSendsTheChannelCommand()
+        {
+            // Channel 2 of the dimmer 1-11 at 60, as a channel control sets it.
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 2, 60, 0, 0 }, 0x0031, 1, 11, false, true, true, false, ""));
+            Dimmer dimmer = new Dimmer { DIndex = 1, DeviceName = "1-11\\Dimmer", DevicestrIP = "" };
+            dimmer.Chans = new List<Dimmer.Channel> { new Dimmer.Channel { ID = 1, Remark = "Hall" }, new Dimmer.Channel { ID = 2, Remark = "Spots" } };
+            CsConst.myDimmers = new List<Dimmer> { dimmer };
+            CsConst.myRelays = new List<Relay>();
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;   // online, as the hub's Tools menu opens it
+            try
+            {
+                using (frmTemplate frm = new frmTemplate())
+                {
+                    typeof(frmTemplate).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                    DataGridView dgv = Field<DataGridView>(frm, "dgList");
+                    dgv.ClearSelection();
+                    dgv.Rows[1].Selected = true;   // the second channel's icon double-clicked
+                    typeof(frmTemplate).GetMethod("dgList_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, 1) });
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+            // The dimmer's levels (0x0033): channel 2 set by the icon's command (level 0: the icon
+            // the rows show is never the list's picture the handler compares it with).
+            Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 11, false, true, true, false, ""));
+            Assert.Equal(0, CsConst.myReceiveTmp.myRevBuf[25 + 2]);
+        }
+
         /// <summary>All controls inside the control, at any depth.</summary>
         static List<Control> Descendants(Control parent)
         {
