@@ -738,6 +738,7 @@ namespace ZalteRo
                     if (dgvLighting.CurrentCell != null && dgvLighting.CurrentCell.IsInEditMode)
                     {
                        
+                            dgvLighting.EndEdit();   // the typed text into the cell, which the save reads
                             SaveRemark1(true, dgvLighting.CurrentRow.Index);
                             return true;
                     }
@@ -747,6 +748,7 @@ namespace ZalteRo
                     if (dgvRelay.CurrentCell != null && dgvRelay.CurrentCell.IsInEditMode)
                     {
                        
+                            dgvRelay.EndEdit();
                             SaveRemark1(true, dgvRelay.CurrentRow.Index);
                             return true;
                     }
@@ -756,6 +758,7 @@ namespace ZalteRo
                     if (dgvCurtain.CurrentCell != null && dgvCurtain.CurrentCell.IsInEditMode)
                     {
                         // save curtain remark
+                        dgvCurtain.EndEdit();
                         SaveRemark2(true, dgvCurtain.CurrentRow.Index);
                         return true;
                     }

@@ -294,6 +294,27 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void RemarkTypedAndEnteredIsTheOneTheDeviceHolds()
+        {
+            // What the dimmer 1-11 holds for channel 5 (the remark write 0xF010: number, then 20 bytes of text).
+            byte[] channel = new byte[21];
+            channel[0] = 5; HDLUDP.StringToByte("Old").CopyTo(channel, 1);
+            Assert.True(CsConst.mySends.AddBufToSndList(channel, 0xF010, 1, 11, false, true, true, false, ""));
+            using (FrmEasyDesign frm = OpenReadingRemarks())
+            {
+                // "Porch" typed into channel 5's remark cell, then Enter.
+                DataGridView lighting = Field<DataGridView>(frm, "dgvLighting");
+                lighting.CurrentCell = lighting[3, 4];
+                Assert.True(lighting.BeginEdit(true));
+                lighting.EditingControl.Text = "Porch";
+                object[] args = { new Message(), Keys.Return };
+                Assert.True((bool)typeof(FrmEasyDesign).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, args));
+            }
+            using (FrmEasyDesign frm = OpenReadingRemarks())
+                Assert.Equal("Porch", Field<DataGridView>(frm, "dgvLighting")[3, 4].Value);
+        }
+
+        [Fact]
         public void ExportToAPlainFileNameWritesTheWorkbook()
         {
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "easy-export-" + Guid.NewGuid().ToString("N"));
