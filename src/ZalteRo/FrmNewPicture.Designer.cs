@@ -197,21 +197,21 @@ namespace ZalteRo
             this.dgvAC.Columns.AddRange(new DataGridViewColumn[] { this.clAC1, this.clAC2, this.clAC3, this.clAC4, this.clAC5, this.clAC6 });
             this.cl5.Visible = this.cl6.Visible = this.cl7.Visible = false;
             FlowLayoutPanel flHead = new FlowLayoutPanel { Dock = DockStyle.Fill }; flHead.Controls.AddRange(new Control[] { this.lbType, this.lbPanletyleValue, this.cbPanelType, this.lbPage, this.cbPage, this.chbMain, this.chbRoom, this.btnUpload, this.label1 }); this.panel6.Controls.Add(flHead);
-            this.cl1.HeaderText = "cl1";
-            this.cl2.HeaderText = "cl2";
-            this.cl3.HeaderText = "cl3";
-            this.cl4.HeaderText = "cl4";
-            this.cl5.HeaderText = "cl5";
-            this.cl6.HeaderText = "cl6";
-            this.cl7.HeaderText = "cl7";
-            this.cl8.HeaderText = "cl8";
-            this.cl9.HeaderText = "cl9";
-            this.clAC1.HeaderText = "clAC1";
-            this.clAC2.HeaderText = "clAC2";
-            this.clAC3.HeaderText = "clAC3";
-            this.clAC4.HeaderText = "clAC4";
-            this.clAC5.HeaderText = "clAC5";
-            this.clAC6.HeaderText = "clAC6";
+            this.cl1.HeaderText = "Key";
+            this.cl2.HeaderText = "Icon";
+            this.cl3.HeaderText = "Arrow";
+            this.cl4.HeaderText = "Open";
+            this.cl5.HeaderText = "Icon address";
+            this.cl6.HeaderText = "Arrow address";
+            this.cl7.HeaderText = "Open address";
+            this.cl8.HeaderText = "Remark";
+            this.cl9.HeaderText = "Style";
+            this.clAC1.HeaderText = "No.";
+            this.clAC2.HeaderText = "Width";
+            this.clAC3.HeaderText = "Height";
+            this.clAC4.HeaderText = "Upload";
+            this.clAC5.HeaderText = "Picture";
+            this.clAC6.HeaderText = "Address";
             // A docked container lays out its last-added child first: each Fill child is added
             // before the children docked at its sides. The head controls stay in flHead.
             this.Controls.Add(this.panel1);

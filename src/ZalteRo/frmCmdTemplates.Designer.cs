@@ -150,16 +150,16 @@ namespace ZalteRo
             // 
             this.txtName.Location = new System.Drawing.Point(51, 4);
             this.txtName.Name = "txtName";
-            this.txtName.Size = new System.Drawing.Size(149, 24);
+            this.txtName.Size = new System.Drawing.Size(90, 24);
             this.txtName.TabIndex = 0;
             this.txtName.Text = "Unname";
             this.txtName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtName_KeyPress);
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(202, 3);
+            this.button1.Location = new System.Drawing.Point(143, 3);
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(58, 24);
+            this.button1.Size = new System.Drawing.Size(117, 24);
             this.button1.TabIndex = 1;
             this.button1.Text = "New templates";
             this.button1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -294,9 +294,9 @@ namespace ZalteRo
             // btnModify
             // 
             this.btnModify.AllowDrop = true;
-            this.btnModify.Location = new System.Drawing.Point(202, 30);
+            this.btnModify.Location = new System.Drawing.Point(143, 30);
             this.btnModify.Name = "btnModify";
-            this.btnModify.Size = new System.Drawing.Size(58, 24);
+            this.btnModify.Size = new System.Drawing.Size(117, 24);
             this.btnModify.TabIndex = 3;
             this.btnModify.Text = "Modify";
             this.btnModify.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -307,7 +307,7 @@ namespace ZalteRo
             // 
             this.txtModify.Location = new System.Drawing.Point(51, 29);
             this.txtModify.Name = "txtModify";
-            this.txtModify.Size = new System.Drawing.Size(149, 24);
+            this.txtModify.Size = new System.Drawing.Size(90, 24);
             this.txtModify.TabIndex = 2;
             this.txtModify.Text = "Unname";
             // 

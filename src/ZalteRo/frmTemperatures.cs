@@ -535,7 +535,7 @@ namespace ZalteRo
             this.Controls.Add(this.dgTemperature);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmTemperatures";
-            this.Text = "frmTemplate";
+            this.Text = "Temperatures";
             this.Load += new System.EventHandler(this.frmTemplate_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgTemperature)).EndInit();

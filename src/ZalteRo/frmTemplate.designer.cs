@@ -220,7 +220,7 @@ namespace ZalteRo
             this.Controls.Add(this.panIcon);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmTemplate";
-            this.Text = "frmTemplate";
+            this.Text = "Templates";
             this.Load += new System.EventHandler(this.frmTemplate_Load);
             this.panIcon.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
