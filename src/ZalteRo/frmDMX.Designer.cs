@@ -231,6 +231,7 @@ namespace ZalteRo
             tp1.Controls.Add(pnlChnTop);
 
             // ---- zone page
+            tabZone.Size = new Size(892, 574);   // its size in the form before its anchored controls are placed
             tvZone = new TreeView();
             tvZone.Location = new Point(10, 45); tvZone.Size = new Size(330, 480);
             tvZone.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;

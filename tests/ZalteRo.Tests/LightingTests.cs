@@ -838,6 +838,26 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// The Zones tab as the hub shows it: the free list's tick column and the "Delete zone"
+        /// button lie inside the window, so a channel can be ticked and a zone deleted by hand.
+        /// </summary>
+        [Fact]
+        public void DmxZonesTabLiesInsideItsWindow()
+        {
+            OnDmxZonesTab(NewDmx(4016), frm =>
+            {
+                Application.DoEvents();
+                Form host = frm.ParentForm;
+                DataGridView free = Field<DataGridView>(frm, "dgvZoneChn1");
+                Button delete = Field<Button>(frm, "button2");
+                System.Drawing.Rectangle tick = host.RectangleToClient(free.RectangleToScreen(free.GetColumnDisplayRectangle(2, false)));
+                System.Drawing.Rectangle button = host.RectangleToClient(delete.RectangleToScreen(delete.ClientRectangle));
+                Assert.True(host.ClientRectangle.Contains(tick), "tick column at " + tick + ", outside " + host.ClientSize);
+                Assert.True(host.ClientRectangle.Contains(button), "Delete zone at " + button + ", outside " + host.ClientSize);
+            });
+        }
+
         [Fact]
         public void DmxSequenceAddedToTheChosenZone()
         {
