@@ -518,7 +518,7 @@ namespace ZalteRo
             // 
             this.btnEliminate.Location = new System.Drawing.Point(78, 2);
             this.btnEliminate.Name = "btnEliminate";
-            this.btnEliminate.Size = new System.Drawing.Size(172, 23);
+            this.btnEliminate.Size = new System.Drawing.Size(200, 23);
             this.btnEliminate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnEliminate.TabIndex = 25;
             this.btnEliminate.Text = "Eliminate the bottom noise";
