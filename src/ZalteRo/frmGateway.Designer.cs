@@ -561,6 +561,8 @@ namespace ZalteRo
             this.btnSaveSysTime.Name = "btnSaveSysTime";
             this.btnSaveSysTime.Size = new System.Drawing.Size(81, 27);
             this.btnSaveSysTime.TabIndex = 114;
+            this.btnSaveSysTime.Text = "Save";
+            this.btnSaveSysTime.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSaveSysTime.UseVisualStyleBackColor = false;
             this.btnSaveSysTime.Click += new System.EventHandler(this.btnSaveSysTime_Click);
             // 
@@ -574,6 +576,8 @@ namespace ZalteRo
             this.btnReadSysTime.Name = "btnReadSysTime";
             this.btnReadSysTime.Size = new System.Drawing.Size(80, 27);
             this.btnReadSysTime.TabIndex = 113;
+            this.btnReadSysTime.Text = "Read";
+            this.btnReadSysTime.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnReadSysTime.UseVisualStyleBackColor = false;
             this.btnReadSysTime.Click += new System.EventHandler(this.btnReadSysTime_Click);
             // 
@@ -773,6 +777,8 @@ namespace ZalteRo
             this.btnRead.Name = "btnRead";
             this.btnRead.Size = new System.Drawing.Size(70, 24);
             this.btnRead.TabIndex = 127;
+            this.btnRead.Text = "Read";
+            this.btnRead.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRead.UseVisualStyleBackColor = false;
             this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
             // 
@@ -784,6 +790,8 @@ namespace ZalteRo
             this.btnModify.Name = "btnModify";
             this.btnModify.Size = new System.Drawing.Size(70, 24);
             this.btnModify.TabIndex = 126;
+            this.btnModify.Text = "Save";
+            this.btnModify.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnModify.UseVisualStyleBackColor = false;
             this.btnModify.Click += new System.EventHandler(this.btnModify_Click);
             // 
@@ -2217,6 +2225,7 @@ namespace ZalteRo
             this.btnRefresh.Size = new System.Drawing.Size(127, 24);
             this.btnRefresh.TabIndex = 29;
             this.btnRefresh.Tag = "0";
+            this.btnRefresh.Text = "Read";
             this.btnRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRefresh.UseVisualStyleBackColor = false;
             this.btnRefresh.Click += new System.EventHandler(this.btnGetAllDeviceList_Click);
@@ -2245,6 +2254,7 @@ namespace ZalteRo
             this.btnUpload.Size = new System.Drawing.Size(140, 25);
             this.btnUpload.TabIndex = 27;
             this.btnUpload.Tag = "1";
+            this.btnUpload.Text = "Save";
             this.btnUpload.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnUpload.UseVisualStyleBackColor = false;
             this.btnUpload.Click += new System.EventHandler(this.btnImport_Click);
