@@ -61,9 +61,10 @@ namespace ZalteRo
                 // Reassigns the shared list in ZoneID order, so every other reader of it sees this
                 // order too.
                 CsConst.myGloableScene = CsConst.myGloableScene.OrderBy(P => P.ZoneID).ToList();
+                // A zone number is shared by every device that has it: each of them has its remark entry.
                 List<GloableScen> myGloableSceneX = CsConst.myGloableScene.Where(P =>
-                    P.DeviceID == bytDeviceID
-                    && P.SubnetID == bytSubnetID).ToList();
+                    P.myZoneRemarkList.Any(R => R.DeviceID == bytDeviceID
+                    && R.SubnetID == bytSubnetID)).ToList();
                 UserZoneID UserZoneIDtemp;
                 RENVETOSysPF.DisposePanel(pnlZone2);
                 // Controls are added in reverse with top docking. The docking layout depends on

@@ -383,6 +383,30 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ZoneNumberOfTwoDevicesIsListedUnderEachWhenReopened()
+        {
+            // Zone 1 made on 1-10 and on 1-11 and saved; the project's global scenes opened again, as after a restart.
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 60 });
+            MakeScene(frm, "1-11\\", new byte[] { 3 }, new byte[] { 40 });
+            SaveAndClose(frm);
+            CsConst.myGloableScene = new List<GloableScen>();
+            frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty);
+            ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice");
+            foreach (string device in new[] { "1-10\\", "1-11\\" })
+            {
+                devices.SelectedIndex = devices.Items.IndexOf(device);
+                Pump(frm);
+                UserZoneID zone = Field<System.Windows.Forms.Panel>(frm, "pnlZone2").Controls.OfType<UserZoneID>().Single();
+                Assert.Equal(1, zone.ZoneID);
+                Assert.Equal("Hall", zone.strZoneRemark);
+            }
+            frm.Close();
+        }
+
+        [Fact]
         public void ChannelListHidesOnlyTheChannelsOfTheOpenScene()
         {
             FrmGloableScene frm = NewZoneView();
