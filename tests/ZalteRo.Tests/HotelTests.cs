@@ -914,22 +914,28 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// Room host with 120 dry contacts (1-63), dry-contact page: reflags set on contacts of both
-        /// halves (2 and 62, 100) are saved and come back with Read (the halves are written and read
-        /// apart, the second after 0xF1).
+        /// halves (2 and 62, 100), and modes, enables and LED levels set on contacts 1, 2, 61 and 62,
+        /// are saved and come back with Read (each table is written and read in halves, the second
+        /// after 0xF1).
         /// </summary>
         [Fact]
-        public void Room120ContactReflagsSavedAreReadBack()
+        public void Room120ContactTablesSavedAreReadBack()
         {
             OnRoomHost(63, 3524, (frm, host, page) =>
             {
                 page("tabDry");
                 DataGridView keys = Member<DataGridView>(frm, "dgvKey");
                 Assert.Equal(120, keys.RowCount);
+                object mode = Member<DataGridViewComboBoxColumn>(frm, "clK3").Items[4];
+                int[] rows = { 0, 1, 60, 61 };
                 foreach (int row in new[] { 1, 61, 99 }) Edit(keys, 4, row, true);
+                foreach (int row in rows) { Edit(keys, 2, row, mode); Edit(keys, 3, row, true); Edit(keys, 8, row, (row + 10).ToString()); }
                 Call(frm, "btnUpload_Click", null, EventArgs.Empty);
-                foreach (MS04Key key in host.MSKeys) key.bytReflag = 0;
+                foreach (MS04Key key in host.MSKeys) key.bytReflag = key.bytEnable = key.Mode = key.InputOrOutputLevel = 0;
                 Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { 1, 61, 99 }, host.MSKeys.Select((k, i) => k.bytReflag == 1 ? i : -1).Where(i => i >= 0));
+                Assert.Equal(rows, host.MSKeys.Select((k, i) => k.bytEnable == 1 ? i : -1).Where(i => i >= 0));
+                Assert.Equal(rows.Select(r => new[] { mode, true, (r + 10).ToString() }), rows.Select(r => new[] { keys[2, r].Value, keys[3, r].Value, keys[8, r].Value.ToString() }));
                 Assert.Equal(true, keys[4, 61].Value);
             });
         }
