@@ -344,6 +344,8 @@ namespace ZalteRo
             this.btnUpdateA.Name = "btnUpdateA";
             this.btnUpdateA.Size = new System.Drawing.Size(120, 24);
             this.btnUpdateA.TabIndex = 141;
+            this.btnUpdateA.Text = "Update";
+            this.btnUpdateA.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnUpdateA.UseVisualStyleBackColor = true;
             this.btnUpdateA.Click += new System.EventHandler(this.btnUpdateA_Click);
             // 

@@ -111,6 +111,7 @@ namespace ZalteRo
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(138, 28);
             this.btnRefresh.TabIndex = 6;
+            this.btnRefresh.Text = "Read";
             this.btnRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRefresh.UseVisualStyleBackColor = true;
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
@@ -134,6 +135,7 @@ namespace ZalteRo
             this.btnSaveKey.Name = "btnSaveKey";
             this.btnSaveKey.Size = new System.Drawing.Size(138, 28);
             this.btnSaveKey.TabIndex = 0;
+            this.btnSaveKey.Text = "Save";
             this.btnSaveKey.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSaveKey.UseVisualStyleBackColor = true;
             this.btnSaveKey.Click += new System.EventHandler(this.btnSaveKey_Click);

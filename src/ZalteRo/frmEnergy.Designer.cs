@@ -54,6 +54,7 @@ namespace ZalteRo
             this.btnRefreshPage1.Name = "btnRefreshPage1";
             this.btnRefreshPage1.Size = new System.Drawing.Size(140, 32);
             this.btnRefreshPage1.TabIndex = 19;
+            this.btnRefreshPage1.Text = "Read";
             this.btnRefreshPage1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRefreshPage1.UseVisualStyleBackColor = true;
             this.btnRefreshPage1.Click += new System.EventHandler(this.btnRefreshPage1_Click);
@@ -76,6 +77,7 @@ namespace ZalteRo
             this.btnSavePage1.Name = "btnSavePage1";
             this.btnSavePage1.Size = new System.Drawing.Size(140, 32);
             this.btnSavePage1.TabIndex = 17;
+            this.btnSavePage1.Text = "Save";
             this.btnSavePage1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSavePage1.UseVisualStyleBackColor = true;
             this.btnSavePage1.Click += new System.EventHandler(this.btnSavePage1_Click);
