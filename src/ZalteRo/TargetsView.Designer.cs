@@ -48,6 +48,7 @@ namespace ZalteRo
             this.dgvTarget.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvTarget.Name = "dgvTarget";
             this.dgvTarget.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTarget_CellClick);
+            this.dgvTarget.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTarget_CellValueChanged);
             this.dgvTarget.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgvTarget_Scroll);
             this.cbControlType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbControlType.SelectedIndexChanged += new System.EventHandler(this.cbControlType_SelectedIndexChanged);

@@ -217,20 +217,37 @@ namespace ZalteRo
         public System.Collections.Generic.List<UVCMD.ControlTargets> GetTargets()
         {
             System.Collections.Generic.List<UVCMD.ControlTargets> result = new System.Collections.Generic.List<UVCMD.ControlTargets>();
-            for (int i = 0; i < dgvTarget.RowCount; i++)
-            {
-                UVCMD.ControlTargets t = new UVCMD.ControlTargets();
-                t.ID = CellByte(0, i);
-                t.SubnetID = CellByte(1, i);
-                t.DeviceID = CellByte(2, i);
-                t.Type = (byte)RENVETOSysPF.getIDFromControlTypeString(Convert.ToString(dgvTarget[3, i].Value));
-                t.Param1 = CellByte(4, i);
-                t.Param2 = CellByte(5, i);
-                t.Param3 = CellByte(6, i);
-                t.Param4 = CellByte(7, i);
-                result.Add(t);
-            }
+            for (int i = 0; i < dgvTarget.RowCount; i++) result.Add(RowTarget(i));
             return result;
+        }
+
+        private UVCMD.ControlTargets RowTarget(int i)
+        {
+            UVCMD.ControlTargets t = new UVCMD.ControlTargets();
+            t.ID = CellByte(0, i);
+            t.SubnetID = CellByte(1, i);
+            t.DeviceID = CellByte(2, i);
+            t.Type = (byte)RENVETOSysPF.getIDFromControlTypeString(Convert.ToString(dgvTarget[3, i].Value));
+            t.Param1 = CellByte(4, i);
+            t.Param2 = CellByte(5, i);
+            t.Param3 = CellByte(6, i);
+            t.Param4 = CellByte(7, i);
+            return t;
+        }
+
+        /// <summary>
+        /// For an energy meter's alarm (iAlarmType of ChannelInfo): an edited row goes into that
+        /// alarm's target list, marked for saving. The host fills the grid with isLoadFinshed cleared.
+        /// </summary>
+        private void dgvTarget_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            EnergyModule em = MyObject as EnergyModule;
+            EnergyModule.ChannelInfo channel = ChannelInfo as EnergyModule.ChannelInfo;
+            if (em == null || channel == null || !em.isLoadFinshed || e.RowIndex < 0) return;
+            var targets = new[] { channel.OverCurrentTarget, channel.OverLoadTarget, channel.OverVTarget, channel.LowVTarget }[iAlarmType];
+            if (e.RowIndex >= targets.Count) return;
+            targets[e.RowIndex].cmdTarget = RowTarget(e.RowIndex);
+            targets[e.RowIndex].isSaveAlarmTarget = true;
         }
 
         private byte CellByte(int col, int row)

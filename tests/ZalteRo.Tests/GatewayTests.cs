@@ -552,6 +552,42 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void EnergyModuleAlarmTargetEditedIsSavedAndReadBack()
+        {
+            // Local channel 1 enabled (the channel enable read 0x3593).
+            bus.HoldOn(3, 3, 0x3593, 1);
+            OnHubForm("3-3\\Energy module", 4700, 1374, frm =>
+            {
+                MethodInfo page = frm.GetType().GetMethod("temp_UserControlClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                Func<TargetsView> overload = () =>
+                {
+                    // The overload column (10) of channel 1 clicked: its 20 targets shown.
+                    UserControlEnergyParamSetting setting = ((System.Windows.Forms.Panel)Member(frm, "p3")).Controls.OfType<UserControlEnergyParamSetting>().Single();
+                    DataGridView channels = (DataGridView)Member(setting, "dgvChannel");
+                    channels.CurrentCell = channels[10, 0];
+                    setting.GetType().GetMethod("dgvChannel_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setting, new object[] { channels, new DataGridViewCellEventArgs(10, 0) });
+                    return ((System.Windows.Forms.Panel)Member(frm, "plTarget")).Controls.OfType<TargetsView>().Single();
+                };
+                page.Invoke(frm, new object[] { 1, EventArgs.Empty });
+                TargetsView view = overload();
+                DataGridView grid = view.dgvTarget;
+                grid.CurrentCell = grid[1, 2];
+                view.dgvTarget_CellClick(grid, new DataGridViewCellEventArgs(1, 2));
+                ((TextBox)Member(view, "txtSub")).Text = "1";
+                ((TextBox)Member(view, "txtDev")).Text = "10";
+                view.cbControlType.SelectedIndex = 1;
+                string type = view.cbControlType.Text;
+                grid[4, 2].Value = "5";
+                Call(frm, "btnSavePage1_Click");
+
+                Call(frm, "btnRefreshPage1_Click");
+                grid = overload().dgvTarget;
+                Assert.Equal(new[] { "1", "10", type, "5" }, new[] { 1, 2, 3, 4 }.Select(c => grid[c, 2].Value.ToString()));
+                Assert.Equal("0", grid[2, 1].Value.ToString());
+            });
+        }
+
+        [Fact]
         public void ElectricMeterLogicTrueTargetsAreSavedAndReadBack()
         {
             OnHubForm("3-4\\Electric meter", 895, 1375, frm =>
