@@ -794,7 +794,8 @@ namespace ZalteRo
                     gridValueTable[e.ColumnIndex, e.RowIndex].Value = "0";
 
                 // Range-checks the edited column-1 value to 0..255 and writes it back as an int,
-                // once per selected row.
+                // once per selected row, only where it differs: Mono raises CellValueChanged for
+                // every write, so writing the same value again would call this handler endlessly.
                 for (int i = 0; i < gridValueTable.SelectedRows.Count; i++)
                 {
                     string strValue = "";
@@ -802,7 +803,9 @@ namespace ZalteRo
                     {
                         case 1:
                             strValue = gridValueTable[e.ColumnIndex, gridValueTable.SelectedRows[i].Index].Value.ToString();
-                            gridValueTable[1, gridValueTable.SelectedRows[i].Index].Value = int.Parse(HDLPF.IsNumStringMode(strValue, 0, 255));
+                            int intValue = int.Parse(HDLPF.IsNumStringMode(strValue, 0, 255));
+                            if (!intValue.Equals(gridValueTable[1, gridValueTable.SelectedRows[i].Index].Value))
+                                gridValueTable[1, gridValueTable.SelectedRows[i].Index].Value = intValue;
                             break;
                     }
                 }

@@ -799,6 +799,37 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// A value typed into the dimming profile's table (after a preset filled it) is kept as the
+        /// table shows it and saved; Mono raises the cell-change handler for its own write back.
+        /// </summary>
+        [Fact]
+        public void DmxDimmingProfileValueTypedIsSaved()
+        {
+            DMX dmx = NewDmx(4014);
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-40\\DMX", 10, 4014))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabDimmimgProfile");
+                Field<ComboBox>(frm, "cboDimmingProfile").SelectedIndex = 1;
+                Field<ComboBox>(frm, "cboFunction").SelectedIndex = 1;
+                DataGridView table = Field<DataGridView>(frm, "gridValueTable");
+                // The handler's write back raises the change again under Mono: it must stop there, not
+                // call itself until the stack overflows (which ended the program).
+                int changes = 0;
+                table.CellValueChanged += (o, a) => changes++;
+                TypeIntoCell(table, 1, 2, "200");
+                Assert.InRange(changes, 1, 2);
+                Assert.Equal(200, table[1, 2].Value);
+                Call(frm, "btnSave4_Click");
+            }
+            dmx.DimProFile2[2] = 0;
+            Run(0, Request(3, 40, 10, 7, 4014, 2, 0, 0));
+            Assert.Equal(200, dmx.DimProFile2[2]);
+        }
+
         [Fact]
         public void DryContactEnableLockAndDelaysSavedAndReadBack()
         {
