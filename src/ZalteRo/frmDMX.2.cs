@@ -414,6 +414,9 @@ namespace ZalteRo
                 if ((e.RowIndex < 0) || (e.ColumnIndex < 0)) return;
                 if (cmbSequenceChooseZone.SelectedIndex < 0) return;
 
+                // Mono raises DgvSeries_CellValueChanged for the rows added below, which would copy
+                // each into the selected row 0 and its step: the fill runs under isRead.
+                isRead = true;
                 DgvSeries.Rows.Clear();
 
                 DMX.Area area = oDMX.Areas[cmbSequenceChooseZone.SelectedIndex];
@@ -488,6 +491,7 @@ namespace ZalteRo
             catch
             {
             }
+            isRead = false;
         }
         /// <summary>
         /// Writes the sequence remark, mode, repeat count, step count or exit choice back to the

@@ -830,6 +830,32 @@ namespace ZalteRo.Tests
             Assert.Equal(200, dmx.DimProFile2[2]);
         }
 
+        /// <summary>
+        /// Showing a sequence's steps fills the steps grid; Mono raises its cell-change handler for
+        /// each row added, which must not copy the rows into step 1.
+        /// </summary>
+        [Fact]
+        public void DmxSequenceStepsShownAsRead()
+        {
+            DMX dmx = NewDmx(4015);
+            List<DMX.Scene> scenes = Enumerable.Range(1, 12).Select(i => new DMX.Scene { ID = (byte)i, Remark = "S" + i, light = new List<byte>(new byte[48]) }).ToList();
+            // As restored from the device: steps 1..12 run scenes 1..12.
+            DMX.Sequence chase = new DMX.Sequence { ID = 1, Remark = "Chase", Mode = 3, Steps = 12, SceneIDs = Enumerable.Range(1, 12).ToList(),
+                RunTimeH = Enumerable.Repeat((byte)0, 12).ToList(), RunTimeL = Enumerable.Repeat((byte)10, 12).ToList(), isSaveStepList = Enumerable.Repeat(false, 12).ToList() };
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = scenes, Seq = new List<DMX.Sequence> { chase } });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView steps = Field<DataGridView>(frm, "DgvSeries");
+                steps.Rows[0].Selected = true;
+                frm.GetType().GetMethod("dgvSequence_CellClick", Any).Invoke(frm, new object[] { Field<DataGridView>(frm, "dgvSequence"), new DataGridViewCellEventArgs(0, 0) });
+                Assert.Equal(12, steps.RowCount);
+                Assert.Equal(new[] { "1-S1", "12-S12" }, new[] { steps[1, 0].Value, steps[1, 11].Value });
+                Assert.Equal(Enumerable.Range(1, 12), chase.SceneIDs);
+            }
+        }
+
         [Fact]
         public void DryContactEnableLockAndDelaysSavedAndReadBack()
         {
