@@ -14,8 +14,8 @@ namespace ZalteRo
     /// FalseTargets). Save puts the grid's targets there; a model that reads and saves them on its
     /// own (ReadTrueTargets / SaveTrueTargets ..., or MSPUBRF's ReadButtonRemarkAndCMDFromDevice /
     /// UploadButtonRemarkAndCMDToDevice: true targets in slots 1-8, false ones in 9-16; the
-    /// meter's ReadTargets / SaveTargets) is also asked
-    /// to do so on a direct connection.
+    /// meter's ReadTargets / SaveTargets; the wind/rain sensor's ReadLogicTargets /
+    /// SaveLogicTargets) is also asked to do so on a direct connection.
     /// </summary>
     public partial class FrmTargetFor12In1 : Form
     {
@@ -110,6 +110,13 @@ namespace ZalteRo
             {
                 if (strPrefix == "Save") return oMeter.SaveTargets(SubnetID, DeviceID, DeviceType, (DigitalElectricMeterData.LogicInfo)myHolder, Type);
                 return oMeter.ReadTargets(SubnetID, DeviceID, DeviceType, (DigitalElectricMeterData.LogicInfo)myHolder, Type);
+            }
+            MSW oWindRain = myDevice as MSW;
+            if (oWindRain != null && myHolder != null)
+            {
+                byte bytBlock = (byte)(oWindRain.logic.IndexOf((MSW.Logic)myHolder) + 1);
+                if (strPrefix == "Save") return oWindRain.SaveLogicTargets(SubnetID, DeviceID, bytBlock, Type);
+                return oWindRain.ReadLogicTargets(SubnetID, DeviceID, bytBlock, Type);
             }
             if (myHolder == null || myHolder == myDevice) return true;
             string name = strPrefix + (Type == 0 ? "TrueTargets" : "FalseTargets");

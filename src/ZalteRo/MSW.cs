@@ -693,16 +693,7 @@ namespace ZalteRo
                                 arrys[1] = (byte)(j + 1);
                                 if (CsConst.mySends.AddBufToSndList(arrys, 0xE000, subnetID, deviceID, false, true, true, false, DevicestrIP))
                                 {
-                                    UVCMD.ControlTargets ct = new UVCMD.ControlTargets();
-                                    ct.ID = Convert.ToByte(j + 1);
-                                    ct.Type = CsConst.myReceiveTmp.myRevBuf[28];
-                                    ct.SubnetID = CsConst.myReceiveTmp.myRevBuf[29];
-                                    ct.DeviceID = CsConst.myReceiveTmp.myRevBuf[30];
-                                    ct.Param1 = CsConst.myReceiveTmp.myRevBuf[31];
-                                    ct.Param2 = CsConst.myReceiveTmp.myRevBuf[32];
-                                    ct.Param3 = CsConst.myReceiveTmp.myRevBuf[33];
-                                    ct.Param4 = CsConst.myReceiveTmp.myRevBuf[34];
-                                    Lg.SetUp.Add(ct);
+                                    Lg.SetUp.Add(LogicTargetOfReply(Convert.ToByte(j + 1)));
                                     HDLUDP.TimeBetwnNext(20);
                                 }
                                 else
@@ -723,16 +714,7 @@ namespace ZalteRo
                                 arrys[1] = Convert.ToByte(j + 1);
                                 if (CsConst.mySends.AddBufToSndList(arrys, 0xE000, subnetID, deviceID, false, true, true, false, DevicestrIP))
                                 {
-                                    UVCMD.ControlTargets ct = new UVCMD.ControlTargets();
-                                    ct.ID = Convert.ToByte(j + 1);
-                                    ct.Type = CsConst.myReceiveTmp.myRevBuf[28];
-                                    ct.SubnetID = CsConst.myReceiveTmp.myRevBuf[29];
-                                    ct.DeviceID = CsConst.myReceiveTmp.myRevBuf[30];
-                                    ct.Param1 = CsConst.myReceiveTmp.myRevBuf[31];
-                                    ct.Param2 = CsConst.myReceiveTmp.myRevBuf[32];
-                                    ct.Param3 = CsConst.myReceiveTmp.myRevBuf[33];
-                                    ct.Param4 = CsConst.myReceiveTmp.myRevBuf[34];
-                                    Lg.NoSetUp.Add(ct);
+                                    Lg.NoSetUp.Add(LogicTargetOfReply(Convert.ToByte(j + 1)));
                                     HDLUDP.TimeBetwnNext(20);
                                 }
                                 else
@@ -779,6 +761,58 @@ namespace ZalteRo
                 }
             }
             if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(100);
+            return true;
+        }
+
+        /// <summary>
+        /// Reads the 20 true (type 0, SetUp) or false (type 1, NoSetUp) targets of the logic block at
+        /// list position bytBlock - 1 as the backup does: 0xE000 [table, target], the table being
+        /// the block number, or the block number + 24 for the false targets.
+        /// </summary>
+        public bool ReadLogicTargets(byte subnetID, byte deviceID, byte bytBlock, int type)
+        {
+            List<UVCMD.ControlTargets> targets = new List<UVCMD.ControlTargets>();
+            for (byte j = 1; j <= 20; j++)
+            {
+                byte[] arrys = { (byte)(bytBlock + type * 24), j };
+                if (!CsConst.mySends.AddBufToSndList(arrys, 0xE000, subnetID, deviceID, false, true, true, false, DevicestrIP)) return false;
+                targets.Add(LogicTargetOfReply(j));
+                HDLUDP.TimeBetwnNext(20);
+            }
+            if (type == 0) logic[bytBlock - 1].SetUp = targets;
+            else logic[bytBlock - 1].NoSetUp = targets;
+            return true;
+        }
+
+        /// <summary>The target numbered id of a logic target read's reply (0xE000): type, subnet, device, parameters from byte 28.</summary>
+        private static UVCMD.ControlTargets LogicTargetOfReply(byte id)
+        {
+            UVCMD.ControlTargets ct = new UVCMD.ControlTargets();
+            ct.ID = id;
+            ct.Type = CsConst.myReceiveTmp.myRevBuf[28];
+            ct.SubnetID = CsConst.myReceiveTmp.myRevBuf[29];
+            ct.DeviceID = CsConst.myReceiveTmp.myRevBuf[30];
+            ct.Param1 = CsConst.myReceiveTmp.myRevBuf[31];
+            ct.Param2 = CsConst.myReceiveTmp.myRevBuf[32];
+            ct.Param3 = CsConst.myReceiveTmp.myRevBuf[33];
+            ct.Param4 = CsConst.myReceiveTmp.myRevBuf[34];
+            return ct;
+        }
+
+        /// <summary>
+        /// Writes the true (type 0) or false (type 1) targets of the logic block at list position
+        /// bytBlock - 1 as the restore does: 0xE002 [table, ID, type, subnet, device, parameters 1-4].
+        /// </summary>
+        public bool SaveLogicTargets(byte subnetID, byte deviceID, byte bytBlock, int type)
+        {
+            List<UVCMD.ControlTargets> targets = type == 0 ? logic[bytBlock - 1].SetUp : logic[bytBlock - 1].NoSetUp;
+            if (targets == null) return true;
+            foreach (UVCMD.ControlTargets Ct in targets)
+            {
+                byte[] arrys = { (byte)(bytBlock + type * 24), Ct.ID, Ct.Type, Ct.SubnetID, Ct.DeviceID, Ct.Param1, Ct.Param2, Ct.Param3, Ct.Param4 };
+                if (!CsConst.mySends.AddBufToSndList(arrys, 0xE002, subnetID, deviceID, false, true, true, false, DevicestrIP)) return false;
+                HDLUDP.TimeBetwnNext(20);
+            }
             return true;
         }
     }

@@ -48,6 +48,17 @@ namespace ZalteRo.Tests
 
         static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
 
+        /// <summary>A sensor form as the hub opens it, shown (its Shown reads the sensor page), on the tab given, read.</summary>
+        static Form OpenOnTab(string name, int type, int dindex, string tab)
+        {
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(name, type, dindex);
+            frm.Show();
+            Application.DoEvents();
+            Field<TabControl>(frm, "tab12in1").SelectedTab = Field<TabPage>(frm, tab);
+            Call(frm, "tmRead_Click");
+            return frm;
+        }
+
         /// <summary>Runs a handler that shows modal dialogs; each new dialog is answered from its own message loop.</summary>
         static void Answering(Action act, Action<Form> answer)
         {
@@ -394,12 +405,8 @@ namespace ZalteRo.Tests
         [Fact]
         public void WindRainSensorLogicReadAgainListsItsBlocksOnce()
         {
-            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            using (Form frm = OpenOnTab("2-2\\Wind", 331, 202, "tabPage4"))
             {
-                frm.Show();   // Shown reads the sensor page
-                Application.DoEvents();
-                Field<TabControl>(frm, "tab12in1").SelectedTab = Field<TabPage>(frm, "tabPage4");
-                Call(frm, "tmRead_Click");
                 Call(frm, "tmRead_Click");
                 Assert.Equal(24, Field<DataGridView>(frm, "dgvLogic").RowCount);
                 Assert.Equal(24, CsConst.myWindRainSensors.Find(x => x.DIndex == 202).logic.Count);
@@ -445,6 +452,43 @@ namespace ZalteRo.Tests
                 Assert.Equal(new[] { false, true, false, true }, Enumerable.Range(0, 4).Select(i => items.GetItemChecked(i)).ToArray());
                 Assert.Equal("80", Field<TextBox>(frm, "txtMax").Text);
                 frm.Close();
+            }
+        }
+
+        [Fact]
+        public void WindRainSensorLogicTrueTargetsSavedAndReadFromTheTargetForm()
+        {
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            using (Form main = OpenOnTab("2-2\\Wind", 331, 202, "tabPage4"))
+            {
+                DataGridView logics = Field<DataGridView>(main, "dgvLogic");
+                logics.CurrentCell = logics[1, 2];
+                main.GetType().GetMethod("dgvLogic_CellClick", Any).Invoke(main, new object[] { logics, new DataGridViewCellEventArgs(1, 2) });
+                Call(main, "btnTure_Click");
+                FrmTargetFor12In1 frm = Application.OpenForms.OfType<FrmTargetFor12In1>().Single(f => f.DIndex == 202 && f.Type == 0);
+                TargetsView view = Field<TargetsView>(frm, "myTargetsView");
+                DataGridView dgv = view.dgvTarget;
+                string type = RENVETOSysPF.InquireKeyFunTypeStringFromDB(89);
+                foreach (string dev in new[] { "10", "40" })
+                {
+                    Call(view, "tsbAdd_Click");
+                    int r = dgv.RowCount - 1;
+                    dgv[1, r].Value = dev == "10" ? "1" : "3";
+                    dgv[2, r].Value = dev;
+                    dgv[3, r].Value = type;
+                    dgv[4, r].Value = dev == "10" ? "1" : "2";
+                }
+                Call(frm, "btnSave_Click");
+                MSW.Logic logic = CsConst.myWindRainSensors.Find(x => x.DIndex == 202).logic[2];
+                logic.SetUp = null;
+                dgv.Rows.Clear();
+                Call(frm, "btnRead_Click");
+                Assert.Equal(20, dgv.RowCount);
+                Assert.Equal(new object[] { "1", "10", type, "1" }, new[] { dgv[1, 0].Value, dgv[2, 0].Value, dgv[3, 0].Value, dgv[4, 0].Value });
+                Assert.Equal(new object[] { "3", "40", type, "2" }, new[] { dgv[1, 1].Value, dgv[2, 1].Value, dgv[3, 1].Value, dgv[4, 1].Value });
+                Assert.Equal(40, logic.SetUp[1].DeviceID);
+                frm.Close();
+                main.Close();
             }
         }
 
