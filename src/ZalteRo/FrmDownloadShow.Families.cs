@@ -122,8 +122,9 @@ namespace ZalteRo
             {
                 Name = "MS04",
                 Find = (type, dindex) => MS04DeviceTypeList.HDLMS04DeviceTypeList.Contains(type) ? CsConst.myDrys.FirstOrDefault(p => p.DIndex == dindex) : null,
-                Read = (m, name, type, page, n1, n2) => { if (!(m is MS04GenerationOneD)) return ((MS04)m).DownLoadInformationFrmDevice(name, type, page, n1, n2); ((MS04GenerationOneD)m).DownLoadMS04GenerationOneD(name, type, page, n1, n2); return true; },
-                Write = (m, name, type, page, n1, n2) => { if (!(m is MS04GenerationOneD)) return ((MS04)m).UploadMS04ToDevice(name, type, page, n1, n2); ((MS04GenerationOneD)m).UploadMS04GenerationOneD(name, type, page, n1, n2); return true; },
+                // MS04GenerationOneD hands its base 0, 0; the analog curve (page 5) needs its numbers.
+                Read = (m, name, type, page, n1, n2) => { if (!(m is MS04GenerationOneD) || page == 5) return ((MS04)m).DownLoadInformationFrmDevice(name, type, page, n1, n2); ((MS04GenerationOneD)m).DownLoadMS04GenerationOneD(name, type, page, n1, n2); return true; },
+                Write = (m, name, type, page, n1, n2) => { if (!(m is MS04GenerationOneD) || page == 5) return ((MS04)m).UploadMS04ToDevice(name, type, page, n1, n2); ((MS04GenerationOneD)m).UploadMS04GenerationOneD(name, type, page, n1, n2); return true; },
             });
             families.Add(new DeviceFamily
             {

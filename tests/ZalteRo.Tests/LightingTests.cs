@@ -418,12 +418,15 @@ namespace ZalteRo.Tests
             }
         }
 
-        [Fact]
-        public void DryContactAnalogCurveSavedAndRead()
+        /// <summary>Also the wireless dry contact with a dimmer (3-72, a MS04GenerationOneD).</summary>
+        [Theory]
+        [InlineData("3-70\\Dry contact", 155, 9110)]
+        [InlineData("3-72\\Wireless dry contact", 166, 9116)]
+        public void DryContactAnalogCurveSavedAndRead(string name, int type, int dindex)
         {
-            using (Form host = OpenDryContact("3-70\\Dry contact", 155, 9110))
+            using (Form host = OpenDryContact(name, type, dindex))
             {
-                MS04 dry = CsConst.myDrys.Single(p => p.DIndex == 9110);
+                MS04 dry = CsConst.myDrys.Single(p => p.DIndex == dindex);
                 DataGridView keys = DryKeys(host);
                 keys.CurrentCell = keys[0, 1];
                 Call(host, "btnCurve_Click");
