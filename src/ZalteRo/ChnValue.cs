@@ -29,6 +29,12 @@ namespace ZalteRo
             nudValue.Value = Math.Max(nudValue.Minimum, Math.Min(nudValue.Maximum, v));
         }
 
+        /// <summary>Takes a value still being typed (raising UserControlValueChanged for it).</summary>
+        public void TakeTypedValue()
+        {
+            decimal v = nudValue.Value;
+        }
+
         private void nudValue_ValueChanged(object sender, EventArgs e)
         {
             if (UserControlValueChanged != null)

@@ -42,6 +42,8 @@ namespace ZalteRo
         public List<UVCMD.ControlTargets> TempCMDGroup = null;
         //当前通道曲线值
         ChnValue DimmingPro = new ChnValue("0");
+        // The point DimmingPro was placed over: what is typed there goes to that point.
+        private int iDimmingProColumn = 0;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -234,6 +236,10 @@ namespace ZalteRo
             // A header click has RowIndex -1 and is ignored.
             if (e.RowIndex < 0)
                 return;
+            // Mono takes a typed value only when the editor loses focus, which can come after this
+            // click: it goes to its own point before the editor moves to the clicked one.
+            DimmingPro.TakeTypedValue();
+            iDimmingProColumn = e.ColumnIndex;
             DimmingPro.Text = dgvCurve[e.ColumnIndex, e.RowIndex].Value.ToString();
             RENVETOSysPF.addcontrols(e.ColumnIndex, e.RowIndex, this.DimmingPro,dgvCurve);
         }
@@ -253,7 +259,7 @@ namespace ZalteRo
             if (dgvCurve.RowCount <= 0)
                 return;
 
-            int iChnIndex = dgvCurve.CurrentCell.ColumnIndex;
+            int iChnIndex = iDimmingProColumn;
             dgvCurve.Columns[iChnIndex].DataGridView[iChnIndex, 0].Value = DimmingPro.Text.ToString();
             if (dgvCurve.SelectedRows.Count > 1)
             {

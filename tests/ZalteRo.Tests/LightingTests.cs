@@ -454,6 +454,33 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// A value typed at a point of the wireless dry contact's dimming curve goes to that point,
+        /// also when Mono takes it (the editor losing focus) only after the next point is clicked.
+        /// </summary>
+        [Fact]
+        public void WirelessDryContactDimmingCurveValueGoesToItsPoint()
+        {
+            using (Form host = OpenDryContact("3-72\\Wireless dry contact", 166, 9117))
+            {
+                Call(host, "btnDimTemplates_Click");
+                using (frmDimTemplates frm = Opened<frmDimTemplates>())
+                {
+                    DataGridView curve = Field<DataGridView>(frm, "dgvCurve");
+                    MethodInfo click = frm.GetType().GetMethod("dgvCurve_CellClick", Any);
+                    NumericUpDown editor = Field<NumericUpDown>(Field<ChnValue>(frm, "DimmingPro"), "nudValue");
+                    curve.CurrentCell = curve[1, 0];
+                    click.Invoke(frm, new object[] { curve, new DataGridViewCellEventArgs(1, 0) });
+                    TextBox typed = editor.Controls.OfType<TextBox>().Single();
+                    foreach (string text in new[] { "4", "40" }) typed.Text = text;   // typed at point 2, not yet taken
+                    curve.CurrentCell = curve[2, 0];
+                    click.Invoke(frm, new object[] { curve, new DataGridViewCellEventArgs(2, 0) });
+                    decimal taken = editor.Value;             // the editor losing focus
+                    Assert.Equal(new[] { "40", "0" }, new[] { curve[1, 0].Value.ToString(), curve[2, 0].Value.ToString() });
+                }
+            }
+        }
+
         [Fact]
         public void RollerCurtainTestPositionReadBack()
         {
