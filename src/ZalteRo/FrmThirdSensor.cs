@@ -484,6 +484,8 @@ namespace ZalteRo
                         tmpCell.Value = CsConst.mstrINIDefault.IniReadValue("Public", "99538", "");
                         tmpCell.Style.BackColor = Color.White;
                         dgvChannel.Rows[i].Cells[5] = tmpCell;
+                        // Mono's grid inserts the cell given to the indexer: the one it pushed on goes.
+                        if (dgvChannel.Rows[i].Cells.Count > dgvChannel.ColumnCount) dgvChannel.Rows[i].Cells.RemoveAt(6);
                         dgvChannel.Rows[i].Cells[5].Style.ForeColor = Color.White;
                         dgvChannel.Rows[i].Cells[5].Style.SelectionBackColor = Color.White;
                         dgvChannel.Rows[i].Cells[5].Style.SelectionForeColor = Color.White;

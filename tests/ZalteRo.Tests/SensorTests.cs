@@ -284,6 +284,9 @@ namespace ZalteRo.Tests
                 ThirdSensor oModel = Field<ThirdSensor>(frm, "mySensor");
                 DataGridView dgv = Field<DataGridView>(frm, "dgvChannel");
                 Assert.Equal(32, dgv.RowCount);
+                // A free channel's delete cell is replaced, not added: the push tick stays under its header.
+                Assert.Equal(dgv.ColumnCount, dgv.Rows[0].Cells.Count);
+                Assert.Equal(new object[] { false, "0" }, new[] { dgv[6, 0].Value, dgv[7, 0].Value });
 
                 // The device reads every channel free (its keys 0xFF): the form lists them to register on.
                 ComboBox cbRegister = Field<ComboBox>(frm, "cbRegister");
@@ -301,6 +304,14 @@ namespace ZalteRo.Tests
                 Assert.False(oModel.myChannel[1].isFreeChannel);
                 Assert.Equal("Kitchen", dgv[2, 1].Value);
                 Assert.DoesNotContain("2", cbRegister.Items.Cast<object>().Select(o => o.ToString()));
+
+                // Its alarm chosen disabled and saved.
+                frm.GetType().GetMethod("dgvChannel_CellClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(4, 1) });
+                Field<ComboBox>(frm, "cbAlarm").SelectedIndex = 1;
+                Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", "99817", ""), dgv[4, 1].Value);
+                Call(frm, "btnSave_Click");
+                Assert.Equal(255, oModel.myChannel[1].AlarmEnable);
+                Assert.False(oModel.myChannel[1].isSaveAlarmEnable);   // sent and acknowledged
 
                 // Deleting channel 2 (its grid button) frees it on the device: read again, it is listed
                 // to register on.
