@@ -556,6 +556,7 @@ namespace ZalteRo
         {
             try
             {
+                if (isRead) return;
                 if (mySensor == null) return;
                 if (mySensor.alramSetting == null || mySensor.alramSetting.Count == 0) return;
                 if (e.RowIndex == -1) return;

@@ -829,6 +829,33 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>The DMX module's network settings saved on its first tab and read back there.</summary>
+        [Fact]
+        public void DmxNetworkSettingsSavedAndReadBack()
+        {
+            DMX dmx = NewDmx(4016);
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-40\\DMX", 10, 4016))
+            {
+                Call(frm, "frmDMX_Load");
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabPage1");
+                Call(frm, "btnRef4_Click");
+                Field<IPAddressNew>(frm, "txtIP").UserControlText = "192.168.10.40";
+                Field<IPAddressNew>(frm, "txtRouter").UserControlText = "192.168.10.1";
+                Field<IPAddressNew>(frm, "txtMask").UserControlText = "255.255.255.0";
+                Field<TextBox>(frm, "txtPort").Text = "6454";
+                Field<TextBox>(frm, "txtDMXChannel").Text = "3";
+                Field<TextBox>(frm, "txtDMXPort").Text = "0";
+                Call(frm, "btnSave4_Click");
+                Field<IPAddressNew>(frm, "txtIP").UserControlText = "0.0.0.0";
+                Field<TextBox>(frm, "txtPort").Text = "0";
+                Call(frm, "btnRef4_Click");
+                Assert.Equal("192.168.10.40", Field<IPAddressNew>(frm, "txtIP").UserControlText);
+                Assert.Equal("255.255.255.0", Field<IPAddressNew>(frm, "txtMask").UserControlText);
+                Assert.Equal(new[] { "6454", "3" }, new[] { Field<TextBox>(frm, "txtPort").Text, Field<TextBox>(frm, "txtDMXChannel").Text });
+            }
+        }
+
         /// <summary>
         /// A value typed into the dimming profile's table (after a preset filled it) is kept as the
         /// table shows it and saved; Mono raises the cell-change handler for its own write back.

@@ -249,6 +249,28 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// The dry contact and the tamper input keep their own levels when read back: Mono raises
+        /// the alarm grid's cell-change handler for the rows it fills, which must not copy them.
+        /// </summary>
+        [Fact]
+        public void OutdoorSensorTamperLevelsSavedAndReadFromItsForm()
+        {
+            using (Form frm = OpenOnTab("2-3\\Outdoor", 330, 203, "tabPage2"))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvAlarm");
+                dgv.ClearSelection();
+                dgv[2, 0].Value = "100";
+                dgv[3, 0].Value = "5";
+                dgv[2, 1].Value = "20";
+                dgv[3, 1].Value = "3";
+                Call(frm, "btnSave3_Click");
+                Call(frm, "tmRead_Click");
+                Assert.Equal(new[] { "100", "5", "20", "3" }, new[] { dgv[2, 0].Value, dgv[3, 0].Value, dgv[2, 1].Value, dgv[3, 1].Value });
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void MultiSensorLEDAndSensorTicksSavedAndReadFromItsForm()
         {
