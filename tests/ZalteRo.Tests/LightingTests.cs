@@ -445,12 +445,15 @@ namespace ZalteRo.Tests
             }
         }
 
-        [Fact]
-        public void DryContactAnalogCurveSavedAndRead()
+        /// <summary>Also the wireless dry contact with a dimmer (3-72, a MS04GenerationOneD).</summary>
+        [Theory]
+        [InlineData("3-70\\Dry contact", 155, 9110)]
+        [InlineData("3-72\\Wireless dry contact", 166, 9116)]
+        public void DryContactAnalogCurveSavedAndRead(string name, int type, int dindex)
         {
-            using (Form host = OpenDryContact("3-70\\Dry contact", 155, 9110))
+            using (Form host = OpenDryContact(name, type, dindex))
             {
-                MS04 dry = CsConst.myDrys.Single(p => p.DIndex == 9110);
+                MS04 dry = CsConst.myDrys.Single(p => p.DIndex == dindex);
                 DataGridView keys = DryKeys(host);
                 keys.CurrentCell = keys[0, 1];
                 Call(host, "btnCurve_Click");
@@ -475,6 +478,33 @@ namespace ZalteRo.Tests
                 }
                 Assert.Equal(32768 | 3000, dry.myRange[1].arayPoint[3]);
                 Assert.Equal((8000 - 3000) / 7 * 3 + 3000, dry.myRange[1].arayPoint[6]);   // slot 60 %, three of seven steps from 30 %
+            }
+        }
+
+        /// <summary>
+        /// A value typed at a point of the wireless dry contact's dimming curve goes to that point,
+        /// also when Mono takes it (the editor losing focus) only after the next point is clicked.
+        /// </summary>
+        [Fact]
+        public void WirelessDryContactDimmingCurveValueGoesToItsPoint()
+        {
+            using (Form host = OpenDryContact("3-72\\Wireless dry contact", 166, 9117))
+            {
+                Call(host, "btnDimTemplates_Click");
+                using (frmDimTemplates frm = Opened<frmDimTemplates>())
+                {
+                    DataGridView curve = Field<DataGridView>(frm, "dgvCurve");
+                    MethodInfo click = frm.GetType().GetMethod("dgvCurve_CellClick", Any);
+                    NumericUpDown editor = Field<NumericUpDown>(Field<ChnValue>(frm, "DimmingPro"), "nudValue");
+                    curve.CurrentCell = curve[1, 0];
+                    click.Invoke(frm, new object[] { curve, new DataGridViewCellEventArgs(1, 0) });
+                    TextBox typed = editor.Controls.OfType<TextBox>().Single();
+                    foreach (string text in new[] { "4", "40" }) typed.Text = text;   // typed at point 2, not yet taken
+                    curve.CurrentCell = curve[2, 0];
+                    click.Invoke(frm, new object[] { curve, new DataGridViewCellEventArgs(2, 0) });
+                    decimal taken = editor.Value;             // the editor losing focus
+                    Assert.Equal(new[] { "40", "0" }, new[] { curve[1, 0].Value.ToString(), curve[2, 0].Value.ToString() });
+                }
             }
         }
 
@@ -896,6 +926,90 @@ namespace ZalteRo.Tests
                 Assert.Equal("Chase", seqs[0].Remark);
                 Assert.Equal(3, seqs[0].Mode);
                 Assert.False(seqs[0].isSaveRemark);
+            }
+        }
+
+        /// <summary>The DMX module's network settings saved on its first tab and read back there.</summary>
+        [Fact]
+        public void DmxNetworkSettingsSavedAndReadBack()
+        {
+            DMX dmx = NewDmx(4016);
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-40\\DMX", 10, 4016))
+            {
+                Call(frm, "frmDMX_Load");
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabPage1");
+                Call(frm, "btnRef4_Click");
+                Field<IPAddressNew>(frm, "txtIP").UserControlText = "192.168.10.40";
+                Field<IPAddressNew>(frm, "txtRouter").UserControlText = "192.168.10.1";
+                Field<IPAddressNew>(frm, "txtMask").UserControlText = "255.255.255.0";
+                Field<TextBox>(frm, "txtPort").Text = "6454";
+                Field<TextBox>(frm, "txtDMXChannel").Text = "3";
+                Field<TextBox>(frm, "txtDMXPort").Text = "0";
+                Call(frm, "btnSave4_Click");
+                Field<IPAddressNew>(frm, "txtIP").UserControlText = "0.0.0.0";
+                Field<TextBox>(frm, "txtPort").Text = "0";
+                Call(frm, "btnRef4_Click");
+                Assert.Equal("192.168.10.40", Field<IPAddressNew>(frm, "txtIP").UserControlText);
+                Assert.Equal("255.255.255.0", Field<IPAddressNew>(frm, "txtMask").UserControlText);
+                Assert.Equal(new[] { "6454", "3" }, new[] { Field<TextBox>(frm, "txtPort").Text, Field<TextBox>(frm, "txtDMXChannel").Text });
+            }
+        }
+
+        /// <summary>
+        /// A value typed into the dimming profile's table (after a preset filled it) is kept as the
+        /// table shows it and saved; Mono raises the cell-change handler for its own write back.
+        /// </summary>
+        [Fact]
+        public void DmxDimmingProfileValueTypedIsSaved()
+        {
+            DMX dmx = NewDmx(4014);
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-40\\DMX", 10, 4014))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabDimmimgProfile");
+                Field<ComboBox>(frm, "cboDimmingProfile").SelectedIndex = 1;
+                Field<ComboBox>(frm, "cboFunction").SelectedIndex = 1;
+                DataGridView table = Field<DataGridView>(frm, "gridValueTable");
+                // The handler's write back raises the change again under Mono: it must stop there, not
+                // call itself until the stack overflows (which ended the program).
+                int changes = 0;
+                table.CellValueChanged += (o, a) => changes++;
+                TypeIntoCell(table, 1, 2, "200");
+                Assert.InRange(changes, 1, 2);
+                Assert.Equal(200, table[1, 2].Value);
+                Call(frm, "btnSave4_Click");
+            }
+            dmx.DimProFile2[2] = 0;
+            Run(0, Request(3, 40, 10, 7, 4014, 2, 0, 0));
+            Assert.Equal(200, dmx.DimProFile2[2]);
+        }
+
+        /// <summary>
+        /// Showing a sequence's steps fills the steps grid; Mono raises its cell-change handler for
+        /// each row added, which must not copy the rows into step 1.
+        /// </summary>
+        [Fact]
+        public void DmxSequenceStepsShownAsRead()
+        {
+            DMX dmx = NewDmx(4015);
+            List<DMX.Scene> scenes = Enumerable.Range(1, 12).Select(i => new DMX.Scene { ID = (byte)i, Remark = "S" + i, light = new List<byte>(new byte[48]) }).ToList();
+            // As restored from the device: steps 1..12 run scenes 1..12.
+            DMX.Sequence chase = new DMX.Sequence { ID = 1, Remark = "Chase", Mode = 3, Steps = 12, SceneIDs = Enumerable.Range(1, 12).ToList(),
+                RunTimeH = Enumerable.Repeat((byte)0, 12).ToList(), RunTimeL = Enumerable.Repeat((byte)10, 12).ToList(), isSaveStepList = Enumerable.Repeat(false, 12).ToList() };
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = scenes, Seq = new List<DMX.Sequence> { chase } });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView steps = Field<DataGridView>(frm, "DgvSeries");
+                steps.Rows[0].Selected = true;
+                frm.GetType().GetMethod("dgvSequence_CellClick", Any).Invoke(frm, new object[] { Field<DataGridView>(frm, "dgvSequence"), new DataGridViewCellEventArgs(0, 0) });
+                Assert.Equal(12, steps.RowCount);
+                Assert.Equal(new[] { "1-S1", "12-S12" }, new[] { steps[1, 0].Value, steps[1, 11].Value });
+                Assert.Equal(Enumerable.Range(1, 12), chase.SceneIDs);
             }
         }
 

@@ -48,6 +48,17 @@ namespace ZalteRo.Tests
 
         static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
 
+        /// <summary>A sensor form as the hub opens it, shown (its Shown reads the sensor page), on the tab given, read.</summary>
+        static Form OpenOnTab(string name, int type, int dindex, string tab)
+        {
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType(name, type, dindex);
+            frm.Show();
+            Application.DoEvents();
+            Field<TabControl>(frm, "tab12in1").SelectedTab = Field<TabPage>(frm, tab);
+            Call(frm, "tmRead_Click");
+            return frm;
+        }
+
         /// <summary>Runs a handler that shows modal dialogs; each new dialog is answered from its own message loop.</summary>
         static void Answering(Action act, Action<Form> answer)
         {
@@ -238,6 +249,28 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// The dry contact and the tamper input keep their own levels when read back: Mono raises
+        /// the alarm grid's cell-change handler for the rows it fills, which must not copy them.
+        /// </summary>
+        [Fact]
+        public void OutdoorSensorTamperLevelsSavedAndReadFromItsForm()
+        {
+            using (Form frm = OpenOnTab("2-3\\Outdoor", 330, 203, "tabPage2"))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvAlarm");
+                dgv.ClearSelection();
+                dgv[2, 0].Value = "100";
+                dgv[3, 0].Value = "5";
+                dgv[2, 1].Value = "20";
+                dgv[3, 1].Value = "3";
+                Call(frm, "btnSave3_Click");
+                Call(frm, "tmRead_Click");
+                Assert.Equal(new[] { "100", "5", "20", "3" }, new[] { dgv[2, 0].Value, dgv[3, 0].Value, dgv[2, 1].Value, dgv[3, 1].Value });
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void MultiSensorLEDAndSensorTicksSavedAndReadFromItsForm()
         {
@@ -273,6 +306,9 @@ namespace ZalteRo.Tests
                 ThirdSensor oModel = Field<ThirdSensor>(frm, "mySensor");
                 DataGridView dgv = Field<DataGridView>(frm, "dgvChannel");
                 Assert.Equal(32, dgv.RowCount);
+                // A free channel's delete cell is replaced, not added: the push tick stays under its header.
+                Assert.Equal(dgv.ColumnCount, dgv.Rows[0].Cells.Count);
+                Assert.Equal(new object[] { false, "0" }, new[] { dgv[6, 0].Value, dgv[7, 0].Value });
 
                 // The device reads every channel free (its keys 0xFF): the form lists them to register on.
                 ComboBox cbRegister = Field<ComboBox>(frm, "cbRegister");
@@ -290,6 +326,14 @@ namespace ZalteRo.Tests
                 Assert.False(oModel.myChannel[1].isFreeChannel);
                 Assert.Equal("Kitchen", dgv[2, 1].Value);
                 Assert.DoesNotContain("2", cbRegister.Items.Cast<object>().Select(o => o.ToString()));
+
+                // Its alarm set to the second choice (255) and saved.
+                frm.GetType().GetMethod("dgvChannel_CellClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(4, 1) });
+                Field<ComboBox>(frm, "cbAlarm").SelectedIndex = 1;
+                Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", "99817", ""), dgv[4, 1].Value);
+                Call(frm, "btnSave_Click");
+                Assert.Equal(255, oModel.myChannel[1].AlarmEnable);
+                Assert.False(oModel.myChannel[1].isSaveAlarmEnable);   // sent and acknowledged
 
                 // Deleting channel 2 (its grid button) frees it on the device: read again, it is listed
                 // to register on.
@@ -394,12 +438,8 @@ namespace ZalteRo.Tests
         [Fact]
         public void WindRainSensorLogicReadAgainListsItsBlocksOnce()
         {
-            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            using (Form frm = OpenOnTab("2-2\\Wind", 331, 202, "tabPage4"))
             {
-                frm.Show();   // Shown reads the sensor page
-                Application.DoEvents();
-                Field<TabControl>(frm, "tab12in1").SelectedTab = Field<TabPage>(frm, "tabPage4");
-                Call(frm, "tmRead_Click");
                 Call(frm, "tmRead_Click");
                 Assert.Equal(24, Field<DataGridView>(frm, "dgvLogic").RowCount);
                 Assert.Equal(24, CsConst.myWindRainSensors.Find(x => x.DIndex == 202).logic.Count);
@@ -476,6 +516,43 @@ namespace ZalteRo.Tests
                 Assert.Equal(new[] { false, true, false, true }, Enumerable.Range(0, 4).Select(i => items.GetItemChecked(i)).ToArray());
                 Assert.Equal("80", Field<TextBox>(frm, "txtMax").Text);
                 frm.Close();
+            }
+        }
+
+        [Fact]
+        public void WindRainSensorLogicTrueTargetsSavedAndReadFromTheTargetForm()
+        {
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
+            using (Form main = OpenOnTab("2-2\\Wind", 331, 202, "tabPage4"))
+            {
+                DataGridView logics = Field<DataGridView>(main, "dgvLogic");
+                logics.CurrentCell = logics[1, 2];
+                main.GetType().GetMethod("dgvLogic_CellClick", Any).Invoke(main, new object[] { logics, new DataGridViewCellEventArgs(1, 2) });
+                Call(main, "btnTure_Click");
+                FrmTargetFor12In1 frm = Application.OpenForms.OfType<FrmTargetFor12In1>().Single(f => f.DIndex == 202 && f.Type == 0);
+                TargetsView view = Field<TargetsView>(frm, "myTargetsView");
+                DataGridView dgv = view.dgvTarget;
+                string type = RENVETOSysPF.InquireKeyFunTypeStringFromDB(89);
+                foreach (string dev in new[] { "10", "40" })
+                {
+                    Call(view, "tsbAdd_Click");
+                    int r = dgv.RowCount - 1;
+                    dgv[1, r].Value = dev == "10" ? "1" : "3";
+                    dgv[2, r].Value = dev;
+                    dgv[3, r].Value = type;
+                    dgv[4, r].Value = dev == "10" ? "1" : "2";
+                }
+                Call(frm, "btnSave_Click");
+                MSW.Logic logic = CsConst.myWindRainSensors.Find(x => x.DIndex == 202).logic[2];
+                logic.SetUp = null;
+                dgv.Rows.Clear();
+                Call(frm, "btnRead_Click");
+                Assert.Equal(20, dgv.RowCount);
+                Assert.Equal(new object[] { "1", "10", type, "1" }, new[] { dgv[1, 0].Value, dgv[2, 0].Value, dgv[3, 0].Value, dgv[4, 0].Value });
+                Assert.Equal(new object[] { "3", "40", type, "2" }, new[] { dgv[1, 1].Value, dgv[2, 1].Value, dgv[3, 1].Value, dgv[4, 1].Value });
+                Assert.Equal(40, logic.SetUp[1].DeviceID);
+                frm.Close();
+                main.Close();
             }
         }
 
