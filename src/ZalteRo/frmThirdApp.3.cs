@@ -175,7 +175,7 @@ namespace ZalteRo
                             loop = (tmpdevice as RenvetoSimpleIR).sumIRs[j - 1].id.ToString();
                         }
                         //HDL空调控制面板
-                        else if (tmpdevice.bigType == (byte)CsConst.DeviceTypeBigdef.con_DeviceType_AirConditioningControlPanel)
+                        else if (tmpdevice is RenvetoSimpleHVAC)
                         {
                             image = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\ACOFF.png");
                             dat = CsConst.Status[0];
@@ -191,6 +191,17 @@ namespace ZalteRo
 
                             loop = (tmpdevice as RenvetoSimpleHVAC).sumACChnnels[j - 1].id.ToString();
 
+                        }
+                        // Dry contacts and button panels: bigType 4, so ahead of the floor-heating test
+                        else if (tmpdevice is RenvetoSimpleButtons)
+                        {
+                            RENVETOButton dry = (tmpdevice as RenvetoSimpleButtons).sumButtonDrys[j - 1];
+                            dgvtxtStatus.ReadOnly = true;
+                            image = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            dat = "N/A";
+                            remark = dry.Remark;
+                            flag = dry.curStatus != null && dry.curStatus.Length >= 2 && dry.curStatus[1] == 0xF8;
+                            loop = dry.ID.ToString();
                         }
                         //HDL地暖
                         else if (tmpdevice.bigType == (byte)CsConst.DeviceTypeBigdef.con_DeviceType_FloorHeatingAdjustingTemperature)

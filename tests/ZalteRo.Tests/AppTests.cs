@@ -583,9 +583,10 @@ namespace ZalteRo.Tests
         /// stand-in with the target chosen (index 0 the third-party host's goform services on
         /// port 8290, 1 the app gateway on 6001), uploads, then downloads; the project the app
         /// shows afterwards is what came back. Other devices given join the dimmer in the room;
-        /// beforeDownload runs between the upload and the download.
+        /// beforeDownload runs between the upload and the download, shown (given the app) once
+        /// the dialog has closed.
         /// </summary>
-        ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null, Action beforeDownload = null, params RenvetoDevice[] others)
+        ProjectInformation ThirdPartyRoundTrip(int target, out int messages, DimmerChannel second = null, Action beforeDownload = null, Action<frmThirdApp> shown = null, params RenvetoDevice[] others)
         {
             int count = 0;
             ProjectInformation result = null;
@@ -642,6 +643,7 @@ namespace ZalteRo.Tests
 
                 ProjectInformation back = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
                 Assert.Equal(target == 2, ReferenceEquals(project, back));
+                if (shown != null) shown(app);
                 result = back;
             });
             messages = count;
@@ -697,7 +699,9 @@ namespace ZalteRo.Tests
         /// A two-channel HVAC, a roller curtain and a music device of the app project, and a
         /// two-channel dry contact the gateway holds beside them in the room (as the phone app
         /// adds one; the program's upload sends no buttons), come back from the app gateway each
-        /// as one device holding its channels, named as its tree node shows it.
+        /// as one device holding its channels, named as its tree node shows it. Picked in the
+        /// tree, the HVAC and the dry contact list their channels in the grid with their names
+        /// and Display ticked.
         /// </summary>
         [Fact]
         public void AppGatewayGivesBackHVACCurtainMusicAndDryContactWhole()
@@ -723,8 +727,18 @@ namespace ZalteRo.Tests
                     web.UploadString(gateway + "UploadRoom_Room1", room.ToString());
                 }
             };
+            Dictionary<string, string[]> grid = new Dictionary<string, string[]>();
+            Action<frmThirdApp> pick = app =>
+            {
+                TreeView tree = (TreeView)Member(app, "tvAll");
+                foreach (string device in new[] { "Hall AC", "Door1" })
+                {
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == device);
+                    grid[device] = ((DataGridView)Member(app, "dgvCMD")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value + " " + r.Cells[6].Value + " " + r.Cells[7].Value).ToArray();
+                }
+            };
             int messages;
-            List<RenvetoDevice> back = ThirdPartyRoundTrip(1, out messages, null, dryContact, hvac, roller, music).RoomsList.SelectMany(r => r.DevicesList).ToList();
+            List<RenvetoDevice> back = ThirdPartyRoundTrip(1, out messages, null, dryContact, pick, hvac, roller, music).RoomsList.SelectMany(r => r.DevicesList).ToList();
             RenvetoSimpleHVAC ac = Assert.Single(back.OfType<RenvetoSimpleHVAC>());
             Assert.Equal(new[] { "Hall AC", "Bed AC" }, ac.sumACChnnels.Select(c => c.remark));
             Assert.Equal("Hall AC", ac.remark);
@@ -733,6 +747,8 @@ namespace ZalteRo.Tests
             RenvetoSimpleButtons door = Assert.Single(back.OfType<RenvetoSimpleButtons>());
             Assert.Equal(new[] { "Door1", "Door2" }, door.sumButtonDrys.Select(b => b.Remark));
             Assert.Equal("Door1", door.remark);
+            Assert.Equal(new[] { "1 Hall AC True", "2 Bed AC True" }, grid["Hall AC"]);
+            Assert.Equal(new[] { "1 Door1 True", "2 Door2 True" }, grid["Door1"]);
         }
 
         /// <summary>
@@ -747,7 +763,7 @@ namespace ZalteRo.Tests
             music.sumMusicModels.Add(new BasicRenvetoSimpleMusicModel { id = 1, remark = "Radio", curStatus = new byte[] { 0, 0xF8 },
                 bytIconType = (byte)SolbeVio.SolbeVioDeviceType.music });
             int messages;
-            ThirdPartyRoundTrip(2, out messages, null, null, music);
+            ThirdPartyRoundTrip(2, out messages, null, null, null, music);
             Assert.Equal(0, messages);
             // What the host keeps (its GET gives back the last upload).
             string kept;
