@@ -1515,6 +1515,7 @@ namespace ZalteRo
                                 iForCur++;
                             }
                         }
+                        else iDataGridViewRowIndex += ((RenvetoSimpleCurtains)cs).sumCurtainChns.Count; // roller and Trietex channels are not sent, but each has its row in the list
                     }
                   
                     else if (cs is RenvetoSimpleHVAC)

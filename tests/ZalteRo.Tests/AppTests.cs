@@ -754,7 +754,8 @@ namespace ZalteRo.Tests
         /// <summary>
         /// The SolbeVio host takes each marked channel with the type its row in the device list
         /// shows: the lamp's own, not the music device's listed after it (a kind picked for it
-        /// in an earlier upload, which the project keeps).
+        /// in an earlier upload, which the project keeps); the music device its own, not that
+        /// of the roller curtain listed before it (whose row the upload passes over).
         /// </summary>
         [Fact]
         public void SolbeVioHostTakesTheMarkedChannels()
@@ -762,8 +763,10 @@ namespace ZalteRo.Tests
             RenvetoSimpleMusicModel music = new RenvetoSimpleMusicModel { bigType = 9, smallType = 0, subnetID = 1, deviceID = 31, remark = "Music" };
             music.sumMusicModels.Add(new BasicRenvetoSimpleMusicModel { id = 1, remark = "Radio", curStatus = new byte[] { 0, 0xF8 },
                 bytIconType = (byte)SolbeVio.SolbeVioDeviceType.music });
+            RenvetoSimpleCurtains roller = new RenvetoSimpleCurtains { bigType = 2, smallType = 1, subnetID = 1, deviceID = 20, remark = "Roller" };
+            roller.sumCurtainChns.Add(new BasicCurtain { id = 1, remark = "Blind", curStatus = new byte[] { 0, 0xF8 } });
             int messages;
-            ThirdPartyRoundTrip(2, out messages, null, null, null, music);
+            ThirdPartyRoundTrip(2, out messages, null, null, null, roller, music);
             Assert.Equal(0, messages);
             // What the host keeps (its GET gives back the last upload).
             string kept;
