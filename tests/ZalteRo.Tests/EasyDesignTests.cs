@@ -177,6 +177,35 @@ namespace ZalteRo.Tests
             Assert.Equal("Spots", target.Hint);
         }
 
+        [Fact]
+        public void TemplateChannelIconDoubleClickedSendsTheChannelCommand()
+        {
+            // Channel 2 of the dimmer 1-11 at 60, as a channel control sets it.
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 2, 60, 0, 0 }, 0x0031, 1, 11, false, true, true, false, ""));
+            Dimmer dimmer = new Dimmer { DIndex = 1, DeviceName = "1-11\\Dimmer", DevicestrIP = "" };
+            dimmer.Chans = new List<Dimmer.Channel> { new Dimmer.Channel { ID = 1, Remark = "Hall" }, new Dimmer.Channel { ID = 2, Remark = "Spots" } };
+            CsConst.myDimmers = new List<Dimmer> { dimmer };
+            CsConst.myRelays = new List<Relay>();
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;   // online, as the hub's Tools menu opens it
+            try
+            {
+                using (frmTemplate frm = new frmTemplate())
+                {
+                    typeof(frmTemplate).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                    DataGridView dgv = Field<DataGridView>(frm, "dgList");
+                    dgv.ClearSelection();
+                    dgv.Rows[1].Selected = true;   // the second channel's icon double-clicked
+                    typeof(frmTemplate).GetMethod("dgList_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, 1) });
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+            // The dimmer's levels (0x0033): channel 2 set by the icon's command (level 0: the icon
+            // the rows show is never the list's picture the handler compares it with).
+            Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 11, false, true, true, false, ""));
+            Assert.Equal(0, CsConst.myReceiveTmp.myRevBuf[25 + 2]);
+        }
+
         /// <summary>All controls inside the control, at any depth.</summary>
         static List<Control> Descendants(Control parent)
         {
@@ -262,6 +291,27 @@ namespace ZalteRo.Tests
                 Assert.Equal("Stairs", Field<DataGridView>(frm, "dgvLighting")[3, 3].Value);
                 Assert.Equal("Landing", Field<DataGridView>(frm, "dgvButton")[3, 1].Value);
             }
+        }
+
+        [Fact]
+        public void RemarkTypedAndEnteredIsTheOneTheDeviceHolds()
+        {
+            // What the dimmer 1-11 holds for channel 5 (the remark write 0xF010: number, then 20 bytes of text).
+            byte[] channel = new byte[21];
+            channel[0] = 5; HDLUDP.StringToByte("Old").CopyTo(channel, 1);
+            Assert.True(CsConst.mySends.AddBufToSndList(channel, 0xF010, 1, 11, false, true, true, false, ""));
+            using (FrmEasyDesign frm = OpenReadingRemarks())
+            {
+                // "Porch" typed into channel 5's remark cell, then Enter.
+                DataGridView lighting = Field<DataGridView>(frm, "dgvLighting");
+                lighting.CurrentCell = lighting[3, 4];
+                Assert.True(lighting.BeginEdit(true));
+                lighting.EditingControl.Text = "Porch";
+                object[] args = { new Message(), Keys.Return };
+                Assert.True((bool)typeof(FrmEasyDesign).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, args));
+            }
+            using (FrmEasyDesign frm = OpenReadingRemarks())
+                Assert.Equal("Porch", Field<DataGridView>(frm, "dgvLighting")[3, 4].Value);
         }
 
         [Fact]
@@ -624,36 +674,42 @@ namespace ZalteRo.Tests
         [Fact]
         public void ColourDLPBackgroundPickedInThePictureEditorIsWrittenAndReadBack()
         {
-            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 36, DeviceType = 276, intDIndex = 36, strIP = "", DevName = "1-36\\Colour DLP" } };
             CsConst.myPanels = new List<Panel>();   // found on the hub: the editor makes its model
-            Panel panel;
-            byte[] written;
-            using (FrmEditPanlePicture frm = new FrmEditPanlePicture())
+            // A background picture (PNG, the panel's 320*240), its left half black.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "easy-back-" + Guid.NewGuid().ToString("N") + ".png");
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(320, 240))
             {
-                frm.Show();
-                Application.DoEvents();
-                DataGridView devices = Field<DataGridView>(frm, "dgvDevice");
-                devices.CurrentCell = devices[0, 0];
-                devices[0, 0].Value = true;
-                panel = CsConst.myPanels.Single(p => p.DIndex == 36);
-                // Background 1 ticked and given a picture (as the background page's picture menu does).
-                DataGridView backs = Field<DataGridView>(frm, "dgvBack");
-                System.Drawing.Bitmap image = new System.Drawing.Bitmap(320, 240);
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
                 {
                     g.Clear(System.Drawing.Color.White);
                     g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, 160, 240);
                 }
-                backs[0, 0].Value = true;
-                backs[3, 0].Value = image;
-                Field<TabControl>(frm, "tabFz").SelectedIndex = 0;
-                MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-                click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
-                Panel.IconInfo background = panel.myIconInfo.Single(i => i.IconAddress == 2097152);
-                written = (byte[])background.ImageData.Clone();
-                background.ImageData = new byte[written.Length];
-                click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+                image.Save(file, System.Drawing.Imaging.ImageFormat.Png);
             }
+            Panel panel;
+            try
+            {
+                using (FrmEditPanlePicture frm = OpenPictureEditor(36, 276, "Colour DLP"))
+                {
+                    panel = CsConst.myPanels.Single(p => p.DIndex == 36);
+                    Field<TabControl>(frm, "tabFz").SelectedIndex = 0;
+                    Application.DoEvents();
+                    // Background 1 ticked, then its picture box (beside the list) double-clicked and the file chosen.
+                    DataGridView backs = Field<DataGridView>(frm, "dgvBack");
+                    backs.CurrentCell = backs[1, 0];
+                    backs[0, 0].Value = true;
+                    PictureBox picture = Field<PictureBox>(frm, "picMain");
+                    Assert.True(picture.Visible, "picture box on the backgrounds page");
+                    using (AnswerDialogs(file))
+                        typeof(FrmEditPanlePicture).GetMethod("picMain_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { picture, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                    MethodInfo click = typeof(FrmEditPanlePicture).GetMethod("btnDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    click.Invoke(frm, new object[] { Field<Button>(frm, "btnWrite"), EventArgs.Empty });
+                    Panel.IconInfo background = panel.myIconInfo.Single(i => i.IconAddress == 2097152);
+                    background.ImageData = new byte[background.ImageData.Length];
+                    click.Invoke(frm, new object[] { Field<Button>(frm, "btnRead"), EventArgs.Empty });
+                }
+            }
+            finally { System.IO.File.Delete(file); }
             // The background read back from the panel is the picture given: its left half black.
             using (System.IO.MemoryStream stream = new System.IO.MemoryStream(panel.myIconInfo.Single(i => i.IconAddress == 2097152).ImageData))
             using (System.Drawing.Bitmap back = new System.Drawing.Bitmap(stream))
