@@ -137,15 +137,15 @@ namespace ZalteRo
             con_DeviceState_Curtain_Close = 2,
         }
 
-        /// <summary>Device kinds (big classes) of the app projects.</summary>
+        /// <summary>Device kinds (big classes) of the app projects: the bigType the device menu and the download give them.</summary>
         public enum DeviceTypeBigdef
         {
             con_DeviceType_Lights = 1,
             con_DeviceType_Curtain = 2,
-            con_DeviceType_AirConditioningControlPanel = 3,
-            con_DeviceType_FloorHeatingAdjustingTemperature = 4,
-            con_DeviceType_RedDecoder = 5,
-            con_DeviceType_TriggerIF = 6,
+            con_DeviceType_AirConditioningControlPanel = 7,
+            con_DeviceType_FloorHeatingAdjustingTemperature = 8,
+            con_DeviceType_RedDecoder = 3,
+            con_DeviceType_TriggerIF = 10,
         }
 
         /// <summary>Device sub-kinds (small classes) of the app projects.</summary>
@@ -159,7 +159,7 @@ namespace ZalteRo
 
         public enum SubDeviceType
         {
-            con_SubDeviceType_FloorHeatingAdjustingTemperature_Switch = 0,
+            con_SubDeviceType_FloorHeatingAdjustingTemperature_Switch = 1,
         }
 
         public enum UniversalDeviceisScene

@@ -175,7 +175,7 @@ namespace ZalteRo
                             loop = (tmpdevice as RenvetoSimpleIR).sumIRs[j - 1].id.ToString();
                         }
                         //HDL空调控制面板
-                        else if (tmpdevice is RenvetoSimpleHVAC)
+                        else if (tmpdevice.bigType == (byte)CsConst.DeviceTypeBigdef.con_DeviceType_AirConditioningControlPanel)
                         {
                             image = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\ACOFF.png");
                             dat = CsConst.Status[0];
@@ -192,7 +192,7 @@ namespace ZalteRo
                             loop = (tmpdevice as RenvetoSimpleHVAC).sumACChnnels[j - 1].id.ToString();
 
                         }
-                        // Dry contacts and button panels: bigType 4, so ahead of the floor-heating test
+                        // Dry contacts and button panels (bigType 4), whose remark and Display the edit handler keeps
                         else if (tmpdevice is RenvetoSimpleButtons)
                         {
                             RENVETOButton dry = (tmpdevice as RenvetoSimpleButtons).sumButtonDrys[j - 1];

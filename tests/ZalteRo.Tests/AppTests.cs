@@ -696,12 +696,13 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// A two-channel HVAC, a roller curtain and a music device of the app project, and a
-        /// two-channel dry contact the gateway holds beside them in the room (as the phone app
-        /// adds one; the program's upload sends no buttons), come back from the app gateway each
-        /// as one device holding its channels, named as its tree node shows it. Picked in the
-        /// tree, the HVAC and the dry contact list their channels in the grid with their names
-        /// and Display ticked.
+        /// A two-channel HVAC, a roller curtain, a music device and a floor-heating module of the
+        /// app project, and a two-channel dry contact the gateway holds beside them in the room
+        /// (as the phone app adds one; the program's upload sends no buttons), come back from the
+        /// app gateway each as one device holding its channels, the HVAC, curtain, music and dry
+        /// contact named as its tree node shows it. Picked in the tree, the HVAC, the floor
+        /// heating and the dry contact list their channels in the grid with the device's subnet,
+        /// their names and Display ticked.
         /// </summary>
         [Fact]
         public void AppGatewayGivesBackHVACCurtainMusicAndDryContactWhole()
@@ -713,6 +714,8 @@ namespace ZalteRo.Tests
             roller.sumCurtainChns.Add(new BasicCurtain { id = 1, remark = "Blind", curStatus = new byte[] { 0, 0xF8 } });
             RenvetoSimpleMusicModel music = new RenvetoSimpleMusicModel { bigType = 9, smallType = 0, subnetID = 1, deviceID = 30, remark = "Music" };
             music.sumMusicModels.Add(new BasicRenvetoSimpleMusicModel { id = 1, remark = "Radio", curStatus = new byte[] { 0, 0xF8 } });
+            RenvetoSimpleFloorHeating heating = new RenvetoSimpleFloorHeating { bigType = 8, smallType = 0, subnetID = 1, deviceID = 60, remark = "Heating" };
+            heating.sumFloorHeatings.Add(new BasicRenvetoSimpleFloorHeating { id = 1, remark = "Hall FH", curStatus = new byte[] { 0, 0xF8 } });
             Action dryContact = () =>
             {
                 string gateway = "http://" + servers.IP + ":6001/?Command=";
@@ -727,18 +730,20 @@ namespace ZalteRo.Tests
                     web.UploadString(gateway + "UploadRoom_Room1", room.ToString());
                 }
             };
-            Dictionary<string, string[]> grid = new Dictionary<string, string[]>();
+            Dictionary<Type, string[]> grid = new Dictionary<Type, string[]>();
             Action<frmThirdApp> pick = app =>
             {
                 TreeView tree = (TreeView)Member(app, "tvAll");
-                foreach (string device in new[] { "Hall AC", "Door1" })
+                // The room's device nodes are in the order of its device list.
+                List<RenvetoDevice> devices = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList[0].DevicesList;
+                foreach (Type device in new[] { typeof(RenvetoSimpleHVAC), typeof(RenvetoSimpleFloorHeating), typeof(RenvetoSimpleButtons) })
                 {
-                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == device);
-                    grid[device] = ((DataGridView)Member(app, "dgvCMD")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value + " " + r.Cells[6].Value + " " + r.Cells[7].Value).ToArray();
+                    tree.SelectedNode = tree.Nodes[0].Nodes[devices.FindIndex(d => d.GetType() == device)];
+                    grid[device] = ((DataGridView)Member(app, "dgvCMD")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + " " + r.Cells[4].Value + " " + r.Cells[6].Value + " " + r.Cells[7].Value).ToArray();
                 }
             };
             int messages;
-            List<RenvetoDevice> back = ThirdPartyRoundTrip(1, out messages, null, dryContact, pick, hvac, roller, music).RoomsList.SelectMany(r => r.DevicesList).ToList();
+            List<RenvetoDevice> back = ThirdPartyRoundTrip(1, out messages, null, dryContact, pick, hvac, roller, music, heating).RoomsList.SelectMany(r => r.DevicesList).ToList();
             RenvetoSimpleHVAC ac = Assert.Single(back.OfType<RenvetoSimpleHVAC>());
             Assert.Equal(new[] { "Hall AC", "Bed AC" }, ac.sumACChnnels.Select(c => c.remark));
             Assert.Equal("Hall AC", ac.remark);
@@ -747,8 +752,9 @@ namespace ZalteRo.Tests
             RenvetoSimpleButtons door = Assert.Single(back.OfType<RenvetoSimpleButtons>());
             Assert.Equal(new[] { "Door1", "Door2" }, door.sumButtonDrys.Select(b => b.Remark));
             Assert.Equal("Door1", door.remark);
-            Assert.Equal(new[] { "1 Hall AC True", "2 Bed AC True" }, grid["Hall AC"]);
-            Assert.Equal(new[] { "1 Door1 True", "2 Door2 True" }, grid["Door1"]);
+            Assert.Equal(new[] { "1 1 Hall AC True", "1 2 Bed AC True" }, grid[typeof(RenvetoSimpleHVAC)]);
+            Assert.Equal(new[] { "1 1 Hall FH True" }, grid[typeof(RenvetoSimpleFloorHeating)]);
+            Assert.Equal(new[] { "1 1 Door1 True", "1 2 Door2 True" }, grid[typeof(RenvetoSimpleButtons)]);
         }
 
         /// <summary>
