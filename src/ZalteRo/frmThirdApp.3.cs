@@ -192,6 +192,17 @@ namespace ZalteRo
                             loop = (tmpdevice as RenvetoSimpleHVAC).sumACChnnels[j - 1].id.ToString();
 
                         }
+                        // Dry contacts and button panels (bigType 4), whose remark and Display the edit handler keeps
+                        else if (tmpdevice is RenvetoSimpleButtons)
+                        {
+                            RENVETOButton dry = (tmpdevice as RenvetoSimpleButtons).sumButtonDrys[j - 1];
+                            dgvtxtStatus.ReadOnly = true;
+                            image = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
+                            dat = "N/A";
+                            remark = dry.Remark;
+                            flag = dry.curStatus != null && dry.curStatus.Length >= 2 && dry.curStatus[1] == 0xF8;
+                            loop = dry.ID.ToString();
+                        }
                         //HDL地暖
                         else if (tmpdevice.bigType == (byte)CsConst.DeviceTypeBigdef.con_DeviceType_FloorHeatingAdjustingTemperature)
                         {
