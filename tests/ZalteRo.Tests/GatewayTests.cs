@@ -619,6 +619,8 @@ namespace ZalteRo.Tests
                     return ((System.Windows.Forms.Panel)Member(frm, "plTarget")).Controls.OfType<TargetsView>().Single();
                 };
                 page.Invoke(frm, new object[] { 1, EventArgs.Empty });
+                // Read first: the hub's model of 3-3 may be an earlier test's, with other channels enabled.
+                Call(frm, "btnRefreshPage1_Click");
                 TargetsView view = overload();
                 DataGridView grid = view.dgvTarget;
                 grid.CurrentCell = grid[1, 2];
