@@ -110,6 +110,10 @@ namespace ZalteRo
                         oLocal[i].channelInfo.modBusParam.isSaveModBusParam = false;
                     }
 
+                    // Thresholds typed on frmEnergy go out on every page, whether or not the channel's
+                    // parameters changed.
+                    if (UploadChannelAlarmPreset(oLocal[i].channelInfo, pageType, i, SubnetID, DeviceID) == false) return false;
+
                     // Each channel has 20 target slots per alarm kind, and bitTarget[j] decides
                     // whether slot j+1 is written at all.
                     for (j = 0; j < 20; j++)
@@ -305,6 +309,7 @@ namespace ZalteRo
                 pageType = 1;
                 for (i = 0; i < 32; i++)
                 {
+                    if (UploadChannelAlarmPreset(oModbus[i].channelInfo, pageType, i, SubnetID, DeviceID) == false) return false;
                     // On this page a channel's alarm targets are only visited after its parameter
                     // frame was sent successfully in the same call. Target flags on an unflagged
                     // channel stay pending.
@@ -505,6 +510,7 @@ namespace ZalteRo
                 pageType = 2;
                 for (i = 0; i < 32; i++)
                 {
+                    if (UploadChannelAlarmPreset(oM_Bus[i].channelInfo, pageType, i, SubnetID, DeviceID) == false) return false;
                     // Alarm targets for this bus are only reached for channels whose parameter
                     // flag is set.
                     if (oM_Bus[i].channelInfo.modBusParam.isSaveModBusParam == true)
@@ -684,6 +690,7 @@ namespace ZalteRo
                 pageType = 3;
                 for (i = 0; i < 4; i++)
                 {
+                    if (UploadChannelAlarmPreset(oImpulse[i].channelInfo, pageType, i, SubnetID, DeviceID) == false) return false;
                     // Alarm targets for a pulse channel are only reached when its parameter flag
                     // is set.
                     if (oImpulse[i].channelInfo.modBusParam.isSaveModBusParam == true)

@@ -396,6 +396,32 @@ namespace ZalteRo
         }
 
         /// <summary>
+        /// Sends a channel's four thresholds once frmEnergy has marked them (isSaveAlarmPreset), laid
+        /// out as ReadEachChannelAlarmPreset reads them: type, 1-based channel, count, then each
+        /// threshold's alarm type and value, high byte first.
+        /// </summary>
+        public bool UploadChannelAlarmPreset(ChannelInfo oChannel, byte bytType, int iChannel, byte bytSubID, byte bytDevID)
+        {
+            ChannelInfo.AlarmPreset preset = oChannel.alarmPreset;
+            if (!preset.isSaveAlarmPreset) return true;
+            int[] values = { preset.iAlarmValue1, preset.iAlarmValue2, preset.iAlarmValue3, preset.iAlarmValue4 };
+            byte[] types = { preset.bytAlarmType1, preset.bytAlarmType2, preset.bytAlarmType3, preset.bytAlarmType4 };
+            byte[] aryTmp = new byte[3 + 4 * 3];
+            aryTmp[0] = bytType;
+            aryTmp[1] = Convert.ToByte(iChannel + 1);
+            aryTmp[2] = preset.bytSumCount;
+            for (int k = 0; k < 4; k++)
+            {
+                aryTmp[3 + k * 3] = types[k];
+                aryTmp[4 + k * 3] = (byte)(values[k] / 256);
+                aryTmp[5 + k * 3] = (byte)(values[k] % 256);
+            }
+            if (!UploadAlarmPreset(aryTmp, bytSubID, bytDevID)) return false;
+            preset.isSaveAlarmPreset = false;
+            return true;
+        }
+
+        /// <summary>
         /// Reads only the targets whose enable bit is set, so ReadAlarmTargetEnable must run first.
         /// Targets that are off keep whatever values they had before. The request is type, 1-based
         /// channel, alarm type 0 to 3, and 1-based target number.

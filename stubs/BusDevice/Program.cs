@@ -25,7 +25,9 @@
 //     ([channel, level, ...]) last set them; "confirm <write> <index>" answers that write with
 //     0xF8 and its byte at index (the bus number a setting names); "half <read> <marker>" (a table
 //     kept in two halves, written as [first] and [marker, second]) answers an empty read with the
-//     first half and the read [marker] with the second, without the marker; each
+//     first half and the read [marker] with the second, without the marker; "ackat <write>
+//     <position>" answers that write with 0xF8 at the position (zeros before it) and its payload
+//     after it; each
 //     of these rules but clear and drop may end with "<subnet> <device>" to hold for that device only;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
@@ -168,6 +170,7 @@ namespace BusDevice
                     case "levels":
                     case "confirm":
                     case "half":
+                    case "ackat":
                         AddRule(w, 3, 0);
                         break;
                     case "exact":
@@ -481,6 +484,10 @@ namespace BusDevice
                 // A "tail" read of something never written is answered with what it asks for
                 // without the block number (the block's byte would read as data).
                 if (tail != null) return Pad(lead, fill);
+                // "ackat <write> <position>": the write's 0xF8 stands at that position (zeros before
+                // it), its payload after it.
+                Rule ackAt = RuleFor("ackat", opcode, d);
+                if (ackAt != null) return Pad(new byte[ackAt.A].Concat(new byte[] { 0xF8 }).Concat(payload).ToArray(), fill);
                 if (ackOpcodes.Contains(opcode))
                     return Pad(new byte[] { 0xF8 }.Concat(payload).ToArray(), fill);
                 return Pad(payload, fill);

@@ -602,11 +602,12 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void EnergyModuleAlarmTargetEditedIsSavedAndReadBack()
+        public void EnergyModuleAlarmThresholdAndTargetEditedAreSavedAndReadBack()
         {
             // Local channel 1 enabled (the channel enable read 0x3593).
             bus.HoldOn(3, 3, 0x3593, 1);
-            OnHubForm("3-3\\Energy module", 4700, 1374, frm =>
+            // A model of its own (the other energy tests' 1374 may already hold their channels).
+            OnHubForm("3-3\\Energy module", 4700, 1377, frm =>
             {
                 MethodInfo page = frm.GetType().GetMethod("temp_UserControlClick", BindingFlags.Instance | BindingFlags.NonPublic);
                 Func<TargetsView> overload = () =>
@@ -628,10 +629,13 @@ namespace ZalteRo.Tests
                 view.cbControlType.SelectedIndex = 1;
                 string type = view.cbControlType.Text;
                 grid[4, 2].Value = "5";
+                // The overload threshold typed in the form's Alarm Preset box.
+                frm.Controls.Find("tbPreset", true).Single().Text = "1500";
                 Call(frm, "btnSavePage1_Click");
 
                 Call(frm, "btnRefreshPage1_Click");
                 grid = overload().dgvTarget;
+                Assert.Equal("1500", frm.Controls.Find("tbPreset", true).Single().Text);
                 Assert.Equal(new[] { "1", "10", type, "5" }, new[] { 1, 2, 3, 4 }.Select(c => grid[c, 2].Value.ToString()));
                 Assert.Equal("0", grid[2, 1].Value.ToString());
             });
