@@ -509,6 +509,7 @@ namespace ZalteRo
             this.btnRef.Name = "btnRef";
             this.btnRef.Size = new System.Drawing.Size(140, 32);
             this.btnRef.TabIndex = 17;
+            this.btnRef.Text = "Read";
             this.btnRef.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRef.UseVisualStyleBackColor = true;
             this.btnRef.Click += new System.EventHandler(this.btnRef5_Click);
@@ -536,6 +537,7 @@ namespace ZalteRo
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(140, 32);
             this.btnSave.TabIndex = 15;
+            this.btnSave.Text = "Save";
             this.btnSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
