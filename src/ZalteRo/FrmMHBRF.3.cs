@@ -369,6 +369,7 @@ namespace ZalteRo
                     {
                         if (dgvOther[3, e.RowIndex].Value.ToString() != "N/A")
                         {
+                            intSensitivityRow = e.RowIndex;
                             NumSensitivity.Value = Convert.ToDecimal(dgvOther[3, e.RowIndex].Value.ToString());
                             RENVETOSysPF.addcontrols(3, e.RowIndex, NumSensitivity, dgvOther);
                         }

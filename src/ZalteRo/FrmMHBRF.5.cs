@@ -15,6 +15,8 @@ namespace ZalteRo
         private bool isRead = false;
         private TargetsView myTagetsView = new TargetsView();
         private ColorDialog PanelColorDialog = new ColorDialog();
+        // The row NumSensitivity was opened on (dgvOther_CellClick).
+        private int intSensitivityRow = 0;
 
         public FrmMHBRF()
         {
@@ -159,7 +161,11 @@ namespace ZalteRo
             try
             {
                 if (dgvOther.CurrentRow == null || dgvOther.RowCount == 0) return;
-                int intTmp = dgvOther.CurrentRow.Index;
+                // The value goes to the box's row. Enter moves the grid's current row and
+                // selection on before the box gives its value (when it is left): selected rows
+                // without the box's row take no copy of it.
+                int intTmp = intSensitivityRow;
+                if (!dgvOther.Rows[intTmp].Selected) dgvOther.ClearSelection();
                 string strValue = NumSensitivity.Value.ToString();
                 dgvOther[3, intTmp].Value = strValue;
                 for (int i = 0; i < dgvOther.RowCount; i++)

@@ -536,6 +536,30 @@ namespace ZalteRo.Tests
             }
         }
     
+        /// <summary>
+        /// Door panel, LED colour page: the sensitivity typed into the box of a key's row goes to
+        /// that key, when Enter has moved the grid on to the next row before the box gives its value.
+        /// </summary>
+        [Fact]
+        public void DoorPanelSensitivityTypedGoesToItsKey()
+        {
+            using (FrmMHBRF frm = Form<FrmMHBRF>(40, 3084, true))
+            {
+                frm.Show();
+                Field<TabControl>(frm, "tabDLP").SelectedTab = Field<TabPage>(frm, "tabOther");
+                Call(frm, "tabDLP_SelectedIndexChanged");
+                DataGridView colours = Field<DataGridView>(frm, "dgvOther");
+                string next = colours[3, 1].Value.ToString();
+                colours.CurrentCell = colours[3, 0];
+                frm.GetType().GetMethod("dgvOther_CellClick", Any).Invoke(frm, new object[] { colours, new DataGridViewCellEventArgs(3, 0) });
+                NumericUpDown box = Field<NumericUpDown>(frm, "NumSensitivity");
+                Assert.True(box.Visible);
+                colours.CurrentCell = colours[3, 1];     // Enter
+                box.Value = 5;                           // given when the box is left
+                Assert.Equal(new[] { "5", next }, new[] { colours[3, 0].Value.ToString(), colours[3, 1].Value.ToString() });
+            }
+        }
+
         [Fact]
         public void CardLockStatusRefreshedIsReadBack()
         {
