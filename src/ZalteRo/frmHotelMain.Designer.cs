@@ -1439,7 +1439,7 @@ namespace ZalteRo
             this.flLogicEdit.Controls.Add(this.chbLogicEnable1);
             this.chbLogicEnable1.CheckedChanged += new System.EventHandler(this.chbLogicEnable1_CheckedChanged);
             this.PnlLogic1 = new System.Windows.Forms.Panel();
-            this.PnlLogic1.Size = new System.Drawing.Size(560, 40);
+            this.PnlLogic1.Size = new System.Drawing.Size(560, 90);
             this.flLogicEdit.Controls.Add(this.PnlLogic1);
             this.chbLogicEnable2 = new System.Windows.Forms.CheckBox();
             this.chbLogicEnable2.AutoSize = true;
@@ -1447,7 +1447,7 @@ namespace ZalteRo
             this.flLogicEdit.Controls.Add(this.chbLogicEnable2);
             this.chbLogicEnable2.CheckedChanged += new System.EventHandler(this.chbLogicEnable2_CheckedChanged);
             this.PnlLogic2 = new System.Windows.Forms.Panel();
-            this.PnlLogic2.Size = new System.Drawing.Size(560, 40);
+            this.PnlLogic2.Size = new System.Drawing.Size(560, 90);
             this.flLogicEdit.Controls.Add(this.PnlLogic2);
             this.chbLogicEnable3 = new System.Windows.Forms.CheckBox();
             this.chbLogicEnable3.AutoSize = true;
@@ -1455,7 +1455,7 @@ namespace ZalteRo
             this.flLogicEdit.Controls.Add(this.chbLogicEnable3);
             this.chbLogicEnable3.CheckedChanged += new System.EventHandler(this.chbLogicEnable3_CheckedChanged);
             this.PnlLogic3 = new System.Windows.Forms.Panel();
-            this.PnlLogic3.Size = new System.Drawing.Size(560, 40);
+            this.PnlLogic3.Size = new System.Drawing.Size(560, 90);
             this.flLogicEdit.Controls.Add(this.PnlLogic3);
             this.chbLogicEnable4 = new System.Windows.Forms.CheckBox();
             this.chbLogicEnable4.AutoSize = true;
@@ -1463,7 +1463,7 @@ namespace ZalteRo
             this.flLogicEdit.Controls.Add(this.chbLogicEnable4);
             this.chbLogicEnable4.CheckedChanged += new System.EventHandler(this.chbLogicEnable4_CheckedChanged);
             this.PnlLogic4 = new System.Windows.Forms.Panel();
-            this.PnlLogic4.Size = new System.Drawing.Size(560, 40);
+            this.PnlLogic4.Size = new System.Drawing.Size(560, 90);
             this.flLogicEdit.Controls.Add(this.PnlLogic4);
             this.chbLogicEnable5 = new System.Windows.Forms.CheckBox();
             this.chbLogicEnable5.AutoSize = true;
@@ -1471,7 +1471,7 @@ namespace ZalteRo
             this.flLogicEdit.Controls.Add(this.chbLogicEnable5);
             this.chbLogicEnable5.CheckedChanged += new System.EventHandler(this.chbLogicEnable5_CheckedChanged);
             this.PnlLogic5 = new System.Windows.Forms.Panel();
-            this.PnlLogic5.Size = new System.Drawing.Size(560, 40);
+            this.PnlLogic5.Size = new System.Drawing.Size(560, 90);
             this.flLogicEdit.Controls.Add(this.PnlLogic5);
             this.rbLogic1 = new System.Windows.Forms.RadioButton();
             this.rbLogic1.AutoSize = true;
