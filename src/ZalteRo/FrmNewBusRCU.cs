@@ -89,6 +89,7 @@ namespace ZalteRo
             oMHRCU = myMHRCU;
             this.SubNetID = Convert.ToByte(strDevName.Split('-')[0]);
             this.DevID = Convert.ToByte(strDevName.Split('-')[1]);
+            this.Text = strName;
 
             // The targets grid is built for this device type with 16 rows, and its cell edits are
             // routed to dgvTarget_CellValueChanged so they reach the selected group.
