@@ -115,7 +115,7 @@ namespace ZalteRo
         public void ReadDefaultInfo()
         {
             int count = DeviceTypeList.GetMaxValueFromPublicModeGroup(DeviceType);
-            if (Chans == null)
+            if (Chans == null || Chans.Count == 0)
             {
                 Chans = new List<Channel>();
                 for (int i = 1; i <= count; i++)

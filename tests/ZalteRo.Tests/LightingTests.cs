@@ -888,6 +888,27 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// A DMX added on the hub (its model as the hub makes it, no channel read yet) opened
+        /// straight on its Zones tab: its channels are listed free, so a zone typed in is added.
+        /// </summary>
+        [Fact]
+        public void DmxAddedOnTheHubAddsAZoneOnItsZonesTab()
+        {
+            CsConst.myDmxs.RemoveAll(p => p.DIndex == 4017);
+            RENVETOSysPF.AddItsDefaultSettings(10, 4017, "3-41\\DMX", "", "");
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-41\\DMX", 10, 4017, false, true);
+            try
+            {
+                Application.DoEvents();
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabZone");
+                Field<TextBox>(frm, "txtAddZone").Text = "Stage";
+                Call(frm, "btnAddZone_Click");
+                Assert.Contains(Field<TreeView>(frm, "tvZone").Nodes.Cast<TreeNode>(), n => n.Text.EndsWith("-Stage"));
+            }
+            finally { frm.Close(); }
+        }
+
         [Fact]
         public void DmxSequenceAddedToTheChosenZone()
         {
