@@ -950,6 +950,20 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>A sequence run 0 times (the run-times list's first item) shows it in its row.</summary>
+        [Fact]
+        public void DmxSequenceRunZeroTimesShowsItsRunTimes()
+        {
+            DMX dmx = NewDmx(4018);
+            DMX.Sequence chase = new DMX.Sequence { ID = 1, Remark = "Chase", Mode = 2, Times = 0 };
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = new List<DMX.Scene>(), Seq = new List<DMX.Sequence> { chase } });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvSequence");
+                Assert.Equal(new object[] { "Mode 2", "0" }, new[] { dgv[2, 0].Value, dgv[3, 0].Value });
+            }
+        }
+
         /// <summary>The DMX module's network settings saved on its first tab and read back there.</summary>
         [Fact]
         public void DmxNetworkSettingsSavedAndReadBack()
