@@ -563,22 +563,12 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// Appends a row per step, then re-runs the sequence click, which clears the grid and
-        /// rebuilds it with padded lists. The remark here is taken by step position, not by scene
-        /// ID.
+        /// Re-runs the sequence click, which clears the steps grid and rebuilds it with the lists
+        /// padded to the new step count.
         /// </summary>
         public void UpdateSteps()
         {
-            int zone = cmbSequenceChooseZone.SelectedIndex;
             int index = dgvSequence.CurrentCell.RowIndex;
-            DMX.Area area = oDMX.Areas[zone];
-            DMX.Sequence seq = oDMX.Areas[zone].Seq[index];
-
-            for (int i = 0; i < seq.Steps; i++)
-            {
-                object[] obj = { i + 1, seq.SceneIDs[i].ToString() + "-" + area.Scen[i].Remark, HDLPF.GetStringFrmTimeMs(seq.RunTimeH[i] * 256 + seq.RunTimeL[i]), };
-                DgvSeries.Rows.Add(obj);
-            }
             dgvSequence_CellClick(dgvSequence, new DataGridViewCellEventArgs(0, index));
         }
         private void dgvSequence_CurrentCellDirtyStateChanged(object sender, EventArgs e)

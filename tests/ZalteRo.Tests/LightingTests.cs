@@ -964,6 +964,25 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>A sequence's step count chosen in its row: the steps grid shows that many steps.</summary>
+        [Fact]
+        public void DmxSequenceStepCountChosenRedrawsItsSteps()
+        {
+            DMX dmx = NewDmx(4019);
+            List<DMX.Scene> scenes = Enumerable.Range(0, 13).Select(i => new DMX.Scene { ID = (byte)i, Remark = "S" + i, light = new List<byte>(new byte[48]) }).ToList();
+            // As the Add button makes it: no steps yet.
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = scenes, Seq = new List<DMX.Sequence> { new DMX.Sequence { ID = 1, Remark = "Chase", Times = 1 } } });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView seqs = Field<DataGridView>(frm, "dgvSequence");
+                seqs.CurrentCell = seqs[4, 0];
+                seqs[4, 0].Value = "3";
+                Assert.Equal(new object[] { 1, 2, 3 }, Field<DataGridView>(frm, "DgvSeries").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+            }
+        }
+
         /// <summary>The DMX module's network settings saved on its first tab and read back there.</summary>
         [Fact]
         public void DmxNetworkSettingsSavedAndReadBack()
