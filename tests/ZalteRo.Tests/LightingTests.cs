@@ -888,6 +888,27 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// A DMX added on the hub (its model as the hub makes it, no channel read yet) opened
+        /// straight on its Zones tab: its channels are listed free, so a zone typed in is added.
+        /// </summary>
+        [Fact]
+        public void DmxAddedOnTheHubAddsAZoneOnItsZonesTab()
+        {
+            CsConst.myDmxs.RemoveAll(p => p.DIndex == 4017);
+            RENVETOSysPF.AddItsDefaultSettings(10, 4017, "3-41\\DMX", "", "");
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-41\\DMX", 10, 4017, false, true);
+            try
+            {
+                Application.DoEvents();
+                Field<TabControl>(frm, "tab1").SelectedTab = Field<TabPage>(frm, "tabZone");
+                Field<TextBox>(frm, "txtAddZone").Text = "Stage";
+                Call(frm, "btnAddZone_Click");
+                Assert.Contains(Field<TreeView>(frm, "tvZone").Nodes.Cast<TreeNode>(), n => n.Text.EndsWith("-Stage"));
+            }
+            finally { frm.Close(); }
+        }
+
         [Fact]
         public void DmxSequenceAddedToTheChosenZone()
         {
@@ -926,6 +947,39 @@ namespace ZalteRo.Tests
                 Assert.Equal("Chase", seqs[0].Remark);
                 Assert.Equal(3, seqs[0].Mode);
                 Assert.False(seqs[0].isSaveRemark);
+            }
+        }
+
+        /// <summary>A sequence run 0 times (the run-times list's first item) shows it in its row.</summary>
+        [Fact]
+        public void DmxSequenceRunZeroTimesShowsItsRunTimes()
+        {
+            DMX dmx = NewDmx(4018);
+            DMX.Sequence chase = new DMX.Sequence { ID = 1, Remark = "Chase", Mode = 2, Times = 0 };
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = new List<DMX.Scene>(), Seq = new List<DMX.Sequence> { chase } });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvSequence");
+                Assert.Equal(new object[] { "Mode 2", "0" }, new[] { dgv[2, 0].Value, dgv[3, 0].Value });
+            }
+        }
+
+        /// <summary>A sequence's step count chosen in its row: the steps grid shows that many steps.</summary>
+        [Fact]
+        public void DmxSequenceStepCountChosenRedrawsItsSteps()
+        {
+            DMX dmx = NewDmx(4019);
+            List<DMX.Scene> scenes = Enumerable.Range(0, 13).Select(i => new DMX.Scene { ID = (byte)i, Remark = "S" + i, light = new List<byte>(new byte[48]) }).ToList();
+            // As the Add button makes it: no steps yet.
+            dmx.Areas.Add(new DMX.Area { ID = 1, Remark = "Hall", Scen = scenes, Seq = new List<DMX.Sequence> { new DMX.Sequence { ID = 1, Remark = "Chase", Times = 1 } } });
+            using (Form frm = OpenDmxSequences(dmx, "3-41\\DMX"))
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView seqs = Field<DataGridView>(frm, "dgvSequence");
+                seqs.CurrentCell = seqs[4, 0];
+                seqs[4, 0].Value = "3";
+                Assert.Equal(new object[] { 1, 2, 3 }, Field<DataGridView>(frm, "DgvSeries").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
             }
         }
 
