@@ -77,8 +77,9 @@ namespace ZalteRo
                                             Where(P => P.SubnetID == ((UserChannel)pnlScene2.Controls[j]).SubnetID && P.DeviceID == ((UserChannel)pnlScene2.Controls[j]).DeviceID && P.SceneID == ((UserChannel)pnlScene2.Controls[j]).SceneID).FirstOrDefault();
 
                                     // Same index offsets as above: LevelList[ChannelID - 1] is
-                                    // compared with myRevBuf[25 + ChannelID].
-                                    if (temp2.LevelList[((UserChannel)pnlScene2.Controls[j]).ChannelID - 1] != CsConst.myReceiveTmp.myRevBuf[25 + ((UserChannel)pnlScene2.Controls[j]).ChannelID])
+                                    // compared with myRevBuf[25 + ChannelID]. A channel dropped into
+                                    // the scene has no level entry until a level is set.
+                                    if (temp2 != null && temp2.LevelList[((UserChannel)pnlScene2.Controls[j]).ChannelID - 1] != CsConst.myReceiveTmp.myRevBuf[25 + ((UserChannel)pnlScene2.Controls[j]).ChannelID])
                                     {
                                         temp2.isSaveLevel = true;
                                     }

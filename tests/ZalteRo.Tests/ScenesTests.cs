@@ -14,7 +14,8 @@ namespace ZalteRo.Tests
     /// devices file) and its DMX 3-40: scene levels, run times and names saved by FrmGloableScene
     /// and read back, the project file of the global scenes, a channel row of a scene, a scene
     /// channel's level output on site (held by the device, as its current levels read back), the
-    /// current levels read onto the scene rows, the channel list and scenes added above 12.
+    /// current levels read onto the scene rows (and a level typed after them), the channel list and
+    /// scenes added above 12.
     /// </summary>
     [Collection("Bus")]
     public class ScenesTests
@@ -89,8 +90,8 @@ namespace ZalteRo.Tests
         /// <summary>
         /// The device chosen on the zone view; the zone (1 unless given, remark "Hall") added through
         /// the add-zone dialog and opened; scene 1 chosen; the given channels dropped into it from
-        /// the channel list with their levels; run time 5 s and the remark ("Dinner" unless given)
-        /// entered in the scene grid.
+        /// the channel list with their levels (none typed without levels); run time 5 s and the
+        /// remark ("Dinner" unless given) entered in the scene grid.
         /// </summary>
         static void MakeScene(FrmGloableScene frm, string device, byte[] channels, byte[] levels, byte zoneID = 1, string remark = "Dinner")
         {
@@ -127,6 +128,7 @@ namespace ZalteRo.Tests
                 Call(frm, "pnlScene2_DragDrop", scene, new DragEventArgs(new DataObject(source), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 UserChannel row = scene.Controls.OfType<UserChannel>().Single(c => c.ChannelID == channels[i]);
                 Assert.True(row.chkSelect.Checked);
+                if (levels == null) continue;
                 row.txtLevel.Text = levels[i].ToString();
                 Call(row, "txtLevel_Leave", row.txtLevel, EventArgs.Empty);
             }
@@ -348,6 +350,28 @@ namespace ZalteRo.Tests
             Assert.Equal("70", Row(frm, "pnlScene2", 1).txtLevel.Text);
             Assert.Equal("35", Row(frm, "pnlScene2", 2).txtLevel.Text);
             frm.Close();
+        }
+
+        [Fact]
+        public void LevelTypedAfterTheCurrentLevelsWereReadIsTakenAndSaved()
+        {
+            // CH1 of 1-10 dropped into scene 1 of a new zone without a level, the current levels read,
+            // then 45 typed into its level box and Enter pressed.
+            FrmGloableScene frm = NewZoneView();
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, null);
+            using (AnswerOK())
+                Call(frm, "tsbReadLevel_Click", null, EventArgs.Empty);
+            Pump(frm);
+            UserChannel row = Row(frm, "pnlScene2", 1);
+            row.txtLevel.Text = "45";
+            Call(row, "txtLevel_KeyDown", row.txtLevel, new KeyEventArgs(Keys.Enter));
+            Assert.Equal("45%", row.lblLevel.Text);
+            SaveAndClose(frm);
+
+            Dimmer read = new Dimmer { DevicestrIP = "" };
+            Assert.True(read.ReadZone(1, 10, 600));
+            Assert.True(read.ReadOneSceneInfo(1, 10, 600, 1, 1));
+            Assert.Equal(45, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).light[0]);
         }
 
         [Fact]
