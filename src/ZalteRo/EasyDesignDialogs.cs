@@ -311,7 +311,7 @@ namespace ZalteRo
         public FrmPictrueLibrary()
         {
             Name = "FrmPictrueLibrary";
-            Text = "FrmPictrueLibrary";
+            Text = "Picture library";
             ClientSize = new Size(300, 400);
             imgPictures.ImageSize = new Size(48, 48);
             lvPictures.Name = "lvPictures";
