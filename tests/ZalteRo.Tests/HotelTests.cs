@@ -200,31 +200,23 @@ namespace ZalteRo.Tests
         [Fact]
         public void BusRCUKeysSavedAreReadBackIntoTheGrid()
         {
-            int editMode = CsConst.MyEditMode;
-            CsConst.MyEditMode = 1;
-            try
+            OnBusRCU(frm =>
             {
-                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
-                {
-                    frm.Show();
-                    Application.DoEvents();
-                    TabControl tabs = Member<TabControl>(frm, "tabControl");
-                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage3");   // reads the keys
-                    DataGridView keys = Member<DataGridView>(frm, "dgvKey");
-                    Assert.True(keys.RowCount > 3);
-                    keys.ClearSelection();
-                    keys.Rows[2].Selected = true;
-                    keys[1, 2].Value = "Bed left";
-                    keys[3, 2].Value = "01:05";
-                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
-                    keys[1, 2].Value = "changed";
-                    Call(frm, "btnRef_Click", null, EventArgs.Empty);
-                    Assert.Equal("Bed left", keys[1, 2].Value);
-                    Assert.Equal("01:05", keys[3, 2].Value);
-                    Assert.NotEqual("Bed left", keys[1, 1].Value);
-                }
-            }
-            finally { CsConst.MyEditMode = editMode; }
+                TabControl tabs = Member<TabControl>(frm, "tabControl");
+                tabs.SelectedTab = Member<TabPage>(frm, "tabPage3");   // reads the keys
+                DataGridView keys = Member<DataGridView>(frm, "dgvKey");
+                Assert.True(keys.RowCount > 3);
+                keys.ClearSelection();
+                keys.Rows[2].Selected = true;
+                keys[1, 2].Value = "Bed left";
+                keys[3, 2].Value = "01:05";
+                Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                keys[1, 2].Value = "changed";
+                Call(frm, "btnRef_Click", null, EventArgs.Empty);
+                Assert.Equal("Bed left", keys[1, 2].Value);
+                Assert.Equal("01:05", keys[3, 2].Value);
+                Assert.NotEqual("Bed left", keys[1, 1].Value);
+            });
         }
 
         /// <summary>
@@ -236,28 +228,20 @@ namespace ZalteRo.Tests
         [Fact]
         public void BusRCUGroupChosenIsUsedAsTheContactsOnAndOffGroup()
         {
-            int editMode = CsConst.MyEditMode;
-            CsConst.MyEditMode = 1;
-            try
+            OnBusRCU(frm =>
             {
-                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
-                {
-                    frm.Show();
-                    Application.DoEvents();
-                    TabControl tabs = Member<TabControl>(frm, "tabControl");
-                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage4");   // reads the contacts and the group's targets
-                    ComboBox group = Member<ComboBox>(frm, "cbGroup");
-                    group.SelectedIndex = 8;                                // group 9, read
-                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage3");
-                    tabs.SelectedTab = Member<TabPage>(frm, "tabPage4");
-                    Assert.Equal(8, group.SelectedIndex);
-                    Call(frm, "btn1_Click", null, EventArgs.Empty);
-                    Call(frm, "btn2_Click", null, EventArgs.Empty);
-                    DataGridView contacts = Member<DataGridView>(frm, "dgvGroup");
-                    Assert.Equal(new object[] { "9", "9" }, new[] { contacts[3, 0].Value, contacts[4, 0].Value });
-                }
-            }
-            finally { CsConst.MyEditMode = editMode; }
+                TabControl tabs = Member<TabControl>(frm, "tabControl");
+                tabs.SelectedTab = Member<TabPage>(frm, "tabPage4");   // reads the contacts and the group's targets
+                ComboBox group = Member<ComboBox>(frm, "cbGroup");
+                group.SelectedIndex = 8;                                // group 9, read
+                tabs.SelectedTab = Member<TabPage>(frm, "tabPage3");
+                tabs.SelectedTab = Member<TabPage>(frm, "tabPage4");
+                Assert.Equal(8, group.SelectedIndex);
+                Call(frm, "btn1_Click", null, EventArgs.Empty);
+                Call(frm, "btn2_Click", null, EventArgs.Empty);
+                DataGridView contacts = Member<DataGridView>(frm, "dgvGroup");
+                Assert.Equal(new object[] { "9", "9" }, new[] { contacts[3, 0].Value, contacts[4, 0].Value });
+            });
         }
 
         /// <summary>
@@ -498,6 +482,28 @@ namespace ZalteRo.Tests
         [Fact]
         public void BusRCUChannelsSavedAreReadBackIntoTheGrid()
         {
+            OnBusRCU(frm =>
+            {
+                Member<TabControl>(frm, "tabControl").SelectedTab = Member<TabPage>(frm, "tabPage2");   // reads the channels
+                DataGridView chns = Member<DataGridView>(frm, "DgChns");
+                Assert.Equal(22, chns.RowCount);
+                DataGridViewComboBoxColumn types = (DataGridViewComboBoxColumn)chns.Columns[2];
+                chns.ClearSelection();
+                chns.Rows[4].Selected = true;
+                chns[1, 4].Value = "Bath fan";
+                chns[2, 4].Value = types.Items[2];
+                chns[4, 4].Value = "300";
+                Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                chns[1, 4].Value = "changed";
+                Call(frm, "btnRef_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "Bath fan", types.Items[2], CsConst.mstrInvalid, "300" }, new[] { 1, 2, 3, 4 }.Select(c => chns[c, 4].Value));
+                Assert.NotEqual("Bath fan", chns[1, 3].Value);
+            });
+        }
+
+        /// <summary>Opens the bus RCU 1-62's form as the hub does, shown, in the writing mode (1).</summary>
+        static void OnBusRCU(Action<FrmNewBusRCU> job)
+        {
             int editMode = CsConst.MyEditMode;
             CsConst.MyEditMode = 1;
             try
@@ -506,20 +512,7 @@ namespace ZalteRo.Tests
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Member<TabControl>(frm, "tabControl").SelectedTab = Member<TabPage>(frm, "tabPage2");   // reads the channels
-                    DataGridView chns = Member<DataGridView>(frm, "DgChns");
-                    Assert.Equal(22, chns.RowCount);
-                    DataGridViewComboBoxColumn types = (DataGridViewComboBoxColumn)chns.Columns[2];
-                    chns.ClearSelection();
-                    chns.Rows[4].Selected = true;
-                    chns[1, 4].Value = "Bath fan";
-                    chns[2, 4].Value = types.Items[2];
-                    chns[4, 4].Value = "300";
-                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
-                    chns[1, 4].Value = "changed";
-                    Call(frm, "btnRef_Click", null, EventArgs.Empty);
-                    Assert.Equal(new object[] { "Bath fan", types.Items[2], CsConst.mstrInvalid, "300" }, new[] { 1, 2, 3, 4 }.Select(c => chns[c, 4].Value));
-                    Assert.NotEqual("Bath fan", chns[1, 3].Value);
+                    job(frm);
                 }
             }
             finally { CsConst.MyEditMode = editMode; }
@@ -1091,36 +1084,28 @@ namespace ZalteRo.Tests
         [Fact]
         public void BusRCUNetworkAndServerSavedAreReadBack()
         {
-            int editMode = CsConst.MyEditMode;
-            CsConst.MyEditMode = 1;
-            try
+            OnBusRCU(frm =>
             {
-                using (FrmNewBusRCU frm = (FrmNewBusRCU)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-62\\Bus RCU", 3517, 62))
-                {
-                    frm.Show();
-                    Application.DoEvents();
-                    NetworkInForm net = Member<NetworkInForm>(frm, "networkinfo");
-                    Connetion server = Member<Connetion>(frm, "conn");
-                    IPAddressNew ip = Member<IPAddressNew>(net, "ipAddress"), serverIP = Member<IPAddressNew>(server, "ipServer");
-                    TextBox mac = Member<TextBox>(net, "txtMAC"), port = Member<TextBox>(server, "txtPort");
-                    ip.UserControlText = "192.168.5.62";
-                    Member<IPAddressNew>(net, "ipGateway").UserControlText = "192.168.5.1";
-                    mac.Text = "48:44:4C:00:01:3E";
-                    Member<IPAddressNew>(net, "ipMask").UserControlText = "255.255.255.0";
-                    Call(net, "btnSave_Click", null, EventArgs.Empty);
-                    serverIP.UserControlText = "10.0.0.9";
-                    port.Text = "9000";
-                    Call(server, "btnSave_Click", null, EventArgs.Empty);
-                    ip.UserControlText = serverIP.UserControlText = "0.0.0.0";
-                    mac.Text = port.Text = "";
-                    Call(net, "btnRead_Click", null, EventArgs.Empty);
-                    Call(server, "btnRead_Click", null, EventArgs.Empty);
-                    Assert.Equal(new[] { "192.168.5.62", "192.168.5.1", "48:44:4C:00:01:3E", "255.255.255.0" },
-                                 new[] { ip.UserControlText, Member<IPAddressNew>(net, "ipGateway").UserControlText, mac.Text, Member<IPAddressNew>(net, "ipMask").UserControlText });
-                    Assert.Equal(new[] { "10.0.0.9", "9000" }, new[] { serverIP.UserControlText, port.Text });
-                }
-            }
-            finally { CsConst.MyEditMode = editMode; }
+                NetworkInForm net = Member<NetworkInForm>(frm, "networkinfo");
+                Connetion server = Member<Connetion>(frm, "conn");
+                IPAddressNew ip = Member<IPAddressNew>(net, "ipAddress"), serverIP = Member<IPAddressNew>(server, "ipServer");
+                TextBox mac = Member<TextBox>(net, "txtMAC"), port = Member<TextBox>(server, "txtPort");
+                ip.UserControlText = "192.168.5.62";
+                Member<IPAddressNew>(net, "ipGateway").UserControlText = "192.168.5.1";
+                mac.Text = "48:44:4C:00:01:3E";
+                Member<IPAddressNew>(net, "ipMask").UserControlText = "255.255.255.0";
+                Call(net, "btnSave_Click", null, EventArgs.Empty);
+                serverIP.UserControlText = "10.0.0.9";
+                port.Text = "9000";
+                Call(server, "btnSave_Click", null, EventArgs.Empty);
+                ip.UserControlText = serverIP.UserControlText = "0.0.0.0";
+                mac.Text = port.Text = "";
+                Call(net, "btnRead_Click", null, EventArgs.Empty);
+                Call(server, "btnRead_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "192.168.5.62", "192.168.5.1", "48:44:4C:00:01:3E", "255.255.255.0" },
+                             new[] { ip.UserControlText, Member<IPAddressNew>(net, "ipGateway").UserControlText, mac.Text, Member<IPAddressNew>(net, "ipMask").UserControlText });
+                Assert.Equal(new[] { "10.0.0.9", "9000" }, new[] { serverIP.UserControlText, port.Text });
+            });
         }
     }
 }
