@@ -124,9 +124,7 @@ namespace ZalteRo
                     stReq.Close();
                 }
 
-                // The method is switched to HEAD after the POST body has already been written.
                 // Success depends only on an HTTP 200 status; the response body is never read.
-                wRequest.Method = "HEAD";
                 HttpWebResponse httpResponse = (HttpWebResponse)wRequest.GetResponse();
                 //转化为Int类型值
                 if (Convert.ToInt32(httpResponse.StatusCode) == 200)
