@@ -189,6 +189,9 @@ namespace ZalteRo
             if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy) CsConst.calculationWorker.ReportProgress(10);
             if (intActivePage == 0 || intActivePage == 2)
             {
+                // Offset between the two target tables. For block j, the "set up" targets are
+                // stored under number j and the "not set up" targets under j + 24.
+                int channelenable = 24;
                 if (logic != null && logic.Count != 0)
                 {
                     // One enable byte per block. The frame length follows logic.Count, so a
@@ -375,7 +378,58 @@ namespace ZalteRo
                                 // parameters.
                                 if (CsConst.isRestore)
                                 {
-                                    if (!SaveLogicTargets(subnetID, deviceID, j, 0) || !SaveLogicTargets(subnetID, deviceID, j, 1)) return false;
+                                    if (item.SetUp != null && item.SetUp.Count != 0)
+                                    {
+                                        foreach (UVCMD.ControlTargets K in item.SetUp)
+                                        {
+                                            UVCMD.ControlTargets Ct = K;
+                                            arrys = new byte[9];
+                                            arrys[0] = j;
+                                            arrys[1] = Ct.ID;
+                                            arrys[2] = Ct.Type;
+                                            arrys[3] = Ct.SubnetID;
+                                            arrys[4] = Ct.DeviceID;
+                                            arrys[5] = Ct.Param1;
+                                            arrys[6] = Ct.Param2;
+                                            arrys[7] = Ct.Param3;
+                                            arrys[8] = Ct.Param4;
+                                            if (CsConst.mySends.AddBufToSndList(arrys, 0xE002, subnetID, deviceID, false, true, true, false, DevicestrIP))
+                                            {
+                                                HDLUDP.TimeBetwnNext(20);
+                                            }
+                                            else
+                                            {
+                                                return false;
+                                            }
+                                        }
+                                    }
+                                    if (item.NoSetUp != null && item.NoSetUp.Count != 0)
+                                    {
+                                        foreach (UVCMD.ControlTargets K in item.NoSetUp)
+                                        {
+                                            UVCMD.ControlTargets Ct = K;
+                                            arrys = new byte[9];
+                                            // The "not set up" table number is j + 24. For
+                                            // example, block 3 uses table 27.
+                                            arrys[0] = Convert.ToByte(j + channelenable);
+                                            arrys[1] = Ct.ID;
+                                            arrys[2] = Ct.Type;
+                                            arrys[3] = Ct.SubnetID;
+                                            arrys[4] = Ct.DeviceID;
+                                            arrys[5] = Ct.Param1;
+                                            arrys[6] = Ct.Param2;
+                                            arrys[7] = Ct.Param3;
+                                            arrys[8] = Ct.Param4;
+                                            if (CsConst.mySends.AddBufToSndList(arrys, 0xE002, subnetID, deviceID, false, true, true, false, DevicestrIP))
+                                            {
+                                                HDLUDP.TimeBetwnNext(20);
+                                            }
+                                            else
+                                            {
+                                                return false;
+                                            }
+                                        }
+                                    }
                                 }
                             }
                             // Progress reaches 31 to 54 over the 24 blocks, so it can pass the
@@ -493,6 +547,7 @@ namespace ZalteRo
                 // Each block has 20 target slots in each of its two tables, which gives 24 × 40 =
                 // 960 target reads during a full backup.
                 byte channelenable = 24;
+                byte Channelnum = 20;
                 if (CsConst.mySends.AddBufToSndList(arrys, 0x1618, subnetID, deviceID, false, true, true, false, DevicestrIP))
                 {
                     HDLUDP.TimeBetwnNext(20);
@@ -630,10 +685,61 @@ namespace ZalteRo
                         }
                         if (CsConst.isBackUp)
                         {
-                            // "Not set up" targets are read from table i + 24, matching the
-                            // write.
-                            if ((Lg.SetUp = ReadTargetTable(subnetID, deviceID, i)) == null
-                                || (Lg.NoSetUp = ReadTargetTable(subnetID, deviceID, Convert.ToByte(i + channelenable))) == null) return false;
+                            Lg.SetUp = new List<UVCMD.ControlTargets>();
+                            for (byte j = 0; j < Channelnum; j++)
+                            {
+                                arrys = new byte[2];
+                                arrys[0] = i;
+                                arrys[1] = (byte)(j + 1);
+                                if (CsConst.mySends.AddBufToSndList(arrys, 0xE000, subnetID, deviceID, false, true, true, false, DevicestrIP))
+                                {
+                                    UVCMD.ControlTargets ct = new UVCMD.ControlTargets();
+                                    ct.ID = Convert.ToByte(j + 1);
+                                    ct.Type = CsConst.myReceiveTmp.myRevBuf[28];
+                                    ct.SubnetID = CsConst.myReceiveTmp.myRevBuf[29];
+                                    ct.DeviceID = CsConst.myReceiveTmp.myRevBuf[30];
+                                    ct.Param1 = CsConst.myReceiveTmp.myRevBuf[31];
+                                    ct.Param2 = CsConst.myReceiveTmp.myRevBuf[32];
+                                    ct.Param3 = CsConst.myReceiveTmp.myRevBuf[33];
+                                    ct.Param4 = CsConst.myReceiveTmp.myRevBuf[34];
+                                    Lg.SetUp.Add(ct);
+                                    HDLUDP.TimeBetwnNext(20);
+                                }
+                                else
+                                {
+                                    return false;
+                                }
+                            }
+                        }
+                        if (CsConst.isBackUp)
+                        {
+                            Lg.NoSetUp = new List<UVCMD.ControlTargets>();
+                            for (byte j = 0; j < Channelnum; j++)
+                            {
+                                arrys = new byte[2];
+                                // "Not set up" targets are read from table i + 24, matching the
+                                // write.
+                                arrys[0] = Convert.ToByte(i + channelenable);
+                                arrys[1] = Convert.ToByte(j + 1);
+                                if (CsConst.mySends.AddBufToSndList(arrys, 0xE000, subnetID, deviceID, false, true, true, false, DevicestrIP))
+                                {
+                                    UVCMD.ControlTargets ct = new UVCMD.ControlTargets();
+                                    ct.ID = Convert.ToByte(j + 1);
+                                    ct.Type = CsConst.myReceiveTmp.myRevBuf[28];
+                                    ct.SubnetID = CsConst.myReceiveTmp.myRevBuf[29];
+                                    ct.DeviceID = CsConst.myReceiveTmp.myRevBuf[30];
+                                    ct.Param1 = CsConst.myReceiveTmp.myRevBuf[31];
+                                    ct.Param2 = CsConst.myReceiveTmp.myRevBuf[32];
+                                    ct.Param3 = CsConst.myReceiveTmp.myRevBuf[33];
+                                    ct.Param4 = CsConst.myReceiveTmp.myRevBuf[34];
+                                    Lg.NoSetUp.Add(ct);
+                                    HDLUDP.TimeBetwnNext(20);
+                                }
+                                else
+                                {
+                                    return false;
+                                }
+                            }
                         }
                         logic.Add(Lg);
                         // Logic progress runs from 10 to 20 over the 24 blocks. For example, block
@@ -678,48 +784,42 @@ namespace ZalteRo
 
         /// <summary>
         /// Reads the 20 true (type 0, SetUp) or false (type 1, NoSetUp) targets of the logic block at
-        /// list position bytBlock - 1 as the backup does (ReadTargetTable), the table being the
-        /// block number, or the block number + 24 for the false targets.
+        /// list position bytBlock - 1 as the backup does: 0xE000 [table, target], the table being
+        /// the block number, or the block number + 24 for the false targets.
         /// </summary>
         public bool ReadLogicTargets(byte subnetID, byte deviceID, byte bytBlock, int type)
         {
-            List<UVCMD.ControlTargets> targets = ReadTargetTable(subnetID, deviceID, (byte)(bytBlock + type * 24));
-            if (targets == null) return false;
+            List<UVCMD.ControlTargets> targets = new List<UVCMD.ControlTargets>();
+            for (byte j = 1; j <= 20; j++)
+            {
+                byte[] arrys = { (byte)(bytBlock + type * 24), j };
+                if (!CsConst.mySends.AddBufToSndList(arrys, 0xE000, subnetID, deviceID, false, true, true, false, DevicestrIP)) return false;
+                targets.Add(LogicTargetOfReply(j));
+                HDLUDP.TimeBetwnNext(20);
+            }
             if (type == 0) logic[bytBlock - 1].SetUp = targets;
             else logic[bytBlock - 1].NoSetUp = targets;
             return true;
         }
 
-        /// <summary>
-        /// Reads the 20 targets of a target table: 0xE000 [table, target], each reply giving type,
-        /// subnet, device and parameters from byte 28. Null when the device does not answer.
-        /// </summary>
-        private List<UVCMD.ControlTargets> ReadTargetTable(byte subnetID, byte deviceID, byte bytTable)
+        /// <summary>The target numbered id of a logic target read's reply (0xE000): type, subnet, device, parameters from byte 28.</summary>
+        private static UVCMD.ControlTargets LogicTargetOfReply(byte id)
         {
-            List<UVCMD.ControlTargets> targets = new List<UVCMD.ControlTargets>();
-            for (byte j = 1; j <= 20; j++)
-            {
-                byte[] arrys = { bytTable, j };
-                if (!CsConst.mySends.AddBufToSndList(arrys, 0xE000, subnetID, deviceID, false, true, true, false, DevicestrIP)) return null;
-                UVCMD.ControlTargets ct = new UVCMD.ControlTargets();
-                ct.ID = j;
-                ct.Type = CsConst.myReceiveTmp.myRevBuf[28];
-                ct.SubnetID = CsConst.myReceiveTmp.myRevBuf[29];
-                ct.DeviceID = CsConst.myReceiveTmp.myRevBuf[30];
-                ct.Param1 = CsConst.myReceiveTmp.myRevBuf[31];
-                ct.Param2 = CsConst.myReceiveTmp.myRevBuf[32];
-                ct.Param3 = CsConst.myReceiveTmp.myRevBuf[33];
-                ct.Param4 = CsConst.myReceiveTmp.myRevBuf[34];
-                targets.Add(ct);
-                HDLUDP.TimeBetwnNext(20);
-            }
-            return targets;
+            UVCMD.ControlTargets ct = new UVCMD.ControlTargets();
+            ct.ID = id;
+            ct.Type = CsConst.myReceiveTmp.myRevBuf[28];
+            ct.SubnetID = CsConst.myReceiveTmp.myRevBuf[29];
+            ct.DeviceID = CsConst.myReceiveTmp.myRevBuf[30];
+            ct.Param1 = CsConst.myReceiveTmp.myRevBuf[31];
+            ct.Param2 = CsConst.myReceiveTmp.myRevBuf[32];
+            ct.Param3 = CsConst.myReceiveTmp.myRevBuf[33];
+            ct.Param4 = CsConst.myReceiveTmp.myRevBuf[34];
+            return ct;
         }
 
         /// <summary>
         /// Writes the true (type 0) or false (type 1) targets of the logic block at list position
-        /// bytBlock - 1 (also for the restore): 0xE002 [table, ID, type, subnet, device, parameters 1-4],
-        /// the table being the block number, or the block number + 24 for the false targets (block 3: 27).
+        /// bytBlock - 1 as the restore does: 0xE002 [table, ID, type, subnet, device, parameters 1-4].
         /// </summary>
         public bool SaveLogicTargets(byte subnetID, byte deviceID, byte bytBlock, int type)
         {
