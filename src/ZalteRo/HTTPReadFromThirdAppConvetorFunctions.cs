@@ -975,6 +975,7 @@ namespace ZalteRo
                         if (TmpFoolHeating == null)
                         {
                             TmpFoolHeating = new RenvetoSimpleFloorHeating();
+                            TmpFoolHeating.remark = tmpDevice.Name;
                             TmpFoolHeating.bigType = 8;
                             TmpFoolHeating.smallType = 0;
                             TmpFoolHeating.sumFloorHeatings = new List<BasicRenvetoSimpleFloorHeating>();
@@ -1019,6 +1020,7 @@ namespace ZalteRo
                         if (bigflag)
                         {
                             TmpFoolHeating = new RenvetoSimpleFloorHeating();
+                            TmpFoolHeating.remark = tmpDevice.Name;
                             TmpFoolHeating.bigType = 8;
                             TmpFoolHeating.smallType = 1;
                             TmpFoolHeating.sumFloorHeatings = new List<BasicRenvetoSimpleFloorHeating>();

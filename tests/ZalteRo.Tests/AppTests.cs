@@ -699,10 +699,10 @@ namespace ZalteRo.Tests
         /// A two-channel HVAC, a roller curtain, a music device and a floor-heating module of the
         /// app project, and a two-channel dry contact the gateway holds beside them in the room
         /// (as the phone app adds one; the program's upload sends no buttons), come back from the
-        /// app gateway each as one device holding its channels, the HVAC, curtain, music and dry
-        /// contact named as its tree node shows it. Picked in the tree, the HVAC, the floor
-        /// heating and the dry contact list their channels in the grid with the device's subnet,
-        /// their names and Display ticked.
+        /// app gateway each as one device holding its channels, named by its first channel.
+        /// Picked in the tree, the HVAC, the floor heating and the dry contact show that name on
+        /// their node and list their channels in the grid with the device's subnet, their names
+        /// and Display ticked.
         /// </summary>
         [Fact]
         public void AppGatewayGivesBackHVACCurtainMusicAndDryContactWhole()
@@ -739,7 +739,7 @@ namespace ZalteRo.Tests
                 foreach (Type device in new[] { typeof(RenvetoSimpleHVAC), typeof(RenvetoSimpleFloorHeating), typeof(RenvetoSimpleButtons) })
                 {
                     tree.SelectedNode = tree.Nodes[0].Nodes[devices.FindIndex(d => d.GetType() == device)];
-                    grid[device] = ((DataGridView)Member(app, "dgvCMD")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + " " + r.Cells[4].Value + " " + r.Cells[6].Value + " " + r.Cells[7].Value).ToArray();
+                    grid[device] = new[] { tree.SelectedNode.Text }.Concat(((DataGridView)Member(app, "dgvCMD")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + " " + r.Cells[4].Value + " " + r.Cells[6].Value + " " + r.Cells[7].Value)).ToArray();
                 }
             };
             int messages;
@@ -752,9 +752,9 @@ namespace ZalteRo.Tests
             RenvetoSimpleButtons door = Assert.Single(back.OfType<RenvetoSimpleButtons>());
             Assert.Equal(new[] { "Door1", "Door2" }, door.sumButtonDrys.Select(b => b.Remark));
             Assert.Equal("Door1", door.remark);
-            Assert.Equal(new[] { "1 1 Hall AC True", "1 2 Bed AC True" }, grid[typeof(RenvetoSimpleHVAC)]);
-            Assert.Equal(new[] { "1 1 Hall FH True" }, grid[typeof(RenvetoSimpleFloorHeating)]);
-            Assert.Equal(new[] { "1 1 Door1 True", "1 2 Door2 True" }, grid[typeof(RenvetoSimpleButtons)]);
+            Assert.Equal(new[] { "Hall AC", "1 1 Hall AC True", "1 2 Bed AC True" }, grid[typeof(RenvetoSimpleHVAC)]);
+            Assert.Equal(new[] { "Hall FH", "1 1 Hall FH True" }, grid[typeof(RenvetoSimpleFloorHeating)]);
+            Assert.Equal(new[] { "Door1", "1 1 Door1 True", "1 2 Door2 True" }, grid[typeof(RenvetoSimpleButtons)]);
         }
 
         /// <summary>
