@@ -435,12 +435,14 @@ namespace ZalteRo
                         b_Data[0] = iChannelId;
                         b_Data[2] = 0;
                         b_Data[3] = 0;
-                        if (dgList[1, e.RowIndex].Value == img.Images[0])
+                        if (dgList[1, e.RowIndex].Tag == null)   // shown off (Images[0]), as every row is filled
                             b_Data[1] = (byte)100;
                         else
                             b_Data[1] = (byte)0;
                         CsConst.mySends.AddBufToSndList(b_Data, 0x0031, bSubnetId, bDeviceId, false, false, false, false, "");
                         HDLUDP.TimeBetwnNext(20);
+                        dgList[1, e.RowIndex].Value = img.Images[b_Data[1] / 100];
+                        dgList[1, e.RowIndex].Tag = (b_Data[1] == 0) ? null : "on";
                     }
                     else
                     { 
