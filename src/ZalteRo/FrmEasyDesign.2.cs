@@ -763,14 +763,12 @@ namespace ZalteRo
                         return true;
                     }
                 }
-
-                // This check uses tabButton rather than tabDevice and is not in the else-if chain,
-                // so it runs even after one of the tab checks above has failed to match.
-                if (tabButton.SelectedTab == tabPage3)
+                else if (tabDevice.SelectedTab == tabPage3)
                 {
                     if (dgvButton.CurrentCell != null && dgvButton.CurrentCell.IsInEditMode)
                     {
                         // save button remark
+                        dgvButton.EndEdit();
                         SaveRemark3(true, dgvButton.CurrentRow.Index);
                         return true;
                     }

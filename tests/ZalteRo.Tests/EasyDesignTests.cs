@@ -195,15 +195,17 @@ namespace ZalteRo.Tests
                     typeof(frmTemplate).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
                     DataGridView dgv = Field<DataGridView>(frm, "dgList");
                     dgv.ClearSelection();
-                    dgv.Rows[1].Selected = true;   // the second channel's icon double-clicked
-                    typeof(frmTemplate).GetMethod("dgList_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, 1) });
+                    dgv.Rows[1].Selected = true;   // the second channel's icon double-clicked twice
+                    foreach (int level in new[] { 100, 0 })
+                    {
+                        typeof(frmTemplate).GetMethod("dgList_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, 1) });
+                        // The dimmer's levels (0x0033): channel 2 switched on (off icon shown), then off.
+                        Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 11, false, true, true, false, ""));
+                        Assert.Equal(level, CsConst.myReceiveTmp.myRevBuf[25 + 2]);
+                    }
                 }
             }
             finally { CsConst.MyEditMode = editMode; }
-            // The dimmer's levels (0x0033): channel 2 set by the icon's command (level 0: the icon
-            // the rows show is never the list's picture the handler compares it with).
-            Assert.True(CsConst.mySends.AddBufToSndList(null, 0x0033, 1, 11, false, true, true, false, ""));
-            Assert.Equal(0, CsConst.myReceiveTmp.myRevBuf[25 + 2]);
         }
 
         /// <summary>All controls inside the control, at any depth.</summary>
@@ -293,25 +295,28 @@ namespace ZalteRo.Tests
             }
         }
 
-        [Fact]
-        public void RemarkTypedAndEnteredIsTheOneTheDeviceHolds()
+        [Theory]
+        [InlineData("dgvLighting", 0, 0xF010, 11, 5)]   // channel 5 of the dimmer 1-11
+        [InlineData("dgvButton", 2, 0xE006, 33, 3)]     // key 3 of the panel 1-33
+        public void RemarkTypedAndEnteredIsTheOneTheDeviceHolds(string strGrid, int intTab, int intCmd, byte bytDev, byte bytNum)
         {
-            // What the dimmer 1-11 holds for channel 5 (the remark write 0xF010: number, then 20 bytes of text).
-            byte[] channel = new byte[21];
-            channel[0] = 5; HDLUDP.StringToByte("Old").CopyTo(channel, 1);
-            Assert.True(CsConst.mySends.AddBufToSndList(channel, 0xF010, 1, 11, false, true, true, false, ""));
+            // What the device holds for it (the remark write: number, then 20 bytes of text).
+            byte[] remark = new byte[21];
+            remark[0] = bytNum; HDLUDP.StringToByte("Old").CopyTo(remark, 1);
+            Assert.True(CsConst.mySends.AddBufToSndList(remark, intCmd, 1, bytDev, false, true, true, false, ""));
             using (FrmEasyDesign frm = OpenReadingRemarks())
             {
-                // "Porch" typed into channel 5's remark cell, then Enter.
-                DataGridView lighting = Field<DataGridView>(frm, "dgvLighting");
-                lighting.CurrentCell = lighting[3, 4];
-                Assert.True(lighting.BeginEdit(true));
-                lighting.EditingControl.Text = "Porch";
+                // "Porch" typed into its remark cell on its tab, then Enter.
+                Field<TabControl>(frm, "tabDevice").SelectedIndex = intTab;
+                DataGridView dgv = Field<DataGridView>(frm, strGrid);
+                dgv.CurrentCell = dgv[3, bytNum - 1];
+                Assert.True(dgv.BeginEdit(true));
+                dgv.EditingControl.Text = "Porch";
                 object[] args = { new Message(), Keys.Return };
                 Assert.True((bool)typeof(FrmEasyDesign).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, args));
             }
             using (FrmEasyDesign frm = OpenReadingRemarks())
-                Assert.Equal("Porch", Field<DataGridView>(frm, "dgvLighting")[3, 4].Value);
+                Assert.Equal("Porch", Field<DataGridView>(frm, strGrid)[3, bytNum - 1].Value);
         }
 
         [Fact]
