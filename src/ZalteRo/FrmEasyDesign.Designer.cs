@@ -484,6 +484,7 @@ namespace ZalteRo
             this.btnCancel.Text = "btnCancel";
             this.btnCancel.AutoSize = true;
             this.splitMain.Dock = DockStyle.Fill;
+            this.splitMain.Size = new System.Drawing.Size(1000, 655);   // its size in the window, so the distance holds
             this.splitMain.SplitterDistance = 640;
             this.tabDevice.Dock = DockStyle.Fill;
             this.tabSearch.Dock = DockStyle.Fill;
