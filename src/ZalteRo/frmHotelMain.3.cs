@@ -759,6 +759,7 @@ namespace ZalteRo
         {
             frmButtonSetup fbs = new frmButtonSetup(myHotelModule, mystrName, (byte[])null, mywdDeviceType, (string[])null);
             fbs.ShowDialog();
+            ShowKeysInformationPanel();
         }
 
         private void dgScene_CellValueChanged(object sender, DataGridViewCellEventArgs e)

@@ -936,9 +936,9 @@ namespace ZalteRo.Tests
         /// <summary>
         /// Room host, dry-contact page: Key modes lists the page's dry contacts and Key targets
         /// opens on the current row's contact; a target saved there comes back with its Read. A
-        /// contact's remark and dry mode set in Key modes are saved as the page saves them and come
-        /// back into the page with its Read (the dialog wrote the remark with the panel keys' write
-        /// and no mode).
+        /// contact's remark and dry mode set in Key modes are shown on the page when it closes, are
+        /// saved as the page saves them and come back into the page with its Read (the dialog wrote
+        /// the remark with the panel keys' write and no mode).
         /// </summary>
         [Fact]
         public void RoomDryKeyModesAndTargetsEditThePagesKeys()
@@ -966,13 +966,15 @@ namespace ZalteRo.Tests
                     Assert.Equal(new[] { 89, 1, 10, 3, 80 }, new[] { back.Type, back.SubnetID, back.DeviceID, back.Param1, back.Param2 }.Select(v => (int)v));
                 }
                 object mode = Member<DataGridViewComboBoxColumn>(frm, "clK3").Items[4];
-                using (frmButtonSetup modes = new frmButtonSetup(host, "1-60\\Room host", null, 3500, null))
+                LightingTests.WhenShown<frmButtonSetup>(modes =>
                 {
                     DataGridView grid = Member<DataGridView>(modes, "dgvKey");
                     grid[1, 1].Value = "DoorA";
                     grid[2, 1].Value = mode;
                     Call(modes, "btnSave_Click", null, EventArgs.Empty);
-                }
+                });
+                Call(frm, "btnMode_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "DoorA", mode }, new[] { keys[1, 1].Value, keys[2, 1].Value });
                 host.MSKeys[1].Remark = "";
                 host.MSKeys[1].Mode = 0;
                 Call(frm, "btnRefresh_Click", null, EventArgs.Empty);

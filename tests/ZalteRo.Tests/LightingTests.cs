@@ -296,7 +296,7 @@ namespace ZalteRo.Tests
         /// Runs act on the modal dialog of kind T once its loop is idle, then closes it (the
         /// handler that opens it with ShowDialog returns then).
         /// </summary>
-        static void WhenShown<T>(Action<T> act) where T : Form
+        internal static void WhenShown<T>(Action<T> act) where T : Form
         {
             EventHandler idle = null;
             idle = (s, e) =>
