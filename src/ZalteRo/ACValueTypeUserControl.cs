@@ -157,6 +157,7 @@ namespace ZalteRo
                 string selectValue = ((ComboBox)sender).Text;
                 // Writing the current cell raises CellValueChanged, which stores the edited row
                 // into the configuration.
+                rmvValueType.EndEdit();   // else the cell's editor puts its old text back when it is left
                 rmvValueType.CurrentCell.Value = selectValue;
                 RENVETOSysPF.ModifyMultilinesIfNeeds(this.rmvValueType, selectValue, rmvValueType.CurrentCell.ColumnIndex);
             }
@@ -170,6 +171,7 @@ namespace ZalteRo
             try
             {
                 string selectValue = ((ComboBox)sender).Text;
+                rmvValueType.EndEdit();
                 rmvValueType.CurrentCell.Value = selectValue;
 
                 RENVETOSysPF.ModifyMultilinesIfNeeds(this.rmvValueType, selectValue, rmvValueType.CurrentCell.ColumnIndex);

@@ -209,6 +209,23 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ModbusTemplateValueTypeChosenInItsComboIsTheOneTheTemplateHolds()
+        {
+            OnHubForm("3-6\\Modbus module", 1076, 1308, frm =>
+            {
+                RENVETO_Modbus hm = (RENVETO_Modbus)Member(frm, "hm");
+                ACValueTypeUserControl types = (ACValueTypeUserControl)Member(frm, "temp");
+                DataGridView grid = (DataGridView)Member(types, "rmvValueType");
+                hm.ChannelFunction.StatusRegisterInfo = new List<RENVETO_Modbus.ModbusItem> { new RENVETO_Modbus.ModbusItem { ModbusDataValue = 1 }, new RENVETO_Modbus.ModbusItem() };
+                types.LoadDGVBasicPart(hm);
+                grid.CurrentCell = grid[3, 0];
+                ((ComboBox)Member(types, "cbValueType")).SelectedIndex = 3;
+                grid.CurrentCell = grid[2, 1];
+                Assert.Equal(3, hm.ChannelFunction.StatusRegisterInfo[0].ModbusDataType);
+            });
+        }
+
+        [Fact]
         public void AdvancedGatewayWritesItsScenesAndLogicAndReadsThemBack()
         {
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
