@@ -636,6 +636,13 @@ namespace ZalteRo
             // CellValueChanged at once, not only when the cell loses focus.
             DgChns.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
+
+        private void DgChns_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono never raises CurrentCellDirtyStateChanged: the ON box's tick is ended on its
+            // own click, so it sends that click's state.
+            if (e.ColumnIndex == 5) DgChns.EndEdit();
+        }
         #endregion
         #region----------Key-----------
         private void dgvKey_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -1179,6 +1186,7 @@ namespace ZalteRo
             this.DgChns.TabIndex = 10;
             this.DgChns.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgChns_CellValueChanged);
             this.DgChns.CurrentCellDirtyStateChanged += new System.EventHandler(this.DgChns_CurrentCellDirtyStateChanged);
+            this.DgChns.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgChns_CellContentClick);
             this.DgChns.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.DgChns_RowsAdded);
             // 
             // clChn1

@@ -232,6 +232,9 @@ namespace ZalteRo
                             dgvAlarmSetting.Columns[i].ReadOnly = true;
                         }
                     }
+                    // Mono does not refit the fill columns when one is hidden: clicks would meet
+                    // the old widths until the next layout.
+                    dgvAlarmSetting.PerformLayout();
                 }
             }
             catch { }

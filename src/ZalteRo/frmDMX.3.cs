@@ -833,6 +833,13 @@ namespace ZalteRo
             dgvZoneChn1.CommitEdit(DataGridViewDataErrorContexts.Commit); //这句非常有用，将修改的数据立即提交
         }
 
+        private void dgvZoneChn1_CellContentClick(object sender, DataGridViewCellEventArgs e)//DMX
+        {
+            // Mono never raises CurrentCellDirtyStateChanged: the click's tick is ended here, so
+            // the live test sends it rather than the click before.
+            if (e.ColumnIndex == 2) dgvZoneChn1.EndEdit();
+        }
+
         private void btnReadScene_Click(object sender, EventArgs e)//DMX
         {
             btnRef4_Click(btnRef4, null);

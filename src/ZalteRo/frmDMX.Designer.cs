@@ -256,6 +256,7 @@ namespace ZalteRo
             dgvZoneChn1.Columns.AddRange(new DataGridViewColumn[] { NewTextColumn("Channel", true), NewTextColumn("Remark", true), clZoneSelect });
             dgvZoneChn1.CellValueChanged += new DataGridViewCellEventHandler(dgvZoneChn1_CellValueChanged);
             dgvZoneChn1.CurrentCellDirtyStateChanged += new EventHandler(dgvZoneChn1_CurrentCellDirtyStateChanged);
+            dgvZoneChn1.CellContentClick += new DataGridViewCellEventHandler(dgvZoneChn1_CellContentClick);
             tabZone.Controls.AddRange(new Control[] { txtAddZone, btnAddZone, btnModify, tvZone, button2, lb22, btn1, btn2, dgvZoneChn1 });
 
             // ---- scene page

@@ -827,6 +827,13 @@ namespace ZalteRo
             dgScene.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
+        private void dgScene_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono never raises CurrentCellDirtyStateChanged: a tick is ended on its own click, so
+            // the Select box sends that click's state.
+            if (e.ColumnIndex == 1 || e.ColumnIndex == 3) dgScene.EndEdit();
+        }
+
         private void dgScene_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (myHotelModule == null) return;

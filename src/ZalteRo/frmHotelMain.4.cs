@@ -800,7 +800,9 @@ namespace ZalteRo
 
         private void DgChns_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-
+            // Mono never raises CurrentCellDirtyStateChanged: the click's tick is ended here, so
+            // the Select box sends it rather than the click before.
+            if (e.ColumnIndex == 8) DgChns.EndEdit();
         }
 
         #region PanelControl

@@ -806,6 +806,7 @@ namespace ZalteRo
             this.flScene.Controls.Add(this.dgScene);
             this.dgScene.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgScene_CellValueChanged);
             this.dgScene.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgScene_CurrentCellDirtyStateChanged);
+            this.dgScene.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgScene_CellContentClick);
             this.dgScene.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgScene_CellMouseDoubleClick);
             this.flRoom = new System.Windows.Forms.FlowLayoutPanel();
             this.flRoom.AutoScroll = true;

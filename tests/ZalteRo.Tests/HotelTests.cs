@@ -501,6 +501,49 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// Bus RCU, Channel page: the first click on a channel's ON box switches it on at once (Mono
+        /// never raises CurrentCellDirtyStateChanged: the tick was sent only as the next click began).
+        /// </summary>
+        [Fact]
+        public void BusRCUChannelOnClickedIsSentAtOnce()
+        {
+            OnBusRCU(frm =>
+            {
+                Member<TabControl>(frm, "tabControl").SelectedTab = Member<TabPage>(frm, "tabPage2");   // reads the channels
+                CsConst.myReceiveTmp.myRevBuf[21] = 0;
+                LightingTests.ClickCell(Member<DataGridView>(frm, "DgChns"), 5, 2);
+                byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+                Assert.Equal(new byte[] { 1, 62, 0x00, 0x32, 3, 100 }, new[] { reply[17], reply[18], reply[21], reply[22], reply[25], reply[26] });
+            });
+        }
+
+        /// <summary>
+        /// Room host, Scenes page as read from the host: the first click on a scene's Select box
+        /// calls that scene at once (as the ON box of the bus RCU).
+        /// </summary>
+        [Fact]
+        public void RoomSceneSelectClickedIsSentAtOnce()
+        {
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            CsConst.myHostLists.RemoveAll(h => h.DIndex == 60);
+            using (frmHotelMain frm = (frmHotelMain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\Room host 201", 3500, 60))
+            {
+                try
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Member<TabControl>(frm, "tabHotel").SelectedTab = Member<TabPage>(frm, "tabScene");   // reads the scenes
+                    CsConst.myReceiveTmp.myRevBuf[21] = 0;
+                    LightingTests.ClickCell(Member<DataGridView>(frm, "dgScene"), 3, 2);
+                    byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+                    Assert.Equal(new byte[] { 1, 60, 0x00, 0x03, 3, 3 }, new[] { reply[17], reply[18], reply[21], reply[22], reply[25], reply[26] });
+                }
+                finally { CsConst.MyEditMode = editMode; }
+            }
+        }
+
         /// <summary>Opens the bus RCU 1-62's form as the hub does, shown, in the writing mode (1).</summary>
         static void OnBusRCU(Action<FrmNewBusRCU> job)
         {

@@ -230,6 +230,32 @@ namespace ZalteRo.Tests
             Assert.Equal("7.50", setting.strMaxCurrent);
         }
     
+        /// <summary>
+        /// Current-sensing relay as the hub shows it, Alarm setting page: a click on channel 2's
+        /// "Alarm enabled" box where it is drawn ticks it, and Save sends it (Mono kept the widths
+        /// the grid had before its current columns were hidden, so the click met Remark).
+        /// </summary>
+        [Fact]
+        public void RelayAlarmBoxClickedWhereDrawnIsSaved()
+        {
+            CsConst.myRelays.RemoveAll(p => p.DIndex == 6003);
+            bool ticked;
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-60\\Relay", 406, 6003))
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView alarms = Field<DataGridView>(frm, "dgvAlarmSetting");
+                ticked = !(bool)alarms["isAlarm", 1].Value;
+                ClickCell(alarms, alarms.Columns["isAlarm"].Index, 1);
+                frm.ActiveControl = Field<Button>(frm, "btnSave1");   // as the click on Save takes the focus
+                Call(frm, "btnSave1_Click");
+            }
+            Relay relay = CsConst.myRelays.Single(p => p.DIndex == 6003);
+            relay.AlarmSettingList = null;
+            Run(0, Request(3, 60, 406, 8, 6003, 1, 0));
+            Assert.Equal(ticked, relay.AlarmSettingList.First(p => p.ID == 2 && p.bytType == 1).isAlarm);
+        }
+
         [Fact]
         public void DimmerFormSavesAndReadsRemarks()
         {
@@ -851,6 +877,35 @@ namespace ZalteRo.Tests
                 Assert.Equal(0x0032, reply[21] * 256 + reply[22]);
                 Assert.Equal(new byte[] { 5, 100 }, new[] { reply[25], reply[26] });
             });
+        }
+
+        /// <summary>
+        /// Zones tab, live test: the first click on a free channel's tick box sends that channel at
+        /// 100 (Mono never raises CurrentCellDirtyStateChanged: the tick was sent only as the next
+        /// click began).
+        /// </summary>
+        [Fact]
+        public void DmxZoneTickClickedSendsItsChannelAtOnce()
+        {
+            OnDmxZonesTab(NewDmx(4020), frm =>
+            {
+                DataGridView free = Field<DataGridView>(frm, "dgvZoneChn1");
+                CsConst.myReceiveTmp.myRevBuf[21] = 0;
+                ClickCell(free, 2, 4);
+                byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+                Assert.Equal(0x0032, reply[21] * 256 + reply[22]);
+                Assert.Equal(new byte[] { 5, 100 }, new[] { reply[25], reply[26] });
+            });
+        }
+
+        /// <summary>A left click in the middle of a grid cell, as the mouse gives it to the grid.</summary>
+        internal static void ClickCell(DataGridView dgv, int col, int row)
+        {
+            System.Drawing.Rectangle cell = dgv.GetCellDisplayRectangle(col, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(name, Any).Invoke(dgv, new object[] { click });
+            Application.DoEvents();
         }
 
         /// <summary>Zone 2 the only zone of the DMX: its channels 1-3 are listed under it, not as free.</summary>
