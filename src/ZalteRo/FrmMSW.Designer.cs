@@ -700,6 +700,7 @@ namespace ZalteRo
             this.cbLogicNum.Size = new System.Drawing.Size(60, 23);
             this.cbLogicNum.Name = "cbLogicNum";
             this.cbLogicNum.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbLogicNum.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16", "17", "18", "19", "20", "21", "22", "23", "24" });
             // lbLogicStatus
             this.lbLogicStatus.Location = new System.Drawing.Point(296, 6);
             this.lbLogicStatus.Size = new System.Drawing.Size(50, 20);

@@ -478,6 +478,37 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// Each logic row clicked shows its own settings: logic 2 saved with a 5 s delay and logic 3
+        /// with 7 s show 5 and 7 again (the linked logic number list had no items, and showing it
+        /// threw before the delays).
+        /// </summary>
+        [Fact]
+        public void WindRainSensorLogicRowsShowTheirOwnDelays()
+        {
+            using (Form frm = OpenOnTab("2-2\\Wind", 331, 202, "tabPage4"))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvLogic");
+                TimeText truetime = Field<TimeText>(frm, "truetime");
+                Action<int> click = row =>
+                {
+                    dgv.CurrentCell = dgv[0, row];
+                    frm.GetType().GetMethod("dgvLogic_CellClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(0, row) });
+                };
+                foreach (int row in new[] { 1, 2 })
+                {
+                    click(row);
+                    truetime.UserControlText = (2 * row + 3).ToString();
+                    Call(frm, "btnSave3_Click");
+                }
+                click(1);
+                Assert.Equal("5", truetime.UserControlText);
+                click(2);
+                Assert.Equal("7", truetime.UserControlText);
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void WindRainSensorRainTimesSavedAndReadFromItsForm()
         {
