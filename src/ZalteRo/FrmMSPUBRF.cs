@@ -1009,6 +1009,7 @@ namespace ZalteRo
             this.btnRef1.Name = "btnRef1";
             this.btnRef1.Size = new System.Drawing.Size(140, 32);
             this.btnRef1.TabIndex = 11;
+            this.btnRef1.Text = "Read";
             this.btnRef1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnRef1.UseVisualStyleBackColor = true;
             this.btnRef1.Click += new System.EventHandler(this.tmRead_Click);
@@ -1032,6 +1033,7 @@ namespace ZalteRo
             this.btnSave1.Name = "btnSave1";
             this.btnSave1.Size = new System.Drawing.Size(140, 32);
             this.btnSave1.TabIndex = 9;
+            this.btnSave1.Text = "Save";
             this.btnSave1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSave1.UseVisualStyleBackColor = true;
             this.btnSave1.Click += new System.EventHandler(this.btnSave_Click);
