@@ -23,7 +23,9 @@
 //     "fill <read> <byte>" fills the answers up with that byte instead of zeros; "levels <read>
 //     <n>" answers with n and the levels of channels 1..n as the writes two below it
 //     ([channel, level, ...]) last set them; "confirm <write> <index>" answers that write with
-//     0xF8 and its byte at index (the bus number a setting names); "half <read> <marker>" (a table
+//     0xF8 and its byte at index (the bus number a setting names); "table <read> <write>
+//     <first>" answers with one byte per channel from channel first on, as the writes
+//     ([channel, value]) last set them; "half <read> <marker>" (a table
 //     kept in two halves, written as [first] and [marker, second]) answers an empty read with the
 //     first half and the read [marker] with the second, without the marker; "ackat <write>
 //     <position>" answers that write with 0xF8 at the position (zeros before it) and its payload
@@ -73,7 +75,7 @@ namespace BusDevice
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
         static readonly Dictionary<int, int> pairs = new Dictionary<int, int>();
         // The rules of the devices file that change how a read is answered ("gap", "echo", "cut",
-        // "tail", "key", "exact", "clear", "record", "drop", "fill", "levels", "half"), each for one opcode, on every device or on the one it names.
+        // "tail", "key", "exact", "clear", "record", "drop", "fill", "levels", "table", "half"), each for one opcode, on every device or on the one it names.
         class Rule
         {
             public string Kind;
@@ -178,6 +180,7 @@ namespace BusDevice
                         break;
                     case "echo":
                     case "record":
+                    case "table":
                         AddRule(w, 4, ParseNumber(w[3]));
                         break;
                     case "clear":
@@ -408,6 +411,19 @@ namespace BusDevice
                         foreach (byte[] w in set)
                             if (w.Length >= 2 && w[0] >= 1 && w[0] <= levels.A) now[w[0]] = w[1];
                     return Pad(now, fill);
+                }
+                // "table <read> <write> <first>": the read is answered with one byte per channel,
+                // from channel first on, as the writes ([channel, value]) last set them (0 for a
+                // channel never set).
+                Rule table = RuleFor("table", opcode, d);
+                if (table != null)
+                {
+                    byte[] now = new byte[PadTo];
+                    List<byte[]> set;
+                    if (store.TryGetValue(Key(d, table.A), out set))
+                        foreach (byte[] w in set)
+                            if (w.Length >= 2 && w[0] >= table.B && w[0] - table.B < PadTo) now[w[0] - table.B] = w[1];
+                    return now;
                 }
                 // "record <read> <at> <from>": the read's payload (a record number) is looked for at
                 // position at of the kept payloads; the answer is the read's payload (after 0xF8 for

@@ -327,13 +327,18 @@ namespace ZalteRo.Tests
                 Assert.Equal("Kitchen", dgv[2, 1].Value);
                 Assert.DoesNotContain("2", cbRegister.Items.Cast<object>().Select(o => o.ToString()));
 
-                // Its alarm set to the second choice (255) and saved.
-                frm.GetType().GetMethod("dgvChannel_CellClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(4, 1) });
-                Field<ComboBox>(frm, "cbAlarm").SelectedIndex = 1;
-                Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", "99817", ""), dgv[4, 1].Value);
-                Call(frm, "btnSave_Click");
-                Assert.Equal(255, oModel.myChannel[1].AlarmEnable);
-                Assert.False(oModel.myChannel[1].isSaveAlarmEnable);   // sent and acknowledged
+                // Its alarm set to the second choice (255, Enabled) and saved, read again as saved; then
+                // to the first (0, Disabled), saved and read again as saved.
+                foreach (int choice in new[] { 1, 0 })
+                {
+                    frm.GetType().GetMethod("dgvChannel_CellClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(4, 1) });
+                    Field<ComboBox>(frm, "cbAlarm").SelectedIndex = choice;
+                    Call(frm, "btnSave_Click");
+                    Assert.False(oModel.myChannel[1].isSaveAlarmEnable);   // sent and acknowledged
+                    Call(frm, "btnRef5_Click");
+                    Assert.Equal(255 * choice, oModel.myChannel[1].AlarmEnable);
+                    Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", choice == 1 ? "99817" : "99816", ""), dgv[4, 1].Value);
+                }
 
                 // Deleting channel 2 (its grid button) frees it on the device: read again, it is listed
                 // to register on.
