@@ -65,7 +65,7 @@ namespace ZalteRo
                     // hold more items than that, the indexer throws and the catch skips the rest
                     // of this method.
                     rmvValueType.Rows[rowIndex].Cells[2].Value = mi.ModbusDataValue;
-                    rmvValueType.Rows[rowIndex].Cells[3].Value = GetValueTypeFromID(mi.ModbusDataType);
+                    rmvValueType.Rows[rowIndex].Cells[3].Value = rowIndex == 12 || rowIndex == 13 ? GetValueTypeFromIDForTemperatrue(mi.ModbusDataType) : GetValueTypeFromID(mi.ModbusDataType);
                     rowIndex++;
                 }
 
@@ -257,7 +257,7 @@ namespace ZalteRo
                     // cell, throws, the catch swallows it, and the configuration keeps its
                     // previous item for this row.
                     mi.ModbusDataValue = Convert.ToByte(temperature);
-                    mi.ModbusDataType = GetIDFromValueType(selectValue);
+                    mi.ModbusDataType = rmvValueType.CurrentCell.RowIndex == 12 || rmvValueType.CurrentCell.RowIndex == 13 ? GetIDFromValueTypeForTemperatrue(selectValue) : GetIDFromValueType(selectValue);
                     mi.isSaveFunction = true;
 
                     // The row-to-slot map must match both the row order built in Load and the list

@@ -226,6 +226,31 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ModbusTemplateStatusAndTemperatureTypesSavedAreShownByRead()
+        {
+            byte[] channel = new byte[24];
+            channel[0] = channel[21] = 1;   // channel 1 with AC No. 1 again, as another test saves it with none
+            bus.HoldOn(3, 6, 0x2F0A, channel);
+            OnHubForm("3-6\\Modbus module", 1076, 1309, frm =>
+            {
+                ACValueTypeUserControl types = (ACValueTypeUserControl)Member(frm, "temp");
+                DataGridView grid = (DataGridView)Member(types, "rmvValueType");
+                int[] rows = { 0, 1, 12 };   // Off, On, set temperature
+                int[] chosen = { 3, 2, 1 };
+                for (int i = 0; i < 3; i++)
+                {
+                    grid.CurrentCell = grid[3, rows[i]];
+                    ((ComboBox)Member(types, i < 2 ? "cbValueType" : "cbValueTypeT")).SelectedIndex = chosen[i];
+                }
+                grid.CurrentCell = grid[2, 13];
+                Call(frm, "btnSavePage1_Click");
+                foreach (int row in rows) grid[3, row].Value = "";   // only a Read that works fills them again
+                Call(frm, "btnRefreshPage1_Click");
+                Assert.Equal(new[] { "Type 4", "Type 3", "Temperature type 2" }, rows.Select(r => grid[3, r].Value));
+            });
+        }
+
+        [Fact]
         public void AdvancedGatewayWritesItsScenesAndLogicAndReadsThemBack()
         {
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
