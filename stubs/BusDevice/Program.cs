@@ -406,10 +406,7 @@ namespace BusDevice
                 {
                     byte[] now = new byte[1 + levels.A];
                     now[0] = (byte)levels.A;
-                    List<byte[]> set;
-                    if (store.TryGetValue(Key(d, opcode - 2), out set))
-                        foreach (byte[] w in set)
-                            if (w.Length >= 2 && w[0] >= 1 && w[0] <= levels.A) now[w[0]] = w[1];
+                    PutChannelValues(d, opcode - 2, 1, now, 1);
                     return Pad(now, fill);
                 }
                 // "table <read> <write> <first>": the read is answered with one byte per channel,
@@ -419,10 +416,7 @@ namespace BusDevice
                 if (table != null)
                 {
                     byte[] now = new byte[PadTo];
-                    List<byte[]> set;
-                    if (store.TryGetValue(Key(d, table.A), out set))
-                        foreach (byte[] w in set)
-                            if (w.Length >= 2 && w[0] >= table.B && w[0] - table.B < PadTo) now[w[0] - table.B] = w[1];
+                    PutChannelValues(d, table.A, table.B, now, 0);
                     return now;
                 }
                 // "record <read> <at> <from>": the read's payload (a record number) is looked for at
@@ -659,6 +653,19 @@ namespace BusDevice
         static byte[] Big(byte[] body)
         {
             return new[] { (byte)(body.Length >> 8), (byte)body.Length }.Concat(body).ToArray();
+        }
+
+        /// <summary>
+        /// Puts the value each kept write [channel, value, ...] of that opcode last gave a channel
+        /// into now at position at + channel - first ("levels" and "table"); channels below first
+        /// or past the end of now are left out.
+        /// </summary>
+        static void PutChannelValues(Device d, int write, int first, byte[] now, int at)
+        {
+            List<byte[]> set;
+            if (store.TryGetValue(Key(d, write), out set))
+                foreach (byte[] w in set)
+                    if (w.Length >= 2 && w[0] >= first && at + w[0] - first < now.Length) now[at + w[0] - first] = w[1];
         }
 
         static string Key(Device d, int opcode)
