@@ -525,23 +525,14 @@ namespace ZalteRo.Tests
         [Fact]
         public void RoomSceneSelectClickedIsSentAtOnce()
         {
-            int editMode = CsConst.MyEditMode;
-            CsConst.MyEditMode = 1;
-            CsConst.myHostLists.RemoveAll(h => h.DIndex == 60);
-            using (frmHotelMain frm = (frmHotelMain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-60\\Room host 201", 3500, 60))
+            OnRoomHost(60, 3500, (frm, host, page) =>
             {
-                try
-                {
-                    frm.Show();
-                    Application.DoEvents();
-                    Member<TabControl>(frm, "tabHotel").SelectedTab = Member<TabPage>(frm, "tabScene");   // reads the scenes
-                    CsConst.myReceiveTmp.myRevBuf[21] = 0;
-                    LightingTests.ClickCell(Member<DataGridView>(frm, "dgScene"), 3, 2);
-                    byte[] reply = CsConst.myReceiveTmp.myRevBuf;
-                    Assert.Equal(new byte[] { 1, 60, 0x00, 0x03, 3, 3 }, new[] { reply[17], reply[18], reply[21], reply[22], reply[25], reply[26] });
-                }
-                finally { CsConst.MyEditMode = editMode; }
-            }
+                page("tabScene");   // reads the scenes
+                CsConst.myReceiveTmp.myRevBuf[21] = 0;
+                LightingTests.ClickCell(Member<DataGridView>(frm, "dgScene"), 3, 2);
+                byte[] reply = CsConst.myReceiveTmp.myRevBuf;
+                Assert.Equal(new byte[] { 1, 60, 0x00, 0x03, 3, 3 }, new[] { reply[17], reply[18], reply[21], reply[22], reply[25], reply[26] });
+            });
         }
 
         /// <summary>Opens the bus RCU 1-62's form as the hub does, shown, in the writing mode (1).</summary>
