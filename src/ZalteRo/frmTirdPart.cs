@@ -116,7 +116,7 @@ namespace ZalteRo
                     }
                     else if (bUploadOrDownload == 1)
                     {
-                        DownloadSettingFromApp();
+                        e.Result = DownloadSettingFromApp();
                     }
                 }
                 else if (CurrentSelectIndex == 2)
@@ -452,9 +452,8 @@ namespace ZalteRo
             {
                 btnOK.Enabled = true;
                 btnDownload.Enabled = true;
-                // The app download ends the dialog with OK once its worker has finished, even when
-                // DownloadSettingFromApp stopped early.
-                if (CurrentSelectIndex == 1 && bUploadOrDownload == 1) DialogResult = DialogResult.OK;
+                // The app download ends the dialog with OK only when DownloadSettingFromApp went through.
+                if (CurrentSelectIndex == 1 && bUploadOrDownload == 1 && Equals(e.Result, true)) DialogResult = DialogResult.OK;
             }
             catch { }
         }
@@ -2066,24 +2065,26 @@ namespace ZalteRo
             }
         }
 
-        private void DownloadSettingFromApp()
+        private bool DownloadSettingFromApp()
         {
             try
             {
                 //Room
                 if (!DownloadRoomSettingFromApp())
                 {
-                    return;
+                    DialogResult dRsult = MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99404"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return false;
                 }
 
                 //Scenes
                 if (!DownloadScenesSettingFromApp())
                 {
                     DialogResult dRsult = MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99404"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                    return;
+                    return false;
                 }
             }
-            catch { }
+            catch { return false; }
+            return true;
         }
 
         private bool DownloadRoomSettingFromApp()
@@ -2123,6 +2124,8 @@ namespace ZalteRo
                     }
                     upLoadBackgroundWorker.ReportProgress(50);
                 }
+                // No answer to the room list (no gateway at the address): the rooms could not be read.
+                else return false;
 
 
                 //downland Securityroom and onerroom 

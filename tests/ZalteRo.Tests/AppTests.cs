@@ -833,6 +833,44 @@ namespace ZalteRo.Tests
             Assert.Contains(name, kept);
         }
 
+        /// <summary>
+        /// frmThirdApp's third-party button with a two-room app project: the app gateway download
+        /// from an address where no gateway answers is refused with a message, and the project
+        /// keeps its rooms once the dialog is left.
+        /// </summary>
+        [Fact]
+        public void AppGatewayDownloadWithNoAnswerKeepsTheRooms()
+        {
+            WithNewAppProject(2, (name, app) =>
+            {
+                ProjectInformation project = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
+                int before = CloseMessageBoxes();
+                bool started = false;
+                System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
+                drive.Tick += (o, e) =>
+                {
+                    frmTirdPart tp = Application.OpenForms.OfType<frmTirdPart>().FirstOrDefault();
+                    if (tp == null || !tp.Visible) return;
+                    if (!started)
+                    {
+                        started = true;
+                        ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = 1;
+                        // The stand-in's subnet, where nothing listens at .9.
+                        ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP.Substring(0, servers.IP.LastIndexOf('.')) + ".9";
+                        Call(tp, "btnDownload_Click", null, EventArgs.Empty);
+                    }
+                    else if (((Button)Member(tp, "btnDownload")).Enabled) Call(tp, "btnExit_Click", null, EventArgs.Empty);
+                };
+                drive.Start();
+                Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
+                drive.Dispose();
+                Assert.True(started);
+                Assert.Equal(1, CloseMessageBoxes() - before);
+                ProjectInformation kept = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
+                Assert.Equal(new[] { "Room1", "Room2" }, kept.RoomsList.Select(r => r.sRoomName));
+            });
+        }
+
         static object Prop(object o, string name) { return o.GetType().GetProperty(name).GetValue(o, null); }
 
         [Fact]
