@@ -262,9 +262,9 @@ namespace ZalteRo
                         else
                         {
                             ModbusDeviceInfo AcInfo = new ModbusDeviceInfo();
-                            // The placeholder gets the same 28-byte register buffer as a channel
+                            // The placeholder gets the same 30-byte register buffer as a channel
                             // that was read.
-                            AcInfo.RegisterList = new byte[28];
+                            AcInfo.RegisterList = new byte[30];
                             AcInfo.bChannelNo = 0;
                             AcInfo.sRemark = "";
                             AcInfo.bHDLACNo = 0;
@@ -491,7 +491,7 @@ namespace ZalteRo
                     bytSubID, bytDevID, false, true, true, false, this.DevicestrIP))
                 {
                     ModbusDeviceInfo AcInfo = new ModbusDeviceInfo();
-                    AcInfo.RegisterList = new byte[28];
+                    AcInfo.RegisterList = new byte[30];
                     AcInfo.bChannelNo = CsConst.myReceiveTmp.myRevBuf[25];
                     byte[] bytRemark = new byte[20];
                     Array.Copy(CsConst.myReceiveTmp.myRevBuf, 27, bytRemark, 0, 20);
@@ -626,7 +626,7 @@ namespace ZalteRo
                     {
                         // The function types place their register bytes at fixed offsets in
                         // RegisterList: type 1 at 0, type 2 at 4, type 3 at 12, type 4 at 22, type
-                        // 5 at 24 and type 6 at 26, within the 28 bytes RegisterList is allocated.
+                        // 5 at 24 and type 6 at 26, within the 30 bytes RegisterList is allocated.
                         Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 0, regInfo.Count);
                         // ChannelFunction is one object shared by every channel. Each read
                         // replaces the list for its function type, so after a full download it
@@ -728,10 +728,10 @@ namespace ZalteRo
                 }
                 else if (iFunctionType == 4)
                 {
-                    // The buffer size limits how many items a type can hold: 10 bytes for type 1,
-                    // 25 bytes for types 2 and 3, and 5 bytes for types 4 to 6. That is 2, 5 or 1
-                    // entries. A function type outside 1 to 6 leaves iter null, and the catch
-                    // returns false.
+                    // The buffer size limits how many items a type can hold: 10 bytes for types 1
+                    // and 6, 25 bytes for types 2 and 3, and 5 bytes for types 4 and 5. That is 2,
+                    // 5 or 1 entries. A function type outside 1 to 6 leaves iter null, and the
+                    // catch returns false.
                     iter = new byte[5];
                     Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 0, iter, 0, 2);
 
@@ -758,7 +758,7 @@ namespace ZalteRo
                 }
                 else if (iFunctionType == 6)
                 {
-                    iter = new byte[5];
+                    iter = new byte[10];
                     Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 0, iter, 0, 2);
 
                     for (int i = 0; i < ChannelFunction.SwingRegisterInfo.Count; i++)

@@ -235,18 +235,18 @@ namespace ZalteRo.Tests
             {
                 ACValueTypeUserControl types = (ACValueTypeUserControl)Member(frm, "temp");
                 DataGridView grid = (DataGridView)Member(types, "rmvValueType");
-                int[] rows = { 0, 1, 12 };   // Off, On, set temperature
-                int[] chosen = { 3, 2, 1 };
-                for (int i = 0; i < 3; i++)
+                int[] rows = { 0, 1, 12, 15 };   // Off, On, set temperature, Swing On
+                int[] chosen = { 3, 2, 1, 1 };
+                for (int i = 0; i < 4; i++)
                 {
                     grid.CurrentCell = grid[3, rows[i]];
-                    ((ComboBox)Member(types, i < 2 ? "cbValueType" : "cbValueTypeT")).SelectedIndex = chosen[i];
+                    ((ComboBox)Member(types, i != 2 ? "cbValueType" : "cbValueTypeT")).SelectedIndex = chosen[i];
                 }
                 grid.CurrentCell = grid[2, 13];
                 Call(frm, "btnSavePage1_Click");
                 foreach (int row in rows) grid[3, row].Value = "";   // only a Read that works fills them again
                 Call(frm, "btnRefreshPage1_Click");
-                Assert.Equal(new[] { "Type 4", "Type 3", "Temperature type 2" }, rows.Select(r => grid[3, r].Value));
+                Assert.Equal(new[] { "Type 4", "Type 3", "Temperature type 2", "Type 2" }, rows.Select(r => grid[3, r].Value));
             });
         }
 
