@@ -26,6 +26,7 @@ namespace ZalteRo
         private TextBox txtToTmp;
         private Label lbMaxCountTmp;
         private bool isLoading = false;
+        private int editedRow = -1;
 
         public TargetsView()
         {
@@ -120,6 +121,7 @@ namespace ZalteRo
             if (e.RowIndex < 0 || e.RowIndex >= dgvTarget.RowCount) return;
             if (!isShowControls) return;
             isLoading = true;
+            editedRow = e.RowIndex;
             txtSub.Text = Convert.ToString(dgvTarget[1, e.RowIndex].Value);
             txtDev.Text = Convert.ToString(dgvTarget[2, e.RowIndex].Value);
             string strType = Convert.ToString(dgvTarget[3, e.RowIndex].Value);
@@ -131,9 +133,10 @@ namespace ZalteRo
             PlaceOver(dgvTarget, 3, e.RowIndex, cbControlType);
         }
 
+        /// <summary>The row the editors were placed over (not the current row, which Enter moves on).</summary>
         private int EditedRow()
         {
-            return dgvTarget.CurrentCell == null ? -1 : dgvTarget.CurrentCell.RowIndex;
+            return editedRow;
         }
 
         private void txtAddress_KeyPress(object sender, KeyPressEventArgs e)

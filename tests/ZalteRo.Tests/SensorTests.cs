@@ -593,6 +593,28 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void WindRainSensorTrueTargetEditorsWriteTheRowTheySitOn()
+        {
+            using (Form main = OpenOnTab("2-2\\Wind", 331, 202, "tabPage4"))
+            {
+                Call(main, "btnTure_Click");
+                FrmTargetFor12In1 frm = Application.OpenForms.OfType<FrmTargetFor12In1>().Single(f => f.DIndex == 202 && f.Type == 0);
+                TargetsView view = Field<TargetsView>(frm, "myTargetsView");
+                DataGridView dgv = view.dgvTarget;
+                dgv.Rows.Clear();
+                Call(view, "tsbAdd_Click");
+                Call(view, "tsbAdd_Click");
+                dgv.CurrentCell = dgv[1, 0];
+                view.dgvTarget_CellClick(dgv, new DataGridViewCellEventArgs(1, 0));
+                dgv.CurrentCell = dgv[1, 1];   // as Enter moves it on
+                Field<TextBox>(view, "txtSub").Text = "1";
+                Assert.Equal(new object[] { "1", "0" }, new[] { dgv[1, 0].Value, dgv[1, 1].Value });
+                frm.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void WirelessReceiverControlWayAndDimmingSavedAndReadBack()
         {
             CsConst.myWirelessReceivers.RemoveAll(p => p.DIndex == 244);
