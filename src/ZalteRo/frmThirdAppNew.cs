@@ -212,6 +212,9 @@ namespace ZalteRo
 
                 if (myProjectList[0].RoomsList != null)
                 {
+                    // Mono selects the next old node as it clears the tree (tvAll_AfterSelect
+                    // returns while isRead is set, else it renames a room of this project after it).
+                    isRead = true;
                     tvAll.Nodes.Clear();
                     for (int i = 0; i < myProjectList[0].RoomsList.Count; i++)
                     {
@@ -385,6 +388,7 @@ namespace ZalteRo
                 }
             }
             catch (Exception ex) { Debug.WriteLine(ex.ToString()); }
+            isRead = false;
         }
 
         private void FoundRoomID(TreeNode treenode)
@@ -493,6 +497,7 @@ namespace ZalteRo
 
         private void tvAll_AfterSelect(object sender, TreeViewEventArgs e)//treeview中的选中项改变
         {
+            if (isRead) return;
             if (cbSecurity != null && cbSecurity.Visible) cbSecurity.Visible = false;
             if (oRelay != null && oRelay.Visible) oRelay.Visible = false;
             if (oChn != null && oChn.Visible) oChn.Visible = false;
