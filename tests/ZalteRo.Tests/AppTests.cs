@@ -872,43 +872,26 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// frmThirdApp's third-party button with two rooms, a music device in the first (picked in
-        /// the tree): uploaded to the app gateway and downloaded, the project holds its one room
-        /// under the name the gateway gave it, "Room1" (Mono selects the old Room2 node while the
-        /// tree is cleared), and typing into the Room name box still renames it.
+        /// A second room added and the first picked in the tree before the download: the project
+        /// downloaded from the app gateway holds its one room under the name the gateway gave it,
+        /// "Room1" (Mono selects the old Room2 node while the tree is cleared), and typing into
+        /// the Room name box still renames it.
         /// </summary>
         [Fact]
         public void AppGatewayDownloadKeepsTheRoomName()
         {
-            WithNewAppProject(2, (name, app) =>
+            int messages;
+            ThirdPartyRoundTrip(1, out messages, beforeDownload: () =>
             {
+                frmThirdApp app = Application.OpenForms.OfType<frmThirdApp>().Single();
+                Call(app, "btnAddRoom_Click", null, EventArgs.Empty);
                 TreeView tree = (TreeView)Member(app, "tvAll");
                 tree.SelectedNode = tree.Nodes[0];
-                Call(app, "MusicStripMenuItem1_Click", Member(app, "MusicStripMenuItem1"), EventArgs.Empty);
-                int step = 0;
-                System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
-                drive.Tick += (o, e) =>
-                {
-                    frmTirdPart tp = Application.OpenForms.OfType<frmTirdPart>().FirstOrDefault();
-                    if (tp == null || !tp.Visible) return;
-                    if (step == 0)
-                    {
-                        step++;
-                        ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = 1;
-                        ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP;
-                        Call(tp, "btnOK_Click", null, EventArgs.Empty);
-                    }
-                    else if (step == 1 && ((Button)Member(tp, "btnOK")).Enabled)
-                    {
-                        step++;
-                        Call(tp, "btnDownload_Click", null, EventArgs.Empty);
-                    }
-                };
-                drive.Start();
-                Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
-                drive.Dispose();
+            }, shown: app =>
+            {
                 RoomInformation room = Assert.Single(Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList);
                 Assert.Equal("Room1", room.sRoomName);
+                TreeView tree = (TreeView)Member(app, "tvAll");
                 Assert.Equal("Room1", tree.Nodes[0].Text);
                 // The room is still renamed by typing into the Room name box.
                 tree.SelectedNode = tree.Nodes[0];
