@@ -2072,7 +2072,8 @@ namespace ZalteRo
                 //Room
                 if (!DownloadRoomSettingFromApp())
                 {
-                    DialogResult dRsult = MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99404"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    // Told on the dialog's own thread, over the dialog.
+                    Invoke((Action)(() => MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99404"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1)));
                     return false;
                 }
 

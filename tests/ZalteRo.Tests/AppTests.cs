@@ -627,6 +627,8 @@ namespace ZalteRo.Tests
                         if (beforeDownload != null) beforeDownload();
                         Call(tp, "btnDownload_Click", null, EventArgs.Empty);
                     }
+                    // A download that failed leaves the dialog open: it is left with its exit button.
+                    else if (step == 2 && ((Button)Member(tp, "btnDownload")).Enabled) Call(tp, "btnExit_Click", null, EventArgs.Empty);
                 };
                 // The SolbeVio target asks for its device list in a dialog of its own first: OK.
                 System.Threading.Timer okSolbeVio = new System.Threading.Timer(o =>
