@@ -845,7 +845,7 @@ namespace ZalteRo.Tests
         {
             WithNewAppProject(2, (name, app) =>
             {
-                ProjectInformation project = Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
+                Assert.Single((List<ProjectInformation>)Member(app, "myProjectList"));
                 int before = CloseMessageBoxes();
                 bool started = false;
                 System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
