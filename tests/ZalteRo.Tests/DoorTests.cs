@@ -105,18 +105,22 @@ namespace ZalteRo.Tests
         [Fact]
         public void DoorPanelBasicSavedIsReadBack()
         {
-            MHBRF panel = new MHBRF { DIndex = 40 };
-            CsConst.myDoorbells.RemoveAll(p => p.DIndex == 40);
+            MHBRF panel = new MHBRF { DIndex = 45 };
+            CsConst.myDoorbells.RemoveAll(p => p.DIndex == 45);
             CsConst.myDoorbells.Add(panel);
-            Run(0, 40, 3084, 1);
-            panel.Backlight = 70; panel.Ledlight = 30;
+            Run(0, 45, 3091, 1);
+            panel.Backlight = 70; panel.Ledlight = 30; panel.SensitiVity = 3;
             panel.arayHotel = Enumerable.Range(1, 13).Select(i => (byte)i).ToArray();
-            Run(1, 40, 3084, 1);
-            panel.Backlight = 0; panel.Ledlight = 0; panel.arayHotel = new byte[13];
-            Run(0, 40, 3084, 1);
+            byte[] states = Enumerable.Range(0, 72).Select(i => (byte)(i % 4)).ToArray();
+            panel.arayUVStaus = (byte[])states.Clone();
+            Run(1, 45, 3091, 1);
+            panel.Backlight = 0; panel.Ledlight = 0; panel.SensitiVity = 0; panel.arayHotel = new byte[13];
+            Run(0, 45, 3091, 1);
             Assert.Equal(70, panel.Backlight);
             Assert.Equal(30, panel.Ledlight);
+            Assert.Equal(3, panel.SensitiVity);
             Assert.Equal(Enumerable.Range(1, 13).Select(i => (byte)i).ToArray(), panel.arayHotel);
+            Assert.Equal(states, panel.arayUVStaus);
         }
 
         [Fact]
@@ -129,9 +133,11 @@ namespace ZalteRo.Tests
             Run(0, 41, 3076, 2);
             reader.Backlight = 55; reader.Ledlight = 9; reader.arayHotel[0] = 101;
             reader.PanelKey[1].Remark = "Card"; reader.PanelKey[1].Mode = 4;
+            reader.PanelKey[0].Delay = 5; reader.PanelKey[1].Delay = 300;
             Run(1, 41, 3076, 1);
             Run(1, 41, 3076, 2);
             reader.Backlight = 0; reader.Ledlight = 0; reader.PanelKey[1].Remark = ""; reader.PanelKey[1].Mode = 0;
+            reader.PanelKey[0].Delay = reader.PanelKey[1].Delay = 0;
             Run(0, 41, 3076, 1);
             Run(0, 41, 3076, 2);
             Assert.Equal(55, reader.Backlight);
@@ -139,6 +145,7 @@ namespace ZalteRo.Tests
             Assert.Equal(101, reader.arayHotel[0]);
             Assert.Equal("Card", reader.PanelKey[1].Remark);
             Assert.Equal(4, reader.PanelKey[1].Mode);
+            Assert.Equal(new[] { 5, 300 }, new[] { reader.PanelKey[0].Delay, reader.PanelKey[1].Delay });
         }
 
         [Fact]
@@ -329,19 +336,25 @@ namespace ZalteRo.Tests
         [Fact]
         public void SecurityVacationSavedIsReadBack()
         {
-            Security sec = SecurityRead(5, 0, 0, 0, 0, 0, 0);
+            Security sec = SecurityRead(5, 0, 1, 0, 2, 2, 0);
             byte[] vacation = { 1, 7, 15, 8, 30, 17, 45 };
             sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime = (byte[])vacation.Clone();
-            Run(1, 43, 922, 5, 0, 0, 0, 0, 0, 0);
+            sec.MyArea[0].myVacationSettingTargets[1].VacationWarns1[0] = new UVCMD.ControlTargets { ID = 2, Type = 89, SubnetID = 1, DeviceID = 11, Param1 = 1, Param2 = 2 };
+            Run(1, 43, 922, 5, 0, 1, 0, 2, 2, 0);
             sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime = new byte[7];
-            Run(0, 43, 922, 5, 0, 0, 0, 0, 0, 0);
+            Run(0, 43, 922, 5, 0, 1, 0, 2, 2, 0);
             Assert.Equal(vacation, sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime);
+            UVCMD.ControlTargets read = sec.MyArea[0].myVacationSettingTargets[1].VacationWarns1[0];
+            Assert.Equal(new byte[] { 89, 11, 2 }, new[] { read.Type, read.DeviceID, read.Param2 });
         }
 
         [Fact]
         public void SecurityBypassZoneSavedInItsDialogIsReadBack()
         {
-            Security sec = SecurityRead(6, 0, 5, 5, 0, 0, 0);
+            Security sec = SecurityRead(6, 0, 5, 5, 5, 0, 0);
+            sec.MyArea[0].MySecurityAlarmByPassParametersTargets[4].ArmingWarns[0] = new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 21, Param1 = 1, Param2 = 60 };
+            sec.MyArea[0].MySecurityAlarmByPassParametersTargets[4].isSave = true;
+            Run(1, 43, 922, 6, 0, 5, 5, 5, 0, 0);
             Security.SecurityArea.AlarmByPassParameters zone = sec.MyArea[0].MyAlarmByPassParameters[0];
             zone.ID = 5; zone.AlarmByPassSubnetID = 1; zone.AlarmByPassDeviceID = 70; zone.AlarmByPassChannelID = 3;
             using (FrmAlarmByPassMode frm = new FrmAlarmByPassMode(zone, 1, 922, 1, 43))
@@ -352,7 +365,9 @@ namespace ZalteRo.Tests
                 Field<NumericUpDown>(frm, "numEntryDelay").Value = 12;
                 Call(frm, "btnSave_Click");
             }
-            Run(0, 43, 922, 6, 0, 5, 5, 0, 0, 0);
+            Run(0, 43, 922, 6, 0, 5, 5, 5, 0, 0);
+            UVCMD.ControlTargets read = sec.MyArea[0].MySecurityAlarmByPassParametersTargets[4].ArmingWarns[0];
+            Assert.Equal(new byte[] { 89, 21, 60 }, new[] { read.Type, read.DeviceID, read.Param2 });
             zone = sec.MyArea[0].MyAlarmByPassParameters[0];
             Assert.Equal(5, zone.ID);
             Assert.Equal(70, zone.AlarmByPassDeviceID);
@@ -861,7 +876,7 @@ namespace ZalteRo.Tests
         {
             bus.HoldOn(1, 43, 0x012E, 1, 1, 1, 1, 1, 70, 3);
             bus.HoldOn(1, 43, 0x012E, 1, 2, 2, 1, 1, 71, 4);
-            bus.HoldOn(1, 43, 0x1300, 1, 2, 1, 0, 89, 1, 12, 5, 40);
+            bus.HoldOn(1, 43, 0x1300, 1, 2, 1, 89, 1, 12, 5, 40);
             CsConst.mySecurities.RemoveAll(p => p.DIndex == 43);
             bool looped = false;
             Timer watch = new Timer { Interval = 300 };
