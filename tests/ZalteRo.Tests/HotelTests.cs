@@ -1043,16 +1043,22 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// Room host, doorbell page: the states chosen with the radios for LED 1 stay LED 1's when
-        /// LED 2 is chosen (its radios show its own states); they and the wait delay saved with the
-        /// page, and the 1/4 and 3/4 levels saved with the other page, come back with the other
-        /// page's Read, which reads them all.
+        /// LED 2 is chosen (its radios show its own states); they, the wait delay and panel key 1's
+        /// mode and send delay saved with the page, and the 1/4 and 3/4 levels and the dimmer's
+        /// minimum level saved with the other page, come back with the other page's Read, which
+        /// reads them all.
         /// </summary>
         [Fact]
         public void RoomDoorbellLEDStatesDelayAndLevelsSavedAreReadBack()
         {
             OnRoomHost(60, 3500, (frm, host, page) =>
             {
+                page("tabOther");
                 page("tabDoorbell");
+                DataGridView keys = Member<DataGridView>(frm, "dgButton");
+                string delayMode = CsConst.myPublicButtonMode[14].ModeName;
+                Edit(keys, 2, 0, delayMode);
+                Edit(keys, 3, 0, "05.00");
                 ComboBox led = Member<ComboBox>(frm, "cbLED");
                 Func<int, int, RadioButton> radio = (state, value) => Member<RadioButton>(frm, "rb" + state + "UV" + value);
                 TextBox delay = Member<TextBox>(frm, "txtDelay");
@@ -1072,15 +1078,22 @@ namespace ZalteRo.Tests
                 Call(frm, "txtCustomScene1_Leave", null, EventArgs.Empty);
                 threeQuarters.Text = "75";
                 Call(frm, "txtCustomScene5_Leave", null, EventArgs.Empty);
+                NumericUpDown minimum = Member<NumericUpDown>(frm, "sbMin");
+                minimum.Value = 40;
                 Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                minimum.Value = 0;
+                host.PanelKey[0].Mode = 0;
+                host.PanelKey[0].Delay = 0;
                 host.WaitDelay = 0;
                 host.arayUVStaus = new byte[72];
                 host.arayCustomScene = new byte[18];
                 Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "25", "75" }, new[] { quarter.Text, threeQuarters.Text });
+                Assert.Equal(40, minimum.Value);
 
                 page("tabDoorbell");
                 Assert.Equal("300", delay.Text);
+                Assert.Equal(new[] { delayMode, "05.00" }, new[] { keys[2, 0].Value, keys[3, 0].Value });
                 led.SelectedIndex = 0;
                 Assert.True(radio(1, 2).Checked && radio(3, 1).Checked && radio(2, 0).Checked);
             });
