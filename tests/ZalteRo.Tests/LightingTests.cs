@@ -447,7 +447,7 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void DryContactDimmingTemplateSavedAndRead()
+        public void DryContactDimmingTemplateAndPowerOnRestoreSavedAndRead()
         {
             using (Form host = OpenDryContact("3-72\\Wireless dry contact with dimmer", 166, 9109))
             {
@@ -460,6 +460,12 @@ namespace ZalteRo.Tests
                     dgv[80, 0].Value = "250";
                     Call(frm, "btnSave3_Click");
                 }
+                // the power-on restore, saved with the rest of the dimming page (past its progress checks: shown)
+                dry.RestoreWhenPoweron = 1;
+                CsConst.MyUpload2Down = 1;
+                CsConst.MyUPload2DownLists = new List<byte[]> { Request(3, 72, 166, 3, 9109) };
+                using (FrmDownloadShow frm = new FrmDownloadShow()) frm.ShowDialog();
+                dry.RestoreWhenPoweron = 0;
                 dry.DimProFile = new byte[101];
                 Call(host, "btnDimTemplates_Click");
                 using (frmDimTemplates frm = Opened<frmDimTemplates>())
@@ -468,6 +474,7 @@ namespace ZalteRo.Tests
                     Assert.Equal("200", dgv[30, 0].Value.ToString());
                     Assert.Equal("250", dgv[80, 0].Value.ToString());
                 }
+                Assert.Equal(1, dry.RestoreWhenPoweron);
             }
         }
 

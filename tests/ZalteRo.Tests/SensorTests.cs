@@ -197,18 +197,21 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void WindRainSensorTemperatureAdjustmentSavedAndReadFromItsForm()
+        public void WindRainSensorAdjustmentsSavedAndReadFromItsForm()
         {
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
             {
                 frm.Show();   // Shown reads the sensor page
                 Application.DoEvents();
                 Field<HScrollBar>(frm, "sbCom1").Value = -2;
+                Field<HScrollBar>(frm, "sbCom4").Value = -2;
                 Call(frm, "btnSave3_Click");
                 MSW oModel = CsConst.myWindRainSensors.Find(x => x.DIndex == 202);
                 oModel.ParamSensors[0] = 0;
+                Field<HScrollBar>(frm, "sbCom4").Value = 0;
                 Call(frm, "tmRead_Click");
                 Assert.Equal(-2, Field<HScrollBar>(frm, "sbCom1").Value);
+                Assert.Equal(-2, Field<HScrollBar>(frm, "sbCom4").Value);
                 frm.Close();
             }
         }
@@ -349,6 +352,22 @@ namespace ZalteRo.Tests
                 Assert.Contains("2", cbRegister.Items.Cast<object>().Select(o => o.ToString()));
                 frm.Close();
             }
+        }
+
+        [Fact]
+        public void ThirdSensorKeyTargetsSavedAreReadBack()
+        {
+            RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-4\\Third", 0xE295, 204).Dispose();
+            ThirdSensor oModel = CsConst.myThirdSensors.Find(x => x.DIndex == 204);
+            Run(0, 2, 4, 0xE295, 1, 204);
+            Run(0, 2, 4, 0xE295, 2, 204, 1, 2);
+            UVCMD.ControlTargets target = oModel.myChannel[0].TargetList[20 + 2];   // channel 1, key 2, target 3
+            target.Type = 89; target.SubnetID = 1; target.DeviceID = 10; target.Param1 = 2; target.isSave = true;
+            Run(1, 2, 4, 0xE295, 2, 204, 1, 2);
+            oModel.myChannel[0].TargetList[22] = null;
+            Run(0, 2, 4, 0xE295, 2, 204, 1, 2);
+            UVCMD.ControlTargets read = oModel.myChannel[0].TargetList[22];
+            Assert.Equal(new byte[] { 89, 1, 10, 2 }, new[] { read.Type, read.SubnetID, read.DeviceID, read.Param1 });
         }
 
         [Fact]
