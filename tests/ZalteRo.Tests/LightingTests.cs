@@ -460,7 +460,7 @@ namespace ZalteRo.Tests
                     dgv[80, 0].Value = "250";
                     Call(frm, "btnSave3_Click");
                 }
-                // the power-on restore, saved with the rest of the dimming page (past its progress checks: shown)
+                // the power-on restore, saved with the dimming page by the dialog shown (without its worker the upload stops before it)
                 dry.RestoreWhenPoweron = 1;
                 CsConst.MyUpload2Down = 1;
                 CsConst.MyUPload2DownLists = new List<byte[]> { Request(3, 72, 166, 3, 9109) };
