@@ -29,8 +29,12 @@
 //     kept in two halves, written as [first] and [marker, second]) answers an empty read with the
 //     first half and the read [marker] with the second, without the marker; "ackat <write>
 //     <position>" answers that write with 0xF8 at the position (zeros before it) and its payload
-//     after it; each
-//     of these rules but clear and drop may end with "<subnet> <device>" to hold for that device only;
+//     after it; "as <write> <other>" keeps that write as the other write too (the read of that
+//     one answers it); "put <read> <position> <write>" puts the first byte that write last sent (0:
+//     never sent) at that position of the read's answer; "patch <write> <read> <position>" makes
+//     that write ([number, bytes]) put its bytes at that position of the kept record of the read
+//     with that number ("record": the number where it says); each
+//     of these rules but clear, drop and patch may end with "<subnet> <device>" to hold for that device only;
 //   - anything else gets its own payload echoed, padded with zeros (after 0xF8 for the opcodes the
 //     devices file lists with "ack");
 //   - 0x2049 (hotel search) is answered with 0x204A by every device;
@@ -75,7 +79,7 @@ namespace BusDevice
         static readonly HashSet<int> ackOpcodes = new HashSet<int>();
         static readonly Dictionary<int, int> pairs = new Dictionary<int, int>();
         // The rules of the devices file that change how a read is answered ("gap", "echo", "cut",
-        // "tail", "key", "exact", "clear", "record", "drop", "fill", "levels", "table", "half"), each for one opcode, on every device or on the one it names.
+        // "tail", "key", "exact", "clear", "record", "drop", "fill", "levels", "table", "half", "as", "put", "patch"), each for one opcode, on every device or on the one it names.
         class Rule
         {
             public string Kind;
@@ -173,6 +177,7 @@ namespace BusDevice
                     case "confirm":
                     case "half":
                     case "ackat":
+                    case "as":
                         AddRule(w, 3, 0);
                         break;
                     case "exact":
@@ -181,6 +186,7 @@ namespace BusDevice
                     case "echo":
                     case "record":
                     case "table":
+                    case "put":
                         AddRule(w, 4, ParseNumber(w[3]));
                         break;
                     case "clear":
@@ -191,6 +197,10 @@ namespace BusDevice
                     case "drop":
                         // drop <write> <read>: that write removes the records of the read it names
                         rules.Insert(0, new Rule { Kind = "drop", Opcode = ParseNumber(w[1]), A = ParseNumber(w[2]) });
+                        break;
+                    case "patch":
+                        // patch <write> <read> <position>: that write puts its bytes into the read's kept record
+                        rules.Insert(0, new Rule { Kind = "patch", Opcode = ParseNumber(w[1]), A = ParseNumber(w[2]), B = ParseNumber(w[3]) });
                         break;
                     case "hold":
                         holds.Add(line);
@@ -372,7 +382,7 @@ namespace BusDevice
             }
             foreach (Device d in targets)
             {
-                byte[] reply = opcode == 0x2049 ? HotelAnswer(d) : Reply(d, opcode, payload);
+                byte[] reply = opcode == 0x2049 ? HotelAnswer(d) : Put(d, opcode, Reply(d, opcode, payload));
                 Send(s, to, d, (opcode + 1) & 0xFFFF, frame[17], frame[18], reply);
             }
         }
@@ -395,6 +405,25 @@ namespace BusDevice
                     if (payload.Length > 0 && store.TryGetValue(Key(d, WriteOf(c.A)), out records))
                         records.RemoveAll(k => k.Length > pos + payload.Length && StartsWith(k.Skip(pos).ToArray(), payload));
                 }
+                // "patch <write> <read> <position>": this write ([number, bytes]) puts its bytes at
+                // that position of the kept records the read would get for that number (a remark renamed).
+                foreach (Rule c in rules.Where(r => r.Kind == "patch" && r.Opcode == opcode))
+                {
+                    List<byte[]> records;
+                    Rule at = RuleFor("record", c.A, d);
+                    int pos = at != null ? at.A : 0;
+                    if (payload.Length > 0 && store.TryGetValue(Key(d, WriteOf(c.A)), out records))
+                        for (int i = 0; i < records.Count; i++)
+                            if (records[i].Length > pos && records[i][pos] == payload[0])
+                            {
+                                byte[] k = records[i].ToArray();
+                                if (k.Length < c.B + payload.Length - 1) Array.Resize(ref k, c.B + payload.Length - 1);
+                                Array.Copy(payload, 1, k, c.B, payload.Length - 1);
+                                records[i] = k;
+                            }
+                }
+                // A write that a "put" takes its byte from is kept whatever its own answer is.
+                if (payload.Length > 0 && rules.Any(r => r.Kind == "put" && r.B == opcode)) Keep(d, opcode, payload);
                 // "fill": the answers to this read are filled up with that byte instead of zeros.
                 Rule fillRule = RuleFor("fill", opcode, d);
                 byte fill = fillRule != null ? (byte)fillRule.A : (byte)0;
@@ -483,10 +512,10 @@ namespace BusDevice
                 {
                     // Every record written is kept (a record of another index or key beside it
                     // stays); the same payload again is kept once, as the latest.
-                    List<byte[]> mine;
-                    if (!store.TryGetValue(Key(d, opcode), out mine)) store[Key(d, opcode)] = mine = new List<byte[]>();
-                    mine.RemoveAll(w => w.SequenceEqual(payload));
-                    mine.Add(payload);
+                    Keep(d, opcode, payload);
+                    // "as <write> <other>": kept as the other write too.
+                    Rule keptAs = RuleFor("as", opcode, d);
+                    if (keptAs != null) Keep(d, keptAs.A, payload);
                 }
                 // "confirm <write> <index>": the write is answered with 0xF8 and its byte at index.
                 Rule confirm = RuleFor("confirm", opcode, d);
@@ -501,6 +530,30 @@ namespace BusDevice
                 if (ackOpcodes.Contains(opcode))
                     return Pad(new byte[] { 0xF8 }.Concat(payload).ToArray(), fill);
                 return Pad(payload, fill);
+            }
+        }
+
+        // Keeps what a write of that opcode sent, as the latest (the same payload again once).
+        static void Keep(Device d, int opcode, byte[] payload)
+        {
+            List<byte[]> mine;
+            if (!store.TryGetValue(Key(d, opcode), out mine)) store[Key(d, opcode)] = mine = new List<byte[]>();
+            mine.RemoveAll(w => w.SequenceEqual(payload));
+            mine.Add(payload);
+        }
+
+        // "put <read> <position> <write>": the answer's byte at position is the first byte that
+        // write last sent (0 if it never was); the rest is as the read's other rules make it.
+        static byte[] Put(Device d, int opcode, byte[] reply)
+        {
+            lock (gate)
+            {
+                Rule put = RuleFor("put", opcode, d);
+                if (put == null || put.A >= reply.Length) return reply;
+                List<byte[]> kept;
+                reply = reply.ToArray();
+                reply[put.A] = store.TryGetValue(Key(d, put.B), out kept) && kept.Count > 0 && kept[kept.Count - 1].Length > 0 ? kept[kept.Count - 1][0] : (byte)0;
+                return reply;
             }
         }
 

@@ -419,6 +419,15 @@ namespace ZalteRo.Tests
                     Assert.Equal(7, gateway.bytChns);
                     Assert.Equal(7, ((ComboBox)Member(frm, "cboChn")).SelectedIndex);
                     Assert.Equal("HomeKey123", ((TextBox)Member(frm, "tbPSK")).Text);
+
+                    // Public channel entered, then setup mode: each read back as the gateway's state.
+                    Call(frm, "btnEnterMode_Click");
+                    Assert.Equal(1, Convert.ToInt32(((Button)Member(frm, "btnEnterMode")).Tag));
+                    Assert.Equal(CsConst.mstrINIDefault.IniReadValue("public", "01232", ""), ((Label)Member(frm, "lbRfState")).Text);
+                    Call(frm, "btnSetupMode_Click");
+                    Assert.Equal(1, Convert.ToInt32(((Button)Member(frm, "btnSetupMode")).Tag));
+                    Assert.Equal(CsConst.mstrINIDefault.IniReadValue("public", "01234", ""), ((Label)Member(frm, "lbRfState")).Text);
+                    Assert.Equal(7, gateway.bytChns);
                 }
             }
             finally

@@ -278,12 +278,16 @@ namespace ZalteRo.Tests
         {
             FrmGloableScene frm = NewZoneView();
             MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 60, 20 });
+            Row(frm, "pnlScene2", 1).txtRemark.Text = "ScanD lamp";
             SaveAndClose(frm);
 
-            Dimmer read = new Dimmer { DevicestrIP = "" };
+            Dimmer read = new Dimmer { DIndex = 1, DevicestrIP = "" };
             Assert.True(read.ReadZone(1, 10, 600));
             Assert.True(read.ReadOneSceneInfo(1, 10, 600, 1, 1));
             Assert.Equal(new byte[] { 60, 20 }, read.Areas.Single(a => a.ID == 1).Scen.Single(s => s.ID == 1).light.Take(2).ToArray());
+            // The channel remark typed in its row, as the form reads it.
+            Assert.True(read.readChannelRemark(true, true, 1));
+            Assert.Equal("ScanD lamp", read.Chans.Single(c => c.ID == 1).Remark);
         }
 
         [Fact]

@@ -327,8 +327,9 @@ namespace ZalteRo.Tests
                 Assert.Equal("Kitchen", dgv[2, 1].Value);
                 Assert.DoesNotContain("2", cbRegister.Items.Cast<object>().Select(o => o.ToString()));
 
-                // Its alarm set to the second choice (255, Enabled) and saved, read again as saved; then
-                // to the first (0, Disabled), saved and read again as saved.
+                // Renamed Hall and its alarm set to the second choice (255, Enabled), saved, read again as
+                // saved; then its alarm to the first (0, Disabled), saved and read again as saved.
+                dgv[2, 1].Value = "Hall";
                 foreach (int choice in new[] { 1, 0 })
                 {
                     frm.GetType().GetMethod("dgvChannel_CellClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(4, 1) });
@@ -338,6 +339,7 @@ namespace ZalteRo.Tests
                     Call(frm, "btnRef5_Click");
                     Assert.Equal(255 * choice, oModel.myChannel[1].AlarmEnable);
                     Assert.Equal(CsConst.mstrINIDefault.IniReadValue("Public", choice == 1 ? "99817" : "99816", ""), dgv[4, 1].Value);
+                    Assert.Equal("Hall", dgv[2, 1].Value);
                 }
 
                 // Deleting channel 2 (its grid button) frees it on the device: read again, it is listed
