@@ -12,8 +12,9 @@ namespace ZalteRo
     /// Opcodes, each read X beside its write X + 2 as the module's pin tables (0xDA18 / 0xDA1A,
     /// frmConnectLogicTable) and table commands (0xDA1C / 0xDA1E, UserControlDeviceControl):
     /// table IDs read 0xDA0C [block] -> [block, one byte per table, non-zero when the table is in
-    /// use] (write 0xDA0E); block remark read 0xDA10 [block] -> [block, 20 bytes] (write 0xDA12);
-    /// table remark read 0xDA14 [block, table] -> [block, table, 20 bytes] (write 0xDA16);
+    /// use] (write 0xDA0E); block remark read 0xDA2C [0, block] -> [0, block, 20 bytes] (write 0xDA2E,
+    /// UserControlDeviceControl / UserKeyControl, which number the block from 0); table remark
+    /// read 0xDA14 [block, table] -> [block, table, 20 bytes] (write 0xDA16);
     /// pin table read 0xDA18 [0, block, table] -> [0, block, table, 50 bytes] (write 0xDA1A).
     /// </summary>
     [Serializable]
@@ -22,7 +23,7 @@ namespace ZalteRo
         public const int BlockCount = 12;
         public const int TableCount = 32;
         internal const int ReadTableIDsCmd = 0xDA0C;
-        internal const int ReadDesignRemarkCmd = 0xDA10;
+        internal const int ReadDesignRemarkCmd = 0xDA2C;
         internal const int ReadTableRemarkCmd = 0xDA14;
         internal const int ReadTablePinsCmd = 0xDA18;
 
@@ -68,11 +69,11 @@ namespace ZalteRo
         /// <summary>Reads the remark of block BlockIndex (0-based).</summary>
         public bool readDesignRemark(byte SubnetID, byte DeviceID, int BlockIndex)
         {
-            byte[] buf = new byte[] { (byte)(BlockIndex + 1) };
+            byte[] buf = new byte[] { 0, (byte)BlockIndex };
             if (!CsConst.mySends.AddBufToSndList(buf, ReadDesignRemarkCmd, SubnetID, DeviceID, false, true, true, false, DevicestrIP))
                 return false;
             byte[] remark = new byte[20];
-            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 26, remark, 0, 20);
+            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 27, remark, 0, 20);
             Block(BlockIndex).Remark = HDLPF.Byte2String(remark);
             HDLUDP.TimeBetwnNext(20);
             return true;

@@ -364,8 +364,9 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// A logic module found on the hub gets its Logic model (Global Scenes' logic view finds it
-        /// by address); its form shows the tables of block 1 (tables 1 and 2 in use on 4-5) and
-        /// connects input 1 of table 1 to table 2, which the connect dialog then reads back.
+        /// by address); its form shows the tables of block 1 (tables 1 and 2 in use on 4-5), saves
+        /// the block remark typed there, which the model reads back, and connects input 1 of
+        /// table 1 to table 2, which the connect dialog then reads back.
         /// </summary>
         [Fact]
         public void LogicModuleTableConnectedOnItsFormIsReadBack()
@@ -387,6 +388,10 @@ namespace ZalteRo.Tests
                     Field<ComboBox>(tables, "cbBlock").SelectedIndex = 0;
                     Pump();
                     Assert.Equal(new byte[] { 1, 2 }, logic.MyDesign[0].TableIDs);
+                    tables.txtRemark.Text = "ScanD table";
+                    Call(tables, "txtTimer_Tick", null, EventArgs.Empty);
+                    Assert.True(logic.readDesignRemark(4, 5, 0));
+                    Assert.Equal("ScanD table", logic.MyDesign[0].Remark);
                     tables.dgvButton.CurrentCell = tables.dgvButton[0, 0];
                     Pump();
                     Field<NumericUpDown>(frm, "numConnect").Value = 2;

@@ -91,10 +91,6 @@ namespace ZalteRo.Tests
         {
             const byte dev = 5; const int type = 950;
             // The device's settings, written with the write beside each of the model's reads.
-            byte[] remark = new byte[21];
-            remark[0] = 2;
-            HDLUDP.StringToByte("Night").CopyTo(remark, 1);
-            Assert.True(CsConst.mySends.AddBufToSndList(remark, 0xDA12, Sub, dev, false, true, true, false, ""));
             byte[] table = new byte[22];
             table[0] = 2; table[1] = 3;
             HDLUDP.StringToByte("Away").CopyTo(table, 2);
@@ -104,10 +100,8 @@ namespace ZalteRo.Tests
             Assert.True(CsConst.mySends.AddBufToSndList(ids, 0xDA0E, Sub, dev, false, true, true, false, ""));
 
             Logic logic = new Logic { DevicestrIP = "" };
-            Assert.True(logic.readDesignRemark(Sub, dev, 1));
             Assert.True(logic.readTableRemark(Sub, dev, 1, type));
             Assert.True(logic.readDesignTableIDs(Sub, dev, 1, type));
-            Assert.Equal("Night", logic.MyDesign[1].Remark);
             Assert.Equal("Away", logic.MyDesign[1].Remarks[2]);
             Assert.Equal("", logic.MyDesign[1].Remarks[0]);
             Assert.Equal(new byte[] { 1, 3 }, logic.MyDesign[1].TableIDs.ToArray());
