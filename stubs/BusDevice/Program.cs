@@ -399,20 +399,18 @@ namespace BusDevice
                 // number it sends (a record deleted: the read is answered as one never written).
                 foreach (Rule c in rules.Where(r => r.Kind == "drop" && r.Opcode == opcode))
                 {
-                    List<byte[]> records;
-                    Rule at = RuleFor("record", c.A, d);
-                    int pos = at != null ? at.A : 0;
-                    if (payload.Length > 0 && store.TryGetValue(Key(d, WriteOf(c.A)), out records))
+                    int pos;
+                    List<byte[]> records = RecordsOf(d, c.A, out pos);
+                    if (payload.Length > 0 && records != null)
                         records.RemoveAll(k => k.Length > pos + payload.Length && StartsWith(k.Skip(pos).ToArray(), payload));
                 }
                 // "patch <write> <read> <position>": this write ([number, bytes]) puts its bytes at
                 // that position of the kept records the read would get for that number (a remark renamed).
                 foreach (Rule c in rules.Where(r => r.Kind == "patch" && r.Opcode == opcode))
                 {
-                    List<byte[]> records;
-                    Rule at = RuleFor("record", c.A, d);
-                    int pos = at != null ? at.A : 0;
-                    if (payload.Length > 0 && store.TryGetValue(Key(d, WriteOf(c.A)), out records))
+                    int pos;
+                    List<byte[]> records = RecordsOf(d, c.A, out pos);
+                    if (payload.Length > 0 && records != null)
                         for (int i = 0; i < records.Count; i++)
                             if (records[i].Length > pos && records[i][pos] == payload[0])
                             {
@@ -531,6 +529,16 @@ namespace BusDevice
                     return Pad(new byte[] { 0xF8 }.Concat(payload).ToArray(), fill);
                 return Pad(payload, fill);
             }
+        }
+
+        // The kept records a read is answered from on device d (null: none), and the position of the
+        // record number in them (its "record" rule's, else 0).
+        static List<byte[]> RecordsOf(Device d, int read, out int pos)
+        {
+            Rule at = RuleFor("record", read, d);
+            pos = at != null ? at.A : 0;
+            List<byte[]> records;
+            return store.TryGetValue(Key(d, WriteOf(read)), out records) ? records : null;
         }
 
         // Keeps what a write of that opcode sent, as the latest (the same payload again once).
