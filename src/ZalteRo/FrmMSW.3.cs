@@ -354,8 +354,8 @@ namespace ZalteRo
         {
             try
             {
-                // The bar value counts tenths of a metre per second, so 25 shows as "2.5M/S".
-                lbComV4.Text = (sbCom4.Value / 10).ToString() + "." + (sbCom4.Value % 10).ToString() + "M/S";
+                // The bar value counts tenths of a metre per second, so 25 shows as "2.5M/S" and -3 as "-0.3M/S".
+                lbComV4.Text = (sbCom4.Value < 0 ? "-" : "") + (Math.Abs(sbCom4.Value) / 10).ToString() + "." + (Math.Abs(sbCom4.Value) % 10).ToString() + "M/S";
                 if (this.isRead) { return; }
 
                 // The sign goes in byte 3 (0 or 128) and the magnitude in byte 4. The magnitude is

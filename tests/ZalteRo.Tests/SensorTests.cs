@@ -212,6 +212,7 @@ namespace ZalteRo.Tests
                 Call(frm, "tmRead_Click");
                 Assert.Equal(-2, Field<HScrollBar>(frm, "sbCom1").Value);
                 Assert.Equal(-2, Field<HScrollBar>(frm, "sbCom4").Value);
+                Assert.Equal("-0.2M/S", Field<Label>(frm, "lbComV4").Text);
                 frm.Close();
             }
         }
