@@ -377,7 +377,7 @@ namespace ZalteRo
 
             #region 
             // 读取开门铃、UV面板状态和面板按键参数
-            if (intActivePage == 0 || intActivePage == 7 || intActivePage == 4)
+            if (intActivePage == 0 || intActivePage == 7 || intActivePage == 4 || intActivePage == 8)
             {
                 //读取并显示开门铃相关信息
                 //加入开门铃型号判断

@@ -1042,18 +1042,17 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// Room host, doorbell page: the states chosen with the radios for LED 1 stay LED 1's when
-        /// LED 2 is chosen (its radios show its own states); they, the wait delay and panel key 1's
-        /// mode and send delay saved with the page, and the 1/4 and 3/4 levels and the dimmer's
-        /// minimum level saved with the other page, come back with the other page's Read, which
-        /// reads them all.
+        /// Room host, doorbell page: its first Read fills the key grid; the states chosen with the
+        /// radios for LED 1 stay LED 1's when LED 2 is chosen (its radios show its own states);
+        /// they, the wait delay and panel key 1's mode and send delay saved with the page come
+        /// back with the page's own Read, and the 1/4 and 3/4 levels and the dimmer's minimum
+        /// level saved with the other page come back with the other page's Read.
         /// </summary>
         [Fact]
         public void RoomDoorbellLEDStatesDelayAndLevelsSavedAreReadBack()
         {
             OnRoomHost(60, 3500, (frm, host, page) =>
             {
-                page("tabOther");
                 page("tabDoorbell");
                 DataGridView keys = Member<DataGridView>(frm, "dgButton");
                 string delayMode = CsConst.myPublicButtonMode[14].ModeName;
@@ -1071,6 +1070,15 @@ namespace ZalteRo.Tests
                 delay.Text = "300";
                 Call(frm, "txtDelay_Leave", null, EventArgs.Empty);
                 Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.PanelKey[0].Mode = 0;
+                host.PanelKey[0].Delay = 0;
+                host.WaitDelay = 0;
+                host.arayUVStaus = new byte[72];
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal("300", delay.Text);
+                Assert.Equal(new[] { delayMode, "05.00" }, new[] { keys[2, 0].Value, keys[3, 0].Value });
+                led.SelectedIndex = 0;
+                Assert.True(radio(1, 2).Checked && radio(3, 1).Checked && radio(2, 0).Checked);
 
                 page("tabOther");
                 TextBox quarter = Member<TextBox>(frm, "txtCustomScene1"), threeQuarters = Member<TextBox>(frm, "txtCustomScene5");
@@ -1082,20 +1090,10 @@ namespace ZalteRo.Tests
                 minimum.Value = 40;
                 Call(frm, "btnUpload_Click", null, EventArgs.Empty);
                 minimum.Value = 0;
-                host.PanelKey[0].Mode = 0;
-                host.PanelKey[0].Delay = 0;
-                host.WaitDelay = 0;
-                host.arayUVStaus = new byte[72];
                 host.arayCustomScene = new byte[18];
                 Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "25", "75" }, new[] { quarter.Text, threeQuarters.Text });
                 Assert.Equal(40, minimum.Value);
-
-                page("tabDoorbell");
-                Assert.Equal("300", delay.Text);
-                Assert.Equal(new[] { delayMode, "05.00" }, new[] { keys[2, 0].Value, keys[3, 0].Value });
-                led.SelectedIndex = 0;
-                Assert.True(radio(1, 2).Checked && radio(3, 1).Checked && radio(2, 0).Checked);
             });
         }
 
