@@ -506,6 +506,7 @@ namespace ZalteRo
 
                 isRead = true;
                 dgvVacationSettingType.Rows.Clear();
+                myTagetsView4.dgvTarget.Rows.Clear();
                 for (int i = 0; i < 8; i++)
                 {
                     SecurityArea.SecurityVacationSettingStartTimeAndEndTime tmp = mySecurity.MyArea[cmbVacationSettingSelectArea.SelectedIndex].MyVacationSettingStartTimeAndEndTime[i];
@@ -539,6 +540,7 @@ namespace ZalteRo
 
                 isRead = true;
                 dgvAlarmPassType.Rows.Clear();
+                myTagetsView5.dgvTarget.Rows.Clear();
                 // The arming grid is cleared too, so the other bypass subpage never shows rows
                 // from an earlier area.
                 dgvByPassSettingArmingSetting.Rows.Clear();

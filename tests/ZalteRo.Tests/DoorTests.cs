@@ -346,6 +346,19 @@ namespace ZalteRo.Tests
             Assert.Equal(vacation, sec.MyArea[0].MyVacationSettingStartTimeAndEndTime[3].VacationSettingEnableAndStartTimeAndEndTime);
             UVCMD.ControlTargets read = sec.MyArea[0].myVacationSettingTargets[1].VacationWarns1[0];
             Assert.Equal(new byte[] { 89, 11, 2 }, new[] { read.Type, read.DeviceID, read.Param2 });
+            using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+            {
+                Field<TextBox>(frm, "txtVacation2").Text = Field<TextBox>(frm, "txtVacation1").Text = "2";
+                Field<TabControl>(frm, "tabSecurity").SelectedTab = Field<TabPage>(frm, "tabVacationSetting");
+                Call(frm, "tabSecurity_SelectedIndexChanged");
+                DataGridView vacations = Field<DataGridView>(frm, "dgvVacationSettingType");
+                vacations.CurrentCell = vacations[0, 1];
+                frm.GetType().GetMethod("dgvVacationSettingType_CellClick", Any).Invoke(frm, new object[] { vacations, new DataGridViewCellEventArgs(0, 1) });
+                DataGridView targets = Field<TargetsView>(frm, "myTagetsView4").dgvTarget;
+                targets[2, 0].Value = "12";      // changed on screen, not saved: the form's Read shows the saved 11 again
+                Call(frm, "btnVacationSettingRead_Click");
+                Assert.Equal("11", targets[2, 0].Value.ToString());
+            }
         }
 
         [Fact]
@@ -375,6 +388,17 @@ namespace ZalteRo.Tests
             Assert.Equal(1 << 2, zone.AlarmByPassAlarm & (1 << 2));
             Assert.Equal(1, zone.AlarmByPassNormal);
             Assert.Equal(12, zone.AlarmByPassEntryDelayTimes);
+            using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+            {
+                Field<TextBox>(frm, "txtAlarmByPassTypeNum1").Text = "5";
+                Field<TextBox>(frm, "txtAlarmByPassTypeNum2").Text = "5";
+                Field<TabControl>(frm, "tabSecurity").SelectedTab = Field<TabPage>(frm, "tabByPassSetting");
+                Call(frm, "tabSecurity_SelectedIndexChanged");
+                DataGridView targets = Field<TargetsView>(frm, "myTagetsView5").dgvTarget;
+                targets[2, 0].Value = "22";      // changed on screen, not saved: the form's Read shows the saved 21 again
+                Call(frm, "btnAlarmByPassTypeRead_Click");
+                Assert.Equal("21", targets[2, 0].Value.ToString());
+            }
         }
 
         [Fact]
