@@ -394,10 +394,16 @@ namespace ZalteRo.Tests
                 Field<TextBox>(frm, "txtAlarmByPassTypeNum2").Text = "5";
                 Field<TabControl>(frm, "tabSecurity").SelectedTab = Field<TabPage>(frm, "tabByPassSetting");
                 Call(frm, "tabSecurity_SelectedIndexChanged");
+                DataGridView zones = Field<DataGridView>(frm, "dgvAlarmPassType");
+                string second = Field<DataGridViewComboBoxColumn>(frm, "dgvcmbAlarmPassTypeTrigger").Items[1].ToString();
+                zones[6, 0].Value = second;      // the second trigger, saved with the page's Save: it goes out as trigger 1
+                Call(frm, "btnSave_Click");
                 DataGridView targets = Field<TargetsView>(frm, "myTagetsView5").dgvTarget;
                 targets[2, 0].Value = "22";      // changed on screen, not saved: the form's Read shows the saved 21 again
                 Call(frm, "btnAlarmByPassTypeRead_Click");
                 Assert.Equal("21", targets[2, 0].Value.ToString());
+                Assert.Equal(1, sec.MyArea[0].MyAlarmByPassParameters[0].AlarmByPassTrigger);
+                Assert.Equal(second, zones[6, 0].Value.ToString());
             }
         }
 
