@@ -117,11 +117,7 @@ namespace ZalteRo
             cbType.Name = "cbType";
             cbType.Dock = DockStyle.Top;
             cbType.DropDownStyle = ComboBoxStyle.DropDownList;
-            for (int i = 0; i < 4; i++)
-            {
-                string str = CsConst.mstrINIDefault == null ? "" : CsConst.mstrINIDefault.IniReadValue("Public", "0282" + i.ToString(), "");
-                cbType.Items.Add(str == "" ? i.ToString() : str);
-            }
+            cbType.Items.AddRange(new object[] { "All pictures", "Backgrounds", "Icons", "Texts" });
             cbType.SelectedIndex = Math.Max(0, Math.Min(3, intDefault));
             Controls.Add(cbType);
         }
