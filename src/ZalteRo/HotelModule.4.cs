@@ -206,6 +206,11 @@ namespace ZalteRo
                         if (!ModifyConfigRemarkInformation(3, count, ac.Remark)) return;
                         ac.isSaveRemark = false;
                     }
+                    if ((CsConst.isRestore || ac.isSaveACType) && HotelHostDeviceTypeList.HotelHostHasLogicDeviceTypeList.Contains(deviceType))
+                    {
+                        if (!ModifyACType(ac)) return;
+                        ac.isSaveACType = false;
+                    }
                     count += 1;
                 }
 

@@ -34,6 +34,7 @@ namespace ZalteRo
         private const int HotelFanDelayWrite = 0x20B2;
         private const int HotelCurtainDelayWrite = 0x208A;
         private const int HotelACTypeRead = 0x20B4;
+        private const int HotelACTypeWrite = 0x20B6;
 
         private const int HotelSceneCount = 50;
         private const int HotelSceneCommandCount = 65;
@@ -343,6 +344,14 @@ namespace ZalteRo
             ac.bytControlACNum = CsConst.myReceiveTmp.myRevBuf[27];
             HDLUDP.TimeBetwnNext(20);
             return true;
+        }
+
+        /// <summary>Writes the type and control channel of one AC: its ID, type and count.</summary>
+        public bool ModifyACType(AC ac)
+        {
+            HotelModule host = this;
+            if (host == null || ac == null) return false;
+            return WriteToRoomHost(host, new byte[] { ac.ID, ac.bytACType, ac.bytControlACNum }, HotelACTypeWrite);
         }
 
         #endregion

@@ -886,6 +886,30 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Room host with logic (1-63), AC page: the AC types and counts picked in the AC grid and
+        /// saved come back into the grid with Read.
+        /// </summary>
+        [Fact]
+        public void RoomACTypeAndCountPickedAreSavedAndReadBack()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabAc");
+                DataGridView grid = Member<DataGridView>(frm, "dgAc");
+                DataGridViewComboBoxColumn types = Member<DataGridViewComboBoxColumn>(frm, "clACType");
+                Edit(grid, 10, 0, types.Items[1]);
+                Edit(grid, 11, 0, "2");
+                Edit(grid, 10, 1, types.Items[2]);
+                Edit(grid, 11, 1, "3");
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                foreach (int row in new[] { 0, 1 }) { Edit(grid, 10, row, types.Items[0]); Edit(grid, 11, row, "0"); }
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1, 2, 2, 3 }, new[] { 0, 1 }.SelectMany(i => new[] { host.AcLists[i].bytACType, host.AcLists[i].bytControlACNum }).Select(v => (int)v));
+                Assert.Equal(new[] { types.Items[1], "2", types.Items[2], "3" }, new[] { 0, 1 }.SelectMany(r => new[] { grid[10, r].Value, grid[11, r].Value.ToString() }));
+            });
+        }
+
+        /// <summary>
         /// Room host, room-status page read before any scene page: the statuses are listed with
         /// their names and the scenes' remarks; the leave delay typed (clamped when out of range)
         /// is saved and comes back with Read.
