@@ -38,7 +38,7 @@ namespace ZalteRo
                     tbAlarmOff.Enabled = true;
                     // A stored index past the end of the list throws, and the catch leaves the
                     // list filled but nothing selected.
-                    cbChn.SelectedIndex = myHotelModule.DoorAlarmInformation[5];
+                    cbChn.SelectedIndex = myHotelModule.DoorAlarmInformation[5] - 1;
                     tbAlarmOn.Text = myHotelModule.DoorAlarmInformation[6].ToString();
                     tbAlarmOff.Text = myHotelModule.DoorAlarmInformation[7].ToString();
                 }
@@ -53,7 +53,7 @@ namespace ZalteRo
                     }
                     tbAlarmOn.Enabled = false;
                     tbAlarmOff.Enabled = false;
-                    cbChn.SelectedIndex = myHotelModule.DoorAlarmInformation[8];
+                    cbChn.SelectedIndex = myHotelModule.DoorAlarmInformation[8] - 1;
                 }
             }
             catch

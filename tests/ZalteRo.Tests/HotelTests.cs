@@ -835,9 +835,11 @@ namespace ZalteRo.Tests
         /// Room host, other page: the port-6000 switch button enables, then disables the switch
         /// function of the host with its machine code, each acknowledged by the host, and the button
         /// turns to the other state. The program keeps nothing else of the acknowledgement.
+        /// With scene 3 saved for the door alarm and read back, switching the alarm type away and
+        /// back to Scene shows scene 3 again.
         /// </summary>
         [Fact]
-        public void RoomPort6000SwitchIsAcknowledged()
+        public void RoomPort6000SwitchIsAcknowledgedAndTheDoorAlarmSceneStaysPicked()
         {
             OnRoomHost(60, 3500, (frm, host, page) =>
             {
@@ -852,6 +854,14 @@ namespace ZalteRo.Tests
                     Assert.Equal(host.sMachineCode, reply.Skip(26).Take(8).ToArray());
                     Assert.Equal(state % 2 + 1, Convert.ToInt32(button.Tag));   // what the next click sends
                 }
+                ComboBox type = Member<ComboBox>(frm, "cboAlarmType"), chn = Member<ComboBox>(frm, "cbChn");
+                type.SelectedIndex = 2;
+                chn.SelectedIndex = 2;
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                type.SelectedIndex = 1;
+                type.SelectedIndex = 2;
+                Assert.Equal("3-", chn.Text.Substring(0, 2));
             });
         }
 
