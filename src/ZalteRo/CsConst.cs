@@ -124,7 +124,7 @@ namespace ZalteRo
         public static string mstrUnRead = "Unread";
         public static string[] InvalidAndValid = { "Invalid", "Valid" };
         public static string[] TrueAndFalse = { "False", "True" };
-        public static string[] Status = { "OFF", "ON" };
+        public static string[] Status = { "Off", "On" };
         public static string[] LoadType = { "Incandescent", "Inductive", "Capacitive", "Fluorescent", "LED" };
         public static string[] CurtainModes = { "Stop", "Open", "Close" };
         public static string[] arayDALITime = { "0s", "0.7s", "1s", "1.4s", "2s", "2.8s", "4s", "5.7s", "8s", "11.3s", "16s", "22.6s", "32s", "45.3s", "64s", "90.5s" };

@@ -358,6 +358,14 @@ namespace ZalteRo.Tests
                 targets[2, 0].Value = "12";      // changed on screen, not saved: the form's Read shows the saved 11 again
                 Call(frm, "btnVacationSettingRead_Click");
                 Assert.Equal("11", targets[2, 0].Value.ToString());
+                // A panel-control target shown On goes out as 1, and again after Read shows it.
+                targets[3, 0].Value = RENVETOSysPF.InquireKeyFunTypeStringFromDB(95); targets[4, 0].Value = "Panel control 1"; targets[5, 0].Value = "On(State)";
+                Call(frm, "btnSave_Click");
+                Call(frm, "btnVacationSettingRead_Click");
+                Assert.Equal("On(State)", targets[5, 0].Value);
+                Call(frm, "btnSave_Click");
+                Run(0, 43, 922, 5, 0, 1, 0, 2, 2, 0);
+                Assert.Equal(1, sec.MyArea[0].myVacationSettingTargets[1].VacationWarns1[0].Param2);
             }
         }
 
