@@ -343,6 +343,7 @@ namespace ZalteRo
                     if (tmpdevice.bigType == (byte)CsConst.DeviceTypeBigdef.con_DeviceType_TriggerIF)
                     {
                         dgvtxtIndex.Visible = true;
+                        dgvtxtStatus.ReadOnly = true;
                         Image image = Image.FromFile(Application.StartupPath + "\\Icon\\iLife\\Device.png");
                         // The cast assumes every TriggerIF device is a
                         // RenvetoSimpleSecurityModel. Otherwise InvalidCastException lands in the
