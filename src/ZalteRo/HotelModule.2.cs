@@ -612,6 +612,8 @@ namespace ZalteRo
                                 AC ac = AcLists[i];
                                 if (ac.Enable)
                                     data[i * 6] = 0x01;
+                                if (!ac.isEnableCentreAir)
+                                    data[i * 6] |= 0x80;
                                 Array.Copy(ac.ModesAndFan, 0, data, 1 + (i * 6), 5);
                             }
                             for (int i = 0; i < 6; i++)

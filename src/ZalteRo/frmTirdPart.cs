@@ -2149,10 +2149,11 @@ namespace ZalteRo
                         string filename = filenames[i];
 
                         #region Sercurity
-                        // Security files are grouped into one room, created on the first match and
-                        // named from the INI text "01620". Its ID is the room count plus one at
-                        // that moment.
-                        if (filename != null && filename.Contains(Shared.DeviceType.SecurityModule.ToString()))
+                        // Security files (the upload names them Equipment_SecurityModul_255_255_255,
+                        // and an area's with the suffix _NN) are grouped into one room, created on
+                        // the first match and named from the INI text "01620". Its ID is the room
+                        // count plus one at that moment.
+                        if (filename != null && filename.Contains("Equipment_SecurityModul_"))
                         {
                             //download the Sercurity room and DEVICE REMAP
                             strTmpUrl = string.Format("http://{0}:6001/?Command=Get{1}", strIP, filename);
@@ -2177,11 +2178,11 @@ namespace ZalteRo
                                 {
                                     // A file whose subnet and device match an existing module is
                                     // merged into that module rather than creating a second one. A
-                                    // four-part file name only updates the module's remark.
+                                    // five-part file name only updates the module's remark.
                                     if (SecurityModule.SubnetID == SecurityRooms.DevicesList[j].subnetID && SecurityModule.DeviceID == SecurityRooms.DevicesList[j].deviceID)
                                     {
                                         string[] substr = filename.Split(new char[] { '_' });
-                                        if (substr.Length == 4)
+                                        if (substr.Length == 5)
                                         {
                                             SecurityRooms.DevicesList[j].remark = SecurityModule.Name;
                                         }
@@ -2194,7 +2195,7 @@ namespace ZalteRo
                                 {
                                     SecurityItem = new RenvetoSimpleSecurityModel();
                                     string[] substr = filename.Split(new char[] { '_' });
-                                    if (substr.Length == 4)
+                                    if (substr.Length == 5)
                                     {
                                         SecurityItem.remark = SecurityModule.Name;
                                     }
@@ -2206,9 +2207,9 @@ namespace ZalteRo
                                 }
 
 
-                                // Only five-part file names add an area, taking its id from
+                                // Only six-part file names add an area, taking its id from
                                 // AreaNumber and one dry contact per sensor.
-                                if (SecurityRooms != null && SecurityModule != null && SecurityItem != null && filename.Split(new char[] { '_' }).Length == 5)
+                                if (SecurityRooms != null && SecurityModule != null && SecurityItem != null && filename.Split(new char[] { '_' }).Length == 6)
                                 {
                                     BasicRenvetoSimpleSecurityModel SecurityModelItem = new BasicRenvetoSimpleSecurityModel();
                                     SecurityModelItem.id = SecurityModule.AreaNumber;

@@ -654,7 +654,7 @@ namespace ZalteRo.Tests
 
         static void AssertLampAndEvening(ProjectInformation back)
         {
-            RenvetoSimpleLights light = (RenvetoSimpleLights)Assert.Single(back.RoomsList.SelectMany(r => r.DevicesList));
+            RenvetoSimpleLights light = (RenvetoSimpleLights)Assert.Single(back.RoomsList.Where(r => !r.isSecurity).SelectMany(r => r.DevicesList));
             Assert.Equal(30, light.deviceID);
             DimmerChannel lamp = Assert.Single(light.sumLightChns);
             Assert.Equal(2, lamp.id);
@@ -690,7 +690,7 @@ namespace ZalteRo.Tests
         {
             int messages;
             ProjectInformation back = ThirdPartyRoundTrip(1, out messages, new DimmerChannel { id = 3, remark = "Spot", curStatus = new byte[] { 0, 0xF8 } });
-            RenvetoSimpleLights light = (RenvetoSimpleLights)Assert.Single(back.RoomsList.SelectMany(r => r.DevicesList));
+            RenvetoSimpleLights light = (RenvetoSimpleLights)Assert.Single(back.RoomsList.Where(r => !r.isSecurity).SelectMany(r => r.DevicesList));
             Assert.Equal(new[] { 2, 3 }, light.sumLightChns.Select(c => (int)c.id));
             Assert.Equal(new[] { "Lamp", "Spot" }, light.sumLightChns.Select(c => c.remark));
             // The device is named, as its tree node shows it.
@@ -757,6 +757,29 @@ namespace ZalteRo.Tests
             Assert.Equal(new[] { "Hall AC", "1 1 Hall AC True", "1 2 Bed AC True" }, grid[typeof(RenvetoSimpleHVAC)]);
             Assert.Equal(new[] { "Hall FH", "1 1 Hall FH True" }, grid[typeof(RenvetoSimpleFloorHeating)]);
             Assert.Equal(new[] { "Door1", "1 1 Door1 True", "1 2 Door2 True" }, grid[typeof(RenvetoSimpleButtons)]);
+        }
+
+        /// <summary>
+        /// A security module of the app project, whose area holds two dry contacts of sensor types
+        /// 2 and 3 (list positions 1 and 2), comes back from the app gateway with that area and
+        /// those types. (The gateway keeps its files, so later downloads of this run bring back the
+        /// security room too: the other gateway tests look at the ordinary rooms.)
+        /// </summary>
+        [Fact]
+        public void AppGatewayGivesBackTheSecurityModuleArea()
+        {
+            RenvetoSimpleSecurityModel security = new RenvetoSimpleSecurityModel { bigType = 10, smallType = 0, subnetID = 1, deviceID = 70, remark = "Alarm" };
+            BasicRenvetoSimpleSecurityModel area = new BasicRenvetoSimpleSecurityModel { id = 1, remark = "Hall", curStatus = new byte[] { 0, 0xF8 } };
+            foreach (byte type in new byte[] { 1, 2 })
+                area.DryContact.Add(new BasicRenvetoSimpleSecurityModelDrycontact { myDryContact = new Shared.ScurityDryContact { SensorType = type } });
+            security.sumSecurityModels.Add(area);
+            int messages;
+            ProjectInformation back = ThirdPartyRoundTrip(1, out messages, null, null, null, security);
+            RenvetoSimpleSecurityModel module = Assert.Single(back.RoomsList.SelectMany(r => r.DevicesList).OfType<RenvetoSimpleSecurityModel>());
+            Assert.Equal(new byte[] { 1, 70 }, new[] { module.subnetID, module.deviceID });
+            BasicRenvetoSimpleSecurityModel hall = Assert.Single(module.sumSecurityModels);
+            Assert.Equal(1, hall.id);
+            Assert.Equal(new byte[] { 1, 2 }, hall.DryContact.Select(d => d.myDryContact.SensorType));
         }
 
         /// <summary>
@@ -891,7 +914,7 @@ namespace ZalteRo.Tests
                 tree.SelectedNode = tree.Nodes[0];
             }, shown: app =>
             {
-                RoomInformation room = Assert.Single(Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList);
+                RoomInformation room = Assert.Single(Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList.Where(r => !r.isSecurity));
                 Assert.Equal("Room1", room.sRoomName);
                 TreeView tree = (TreeView)Member(app, "tvAll");
                 Assert.Equal("Room1", tree.Nodes[0].Text);

@@ -896,11 +896,11 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// Room host with logic (1-63), AC page: the AC types and counts picked in the AC grid and
-        /// saved come back into the grid with Read.
+        /// Room host with logic (1-63), AC page: the AC types and counts picked in the AC grid, and
+        /// Central AC unticked for AC 1 and left ticked for AC 2, saved come back into the grid with Read.
         /// </summary>
         [Fact]
-        public void RoomACTypeAndCountPickedAreSavedAndReadBack()
+        public void RoomACTypeCountAndCentralACPickedAreSavedAndReadBack()
         {
             OnRoomHost(63, 3524, (frm, host, page) =>
             {
@@ -911,9 +911,12 @@ namespace ZalteRo.Tests
                 Edit(grid, 11, 0, "2");
                 Edit(grid, 10, 1, types.Items[2]);
                 Edit(grid, 11, 1, "3");
+                Edit(grid, 9, 0, false);
                 Call(frm, "btnUpload_Click", null, EventArgs.Empty);
                 foreach (int row in new[] { 0, 1 }) { Edit(grid, 10, row, types.Items[0]); Edit(grid, 11, row, "0"); }
+                Edit(grid, 9, 0, true);
                 Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { false, true }, new[] { grid[9, 0].Value, grid[9, 1].Value });
                 Assert.Equal(new[] { 1, 2, 2, 3 }, new[] { 0, 1 }.SelectMany(i => new[] { host.AcLists[i].bytACType, host.AcLists[i].bytControlACNum }).Select(v => (int)v));
                 Assert.Equal(new[] { types.Items[1], "2", types.Items[2], "3" }, new[] { 0, 1 }.SelectMany(r => new[] { grid[10, r].Value, grid[11, r].Value.ToString() }));
             });
