@@ -93,7 +93,7 @@ namespace Shared
         ReadGatewayProgrammingMode = 0x1400,
         ReadGatewayProgrammingModeACK = 0x1401,
         SetGateway = 0xe54c,
-        SetGatewayACK = 0xe54c,
+        SetGatewayACK = 0xe54d,
         //网关下设备列表读取
         ReadDeviceModul = 0xe548,
         ReadDeviceModulACK = 0xe549,
@@ -321,7 +321,7 @@ namespace Shared
         ReadFloorHeatProbeACK = 0x1D13,
 
         WriteFloorHeatSensor = 0x1C54,//写传感器通道
-        WriteFloorHeatSensorACK = 0x1C54,
+        WriteFloorHeatSensorACK = 0x1C55,
 
         ReadFloorHeatSensor = 0x1C56,// 读取传感器通道
         ReadFloorHeatSensorACK = 0x1C57,
