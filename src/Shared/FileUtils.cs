@@ -71,10 +71,10 @@ namespace Shared
         {
 
             string savePath = "Equipment_";
-            // Wireless panels are stored under the ButtonPanel name, so both types share one file.
+            // Wireless panels are read under the WirelessPanel name that SaveEquipmentMessage writes.
             if ((common.Type).ToString() == "WirelessPanel")
             {
-                savePath = savePath + DeviceType.ButtonPanel + "_" + common.SubnetID + "_" + common.DeviceID;
+                savePath = savePath + common.Type + "_" + common.SubnetID + "_" + common.DeviceID;
             }
             else
             {
