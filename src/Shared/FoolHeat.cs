@@ -98,8 +98,8 @@ namespace Shared
           //设置温度
           if (commandType == FoolHeat.CommandType.Temperatrue)
           {
-              // Types 1 to 4 map to bytes 4 to 7; type 5 uses byte 8 to choose byte 4 or 5; any
-              // other type leaves the frame unchanged.
+              // Types 1 to 4 map to bytes 4 to 7; type 5 (timer) uses byte 8 to choose the day or
+              // night setpoint, byte 5 or 6; any other type leaves the frame unchanged.
               switch (TemperatureType)
               {
                   case 1: FH_Bytes[4] = WorkingTemperature; break;
@@ -108,9 +108,9 @@ namespace Shared
                   case 4: FH_Bytes[7] = WorkingTemperature; break;
                   case 5:
                       if (FH_Bytes[8] == 1)
-                          FH_Bytes[4] = WorkingTemperature;
-                      else
                           FH_Bytes[5] = WorkingTemperature;
+                      else
+                          FH_Bytes[6] = WorkingTemperature;
                       break;
               }
 
@@ -144,8 +144,7 @@ namespace Shared
 
           TemperatureType = FH_Bytes[3];
 
-          // For type 5 the decode reads byte 5 or 6, while the write above patches byte 4 or 5, so
-          // the two are not symmetric.
+          // For type 5 the decode reads byte 5 or 6, the same bytes the write above patches.
           switch (FH_Bytes[3])
           {
               case 1: WorkingTemperature = FH_Bytes[4]; break;
