@@ -422,7 +422,7 @@ namespace Shared
                     DeviceList.Add(jsonSerializer.Deserialize<CurtainRoller>(result));
                 } else if (type == DeviceType.MusicModel.ToString()) {
                     DeviceList.Add(jsonSerializer.Deserialize<MusicModel>(result));
-                } else if (type == DeviceType.HVAC.ToString()) {
+                } else if (type == DeviceType.HVAC.ToString() || type == ("ACHVAC")) {
                     DeviceList.Add(jsonSerializer.Deserialize<HVAC>(result));
                 } else if (type == DeviceType.ACPanel.ToString()) {
                     DeviceList.Add(jsonSerializer.Deserialize<ACPanel>(result));
