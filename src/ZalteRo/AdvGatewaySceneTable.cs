@@ -468,6 +468,7 @@ namespace ZalteRo
                 // because Remove shifts the indexes.
                 while (dgvTable.Controls.Count > 2)
                 {
+                    bool removed = false;
                     for (int i = 0; i < dgvTable.Controls.Count; i++)
                     {
                         Control c = dgvTable.Controls[i];
@@ -475,9 +476,11 @@ namespace ZalteRo
                         {
                             dgvTable.Controls.Remove(c);//移除
                             c.Dispose();//刪除
+                            removed = true;
                             break;
                         }
                     }
+                    if (!removed) break;
                 }
             }
             catch (Exception ex)
