@@ -1370,7 +1370,7 @@ namespace ZalteRo
             {
                 // CreatFile empties uidFileList first, so only the files of this type that it
                 // writes now are uploaded. If nothing is marked for saving (and this is not a
-                // restore), no file is sent and the result is true.
+                // restore), no .json file is sent and the result is true.
                 if (!CreatFile(bytType)) return false;
                 String rootPath = Application.StartupPath + @"\uidFileList\";
                 DirectoryInfo di = new DirectoryInfo(rootPath);
@@ -1506,6 +1506,7 @@ namespace ZalteRo
                             return false;
                         }
                         CsConst.IsCheckParam1 = false;
+                        if (!temFlag) return false;
                         if (bytType == 1)
                         {
                             // Progress for each file type fills a band of 10 on the worker's
@@ -1608,13 +1609,16 @@ namespace ZalteRo
 
                                         fs.Close();
                                         //修改本地Buspro_config.sys   
+                                    }
+                                    {
+                                        String name = itemInfo.myUIDInfo.strUID;
                                         String name1 = rootPath + "buspro_config.sys";
                                         if (File.Exists(name1))
                                             fs = new FileStream(name1, FileMode.Append, FileAccess.Write);
                                         else
                                             fs = new FileStream(name1, FileMode.Create, FileAccess.Write);
                                         StreamWriter m_streamWriter = new StreamWriter(fs);
-                                        // One line per written device is appended in the form
+                                        // One line per listed device is appended in the form
                                         // ":UID=SSDD", with the subnet and device ID as two hex
                                         // digits each. Example: ":20010305=0305".
                                         m_streamWriter.WriteLine(":" + name + "=" + itemInfo.myUIDInfo.bytSubnetID.ToString("X2") + itemInfo.myUIDInfo.bytDeviceID.ToString("X2") );
@@ -2483,6 +2487,7 @@ namespace ZalteRo
                                 {
                                     temp.param.delay = itemInfo.myUIDInfo.param.delay;
                                     temp.param.operatorX = itemInfo.myUIDInfo.param.operatorX;
+                                    temp.param.trigger = itemInfo.myUIDInfo.param.trigger;
                                 }
                                 if (itemInfo.myUIDInfo.time != null)
                                 {
