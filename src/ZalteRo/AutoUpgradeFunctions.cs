@@ -163,7 +163,7 @@ namespace ZalteRo
                       flag1 = false;
                       break;
                     }
-                    if (string.Compare(AutoUpgradeFunctionsList.renvetoHardwareLists[index].sVersion, sVersion) > 0)
+                    if (string.Compare(AutoUpgradeFunctionsList.renvetoHardwareLists[index].sVersion, sVersion) < 0)
                     {
                       AutoUpgradeFunctionsList.renvetoHardwareLists[index].sVersion = sVersion;
                       AutoUpgradeFunctionsList.renvetoHardwareLists[index].bIsNeedUpdate = true;
@@ -171,6 +171,8 @@ namespace ZalteRo
                       flag1 = false;
                       break;
                     }
+                    flag1 = false;
+                    break;
                   }
                 }
               }
