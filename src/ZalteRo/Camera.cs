@@ -197,7 +197,7 @@ namespace ZalteRo
                             Array.Copy(CsConst.myReceiveTmp.myRevBuf, 38, rEcvBuf, 0, 16);
                             string userName = HDLPF.Byte2String(rEcvBuf);
 
-                            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 55, rEcvBuf, 0, 16);
+                            Array.Copy(CsConst.myReceiveTmp.myRevBuf, 54, rEcvBuf, 0, 16);
                             string passWord = HDLPF.Byte2String(rEcvBuf);
                             
                             dataArray[0] = IndexReadInfo.ToString();
@@ -298,8 +298,8 @@ namespace ZalteRo
             {
                 if (CameraNvrDeviceType.nvrThridPartDeviceType.Contains(DeviceType))
                 {
-                    // One buffer is reused for every slot. Shorter names do not clear the bytes
-                    // left from the previous slot.
+                    // One buffer is reused for every slot. The name and password bytes are
+                    // cleared for each slot.
                     byte[] sndBufPart = new byte[60];
                     sndBufPart[0] = 0x0f;
                     sndBufPart[1] = 0x01;
@@ -322,6 +322,7 @@ namespace ZalteRo
                         sndBufPart[9] = Convert.ToByte(Convert.ToInt32(cameraLists[i][2].ToString()) / 256);
                         sndBufPart[10] = Convert.ToByte(Convert.ToInt32(cameraLists[i][2].ToString()) % 256);
                         sndBufPart[11] = Convert.ToByte(cameraLists[i][3].ToString());
+                        Array.Clear(sndBufPart, 12, 32);
 
                         byte[] eachBytes = HDLUDP.StringToByte(cameraLists[i][4].ToString());
 
