@@ -79,8 +79,7 @@ namespace ZalteRo
         public Boolean isShowStateLightColor = false;
         public Boolean isSaveStatusLightColor = false;
         /// <summary>
-        /// The getter creates a black three-byte array when none exists, so read the colour before
-        /// setting it; the setter writes into arayStateLightColor and needs it to exist. Any
+        /// The getter and the setter create a black three-byte array when none exists. Any
         /// assignment marks the colour for saving.
         /// </summary>
         public Color StateLightColor
@@ -93,6 +92,8 @@ namespace ZalteRo
             }
             set
             {
+                if (arayStateLightColor == null)
+                    arayStateLightColor = new byte[3];
                 arayStateLightColor[0] = value.R;
                 arayStateLightColor[1] = value.G;
                 arayStateLightColor[2] = value.B;
