@@ -891,7 +891,7 @@ namespace ZalteRo {
                         }
                     }
                 }
-                if (tmp.isSaveStatusLight) {
+                if (tmp.isShowStateLight) {
                     if (CsConst.isRestore || tmp.isSaveStatusLight) {
                         arayTmp = new byte[5];
                         arayTmp[0] = temp.bytLargeType;
@@ -1067,7 +1067,7 @@ namespace ZalteRo {
                         }
                     }
                 }
-                if (tmp.isSaveSwingingWind) {
+                if (tmp.isShwoSwingingWind) {
                     if (CsConst.isRestore || tmp.isSaveSwingingWind) {
                         arayTmp = new byte[5];
                         arayTmp[0] = temp.bytLargeType;
@@ -2082,6 +2082,7 @@ namespace ZalteRo {
                 }
             } catch (Exception ex) {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                return false;
             }
             return true;
         }
@@ -2274,7 +2275,7 @@ namespace ZalteRo {
                         return false;
                     }
                 }
-                if (tmp.isShowOperationType) {
+                if (tmp.isShowTemperatureType) {
                     arayTmp[3] = 0x02;
                     if (!ReadInfo(temp, arayTmp, bytSubID, bytDevID)) {
                         return false;
@@ -2604,6 +2605,12 @@ namespace ZalteRo {
                 CommonRS232 tmp = (CommonRS232)temp;
                 if (tmp.ShowRemark) {
                     arayTmp[3] = 0x00;
+                    if (!ReadInfo(temp, arayTmp, bytSubID, bytDevID)) {
+                        return false;
+                    }
+                }
+                if (tmp.ShowRs232mode) {
+                    arayTmp[3] = 0x01;
                     if (!ReadInfo(temp, arayTmp, bytSubID, bytDevID)) {
                         return false;
                     }
