@@ -342,7 +342,7 @@ namespace ZalteRo
                     arayDisplayEnable[0] = RENVETOSysPF.SetBit(arayDisplayEnable[0], 0);
                 else
                     arayDisplayEnable[0] = RENVETOSysPF.ClearBit(arayDisplayEnable[0], 0);
-                isSaveFan = true;
+                isSaveDisplayEnable = true;
             }
         }
 
@@ -368,7 +368,7 @@ namespace ZalteRo
                     arayDisplayEnable[0] = RENVETOSysPF.SetBit(arayDisplayEnable[0], 1);
                 else
                     arayDisplayEnable[0] = RENVETOSysPF.ClearBit(arayDisplayEnable[0], 1);
-                isSaveFan = true;
+                isSaveDisplayEnable = true;
             }
         }
 
@@ -394,7 +394,7 @@ namespace ZalteRo
                     arayDisplayEnable[0] = RENVETOSysPF.SetBit(arayDisplayEnable[0], 2);
                 else
                     arayDisplayEnable[0] = RENVETOSysPF.ClearBit(arayDisplayEnable[0], 2);
-                isSaveFan = true;
+                isSaveDisplayEnable = true;
             }
         }
         /// <summary>
@@ -419,7 +419,7 @@ namespace ZalteRo
                     arayDisplayEnable[0] = RENVETOSysPF.SetBit(arayDisplayEnable[0], 3);
                 else
                     arayDisplayEnable[0] = RENVETOSysPF.ClearBit(arayDisplayEnable[0], 3);
-                isSaveFan = true;
+                isSaveDisplayEnable = true;
             }
         }
         /// <summary>
@@ -444,7 +444,7 @@ namespace ZalteRo
                     arayDisplayEnable[0] = RENVETOSysPF.SetBit(arayDisplayEnable[0], 4);
                 else
                     arayDisplayEnable[0] = RENVETOSysPF.ClearBit(arayDisplayEnable[0], 4);
-                isSaveFan = true;
+                isSaveDisplayEnable = true;
             }
         }
 
