@@ -104,7 +104,7 @@ namespace ZalteRo
                         }
                     }
                  
-                    sheet.SetColumnWidth(i, width * 256);
+                    sheet.SetColumnWidth(i, Math.Min(width, 255) * 256);
                 }
 
                 // The whole workbook is built in memory first, so an existing file is deleted only
@@ -121,10 +121,9 @@ namespace ZalteRo
                 }
 
             }
-            catch { }
+            catch { return false; }
 
-            // True is returned even when an exception was swallowed above; only an unknown
-            // extension returns false.
+            // False is returned for an unknown extension or when an exception is caught above.
             return true;
         }
 
@@ -240,7 +239,7 @@ namespace ZalteRo
                             }
                         }
 
-                        sheet.SetColumnWidth(i, width * 256);
+                        sheet.SetColumnWidth(i, Math.Min(width, 255) * 256);
                     }
                     // Incremented at the end of each table so the names and the bytAryTmp index
                     // stay in step with the order of dtAry.
@@ -259,10 +258,10 @@ namespace ZalteRo
                 }
                 dtAry = null;
             }
-            catch (Exception ex) { Debug.WriteLine(ex.ToString()); }
+            catch (Exception ex) { Debug.WriteLine(ex.ToString()); return false; }
 
-            // As in the single-table export, failures are only written to the debug output and
-            // true is still returned.
+            // As in the single-table export, a failure returns false; it is also written to the
+            // debug output.
             return true;
         }
 
@@ -325,7 +324,7 @@ namespace ZalteRo
 
                     for (int j = 0; j < objColumns.Length; j++)
                     {
-                        dr[j] = Convert.ToString(obj[i][j].ToString());
+                        dr[j] = Convert.ToString(obj[i][j]);
                     }
 
                     dt.Rows.Add(dr);
@@ -434,6 +433,10 @@ namespace ZalteRo
                 for (int i = 0; rows.MoveNext(); i++)
                 {
                     HSSFRow row = (HSSFRow)rows.Current;
+                    while (dataTable.Columns.Count < row.LastCellNum)
+                    {
+                        dataTable.Columns.Add(Convert.ToChar(65 + dataTable.Columns.Count).ToString());
+                    }
 
                     DataRow dataRow = dataTable.NewRow();
 
@@ -603,7 +606,7 @@ namespace ZalteRo
                         string columnName = p.Name;
                         if (dt.Columns[columnName] == null)
                         {
-                            DataColumn dc = new DataColumn(columnName, p.PropertyType);
+                            DataColumn dc = new DataColumn(columnName, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
                             dt.Columns.Add(dc);
                         }
                         
@@ -624,10 +627,10 @@ namespace ZalteRo
                         string columnName = p.Name;
                         if (dt.Columns[columnName] == null)
                         {
-                            DataColumn dc = new DataColumn(columnName, p.PropertyType);
+                            DataColumn dc = new DataColumn(columnName, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
                             dt.Columns.Add(dc);
                         }
-                        dr[columnName] = p.GetValue(obj, null);
+                        dr[columnName] = p.GetValue(obj, null) ?? DBNull.Value;
 
                     }
                     dt.Rows.Add(dr);
@@ -746,7 +749,7 @@ namespace ZalteRo
                                     }
                                     break;
                                 default:
-                                    dataRow[i] = cell.StringCellValue;
+                                    dataRow[i] = cell.ToString();
                                     break;
                             }
                         }
