@@ -371,12 +371,13 @@ namespace ZalteRo
                     }
                     else
                     {
-                        numDev.Value = bAutoDeviceStartFrom;
+                        this.Invoke(new MethodInvoker(delegate { numDev.Value = bAutoDeviceStartFrom; }));
                         bAutoDeviceStartFrom++;
 
-                        while (true)
+                        bool b2 = false;
+                        while (bIsAutoModify)
                         {
-                            bool b2 = ModifyAddressWhenItsPressedMode();
+                            b2 = ModifyAddressWhenItsPressedMode();
 
                             if (b2)
                             {
@@ -386,6 +387,9 @@ namespace ZalteRo
                             AutoModifyAddress.ReportProgress(0, CsConst.WholeTextsList[1565].sDisplayName);
                             HDLUDP.TimeBetwnNext(1000);
                         }
+
+                        if (!b2)
+                            break;
 
                         bAutoSum++;
 
