@@ -43,10 +43,11 @@ namespace ZalteRo
 
         private void btnSure_Click(object sender, EventArgs e)
         {
-            // Entries are added to the gateway's list one row at a time. If a later row throws,
-            // the exception is swallowed: earlier rows stay added and the form stays open.
+            // Entries are built for every row first and only then added to the gateway's list. If
+            // a row throws, nothing is added, the error is shown and the form stays open.
             try
             {
+                List<AdvanceGateway.DeviceFileInfo> newFiles = new List<AdvanceGateway.DeviceFileInfo>();
                 for (int i = 0; i < dgv1.RowCount; i++)
                 {
                     // dgv1 columns are 0 subnet, 1 device, 2 name, 3 UID (hidden), 4 delete icon
@@ -223,11 +224,13 @@ namespace ZalteRo
                             deviceFile.myUIDInfo.objectsItemChange();
                         }
                     }
-                    oAdvanceGateway.deviceLists.fileNameList.Add(deviceFile);
+                    newFiles.Add(deviceFile);
                 }
+                foreach (AdvanceGateway.DeviceFileInfo newFile in newFiles)
+                    oAdvanceGateway.deviceLists.fileNameList.Add(newFile);
                 this.Close();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
 
         }
 
@@ -561,8 +564,8 @@ namespace ZalteRo
         {
             try
             {
-                // dgv2 is rebuilt from all online devices, so earlier ticks are lost. Unlike the
-                // initial load, devices already in the gateway's list are not skipped.
+                // dgv2 is rebuilt from all online devices, so earlier ticks are lost. As in the
+                // initial load, devices already in the gateway's list are skipped.
                 dgv2.Rows.Clear();
                 int group = Convert.ToInt32((sender as System.Windows.Forms.ToolStripButton).Tag);
                 for (int i = 0; i < CsConst.myOnlines.Count; i++)
@@ -598,6 +601,14 @@ namespace ZalteRo
                             // the gateway types.
                             isAdd = true;
                         }
+                    for (int j = 0; j < oAdvanceGateway.deviceLists.fileNameList.Count; j++)
+                    {
+                        if (oAdvanceGateway.deviceLists.fileNameList[j].myUIDInfo.bytSubnetID == subnetId && oAdvanceGateway.deviceLists.fileNameList[j].myUIDInfo.bytDeviceID == deviceId)
+                        {
+                            isAdd = false;
+                            break;
+                        }
+                    }
                     if (isAdd)
                     {
                         object[] dgvRow = { false, subnetId.ToString(), deviceId.ToString(), myDev.DevName.Split('\\')[1].ToString(), deviceInformation[1],myDev.DeviceType.ToString() };
