@@ -49,7 +49,8 @@ namespace ZalteRo
             InitializeComponent();
             DataGridViewTmp = temp;
             GloableScenTmp = temp2;
-            MaxSceneCount = maxscnecount;
+            // A row's scene ID is a byte (UserZoneID), so the list ends at 255 at most.
+            MaxSceneCount = Math.Min(maxscnecount, byte.MaxValue);
             SubnetID = subnetid;
             DeviceID = deviceid;
             DeviceType = devicetype;
@@ -101,7 +102,7 @@ namespace ZalteRo
                 {
                     // Scene pages start at 0, so LoadCount 1 gives 12 to 23. MaxSceneCount itself
                     // is included.
-                    for (byte i = (byte)(LoadCount * 12); i < 12 + 12 * LoadCount; i++)
+                    for (int i = LoadCount * 12; i < 12 + 12 * LoadCount; i++)
                     {
                         if (i <= MaxSceneCount)
                         {
@@ -115,7 +116,7 @@ namespace ZalteRo
                             }
                             else
                             {
-                                UserZoneID tmp = new UserZoneID(i, true, DataGridViewTmp, GloableScenTmp, SubnetID, DeviceID, DeviceType);
+                                UserZoneID tmp = new UserZoneID((byte)i, true, DataGridViewTmp, GloableScenTmp, SubnetID, DeviceID, DeviceType);
                                 tmp.Dock = DockStyle.Top;
                                 P4.Controls.Add(tmp);
                                 P4.Controls.SetChildIndex(tmp, 0);
