@@ -595,9 +595,9 @@ namespace ZalteRo
             {
                 #region compare to max count
 
-                // The limit check fires when selected plus already bound reaches the maximum, so
-                // with MaxCount 10 and CurrentCount 7, ticking 3 rows is refused. The largest
-                // accepted selection is therefore one less than the remaining room.
+                // The limit check fires when selected plus already bound exceeds the maximum, so
+                // with MaxCount 10 and CurrentCount 7, ticking 4 rows is refused. The largest
+                // accepted selection is therefore the remaining room.
                 if (isSetMaxCount)
                 {
                     int iSelect = 0;
@@ -608,7 +608,7 @@ namespace ZalteRo
                             iSelect++;
                         }
                     }
-                    if (iSelect + CurrentCount >= MaxCount)
+                    if (iSelect + CurrentCount > MaxCount)
                     {
                         string information = CsConst.mstrINIDefault.IniReadValue("Public", "99283", "");
                         MessageBox.Show(string.Format(information, oAdvanceGateway.scenesLists.fileNameList[bytCurSceneIndex].myUIDInfo.name.ToString(), MaxCount.ToString(), CurrentCount.ToString(), iSelect.ToString()), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -635,8 +635,8 @@ namespace ZalteRo
                     }
                     // Input limit counts ticked rows in both the device table and the logic table,
                     // since both bind into the same input list. For example, InputMaxCount 8 and
-                    // InputCurrentCount 5 accept at most 2 ticked rows in total.
-                    if (iSelect + InputCurrentCount >= InputMaxCount)
+                    // InputCurrentCount 5 accept at most 3 ticked rows in total.
+                    if (iSelect + InputCurrentCount > InputMaxCount)
                     {
                         string information = CsConst.mstrINIDefault.IniReadValue("Public", "99283", "");
                         MessageBox.Show(string.Format(information, CsConst.mstrINIDefault.IniReadValue("Public", "99282", ""), InputMaxCount.ToString(), InputCurrentCount.ToString(), iSelect.ToString()), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -670,7 +670,7 @@ namespace ZalteRo
                     }
                     // Output limit counts ticked rows across the device, logic and scene tables,
                     // because all three append to the same output object list.
-                    if (iSelect + OutputCurrentCount >= OutputMaxCount)
+                    if (iSelect + OutputCurrentCount > OutputMaxCount)
                     {
                         string information = CsConst.mstrINIDefault.IniReadValue("Public", "99283", "");
                         MessageBox.Show(string.Format(information, CsConst.mstrINIDefault.IniReadValue("Public", "99281", ""), OutputMaxCount.ToString(), OutputCurrentCount.ToString(), iSelect.ToString()), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
