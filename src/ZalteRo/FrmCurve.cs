@@ -522,12 +522,12 @@ namespace ZalteRo
                 int y = cuv2D.GetYValue(e.Y);
                 int max = 0;
                 int min = 0;
-                if (InputType == 2)
+                if (InputType == 1 || InputType == 2)
                 {
                     max = 10000;
                     min = 0;
                 }
-                else if (InputType == 4)
+                else if (InputType == 3 || InputType == 4)
                 {
                     max = 20000;
                     min = 4000;
@@ -583,12 +583,12 @@ namespace ZalteRo
                         int y = cuv2D.GetYValue(e.Y);
                         int max = 0;
                         int min = 0;
-                        if (InputType == 2)
+                        if (InputType == 1 || InputType == 2)
                         {
                             max = 10000;
                             min = 0;
                         }
-                        else if (InputType == 4)
+                        else if (InputType == 3 || InputType == 4)
                         {
                             max = 20000;
                             min = 4000;
