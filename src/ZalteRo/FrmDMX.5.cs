@@ -168,7 +168,7 @@ namespace ZalteRo
             {
                 if (CsConst.MyEditMode == 1)
                 {
-                    if (!DMXDeviceTypeList.DMXWith512DeviceType.Contains(mintDeviceType))
+                    if (!DMXDeviceTypeList.DMXWith512DeviceType.Contains(mintDeviceType) && !DMXDeviceTypeList.DMXWith512NormalDeviceType.Contains(mintDeviceType))
                     {
                         byte[] _data = null;
                         // The send waits for a reply, so myRevBuf holds the answer when the next
