@@ -796,9 +796,16 @@ namespace ZalteRo
         private void txtLoad_TextChanged(object sender, EventArgs e)
         {
             if (isRead) return;
-            // Empty text or a value above 255 makes Convert.ToByte throw, and this handler has no
-            // catch.
-            tempLogicCondition.byteLoadValue = Convert.ToByte(this.txtLoad.Text);
+            // Empty text or a value above 255 makes Convert.ToByte throw, and the catch keeps the
+            // stored value.
+            try
+            {
+                tempLogicCondition.byteLoadValue = Convert.ToByte(this.txtLoad.Text);
+            }
+            catch
+            {
+
+            }
         }
 
         private void cbLoad_SelectedIndexChanged(object sender, EventArgs e)
