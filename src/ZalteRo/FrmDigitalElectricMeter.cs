@@ -133,7 +133,10 @@ namespace ZalteRo
             }
             catch (Exception ex)
             {
+                bool wasRunning = TimerReflashStateInfo.Enabled;
+                TimerReflashStateInfo.Stop();
                 MessageBox.Show(ex.ToString());
+                if (wasRunning) TimerReflashStateInfo.Start();
             }
             // The flag is cleared both after a normal run and after an exception. It is only
             // skipped on the early return above.
@@ -372,9 +375,9 @@ namespace ZalteRo
         {
             byte[] b = new byte[2];
             b[0] = 0;
-            // The edit box holds the count in millions, as shown by the state read. Convert.ToByte
-            // throws on text outside 0..255 or on non-numeric text, and nothing here catches it.
-            b[1] = Convert.ToByte(tbMaximumElectricalValue.Text);
+            // The edit box holds the count in millions, as shown by the state read. Text outside
+            // 0..255 or non-numeric text is not sent.
+            if (!byte.TryParse(tbMaximumElectricalValue.Text, out b[1])) return;
             oDigitalElectricMeter.SaveMaximumElectricalValue(SubNetID,DeviceID, MyintDeviceType,b);
         }
 
@@ -397,9 +400,15 @@ namespace ZalteRo
 
         private void btnDetectionIntervalSettings_Click(object sender, EventArgs e)
         {
-            // The box holds seconds. Non-numeric text throws, and a value of zero or less makes
-            // the Interval setter throw. In both cases the timer stays stopped.
-            TimerReflashStateInfo.Interval = Convert.ToInt32(tbDetectionIntervalSettings.Text) * 1000;
+            // The box holds seconds. Non-numeric text or a value of zero or less keeps the
+            // previous interval, and the timer is started again with it.
+            int seconds;
+            if (!int.TryParse(tbDetectionIntervalSettings.Text, out seconds) || seconds <= 0 || seconds > int.MaxValue / 1000)
+            {
+                TimerReflashStateInfo.Start();
+                return;
+            }
+            TimerReflashStateInfo.Interval = seconds * 1000;
             TimerReflashStateInfo.Start();
         }
 
@@ -571,8 +580,9 @@ namespace ZalteRo
                 tbBChannel.Text = tempLogicCondition.LimitB.ToString();
                 tbCChannel.Text = tempLogicCondition.LimitC.ToString();
                 // Weekday check boxes are only set when the mask is above 0x4F. Bits 0..6 then
-                // select Sunday to Saturday. A value of 0 means "any day". Boxes are only ever
-                // checked here, never cleared.
+                // select Sunday to Saturday. A value of 0 means "any day". All boxes are cleared
+                // first, so nothing is kept from the previous row.
+                chkb0.Checked = chkb1.Checked = chkb2.Checked = chkb3.Checked = chkb4.Checked = chkb5.Checked = chkb6.Checked = chkb255.Checked = false;
                 if (tempLogicCondition.bytWeek > 0x4f)
                 {
                     for (int i = 0; i < 8; i++)
