@@ -235,9 +235,8 @@ namespace ZalteRo
                 int DIndex = Convert.ToInt32(dgv[7, dgv.CurrentRow.Index].Value.ToString());
                 byte subnetid = Convert.ToByte(dgv[1, dgv.CurrentRow.Index].Value.ToString());
                 byte deviceid = Convert.ToByte(dgv[2, dgv.CurrentRow.Index].Value.ToString());
-                // The channel name is read from the current row of dgvCurtain, not from the grid
-                // chosen above.
-                string channelName = dgvCurtain[5, dgvCurtain.CurrentRow.Index].Value.ToString();
+                // The channel name is read from the current row of the grid chosen above.
+                string channelName = dgv[5, dgv.CurrentRow.Index].Value.ToString();
                 // This strips the trailing "[...]" part, e.g. "Hall [3]" splits into "Hall " and
                 // "3]"; removing "3]" leaves "Hall [", and dropping the last character and
                 // trimming gives "Hall".
@@ -295,11 +294,12 @@ namespace ZalteRo
         {
             try
             {
-                // The entry stays hidden unless the online device matching the current dgvLighting
-                // row has a type in the temperature list; an exception leaves it hidden.
+                // The entry stays hidden unless the online device matching the current row of the
+                // grid that opened the menu has a type in the temperature list; an exception leaves it hidden.
                 tsmTemperature.Visible = false;
-                // Only dgvLighting's current row decides this, whichever grid opened the menu.
-                int DIndex = Convert.ToInt32(dgvLighting[7, dgvLighting.CurrentRow.Index].Value.ToString());
+                // The grid that opened the menu decides this; dgvLighting is used when there is none.
+                DataGridView dgv = cms.SourceControl as DataGridView ?? dgvLighting;
+                int DIndex = Convert.ToInt32(dgv[7, dgv.CurrentRow.Index].Value.ToString());
                 int DeviceType = 0;
                 for (int i = 0; i < CsConst.myOnlines.Count; i++)
                 {
@@ -350,9 +350,8 @@ namespace ZalteRo
             try
             {
                 
-                // The timer is started only when it is already enabled, so this handler never
-                // turns it on from stopped.
-                if (StopRectTimer.Enabled)
+                // The timer runs while the checkbox is ticked and stops when it is cleared.
+                if (chbAutoHide.Checked)
                 {
                     StopRectTimer.Start();
                 }
