@@ -400,7 +400,7 @@ namespace ZalteRo
                                         minIDTar1 = 49;
                                         // With no targets loaded for this key, they are read from
                                         // the device only when the user agreed. Otherwise filling
-                                        // starts from minIDTar1.
+                                        // starts at the slot after minIDTar1.
                                         if (listkeyTargets == null || listkeyTargets.Count == 0)
                                         {
                                             if (dl == DialogResult.OK)
@@ -419,8 +419,8 @@ namespace ZalteRo
                                                     for (int k = 0; k < listkeyTargets.Count; k++)
                                                     {
                                                         // A slot of type 0 or 255 counts as empty, so
-                                                        // filling starts at the first empty slot found.
-                                                        if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
+                                                        // filling starts at the first empty slot found in 50 to 98.
+                                                        if (50 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 98 && (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255))
                                                         {
                                                             toID = listkeyTargets[k].ID;
                                                             isDo2 = false;
@@ -438,7 +438,7 @@ namespace ZalteRo
                                             }
                                             else
                                             {
-                                                toID = minIDTar1;
+                                                toID = Convert.ToByte(minIDTar1 + 1);
                                             }
                                         }
                                         else
@@ -448,7 +448,7 @@ namespace ZalteRo
                                                 bool isDo2 = true;
                                                 for (int k = 0; k < listkeyTargets.Count; k++)
                                                 {
-                                                    if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
+                                                    if (50 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 98 && (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255))
                                                     {
                                                         toID = listkeyTargets[k].ID;
                                                         isDo2 = false;
@@ -465,10 +465,9 @@ namespace ZalteRo
                                     }
                                     else if ((KeyMode == 18 && CsConst.bl1 == true) || (KeyMode == 19 && CsConst.bl1 == true))
                                     {
-                                        // The first group uses minIDTar1 = 1, not 0. Slot 1 is
-                                        // therefore position 0, and slots up to 25 pass the cap of
-                                        // 24.
-                                        minIDTar1 = 1;
+                                        // The first group uses minIDTar1 = 0. Slot 1 is therefore
+                                        // position 1, and slots up to 24 pass the cap of 24.
+                                        minIDTar1 = 0;
                                         if (listkeyTargets == null || listkeyTargets.Count == 0)
                                         {
                                             if (dl == DialogResult.OK)
@@ -484,7 +483,7 @@ namespace ZalteRo
                                                     {
                                                         if (1 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 24)
                                                         {
-                                                            if (listkeyTargets[k].ID == 0 || listkeyTargets[k].ID == 255)
+                                                            if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
                                                             {
                                                                 toID = listkeyTargets[k].ID;
                                                                 isDo2 = false;
@@ -502,7 +501,7 @@ namespace ZalteRo
                                             }
                                             else
                                             {
-                                                toID = minIDTar1;
+                                                toID = Convert.ToByte(minIDTar1 + 1);
                                             }
                                         }
                                         else
@@ -514,7 +513,7 @@ namespace ZalteRo
                                                 {
                                                     if (1 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 24)
                                                     {
-                                                        if (listkeyTargets[k].ID == 0 || listkeyTargets[k].ID == 255)
+                                                        if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
                                                         {
                                                             toID = listkeyTargets[k].ID;
                                                             isDo2 = false;
@@ -533,8 +532,8 @@ namespace ZalteRo
                                     else if ((KeyMode == 18 && CsConst.bl2 == true) || (KeyMode == 19 && CsConst.bl2 == true))
                                     {
                                         // Third-row group of 24 slots starting at 25. Slot 48 is
-                                        // position 23.
-                                        minIDTar1 = 25;
+                                        // position 24.
+                                        minIDTar1 = 24;
                                         if (listkeyTargets == null || listkeyTargets.Count == 0)
                                         {
                                             if (dl == DialogResult.OK)
@@ -550,7 +549,7 @@ namespace ZalteRo
                                                     {
                                                         if (25 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 48)
                                                         {
-                                                            if (listkeyTargets[k].ID == 0 || listkeyTargets[k].ID == 255)
+                                                            if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
                                                             {
                                                                 toID = listkeyTargets[k].ID;
                                                                 isDo2 = false;
@@ -566,7 +565,7 @@ namespace ZalteRo
                                             }
                                             else
                                             {
-                                                toID = minIDTar1;
+                                                toID = Convert.ToByte(minIDTar1 + 1);
                                             }
                                         }
                                         else
@@ -578,7 +577,7 @@ namespace ZalteRo
                                                 {
                                                     if (25 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 48)
                                                     {
-                                                        if (listkeyTargets[k].ID == 0 || listkeyTargets[k].ID == 255)
+                                                        if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
                                                         {
                                                             toID = listkeyTargets[k].ID;
                                                             isDo2 = false;
@@ -596,7 +595,7 @@ namespace ZalteRo
                                     }
                                     else if ((KeyMode == 18 && CsConst.bl3 == true) || (KeyMode == 19 && CsConst.bl3 == true))
                                     {
-                                        minIDTar1 = 49;
+                                        minIDTar1 = 48;
                                         if (listkeyTargets == null || listkeyTargets.Count == 0)
                                         {
                                             if (dl == DialogResult.OK)
@@ -612,7 +611,7 @@ namespace ZalteRo
                                                     {
                                                         if (49 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 72)
                                                         {
-                                                            if (listkeyTargets[k].ID == 0 || listkeyTargets[k].ID == 255)
+                                                            if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
                                                             {
                                                                 toID = listkeyTargets[k].ID;
                                                                 isDo2 = false;
@@ -628,7 +627,7 @@ namespace ZalteRo
                                             }
                                             else
                                             {
-                                                toID = minIDTar1;
+                                                toID = Convert.ToByte(minIDTar1 + 1);
                                             }
                                         }
                                         else
@@ -640,7 +639,7 @@ namespace ZalteRo
                                                 {
                                                     if (49 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 72)
                                                     {
-                                                        if (listkeyTargets[k].ID == 0 || listkeyTargets[k].ID == 255)
+                                                        if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
                                                         {
                                                             toID = listkeyTargets[k].ID;
                                                             isDo2 = false;
@@ -658,7 +657,7 @@ namespace ZalteRo
                                     }
                                     else if ((KeyMode == 18 && CsConst.bl4 == true) || (KeyMode == 19 && CsConst.bl4 == true))
                                     {
-                                        minIDTar1 = 73;
+                                        minIDTar1 = 72;
                                         if (listkeyTargets == null || listkeyTargets.Count == 0)
                                         {
                                             if (dl == DialogResult.OK)
@@ -674,7 +673,7 @@ namespace ZalteRo
                                                     {
                                                         if (73 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 96)
                                                         {
-                                                            if (listkeyTargets[k].ID == 0 || listkeyTargets[k].ID == 255)
+                                                            if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
                                                             {
                                                                 toID = listkeyTargets[k].ID;
                                                                 isDo2 = false;
@@ -690,7 +689,7 @@ namespace ZalteRo
                                             }
                                             else
                                             {
-                                                toID = minIDTar1;
+                                                toID = Convert.ToByte(minIDTar1 + 1);
                                             }
                                         }
                                         else
@@ -702,7 +701,7 @@ namespace ZalteRo
                                                 {
                                                     if (73 <= listkeyTargets[k].ID && listkeyTargets[k].ID <= 96)
                                                     {
-                                                        if (listkeyTargets[k].ID == 0 || listkeyTargets[k].ID == 255)
+                                                        if (listkeyTargets[k].Type == 0 || listkeyTargets[k].Type == 255)
                                                         {
                                                             toID = listkeyTargets[k].ID;
                                                             isDo2 = false;
