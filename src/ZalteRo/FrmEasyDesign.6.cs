@@ -718,20 +718,20 @@ namespace ZalteRo
 
                     if (b)
                     {                        
-                        // The page comes from dividing the key number by the group size, and the
-                        // key within the page comes from the key number modulo 4, or modulo 6 for
-                        // colour panels. Both are passed zero-based. For example, with a group
-                        // size of 4 and key 6, the page is 1 (0 is passed) and the key is 6 % 4 -
-                        // 1 = 1.
+                        // The page comes from dividing the key number minus one by the group size,
+                        // and the key within the page comes from the key number minus one modulo 4,
+                        // or modulo 6 for colour panels. Both are passed zero-based. For example,
+                        // with a group size of 4 and key 6, the page is 2 (1 is passed) and the key
+                        // is (6 - 1) % 4 = 1.
                         int intMax = DeviceTypeList.GetMaxValueFromPublicModeGroup(intDeviceType);
-                        intPageID = intKeyIndex / intMax;
+                        intPageID = (intKeyIndex - 1) / intMax + 1;
 
                         int sss = 4;
                         if (DLPPanelDeviceTypeList.minColorDLPDeviceType.Contains(intDeviceType))
                         {
                             sss = 6;
                         }
-                        FrmKeyTargets newKeyTarget = new FrmKeyTargets(strTitle, myDevice, intPageID - 1, intKeyIndex % sss - 1, intDeviceType, null);
+                        FrmKeyTargets newKeyTarget = new FrmKeyTargets(strTitle, myDevice, intPageID - 1, (intKeyIndex - 1) % sss, intDeviceType, null);
                         newKeyTarget.Show();
                     }
                 }
