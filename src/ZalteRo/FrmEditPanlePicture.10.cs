@@ -219,7 +219,10 @@ public partial class FrmEditPanlePicture : Form
                                         {
                                             isRight = SelectedPanel.myIconInfo[j].isSelected;
                                             MemoryStream ms = new MemoryStream(SelectedPanel.myIconInfo[j].ImageData);
-                                            img = Image.FromStream(ms);
+                                            using (Image tmp = Image.FromStream(ms))
+                                            {
+                                                img = new Bitmap(tmp);
+                                            }
                                             ms.Close();
                                             break;
                                         }

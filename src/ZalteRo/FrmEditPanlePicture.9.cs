@@ -87,7 +87,6 @@ namespace ZalteRo
                                 {
                                     System.IO.MemoryStream ms1 = new System.IO.MemoryStream(SelectedPanel.myIconInfo[j].ImageData);
                                     myImage = System.Drawing.Image.FromStream(ms1);
-                                    ms1.Close();
                                     break;
                                 }
                             }
@@ -139,7 +138,6 @@ namespace ZalteRo
                                     {
                                         System.IO.MemoryStream ms1 = new System.IO.MemoryStream(SelectedPanel.myIconInfo[n].ImageData);
                                         myImage = System.Drawing.Image.FromStream(ms1);
-                                        ms1.Close();
                                         break;
                                     }
                                 }
@@ -216,7 +214,6 @@ namespace ZalteRo
                                 {
                                     System.IO.MemoryStream ms1 = new System.IO.MemoryStream(SelectedPanel.myIconInfo[j].ImageData);
                                     myImage = System.Drawing.Image.FromStream(ms1);
-                                    ms1.Close();
                                     break;
                                 }
                             }
@@ -256,7 +253,6 @@ namespace ZalteRo
                                 {
                                     System.IO.MemoryStream ms1 = new System.IO.MemoryStream(SelectedPanel.myIconInfo[j].ImageData);
                                     myImage = System.Drawing.Image.FromStream(ms1);
-                                    ms1.Close();
                                     break;
                                 }
                             }
@@ -285,7 +281,6 @@ namespace ZalteRo
                                 {
                                     System.IO.MemoryStream ms1 = new System.IO.MemoryStream(SelectedPanel.myIconInfo[j].ImageData);
                                     myImage = System.Drawing.Image.FromStream(ms1);
-                                    ms1.Close();
                                     break;
                                 }
                             }
@@ -314,7 +309,6 @@ namespace ZalteRo
                                 {
                                     System.IO.MemoryStream ms1 = new System.IO.MemoryStream(SelectedPanel.myIconInfo[j].ImageData);
                                     myImage = System.Drawing.Image.FromStream(ms1);
-                                    ms1.Close();
                                     break;
                                 }
                             }
@@ -356,7 +350,6 @@ namespace ZalteRo
                                 {
                                     System.IO.MemoryStream ms1 = new System.IO.MemoryStream(SelectedPanel.myIconInfo[j].ImageData);
                                     myImage = System.Drawing.Image.FromStream(ms1);
-                                    ms1.Close();
                                     break;
                                 }
                             }
@@ -394,7 +387,6 @@ namespace ZalteRo
                                 {
                                     System.IO.MemoryStream ms1 = new System.IO.MemoryStream(SelectedPanel.myIconInfo[j].ImageData);
                                     myImage = System.Drawing.Image.FromStream(ms1);
-                                    ms1.Close();
                                     break;
                                 }
                             }
