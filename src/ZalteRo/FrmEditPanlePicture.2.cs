@@ -18,7 +18,7 @@ namespace ZalteRo
         /// </summary>
         private void savePanelIcons(int dindex, int devicetype)
         {
-            // Any failure in here is swallowed by the empty catch. That covers a missing picture
+            // Any failure in here is caught and its message is shown. That covers a missing picture
             // box, a null image, an unparsable grid cell or a copy past a buffer's end. The panel
             // is left with whatever was written before the failure, so a half-filled buffer or a
             // partly updated list is possible.
@@ -852,8 +852,9 @@ namespace ZalteRo
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }
