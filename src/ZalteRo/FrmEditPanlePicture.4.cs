@@ -408,12 +408,11 @@ namespace ZalteRo
                     }
                     else
                     {
-                        // A one-slot image is shared as-is and re-tagged with the icon number. Tag
-                        // is set on the dragged Image object itself, so the source box's image
-                        // carries the same Tag.
+                        // A one-slot image is copied and the copy is tagged with the icon number.
+                        // The source box's image keeps its own Tag.
                         if (cols == 1 && rows == 1)
                         {
-                            targetDirPicture.Image = dragDirPicture.Image;
+                            targetDirPicture.Image = new Bitmap(dragDirPicture.Image);
                             targetDirPicture.Image.Tag = ICON_NO;
 
                         }
