@@ -531,9 +531,9 @@ namespace ZalteRo
                     string IdDevice = "New";
                     if (EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(DeviceType))
                         IdDevice = "Old";
-                    // Every icon and label file saved for the current page is deleted, not only
-                    // the slot whose button was clicked.
-                    for (int i = 0; i < 12; i++)
+                    // Only the icon and label files saved for the clicked slot on the current
+                    // page are deleted.
+                    for (int i = ColorSelectedText; i <= ColorSelectedText; i++)
                     {
                         string NewPathICon = Application.StartupPath + "\\PictureList\\" + IdDevice + "-" + "ICon-" + cbIcon.SelectedIndex.ToString() + "-" + i.ToString() + ".png";
                         string NewPathTxt = Application.StartupPath + "\\PictureList\\" + IdDevice + "-" + "Txt-" + cbIcon.SelectedIndex.ToString() + "-" + i.ToString() + ".png";
