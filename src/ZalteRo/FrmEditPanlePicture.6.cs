@@ -425,10 +425,13 @@ namespace ZalteRo
             try
             {
                 Image img = Image.FromFile(fullOutPath);
-                Graphics gImg = Graphics.FromImage(img);
+                Bitmap bitmap = new Bitmap(img.Width, img.Height);
+                Graphics gImg = Graphics.FromImage(bitmap);
                 gImg.Clear(Color.White);
+                gImg.DrawImage(img, 0, 0, img.Width, img.Height);
+                gImg.Dispose();
+                img.Dispose();
 
-                Bitmap bitmap = (Bitmap)img;
                 bitmap.MakeTransparent(Color.White);
                 for (int x = 0; x < bitmap.Height; x++)
                 {
@@ -532,7 +535,7 @@ namespace ZalteRo
                             #region 更改图片
                             // This return leaves the whole click, so no later ticked device is
                             // handled.
-                            if (CsConst.myPanels == null) return;
+                            if (CsConst.myPanels == null) { bIsPressReadOrUpload = false; Cursor.Current = Cursors.Default; return; }
 
                             if (CsConst.myPanels != null)
                             {
