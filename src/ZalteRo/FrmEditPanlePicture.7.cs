@@ -330,7 +330,10 @@ namespace ZalteRo
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
         }
         private void cmsSave_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
