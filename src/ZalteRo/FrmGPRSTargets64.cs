@@ -1021,11 +1021,11 @@ namespace ZalteRo
             }
             else if (this.cbPanleControl.Text == CsConst.mstrINIDefault.IniReadValue("PanelControlType", "00029", ""))
             {//IR Learn
-                // IR learn fills the list but does not place it over a cell, so cbbox2 is shown
-                // only if an earlier call left it visible.
+                // IR learn fills the list and places it over the param2 cell.
                 this.cbbox2.Items.Clear();
                 for (int i = 1; i <= 7; i++)
                     this.cbbox2.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "00048", "")+i.ToString());
+                RENVETOSysPF.addcontrols(5, Rowindex2, this.cbbox2, this.dgvTarget);
             }
             else if (this.cbPanleControl.Text == CsConst.mstrINIDefault.IniReadValue("PanelControlType", "00030", ""))
             {//UV Intensity
@@ -1496,9 +1496,9 @@ namespace ZalteRo
                             }
                         }
 
-                        // Convert.ToByte is called without a range check; text such as "N/A"
-                        // throws and ends the save for this and later rows.
-                        if (bytes1[5] >= 3 && bytes1[5] <= 10 || bytes1[5] == 19 || bytes1[5] == 12)// Customized, multifunction sensor, pir sensor, illuminance 
+                        // The byte is set only when the text parses within 0..255; text such as
+                        // "N/A" leaves it as it is.
+                        if ((bytes1[5] >= 3 && bytes1[5] <= 10 || bytes1[5] == 19 || bytes1[5] == 12) && HDLPF.IsRightNumStringMode(strParam2, 0, 255))// Customized, multifunction sensor, pir sensor, illuminance 
                             bytes1[7] = Convert.ToByte(strParam2); // max turn
                     }
                     else if (bytes1[2] == 9)
@@ -2189,11 +2189,11 @@ namespace ZalteRo
                 else
                 {
                     // The grid never grows past 48 rows; extra copied rows are dropped. A new row
-                    // has only 8 values, so its valid cell is empty.
+                    // gets "No" in its valid cell.
                     if (this.dgvTarget.RowCount < 48)
                     {
                         int number = Convert.ToInt32(this.dgvTarget[0, this.dgvTarget.RowCount - 1].Value.ToString());
-                        object[] fromObj = { (number+1).ToString(), RowObj[i][1],RowObj[i][2],RowObj[i][3],RowObj[i][4],RowObj[i][5],RowObj[i][6],RowObj[i][7]};
+                        object[] fromObj = { (number+1).ToString(), RowObj[i][1],RowObj[i][2],RowObj[i][3],RowObj[i][4],RowObj[i][5],RowObj[i][6],RowObj[i][7], CsConst.mstrINIDefault.IniReadValue("Public", "00041", "")};
                         this.dgvTarget.Rows.Add(fromObj);
                     }
                 }               
