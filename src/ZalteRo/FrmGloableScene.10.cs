@@ -357,8 +357,9 @@ namespace ZalteRo
             TargetBackgroundWorker.RunWorkerAsync();
         }
         /// <summary>
-        /// Runs off the UI thread. The control is added to the panel through Invoke, but the row
-        /// selection call after it still runs on the worker thread.
+        /// Runs off the UI thread. The control is added to the panel through Invoke; for a Panel the
+        /// control is also built and its row selected on the UI thread, other types still make the
+        /// row selection call on the worker thread.
         /// </summary>
         private void TargetBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -375,28 +376,31 @@ namespace ZalteRo
                 {
                     Panel temp = (RenvetoDeviceBackupAndRestoreTmp as Panel);
                     // The subnet, device and type come from the online list matched by the device
-                    // IP; no match throws and is only logged.
-                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
-                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytDev;
-                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().DeviceType;
-                    UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytSubnetID, bytDeviceID, DeviceType, destIp);//subnet,devid,type;ip;sw=0
-                    tmp.Dock = DockStyle.Fill;
-                    FlushClient fc = new FlushClient(ThreadFunction);
-                    this.pnlTarget4.Invoke(fc, new object[] { tmp });
-
-                    if (tmp.dgvButton.RowCount > 0)
+                    // IP and address; no match throws and is only logged.
+                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
+                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytDev;
+                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().DeviceType;
+                    this.pnlTarget4.Invoke((MethodInvoker)delegate
                     {
-                        tmp.dgvButton_SelectionChanged(tmp.dgvButton, null);
-                    }
+                        UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytSubnetID, bytDeviceID, DeviceType, destIp);//subnet,devid,type;ip;sw=0
+                        tmp.Dock = DockStyle.Fill;
+                        FlushClient fc = new FlushClient(ThreadFunction);
+                        this.pnlTarget4.Invoke(fc, new object[] { tmp });
+
+                        if (tmp.dgvButton.RowCount > 0)
+                        {
+                            tmp.dgvButton_SelectionChanged(tmp.dgvButton, null);
+                        }
+                    });
                    
                 }
 
                 else if (RenvetoDeviceBackupAndRestoreTmp is EnviroPanel)
                 {
                     EnviroPanel temp = (RenvetoDeviceBackupAndRestoreTmp as EnviroPanel);
-                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
-                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytDev;
-                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().DeviceType;
+                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
+                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytDev;
+                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().DeviceType;
                     UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytSubnetID, bytDeviceID, DeviceType, destIp);//subnet,devid,type;ip;sw=0
                     tmp.Dock = DockStyle.Fill;
                     FlushClient fc = new FlushClient(ThreadFunction);
@@ -411,9 +415,9 @@ namespace ZalteRo
                 else if (RenvetoDeviceBackupAndRestoreTmp is MS04)
                 {
                     MS04 temp = (RenvetoDeviceBackupAndRestoreTmp as MS04);
-                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
-                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytDev;
-                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().DeviceType;
+                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
+                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytDev;
+                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().DeviceType;
                     UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytSubnetID, bytDeviceID, DeviceType, destIp);//subnet,devid,type;ip;sw=0
                     tmp.Dock = DockStyle.Fill;
                     FlushClient fc = new FlushClient(ThreadFunction);
@@ -427,9 +431,9 @@ namespace ZalteRo
                 else if (RenvetoDeviceBackupAndRestoreTmp is MHRCU)
                 {
                     MHRCU temp = (RenvetoDeviceBackupAndRestoreTmp as MHRCU);
-                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
-                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytDev;
-                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().DeviceType;
+                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
+                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytDev;
+                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().DeviceType;
                     // Both page values build the same control; any other value adds nothing.
                     if (bytSelectedRcuType == 1)
                     {
@@ -460,9 +464,9 @@ namespace ZalteRo
                 else if (RenvetoDeviceBackupAndRestoreTmp is Logic)
                 {
                     Logic temp = (RenvetoDeviceBackupAndRestoreTmp as Logic);
-                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
-                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().bytDev;
-                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP).FirstOrDefault().DeviceType;
+                    bytSubnetID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytSub;//si + cl >> online >> sub,dev >> DeviceType,ip
+                    bytDeviceID = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().bytDev;
+                    DeviceType = CsConst.myOnlines.Where(P => P.strIP == temp.DevicestrIP && P.bytSub == temp.bytSubnetID && P.bytDev == temp.bytDeviceID).FirstOrDefault().DeviceType;
                     UserControlDeviceControl tmp = new UserControlDeviceControl(temp, bytSubnetID, bytDeviceID, DeviceType, destIp);//subnet,devid,type;ip;sw=0
                     tmp.Dock = DockStyle.Fill;
                     FlushClient fc = new FlushClient(ThreadFunction);
