@@ -246,11 +246,13 @@ namespace ZalteRo
                                                 if (!MHRCUTmp.readChannelRemark(true, temp.ChannleID)) return;
                                             }
                                         }
+                                        else
+                                        {
+                                            continue;
+                                        }
 
-                                        // If no store above matched,
-                                        // RenvetoDeviceBackupAndRestoreTmp still holds the device
-                                        // from an earlier channel or call, so the remark below may
-                                        // belong to that device. obj is filled but not used after
+                                        // If no store above matched, the channel is skipped.
+                                        // obj is filled but not used after
                                         // this point.
                                         object obj = null;
                                         if (RenvetoDeviceBackupAndRestoreTmp is Dimmer)
@@ -337,11 +339,9 @@ namespace ZalteRo
                                                 newdRow.Cells[5].Value = temp.ChannleID;
                                                 int remarkmode = CsConst.mstrINIDefault.IniReadIntValue("Remark", "RemarkMode");
                                                 newdRow.Cells[6].Value = RenvetoDeviceBackupAndRestoreHelper.GetDeviceRemark(RenvetoDeviceBackupAndRestoreTmp, remarkmode, true, false);
-                                                // Rows.Insert throws if DRowIndex is greater than
-                                                // the row count. Nothing catches that inside the
-                                                // delegate, so the error goes back through Invoke to
-                                                // the outer catch, which ends the whole load
-                                                // silently.
+                                                // DRowIndex is kept within the existing rows so
+                                                // Rows.Insert can place the new row.
+                                                DRowIndex = Math.Min(DRowIndex, DgvTmp.NewRowIndex >= 0 ? DgvTmp.NewRowIndex : DgvTmp.RowCount);
                                                 DgvTmp.Rows.Insert(DRowIndex, newdRow);
                                                 DRowIndex += 1;
                                             }
