@@ -327,7 +327,7 @@ namespace ZalteRo
                                 }
                                 else
                                 {
-                                    var LevelList = mySceneCmdTmp.Where(P => (P.SubnetID == (pnlTargetScene.Controls[i] as UserChannel).SubnetID) && (P.DeviceID == ((pnlTargetScene.Controls[i] as UserChannel).DeviceID)))
+                                    var LevelList = mySceneCmdTmp.Where(P => (P.SubnetID == (pnlTargetScene.Controls[i] as UserChannel).SubnetID) && (P.DeviceID == ((pnlTargetScene.Controls[i] as UserChannel).DeviceID)) && (P.ZoneID == ((pnlTargetScene.Controls[i] as UserChannel).GloableScenTmp as GloableScen).ZoneID))
                                         .FirstOrDefault();
                                     LevelList.LevelList[((pnlTargetScene.Controls[i] as UserChannel).ChannelID) - 1] = ((pnlTargetScene.Controls[i] as UserChannel).bytLevel);
                                 }
