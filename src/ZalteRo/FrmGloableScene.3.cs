@@ -315,7 +315,7 @@ namespace ZalteRo
                                 for (int i = 0; i < GloableScenTmp.ChannelList.Count; i++)
                                 {
                                     bool FlagaddChannel = true;
-                                    if (TempGloableScen.myGloableScenChannelList.Count > 0 && TempGloableScen.myGloableScenChannelList.Where(P => P.DeviceID == temp.bytDev && P.SubnetID == temp.bytSub && P.DeviceType == temp.DeviceType && P.ZoneID == areaTmp.ID && P.ChannleID == Convert.ToByte(GloableScenTmp.ChannelList[i] + 1) && P.ChannelType == 1).Count() > 0)
+                                    if (TempGloableScen.myGloableScenChannelList.Count > 0 && TempGloableScen.myGloableScenChannelList.Where(P => P.DeviceID == temp.bytDev && P.SubnetID == temp.bytSub && P.DeviceType == temp.DeviceType && P.ZoneID == areaTmp.ID && P.ChannleID == Convert.ToByte(GloableScenTmp.ChannelList[i] + 1) && P.ChannelType == ((GloableScenTmp.ChannelList[i] + 1 >= 18 && GloableScenTmp.ChannelList[i] + 1 <= 21) ? 0 : 1)).Count() > 0)
                                         FlagaddChannel = false;
                                     if (FlagaddChannel)
                                     {
@@ -336,7 +336,7 @@ namespace ZalteRo
                                         // On this RCU mix module, channels 18 to 21 are stored as
                                         // ChannelType 0, the type the dimmer and DMX branches use.
                                         // Every other channel of the module keeps type 1. The
-                                        // duplicate test above looks only for type 1.
+                                        // duplicate test above looks for the matching type.
                                         if (GloableScenChannelTmp.GloableScenChannelTmp.ChannleID == 18 || GloableScenChannelTmp.GloableScenChannelTmp.ChannleID == 19 || GloableScenChannelTmp.GloableScenChannelTmp.ChannleID == 20 || GloableScenChannelTmp.GloableScenChannelTmp.ChannleID == 21 )
                                         {
                                             GloableScenChannelTmp.GloableScenChannelTmp.ChannelType = 0;
@@ -397,7 +397,7 @@ namespace ZalteRo
                                 for (int i = 0; i < GloableScenTmp.ChannelList.Count; i++)
                                 {
                                     bool FlagaddChannel = true;
-                                    if (TempGloableScen.myGloableScenChannelList.Count > 0 && TempGloableScen.myGloableScenChannelList.Where(P => P.DeviceID == temp.bytDev && P.SubnetID == temp.bytSub && P.DeviceType == temp.DeviceType && P.ZoneID == areaTmp.ID && P.ChannleID == Convert.ToByte(GloableScenTmp.ChannelList[i] + 1) && P.ChannelType == 1).Count() > 0)
+                                    if (TempGloableScen.myGloableScenChannelList.Count > 0 && TempGloableScen.myGloableScenChannelList.Where(P => P.DeviceID == temp.bytDev && P.SubnetID == temp.bytSub && P.DeviceType == temp.DeviceType && P.ZoneID == areaTmp.ID && P.ChannleID == Convert.ToByte(GloableScenTmp.ChannelList[i] + 1) && P.ChannelType == ((GloableScenTmp.ChannelList[i] + 1 <= 2) ? 0 : 1)).Count() > 0)
                                         FlagaddChannel = false;
                                     if (FlagaddChannel)
                                     {
@@ -419,7 +419,7 @@ namespace ZalteRo
                                         // On this module, channels 1 and 2 are stored as
                                         // ChannelType 0, the type the dimmer and DMX branches use.
                                         // Every other channel keeps type 1. The duplicate test
-                                        // above looks only for type 1.
+                                        // above looks for the matching type.
                                         if (GloableScenChannelTmp.GloableScenChannelTmp.ChannleID == 1 || GloableScenChannelTmp.GloableScenChannelTmp.ChannleID == 2)
                                         {
                                             GloableScenChannelTmp.GloableScenChannelTmp.ChannelType = 0;
@@ -448,12 +448,11 @@ namespace ZalteRo
             }
             catch (Exception err)
             {
-                // Any exception is written only to the debug output. Execution then falls through
-                // to the return below.
+                // Any exception is written to the debug output and the method returns false.
                 System.Diagnostics.Debug.WriteLine(err.ToString());
+                return false;
             }
-            // The method returns true when the device was merged, when no online device matched,
-            // and after an exception has been logged.
+            // The method returns true when the device was merged or when no online device matched.
             return true;
         }
     }
