@@ -34,31 +34,30 @@ namespace ZalteRo
                             {
                                 DevOnLine devOnLineDim = CsConst.myOnlines.Where(x => x.SubnetID == temp.SubnetID && x.DeviceID == temp.DeviceID).FirstOrDefault();
                                 var DIndex = devOnLineDim.intDIndex;
-                                // When CurDeviceType is 0x0002, this predicate matches any
-                                // element, so the first non-empty collection in the order dimmers,
-                                // relays, DMX, RCU mix, dry contact picks the branch. Otherwise
-                                // the branch is picked by a matching intDIndex.
-                                if (CsConst.myDimmers.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
+                                // The branch is picked by a matching intDIndex, checking the
+                                // collections in the order dimmers, relays, DMX, RCU mix, dry
+                                // contact.
+                                if (CsConst.myDimmers.Where(x => (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     var CurDimmer = CsConst.myDimmers.Where(x => x.intDIndex == DIndex).FirstOrDefault();
                                     if (!CurDimmer.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                                 }
-                                else if (CsConst.myRelays.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
+                                else if (CsConst.myRelays.Where(x => (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     var CurRelay = CsConst.myRelays.Where(x => x.intDIndex == DIndex).FirstOrDefault();
                                     if (!CurRelay.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                                 }
-                                else if (CsConst.myDmxs.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
+                                else if (CsConst.myDmxs.Where(x => (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     var CurDMX = CsConst.myDmxs.Where(x => x.intDIndex == DIndex).FirstOrDefault();
                                     if (!CurDMX.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, temp.SceneID, temp.SceneRemark)) return;
                                 }
-                                else if (CsConst.myRcuMixModules.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
+                                else if (CsConst.myRcuMixModules.Where(x => (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     var CurRcuMixModule = CsConst.myRcuMixModules.Where(x => x.intDIndex == DIndex).FirstOrDefault();
                                     if (!CurRcuMixModule.SysSceneRemark(temp.SubnetID, temp.DeviceID, temp.DeviceType, temp.ZoneID, (byte)temp.SceneID, temp.SceneRemark)) return;
                                 }
-                                else if (CsConst.myDrys.Where(x => (CurDeviceType == 0x0002) || (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
+                                else if (CsConst.myDrys.Where(x => (x.intDIndex == (CsConst.myOnlines.Where(y => y.SubnetID == temp.SubnetID && y.DeviceID == temp.DeviceID).FirstOrDefault().intDIndex))).Count() > 0)
                                 {
                                     // Dry-contact entries are cast with "as", so an element that
                                     // is not a MixHotelModuleWithZone becomes null here.
