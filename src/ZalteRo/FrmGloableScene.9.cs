@@ -25,11 +25,12 @@ namespace ZalteRo
         public bool ReadOneSceneInfo(byte ZoneID,byte CurSceneID, System.Windows.Forms.Panel MyPanel)
         {
             //读取各百通道对应的场景亮度，用于离线保存
-            try
+            bool isAllRead = true;
+            // Walks every control on the panel. Only UserChannel controls in scene view are
+            // read; other controls still count toward the progress percentage below.
+            for (int i = 0; i < MyPanel.Controls.Count; i++)
             {
-                // Walks every control on the panel. Only UserChannel controls in scene view are
-                // read; other controls still count toward the progress percentage below.
-                for (int i = 0; i < MyPanel.Controls.Count; i++)
+                try
                 {
                     if (MyPanel.Controls[i] is UserChannel && (MyPanel.Controls[i] as UserChannel).isSceneView)
                     {
@@ -350,18 +351,19 @@ namespace ZalteRo
                     if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
                         CsConst.calculationWorker.ReportProgress(i * 100 / MyPanel.Controls.Count);
                 }
+                catch (Exception e)
+                {
+                    // Any exception, such as a missing zone, online record or scene, ends only the
+                    // current control. It is written to the debug output, the loop goes on with
+                    // the next control, and the method returns false at the end.
+                    Debug.WriteLine(e.ToString());
+                    isAllRead = false;
+                }
             }
-            catch (Exception e)
-            {
-                // Any exception, such as a missing zone, online record or scene, ends the loop at
-                // the current control. It is only written to the debug output, and the method
-                // still returns true.
-                Debug.WriteLine(e.ToString());
-            }
-            // Returns true whenever the loop ends, even if an exception was caught and written to
-            // the debug output. Only a failed device ReadOneSceneInfo call returns false, and that
-            // return stops the whole loop, so later channels are not read.
-            return true;
+            // Returns true when every control was read. A failed device ReadOneSceneInfo call
+            // returns false at once, and that return stops the whole loop, so later channels are
+            // not read.
+            return isAllRead;
         }
         #endregion
     }
