@@ -404,7 +404,7 @@ namespace ZalteRo
                         tsb.ImageTransparentColor = Color.Magenta;
                         tsb.Name = "tsb" + (tsAuto.Items.Count + 1).ToString();
                         tsb.AutoSize = true;//2018-04-25
-                        string myName = myHaiKeSensor.myLogicInfo[i].strRemark.ToString();
+                        string myName = Convert.ToString(myHaiKeSensor.myLogicInfo[i].strRemark);
                         // A blank remark is shown as a single space so the button keeps some text.
                         if (myName == null || myName == "")//2020-07-06
                             myName = " ";
