@@ -761,8 +761,8 @@ namespace ZalteRo
                 if (oPanel == null) return;
                 if (oPanel.otherInfo == null) return;
                 // The "always on" value differs by type: newer hotel AC types store 100, the
-                // others 0. DisplayBasicDLPInformationsToForm checks only for 0 when it picks a
-                // radio.
+                // others 0. DisplayBasicDLPInformationsToForm recognises the value for the type
+                // when it picks a radio.
                 if (this.rb3.Checked)
                 {
                     //For hotel panel with air-condition, when on this radio,we set value =100
@@ -1042,9 +1042,10 @@ namespace ZalteRo
                 if (Convert.ToInt32(this.oPanel.Backlight) <= this.sb1.Maximum) this.sb1.Value = this.oPanel.Backlight;
                 if (Convert.ToInt32(this.oPanel.Ledlight) <= this.sb2.Maximum) this.sb2.Value = this.oPanel.Ledlight;
                 if (Convert.ToInt32(this.oPanel.otherInfo.bytBacklight) <= this.sb3.Maximum) this.sb3.Value = this.oPanel.otherInfo.bytBacklight;
-                // 0 means always on. Any other value selects eco mode, and the delay box is set
-                // only if the value is within 10-99.
-                if (this.oPanel.otherInfo.bytBacklightTime == 0)
+                // 0 means always on, as does 100 on newer hotel AC types. Any other value selects
+                // eco mode, and the delay box is set only if the value is within 10-99.
+                if (this.oPanel.otherInfo.bytBacklightTime == 0 ||
+                    (this.oPanel.otherInfo.bytBacklightTime == 100 && NormalPanelDeviceTypeList.mintHotelNewACDeviceType.Contains(MyDevType)))
                     this.rb3.Checked = true;
                 else
                 {
@@ -1648,8 +1649,8 @@ namespace ZalteRo
 
         /// <summary>
         /// Rebuilds the colour and balance arrays from the grids, then uploads the page. The arrays
-        /// are sized from the row count: 6 colour bytes per row, and 3 balance bytes per row plus 1
-        /// for the count.
+        /// are sized from the row counts: 6 colour bytes per colour row, and 3 balance bytes per row
+        /// of the larger grid plus 1 for the count.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -1657,7 +1658,7 @@ namespace ZalteRo
             {
                 Cursor.Current = Cursors.WaitCursor;
                 oPanel.arayButtonColor = new byte[dgvOther.RowCount * 6];
-                oPanel.arayButtonBalance = new byte[dgvOther.RowCount * 3 + 1];
+                oPanel.arayButtonBalance = new byte[Math.Max(dgvOther.RowCount, dgvBalance.RowCount) * 3 + 1];
                 for (int i = 0; i < dgvOther.RowCount; i++)
                 {
                     this.oPanel.arayButtonColor[i * 6] = this.dgvOther[1, i].Style.BackColor.R;
@@ -1971,8 +1972,9 @@ namespace ZalteRo
             }
             if (blNew)
             {
-                // The current key row is passed as the key to configure. CurrentRow is null on an
-                // empty grid, and this call has no try.
+                // The current key row is passed as the key to configure; with no current row (an
+                // empty grid) nothing opens.
+                if (this.dgvKey.CurrentRow == null) return;
                 FrmPanelKeyTarget frm = new FrmPanelKeyTarget(MyDevName, this.oPanel, 0, this.dgvKey.CurrentRow.Index, this.MyDevType, 0);
                 frm.Show();
             }

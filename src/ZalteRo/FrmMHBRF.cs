@@ -993,7 +993,8 @@ namespace ZalteRo
             }
             if (isOpen)
             {
-                // Uses the grid's current row, so a key row must already be selected.
+                // Uses the grid's current row; with no current row (an empty grid) nothing opens.
+                if (dgvKey.CurrentRow == null) return;
                 FrmPanelKeyTarget frmPanel = new FrmPanelKeyTarget(myDevName, MyMHBRF, 0, dgvKey.CurrentRow.Index, MyDeviceType, 0);
                 frmPanel.Show();
             }
