@@ -404,7 +404,7 @@ namespace ZalteRo
             try
             {
                 // Cells are read by column position. If no host module matches the index,
-                // tmpHotelHost keeps whatever module was selected before.
+                // tmpHotelHost is left empty.
                 byte subId = Convert.ToByte(dgOnline[1, currentRowIndex].Value.ToString());
                 byte devId = Convert.ToByte(dgOnline[2, currentRowIndex].Value.ToString());
                 string sRmk = dgOnline[3, currentRowIndex].Value.ToString();
@@ -412,6 +412,7 @@ namespace ZalteRo
                 string mac = dgOnline[8, currentRowIndex].Value.ToString();
 
                 //refresh current selected hotel host module.
+                tmpHotelHost = null;
                 foreach (HotelModule p in CsConst.myHostLists)
                 {
                     if (p.DIndex == dIndex)
@@ -710,8 +711,8 @@ namespace ZalteRo
                 }
                 else if (Convert.ToInt32((sender as Button).Tag) == 1)
                 {
-                    isStartSearch = true;
                     tmSearch_Click(null, null);
+                    isStartSearch = true;
                     btnStop.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99365");
                     (sender as Button).Tag = 0;
                 }
