@@ -176,6 +176,8 @@ namespace ZalteRo
             }
             catch
             {
+                btnStart.Enabled = true;
+                Cursor.Current = Cursors.Default;
             }
         }
 
