@@ -12,8 +12,8 @@ namespace ZalteRo
         /// </summary>
         private void btnSaveBasic_Click(object sender, EventArgs e)
         {
-            // On any parse error the rest of the copy is skipped without notice, but the upload
-            // below still runs with whatever was already copied.
+            // On any parse error the rest of the copy is skipped, the error is shown and the
+            // upload below does not run.
             try
             {
                 //Keys-------------
@@ -128,9 +128,12 @@ namespace ZalteRo
                     MyMHBRF.arayInterval[6] = Convert.ToByte(numDay3.Value);
                 }
             }
-            catch
-            { }
-            // Runs outside the try, so it happens even if the copy above failed part-way.
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            // Runs outside the try, and only after the copy above has completed.
             if (tabDLP.SelectedTab == tabLED)
             {
                 // LED targets are queued only in edit mode 1. Otherwise the button does nothing on
@@ -161,7 +164,7 @@ namespace ZalteRo
             {
                 ducData[0] = Convert.ToByte(cbO1.SelectedIndex + 1);
                 // The target number comes from the first column as text. A null cell throws, and
-                // the catch returns an all-zero frame.
+                // the exception is passed to the caller.
                 ducData[1] = Convert.ToByte(myTagetsView.dgvTarget[0, rowIndex].Value.ToString());
                 if (rbO2.Visible && rbO2.Checked)
                 {
@@ -468,8 +471,8 @@ namespace ZalteRo
                                     s3 = s3.Split(':')[1].ToString();
                                     // The value after ':' is subtracted from 0x4f, so "…:15" gives
                                     // 0x4f - 15 = 64. Values above 0x4f make a negative number,
-                                    // Convert.ToByte throws, and the outer catch returns the frame
-                                    // as filled so far.
+                                    // Convert.ToByte throws, and the exception is passed to the
+                                    // caller.
                                     if (HDLPF.IsRightNumStringMode(s3, 0, 65535)) ducData[8] = Convert.ToByte(0x4f - Convert.ToInt32(s3));
                                 }
                             }
@@ -591,6 +594,7 @@ namespace ZalteRo
             }
             catch
             {
+                throw;
             }
             return ducData;
         }
@@ -619,14 +623,15 @@ namespace ZalteRo
                     //an one data
                     byte[] ducData = GetTargetDataFromView(i);
                     // Rows are queued in grid order, one 9-byte frame each. A row that fails to
-                    // parse still adds a partly zero frame.
+                    // parse stops the queuing, and nothing is sent.
                     CsConst.TargetsBuf.Enqueue(ducData);
                 }
 
                 BackGroundSaveTargets();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             // Resets the cursor even when queuing threw.
             Cursor.Current = Cursors.Default;
