@@ -22,17 +22,18 @@ namespace ZalteRo
                     {
                         if (CsConst.mySends.AddBufToSndList(strContent, 0x2004, SubNetID, DevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains<int>(MyDeviceType), MyMHBRF.DevicestrIP))
                         {
-                            // The count at offsets 26-27 is reduced by one to give the highest
-                            // index to fetch; a count of 1 gives 0, which together with a zero at
-                            // 28-29 means nothing to read.
+                            // The count at offsets 26-27 is reduced by one to give how far the
+                            // last record lies past the first; a count of 1 gives 0, which
+                            // together with a zero at 28-29 means nothing to read.
                             intStart = CsConst.myReceiveTmp.myRevBuf[26] * 256 + CsConst.myReceiveTmp.myRevBuf[27] - 1;
                             intStop = CsConst.myReceiveTmp.myRevBuf[28] * 256 + CsConst.myReceiveTmp.myRevBuf[29];
                             if (intStart == 0 && intStop == 0) { Cursor.Current = Cursors.Default; return; }
                             // A zero start with 0xFFFF in the second word is turned into the
-                            // single index 2000; otherwise only the one index intStart is read, so
-                            // "all" fetches a single record per click.
+                            // single index 2000; otherwise every record is read, from the first
+                            // index at 28-29 on, wrapping past the end of the record ring as for
+                            // the date request.
                             if (intStart == 0 && intStop == 65535) { intStart = 2000; intStop = 2000; }
-                            else { intStop = intStart; }
+                            else { int intFirst = intStop; intStop += intStart; intStart = intFirst; }
                         }
                     }
                     else//DateTime
