@@ -281,11 +281,11 @@ namespace ZalteRo
                 if (bytH > 23) bytH = 0;
                 if (bytm > 59) bytm = 0;
                 if (bytS > 59) bytS = 0;
-                if (bytM > 12)
+                if (bytM > 12 || bytM == 0)
                 {
                     bytM = 1;
                 }
-                if (bytD > 31)
+                if (bytD > 31 || bytD == 0)
                 {
                     bytD = 1;
                 }
