@@ -285,13 +285,16 @@ namespace ZalteRo
                     chbPIR.Checked = false;
                     oMSPUBRF.mySensor.PIREnable = 0;
                 }
-                // A sleep time is copied to the slider only when it is above the slider Minimum
-                // (5) and no more than Maximum (255). Any other value, including exactly 5, resets
-                // the model to 5 and leaves the slider where it was.
-                if (sbDely.Minimum < oMSPUBRF.mySensor.SleepTime && oMSPUBRF.mySensor.SleepTime <= (Convert.ToByte(sbDely.Maximum)))
+                // A sleep time is copied to the slider only when it is no less than the slider
+                // Minimum (5) and no more than Maximum (255). Any other value resets both the
+                // model and the slider to 5.
+                if (sbDely.Minimum <= oMSPUBRF.mySensor.SleepTime && oMSPUBRF.mySensor.SleepTime <= (Convert.ToByte(sbDely.Maximum)))
                     sbDely.Value = oMSPUBRF.mySensor.SleepTime;
                 else
+                {
                     oMSPUBRF.mySensor.SleepTime = 5;
+                    sbDely.Value = oMSPUBRF.mySensor.SleepTime;
+                }
                 txtMax.Text = oMSPUBRF.mySensor.MaxLUX.ToString();
                 txtMin.Text = oMSPUBRF.mySensor.MinLUX.ToString();
                 // Called directly so the delay label shows the current slider value. isRead is
