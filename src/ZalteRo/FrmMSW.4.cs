@@ -82,7 +82,7 @@ namespace ZalteRo
                         int intWind = 0;
                         // Wind text is turned into hundredths with no floating point: "3.5"
                         // becomes "3" + "50" = 350, and "12,25" becomes 1225. Text with no
-                        // separator is taken as-is, so "3" gives 3, not 300.
+                        // separator is taken as whole units, so "3" gives 300.
                         if (strWind.Contains("."))
                         {
                             strWindInt = strWind.Split('.')[0].ToString();
@@ -94,7 +94,7 @@ namespace ZalteRo
                         }
                         else
                         {
-                            intWind = Convert.ToInt32(strWind);
+                            intWind = Convert.ToInt32(strWind) * 100;
                         }
 
                         // Wind goes out high byte first. Convert.ToByte throws for values of 65536
@@ -276,7 +276,7 @@ namespace ZalteRo
                     }
                     else
                     {
-                        intWind = Convert.ToInt32(strWind);
+                        intWind = Convert.ToInt32(strWind) * 100;
                     }
 
                     arayEditStepValue[0] = Convert.ToByte(intWind / 256);
