@@ -559,8 +559,9 @@ namespace ZalteRo
                     dgvLogic.Rows[ii].Selected = true;
                 else
                     dgvLogic.Rows[ii].Selected = false;
-            // This assumes SelectedRow exists in the grid. If the logic list is empty or shorter
-            // than SelectedRow + 1, the indexer throws. This statement is outside the try block.
+            // This needs SelectedRow to exist in the grid. If the logic list is empty or shorter
+            // than SelectedRow + 1, nothing more is done.
+            if (SelectedRow >= dgvLogic.Rows.Count) return;
             dgvLogic.CurrentCell = dgvLogic.Rows[SelectedRow].Cells[0];
 
             // A click on the first cell of the selected row is simulated, so the controls that
