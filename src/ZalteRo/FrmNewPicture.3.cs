@@ -536,7 +536,7 @@ namespace ZalteRo
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
