@@ -225,6 +225,10 @@ namespace ZalteRo
             try
             {
                 CsConst.myOnlines = new List<DevOnLine>();
+                CsConst.myOFFlineData = new MyList<RenvetoDeviceBackupAndRestore>();
+                CsConst.myZoneList = new ObservableCollection<ZoneProperty>();
+                CsConst.myGloableSceneList = new ObservableCollection<Scene>();
+                CsConst.myGloableSysLedPanelList = new ObservableCollection<GloableSysLedPanelList>();
                 string filePath = "";
                 RENVETOSysPF.GetProjectData(false);
                 filePath = Application.StartupPath + @"\ProjectData\" + CsConst.strProjectName + @"\List.dat";
@@ -282,14 +286,16 @@ namespace ZalteRo
                     fStream = new FileStream(filePath, FileMode.Open);
                     Byte[] btTmp = new Byte[fStream.Length];
                     fStream.Read(btTmp, 0, btTmp.Length);
-                    String strTmp = Encoding.UTF8.GetString(btTmp);
+                    String strTmp = Encoding.UTF8.GetString(btTmp).TrimStart('\uFEFF');
                     CsConst.myGloableSysLedPanelList = JsonConvert.DeserializeObject<ObservableCollection<GloableSysLedPanelList>>(strTmp);
                     fStream.Close();
                 }
                 if (CsConst.myGloableSysLedPanelList == null) CsConst.myGloableSysLedPanelList = new ObservableCollection<GloableSysLedPanelList>();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         private void dgvProjectList_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
