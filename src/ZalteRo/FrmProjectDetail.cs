@@ -1094,9 +1094,11 @@ namespace ZalteRo
             {
                 LoadTile();
                 // These drop handlers are attached only while the target list is shown, and
-                // btnBinded_Click detaches them. Each call adds a new subscription without
-                // removing any, so repeated clicks can make one drop add the same target several
-                // times.
+                // btnBinded_Click detaches them. Each call removes any earlier subscription
+                // first, so one drop adds each target only once.
+                UserProjectTableTmp.dgvTable.DragEnter -= UserProjectTableTmp.dgvTable_DragEnter;
+                UserProjectTableTmp.dgvTable.DragDrop -= dgvTable_DragDrop;
+                UserProjectTableTmp.dgvTable.DragOver -= UserProjectTableTmpdgvTable_DragOver;
                 UserProjectTableTmp.dgvTable.DragEnter += UserProjectTableTmp.dgvTable_DragEnter; //这里重新添加dragenter的事件，是为了拖动其他表格的行进来，确保拖放可以继续，主要用于拖放时引起的表格滚动
                 UserProjectTableTmp.dgvTable.DragDrop += dgvTable_DragDrop;
                 UserProjectTableTmp.dgvTable.DragOver += UserProjectTableTmpdgvTable_DragOver;
