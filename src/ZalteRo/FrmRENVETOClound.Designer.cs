@@ -3161,10 +3161,10 @@ namespace ZalteRo
             {
                 if (!(e.RowIndex < 0))
                 {
+                    if (!isLoad) checkNeedSaveCurrentSave();
                     CurrentSelectSceneID = e.RowIndex;
                     txtScene.Text = dgvScene[0, e.RowIndex].Value.ToString();
                     if (isLoad) return;
-                    checkNeedSaveCurrentSave();
                     iniAllProcessBool();
                     isGetCurrentSceneInfo = true;
                     startBackground();
