@@ -642,6 +642,7 @@ namespace ZalteRo
                     Cursor.Current = Cursors.WaitCursor;
                     isSetupEnd += 1;
                     btnOff.Enabled = false;
+                    btnOpen.Enabled = false;
                     byte[] bytCMD = new byte[2];
                     bool IsGetSure = false;
                     // Action 0x01 with 0x02 begins the off limit, echoed at offsets 25–26.
