@@ -271,10 +271,12 @@ namespace ZalteRo
                         }
 
                         // This runs after the subtype branches. For subtypes 3–10 and 20–28 it
-                        // replaces any bys[7] set above, so cdf3 must parse as a byte for these
-                        // subtypes or the row falls into the catch.
-                        if ((bys[5] >= 3 && bys[5] <= 10)
-                            || (bys[5] >= 20 && bys[5] <= 28)
+                        // replaces any bys[7] set above unless cdf3 is the invalid display text,
+                        // so any other cdf3 must parse as a byte for these subtypes or the row
+                        // falls into the catch.
+                        if (((bys[5] >= 3 && bys[5] <= 10)
+                            || (bys[5] >= 20 && bys[5] <= 28))
+                            && cdf3 != CsConst.WholeTextsList[810].sDisplayName
                             )
                             bys[7] = Convert.ToByte(cdf3);
 
