@@ -238,6 +238,9 @@ namespace ZalteRo.Tests
                 { "tsmAppProjects", "ProjectList" },
                 { "tsmOFFLineDevice", "FrmSetOFFLineDeviceByControlType" },
             };
+            // The offline-devices form writes the open project's OFFlineData.dat when it closes.
+            CsConst.strProjectName = "Hub" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName));
             CsConst.myOnlines = new List<DevOnLine>();
             // The cloud entry opens the account FrmProject logged in.
             CsConst.strUserEmail = "user@example.com";
