@@ -211,7 +211,7 @@ namespace ZalteRo
 
                 }
             }
-            catch { }
+            catch { tmpByte = null; }
             return tmpByte;
         }
 
@@ -372,6 +372,7 @@ namespace ZalteRo
                     if (!CheckRegisterText(tmpStrRegister)) return;
 
                     byte[] tmpByte = getRegisterData(tmpStrRegister);
+                    if (tmpByte == null) return;
                     CsConst.isCheckF5orF8 = true;
                     if (CsConst.mySends.AddBufToSndList(tmpByte, // 发数据给设备
                         8036, SubNetID, DevID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(MyintDeviceType),
