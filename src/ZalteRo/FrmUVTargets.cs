@@ -730,16 +730,15 @@ namespace ZalteRo
                                 byte[] tmparay = GetTargetDataFromView(i);
                                 if (tmparay != null)
                                 {
-                                    // For a ColorDLP a row is written only when no slot already
-                                    // holds its ID, so slots that are already filled keep their
-                                    // values. The EnviroPanel branch below always overwrites the
-                                    // slot.
+                                    // For a ColorDLP a slot that already holds the row's ID is
+                                    // emptied first, and the row is then written to the slot for
+                                    // its ID, as in the EnviroPanel branch below.
                                     bool isAppendToUVCmd = true;
                                     for(int j = 0; j < htmp.AdvancedCommands.Length; j++)
                                         if (htmp.AdvancedCommands[j] != null)
                                             if (tmparay[0] == htmp.AdvancedCommands[j].ID)
                                             {
-                                                isAppendToUVCmd = false;
+                                                htmp.AdvancedCommands[j] = null;
                                                 break;
                                             }
                                     if (isAppendToUVCmd)
@@ -784,6 +783,7 @@ namespace ZalteRo
                             for (int j = 0; j < myTagetsView.dgvTarget.RowCount; j++)
                             {
                                 byte[] tmparay = GetTargetDataFromView(j);
+                                if (tmparay == null) continue;
 
                                 UVCMD.ControlTargets ctmp = new UVCMD.ControlTargets();
 
@@ -912,6 +912,7 @@ namespace ZalteRo
                             for (int j = 0; j < myTagetsView.dgvTarget.RowCount; j++)
                             {
                                 byte[] tmparay = GetTargetDataFromView(j);
+                                if (tmparay == null) continue;
 
                                 UVCMD.ControlTargets ctmp = new UVCMD.ControlTargets();
 
@@ -947,6 +948,16 @@ namespace ZalteRo
 
                         if (mytargets == null)
                             mytargets = new UVCMD.ControlTargets[14];
+                        for (int i = 0; i < mytargets.Length; i++)
+                            if (mytargets[i] == null)
+                            {
+                                mytargets[i] = new UVCMD.ControlTargets();
+                                mytargets[i].ID = (byte)i;
+                            }
+                        if (oPanel is ZalteRo.DLP)
+                            (oPanel as ZalteRo.DLP).DLPMusic.KeyTargets = mytargets;
+                        else
+                            oPanel.NormalPanelMusic.KeyTargets = mytargets;
 
                         for (int j = 0; j < myTagetsView.dgvTarget.RowCount; j++)
                         {
@@ -2199,6 +2210,10 @@ namespace ZalteRo
                         // slots. Every slot gets its ID; slots 4 to 7 keep their other fields.
                         if (mytargets == null||mytargets.Length!=14)
                             mytargets = new UVCMD.ControlTargets[14];
+                        if (oPanel is ZalteRo.DLP)
+                            (oPanel as ZalteRo.DLP).DLPMusic.KeyTargets = mytargets;
+                        else
+                            oPanel.NormalPanelMusic.KeyTargets = mytargets;
 
                         for (byte j = 0; j < mytargets.Length; j++)
                         {
