@@ -311,7 +311,7 @@ namespace ZalteRo
             this.ClDimValue.HeaderText = "Dimming value";
             this.ClDimValue.Name = "ClDimValue";
             this.ClDimValue.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.ClDimValue.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.ClDimValue.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // ClDim
             // 
