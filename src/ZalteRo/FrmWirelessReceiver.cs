@@ -356,17 +356,17 @@ namespace ZalteRo
                         case 1:
                             string strName = dgvKey[1, e.RowIndex].Value.ToString(); ;
 
-                            // This offset uses the grid row count, not the fixed 8 used when
-                            // loading, so it lands on the same key only while RowCount equals 8.
-                            oKeys[e.RowIndex + cmbPage.SelectedIndex * dgvKey.RowCount].Remark = strName;
-                            oKeys[e.RowIndex + cmbPage.SelectedIndex * dgvKey.RowCount].isSaveRemark = true;
+                            // This offset uses the same fixed stride of 8 as loading, so it lands
+                            // on the key shown in this row.
+                            oKeys[e.RowIndex + cmbPage.SelectedIndex * 8].Remark = strName;
+                            oKeys[e.RowIndex + cmbPage.SelectedIndex * 8].isSaveRemark = true;
 
                             break;
                         case 2:
 
                             byte bytTmp = ButtonMode.ConvertorKeyModesToPublicModeGroup(dgvKey[2, e.RowIndex].Value.ToString());
 
-                            oKeys[e.RowIndex + cmbPage.SelectedIndex * dgvKey.RowCount].Mode = bytTmp;
+                            oKeys[e.RowIndex + cmbPage.SelectedIndex * 8].Mode = bytTmp;
                             break;
                     }
                 }
