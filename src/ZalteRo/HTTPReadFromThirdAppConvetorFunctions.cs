@@ -110,10 +110,14 @@ namespace ZalteRo
                         m_AppTmpSetupDownLoad.information = jsonStringToDeviceConverter.Deserialize<RenvetoACDeviceAppDownload>(m_InformationString.ToString());
 
                     }
+                    else if (m_InformationString.ToString().Contains("status") && !m_InformationString.ToString().Contains("mode") && !m_InformationString.ToString().Contains("temperature"))
+                    {
+                        m_AppTmpSetupDownLoad.information = jsonStringToDeviceConverter.Deserialize<RenvetoIRDeviceAppDownload>(m_InformationString.ToString());
+                    }
                     else
                     {
-                        // Whatever matched no earlier test lands here as floor heating; no branch
-                        // in this method produces RenvetoIRDeviceAppDownload.
+                        // Whatever matched no earlier test lands here as floor heating; a
+                        // status-only entry is read as infrared above.
                         m_AppTmpSetupDownLoad.information = jsonStringToDeviceConverter.Deserialize<RenvetoFHDeviceAppDownload>(m_InformationString.ToString());
                     }
                     m_AppLoads.services.Add(m_AppTmpSetupDownLoad);
@@ -280,9 +284,9 @@ namespace ZalteRo
                         else
                             ListToReturn[index] = TmpHVAC;
                     }
-                    // Floor heating leaves subnetID and deviceID unset, unlike the other kinds.
-                    // Because the lookup above matches on those fields, a second channel at the
-                    // same address is not found and creates another device.
+                    // Floor heating sets subnetID and deviceID like the other kinds, so the
+                    // lookup, which matches on those fields, finds a second channel at the
+                    // same address.
                     if (tmpDevice.information is RenvetoFHDeviceAppDownload)
                     {
                         bool NewDeviceFlag = false;
@@ -297,6 +301,8 @@ namespace ZalteRo
                             NewDeviceFlag = true;
                         }
                         TmpFloorHeating.sumChns++;
+                        TmpFloorHeating.subnetID = SubNetID;
+                        TmpFloorHeating.deviceID = DeviceID;
                         BasicRenvetoSimpleFloorHeating TmpBasicFloorHeating = new BasicRenvetoSimpleFloorHeating();
                         TmpBasicFloorHeating.id = LightChannelID;
                         TmpBasicFloorHeating.remark = LightRemark;
