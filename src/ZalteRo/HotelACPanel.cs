@@ -143,7 +143,7 @@ namespace ZalteRo
                         }
                     }
                 }
-                else
+                else if (otherInfo != null)
                 {
                     byte[] mysndData3 = new byte[3];
                     mysndData3[0] = otherInfo.bytBacklightTime;
@@ -554,10 +554,12 @@ namespace ZalteRo
             {
                 if (NormalPanelDeviceTypeList.mintHotelACPanelWithKey.Contains(DeviceType))
                 {
-                    // The key-mode array is sized from PanelKey and indexed by ID-1. Button IDs
-                    // must therefore run from 1 to Count with no gaps or duplicates, or the index
-                    // goes out of range.
-                    this.arayKeyMode = new byte[this.PanelKey.Count];
+                    // The key-mode array is sized from the device key count, or PanelKey if that is
+                    // larger, keeps modes already read for keys not in PanelKey, and is indexed by
+                    // ID-1. Button IDs must not exceed that size, or the index goes out of range.
+                    byte[] arayOldMode = this.arayKeyMode;
+                    this.arayKeyMode = new byte[Math.Max(intKeyActionAmount, this.PanelKey.Count)];
+                    if (arayOldMode != null) Array.Copy(arayOldMode, this.arayKeyMode, Math.Min(arayOldMode.Length, this.arayKeyMode.Length));
                     foreach (RENVETOButton bt in this.PanelKey)
                     {
                         arayKeyMode[bt.ID - 1] = bt.Mode;
