@@ -30,9 +30,9 @@ namespace ZalteRo
             //所以必须用此语句将第二种命名方式变为第一种形式
             string strTemp = strDevName;
             string strNameNoRemark;
-            // The part after the backslash becomes the remark; a name without a backslash throws
-            // here, so the caller must pass the "SubnetId-DeviceId\Remark" form.
-            strNameNoRemark = strTemp.Split('\\')[1].Trim();
+            // The part after the backslash becomes the remark; a name without a backslash gives
+            // an empty remark.
+            strNameNoRemark = strTemp.IndexOf('\\') >= 0 ? strTemp.Split('\\')[1].Trim() : "";
             // Only the part before the backslash is kept, so the subnet and device IDs are parsed
             // from "SubnetId-DeviceId" alone; for example "1-23\Room 101" yields subnet 1 and
             // device 23.

@@ -22,10 +22,10 @@ namespace ZalteRo
         public void UploadPanelInfosToDevice(string strDevName, int deviceType, int intActivePage, int num1, int num2)
         {
             string strSceneTemp = strDevName;
-            // strDevName is expected as "subnet-device\name". The part before the backslash gives
-            // the two address bytes. A missing part throws IndexOutOfRangeException, and a number
-            // above 255 makes byte.Parse throw.
-            string strComboboxtext = strDevName.Split('\\')[1].Trim();
+            // strDevName is expected as "subnet-device\name" or "subnet-device". The part before
+            // the backslash gives the two address bytes. A missing address part throws
+            // IndexOutOfRangeException, and a number above 255 makes byte.Parse throw.
+            string strComboboxtext = strDevName.IndexOf('\\') >= 0 ? strDevName.Split('\\')[1].Trim() : "";
             strDevName = strDevName.Split('\\')[0].Trim();
             this.bSubNetId = byte.Parse(strDevName.Split('-')[0].ToString());
             this.bDeviceId = byte.Parse(strDevName.Split('-')[1].ToString());
