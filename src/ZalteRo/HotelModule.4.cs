@@ -761,7 +761,7 @@ namespace ZalteRo
                     if (CsConst.calculationWorker != null && CsConst.calculationWorker.IsBusy)
                         CsConst.calculationWorker.ReportProgress(48);
                     //Bell Remark
-                    byte[] bytBellMode = new byte[PanelKey.Count];
+                    byte[] bytBellMode = new byte[PanelKey == null ? 0 : PanelKey.Count];
                     byte[] bytDelay = new byte[2];
 
                     if (PanelKey != null)
