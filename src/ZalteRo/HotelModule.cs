@@ -140,9 +140,9 @@ namespace ZalteRo
                     DownloadMHRCUInforsFrmDevice(Devname, temp, 0, 0, 0);
                     RENVETOSysPF.AddBackupsBufferToPublicDevices(this, Devname, DIndex, true, false, false, temp);
                 }
-                // MSKeys starts as null, so it must be assigned before this point in edit mode 0.
-                // PanelKey is checked for null, but MSKeys is not.
-                for (int i = 0; i < MSKeys.Count; i++)
+                // MSKeys starts as null and may still be null here in edit mode 0.
+                // MSKeys and PanelKey are both checked for null.
+                for (int i = 0; MSKeys != null && i < MSKeys.Count; i++)
                 {
                     MSKeys[i].KeyTargets = new List<UVCMD.ControlTargets>();
                     MSKeys[i].KeyOffTargets = new List<UVCMD.ControlTargets>();
@@ -185,6 +185,7 @@ namespace ZalteRo
             {
                 if (temp == null) temp = new UVSet();
                 CsConst.IsCheckParam1 = true;//用参数1来检测
+                CsConst.bytParam1 = temp.UvNum;
                 byte[] tempData = new Byte[] { temp.UvNum };
                 if (CsConst.mySends.AddBufToSndList(tempData, 5642, bSubNetId, bDeviceId, false, true, true, false, DevicestrIP))
                 {
