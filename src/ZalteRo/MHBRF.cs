@@ -218,7 +218,7 @@ namespace ZalteRo
                     int numTmp = 6;
                     if (!(DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial3082).Contains(wdDeviceType))
                     {
-                        if (wdDeviceType == 3074)
+                        if ((DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial3074).Contains(wdDeviceType))
                         {
                             numTmp = 5;
                         }
