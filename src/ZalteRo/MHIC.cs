@@ -293,7 +293,7 @@ namespace ZalteRo
                     // Balance is written only during a normal upload, never during a restore.
                     if (!CsConst.isRestore)
                     {
-                        if (arayButtonBalance[0] >= 0)
+                        if (arayButtonBalance[0] > 0)
                         {
                             // Byte 0 of arayButtonBalance holds the button count and the rest
                             // holds 3 bytes per button. With 4 buttons the array is 13 bytes and
