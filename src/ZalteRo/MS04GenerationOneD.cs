@@ -257,9 +257,8 @@ namespace ZalteRo
                 {
                     for (int i = 0; i < ChnIndex; i++)
                     {
-                        // Every channel gets the single byte at offset 25, one max level shared by
-                        // all.
-                        Chans[i].maxLevel = CsConst.myReceiveTmp.myRevBuf[25];
+                        // Each channel's max level is read from its own byte, starting at offset 25.
+                        Chans[i].maxLevel = CsConst.myReceiveTmp.myRevBuf[25 + i];
                     }
                     HDLUDP.TimeBetwnNext(10);
                 }
