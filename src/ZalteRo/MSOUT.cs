@@ -276,31 +276,39 @@ namespace ZalteRo
                                     if (CsConst.isRestore)
                                     {
                                         byte[] tempBuf2 = new byte[24];
-                                        tempBuf2[0] = Convert.ToByte(item.UV1.id);
-                                        byte[] VoriableRemark = HDLUDP.StringToByte(item.UV1.remark);
-                                        if (VoriableRemark.Length <= 20) { Array.Copy(VoriableRemark, 0, tempBuf2, 1, VoriableRemark.Length); }
-                                        else { Array.Copy(VoriableRemark, 0, tempBuf2, 1, 20); }
-                                        if (item.UV1.isAutoOff) tempBuf2[21] = 0x1;//autoOff
-                                        // Auto-off delay is sent big-endian. 300 gives 0x01, 0x2C.
-                                        int iDelay = Convert.ToInt32(item.UV1.autoOffDelay);
-                                        tempBuf2[22] = Convert.ToByte(iDelay / 0x100);
-                                        tempBuf2[23] = Convert.ToByte(iDelay % 0x100);
-                                        // The result of this send does not abort the upload. A
-                                        // failed switch write is skipped silently.
-                                        if (CsConst.mySends.AddBufToSndList(tempBuf2, 0x160C, bytFrontAddr, Areabuty2, false, false, true, false, DevicestrIP))
-                                        { HDLUDP.TimeBetwnNext(20); }
+                                        byte[] VoriableRemark;
+                                        int iDelay;
+                                        if (item.UV1 != null)
+                                        {
+                                            tempBuf2[0] = Convert.ToByte(item.UV1.id);
+                                            VoriableRemark = HDLUDP.StringToByte(item.UV1.remark);
+                                            if (VoriableRemark.Length <= 20) { Array.Copy(VoriableRemark, 0, tempBuf2, 1, VoriableRemark.Length); }
+                                            else { Array.Copy(VoriableRemark, 0, tempBuf2, 1, 20); }
+                                            if (item.UV1.isAutoOff) tempBuf2[21] = 0x1;//autoOff
+                                            // Auto-off delay is sent big-endian. 300 gives 0x01, 0x2C.
+                                            iDelay = Convert.ToInt32(item.UV1.autoOffDelay);
+                                            tempBuf2[22] = Convert.ToByte(iDelay / 0x100);
+                                            tempBuf2[23] = Convert.ToByte(iDelay % 0x100);
+                                            // The result of this send does not abort the upload. A
+                                            // failed switch write is skipped silently.
+                                            if (CsConst.mySends.AddBufToSndList(tempBuf2, 0x160C, bytFrontAddr, Areabuty2, false, false, true, false, DevicestrIP))
+                                            { HDLUDP.TimeBetwnNext(20); }
+                                        }
 
-                                        tempBuf2 = new byte[24];
-                                        tempBuf2[0] = Convert.ToByte(item.UV2.id);
-                                        VoriableRemark = HDLUDP.StringToByte(item.UV2.remark);
-                                        if (VoriableRemark.Length <= 20) { Array.Copy(VoriableRemark, 0, tempBuf2, 1, VoriableRemark.Length); }
-                                        else { Array.Copy(VoriableRemark, 0, tempBuf2, 1, 20); }
-                                        if (item.UV2.isAutoOff) tempBuf2[21] = 0x1;//autoOff
-                                        iDelay = Convert.ToInt32(item.UV2.autoOffDelay);
-                                        tempBuf2[22] = Convert.ToByte(iDelay / 0x100);
-                                        tempBuf2[23] = Convert.ToByte(iDelay % 0x100);
-                                        if (CsConst.mySends.AddBufToSndList(tempBuf2, 0x160C, bytFrontAddr, Areabuty2, false, false, true, false, DevicestrIP))
-                                        { HDLUDP.TimeBetwnNext(20); }
+                                        if (item.UV2 != null)
+                                        {
+                                            tempBuf2 = new byte[24];
+                                            tempBuf2[0] = Convert.ToByte(item.UV2.id);
+                                            VoriableRemark = HDLUDP.StringToByte(item.UV2.remark);
+                                            if (VoriableRemark.Length <= 20) { Array.Copy(VoriableRemark, 0, tempBuf2, 1, VoriableRemark.Length); }
+                                            else { Array.Copy(VoriableRemark, 0, tempBuf2, 1, 20); }
+                                            if (item.UV2.isAutoOff) tempBuf2[21] = 0x1;//autoOff
+                                            iDelay = Convert.ToInt32(item.UV2.autoOffDelay);
+                                            tempBuf2[22] = Convert.ToByte(iDelay / 0x100);
+                                            tempBuf2[23] = Convert.ToByte(iDelay % 0x100);
+                                            if (CsConst.mySends.AddBufToSndList(tempBuf2, 0x160C, bytFrontAddr, Areabuty2, false, false, true, false, DevicestrIP))
+                                            { HDLUDP.TimeBetwnNext(20); }
+                                        }
 
                                     }
                                 }
