@@ -350,6 +350,8 @@ namespace ZalteRo
                                         if (CsConst.isRestore)
                                         {
                                             byte[] strmess1 = new byte[24];
+                                            if (item.UV1 != null)
+                                            {
                                             strmess1[0] = Convert.ToByte(item.UV1.UvNum);
                                             byte[] UV1Remarkbyts = HDLUDP.StringToByte(item.UV1.UvRemark);
                                             if (UV1Remarkbyts.Length > 20)
@@ -371,7 +373,10 @@ namespace ZalteRo
                                             {
                                                 HDLUDP.TimeBetwnNext(20);
                                             }
+                                            }
 
+                                            if (item.UV2 != null)
+                                            {
                                             strmess1 = new byte[24];
                                             strmess1[0] = Convert.ToByte(item.UV2.UvNum);
                                             byte[] UV2Remarkbyts = HDLUDP.StringToByte(item.UV2.UvRemark);
@@ -392,6 +397,7 @@ namespace ZalteRo
                                                     , false, false, true, false, DevicestrIP))
                                             {
                                                 HDLUDP.TimeBetwnNext(20);
+                                            }
                                             }
                                         }
                                     }
