@@ -83,10 +83,13 @@ namespace ZalteRo
                     RENVETOSysPF.AddBackupsBufferToPublicDevices(this, this.DeviceName, this.DIndex, true, false, false, intDevType);
                 }
 
-                // The target lists are replaced with empty ones after the offline load, so any
-                // targets read during that load are not kept on this object.
-                TrueTargets = new List<UVCMD.ControlTargets>();
-                FalseTargets = new List<UVCMD.ControlTargets>();
+                // The target lists are replaced with empty ones only when no offline data was
+                // found, so targets read during an offline load are kept on this object.
+                if (intDevType == 0)
+                {
+                    TrueTargets = new List<UVCMD.ControlTargets>();
+                    FalseTargets = new List<UVCMD.ControlTargets>();
+                }
             }
         }
 
@@ -363,16 +366,16 @@ namespace ZalteRo
             //Range
             if (CsConst.mySends.AddBufToSndList(DataContent, 0x3342, SubNetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
             {
-                // The range reply carries the maximum in bytes 25 and 26 as a big-endian value,
-                // e.g. 0x00 0x64 gives 0*256+100 = 100; values above 100 are clamped to 100.
+                // The range reply carries the maximum in bytes 25 and 26 and the minimum in bytes
+                // 27 and 28, each as a big-endian value, e.g. 0x00 0x64 gives 0*256+100 = 100;
+                // maximum values above 100 are clamped to 100.
                 this.mySensor.MaxLUX = CsConst.myReceiveTmp.myRevBuf[25] * 256 + CsConst.myReceiveTmp.myRevBuf[26];
+                this.mySensor.MinLUX = CsConst.myReceiveTmp.myRevBuf[27] * 256 + CsConst.myReceiveTmp.myRevBuf[28];
 
                 if (mySensor.MaxLUX > 100)
                     mySensor.MaxLUX = 100;
 
-                // MinLUX was reset to 0 by the new SensorInfo above and is not filled from this
-                // reply, so this check only matters if that changes; a value above 100 is dropped
-                // to 0, not clamped.
+                // A minimum above 100 is dropped to 0, not clamped.
                 if (mySensor.MinLUX > 100)
                     mySensor.MinLUX = 0;
 
