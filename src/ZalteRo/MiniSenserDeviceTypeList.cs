@@ -26,7 +26,7 @@ namespace ZalteRo
         /// <summary>
         /// 有温度的MS04列表
         /// </summary>
-        public static int[] SensorsHasTemperatureDeviceTypeList = new int[] { 310, 333,341,342,10310,10333};
+        public static int[] SensorsHasTemperatureDeviceTypeList = new int[] { 310, 333,341,342,10310,10333,10341,10342};
 
         /// <summary>
         /// 有超声波的MS04列表
