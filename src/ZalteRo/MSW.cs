@@ -312,15 +312,16 @@ namespace ZalteRo
                                     if (CsConst.mySends.AddBufToSndList(arrys, 0x1610, subnetID, deviceID, false, true, true, false, DevicestrIP))
                                     {
                                         HDLUDP.TimeBetwnNext(20);
-                                        // The restore path assumes UV1 and UV2 are both set. A
-                                        // null here throws, even though the condition frame above
-                                        // allowed for null.
+                                        // A switch that is null is skipped here, as the
+                                        // condition frame above allows for null.
                                         if (CsConst.isRestore)
                                         {
                                             // UV frame layout: byte 0 is the switch number, bytes
                                             // 1 to 20 the remark, byte 21 the auto-off flag, and
                                             // bytes 22 to 23 the big-endian off time.
                                             byte[] arrb = new byte[24];
+                                            if (item.UV1 != null)
+                                            {
                                             arrb[0] = Convert.ToByte(item.UV1.UvNum);
                                             byte[] arrb1 = HDLUDP.StringToByte(item.UV1.UvRemark);
                                             if (arrb1.Length <= 20)
@@ -344,9 +345,12 @@ namespace ZalteRo
                                             {
                                                 HDLUDP.TimeBetwnNext(20);
                                             }
+                                            }
+                                            if (item.UV2 != null)
+                                            {
                                             arrb = new byte[24];
                                             arrb[0] = Convert.ToByte(item.UV2.UvNum);
-                                            arrb1 = HDLUDP.StringToByte(item.UV2.UvRemark);
+                                            byte[] arrb1 = HDLUDP.StringToByte(item.UV2.UvRemark);
                                             if (arrb1.Length <= 20)
                                             {
                                                 Array.Copy(arrb1, 0, arrb, 1, arrb1.Length);
@@ -359,12 +363,13 @@ namespace ZalteRo
                                             {
                                                 arrb[21] = 1;
                                             }
-                                            num = Convert.ToInt32(item.UV2.OffTime);
+                                            int num = Convert.ToInt32(item.UV2.OffTime);
                                             arrb[22] = Convert.ToByte(num / 256);
                                             arrb[23] = Convert.ToByte(num % 256);
                                             if (CsConst.mySends.AddBufToSndList(arrb, 0x160C, subnetID, deviceID, false, false, true, false, DevicestrIP))
                                             {
                                                 HDLUDP.TimeBetwnNext(20);
+                                            }
                                             }
                                         }
                                     }

@@ -570,10 +570,12 @@ namespace ZalteRo
                                 if (CsConst.mySends.AddBufToSndList(MyDZ, 5648, netId, subNetId, false, true, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DevicestrIP))
                                 {
                                     // On restore each logic's two UV areas are written after its
-                                    // settings; UV1 and UV2 have to be non-null here.
+                                    // settings; a null UV1 or UV2 is skipped.
                                     if (CsConst.isRestore)
                                     {
                                         byte[] bytTmp1 = new byte[24];
+                                        if (myLogic.UV1 != null)
+                                        {
                                         bytTmp1[0] = Convert.ToByte(myLogic.UV1.UvNum);
                                         myStrDevName = HDLUDP.StringToByte(myLogic.UV1.UvRemark);
                                         if (myStrDevName.Length > 20)
@@ -596,8 +598,11 @@ namespace ZalteRo
                                         {
                                             return;
                                         }
+                                        }
 
                                         //置位UV2区域
+                                        if (myLogic.UV2 != null)
+                                        {
                                         bytTmp1 = new byte[24];
                                         bytTmp1[0] = Convert.ToByte(myLogic.UV2.UvNum);
                                         myStrDevName = HDLUDP.StringToByte(myLogic.UV2.UvRemark);
@@ -608,7 +613,7 @@ namespace ZalteRo
                                         if (myLogic.UV2.AutoOff)
                                             bytTmp1[21] = 1;
 
-                                        intTime = Convert.ToInt32(myLogic.UV2.OffTime);
+                                        int intTime = Convert.ToInt32(myLogic.UV2.OffTime);
                                         bytTmp1[22] = Convert.ToByte(intTime / 256);
                                         bytTmp1[23] = Convert.ToByte(intTime % 256);
                                         if (CsConst.mySends.AddBufToSndList(bytTmp1, 5644, netId, subNetId, false, true, true, false, DevicestrIP))
@@ -618,6 +623,7 @@ namespace ZalteRo
                                         else
                                         {
                                             return;
+                                        }
                                         }
                                     }
                                     HDLUDP.TimeBetwnNext(20);

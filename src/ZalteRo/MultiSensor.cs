@@ -483,6 +483,8 @@ namespace ZalteRo
                                 if (CsConst.isRestore)
                                 {
                                     //备注
+                                    if (logicBuf.UV1 != null)
+                                    {
                                     buf = new byte[24];
                                     buf[0] = Convert.ToByte(logicBuf.UV1.UvNum);
 
@@ -499,11 +501,14 @@ namespace ZalteRo
                                     buf[23] = Convert.ToByte(nnf % 256);
                                     if (CsConst.mySends.AddBufToSndList(buf, 0x164E, bytTargetSNet, bytTarGetID, false, false, true, false, DevicestrIP))
                                         HDLUDP.TimeBetwnNext(20);
+                                    }
 
+                                    if (logicBuf.UV2 != null)
+                                    {
                                     buf = new byte[24];
                                     buf[0] = Convert.ToByte(logicBuf.UV2.UvNum);
 
-                                    bytStrBuf = HDLUDP.StringToByte(logicBuf.UV2.UvRemark);
+                                    byte[] bytStrBuf = HDLUDP.StringToByte(logicBuf.UV2.UvRemark);
                                     if (bytStrBuf.Length > 20)
                                         Array.Copy(bytStrBuf, 0, buf, 1, 20);
                                     else
@@ -511,11 +516,12 @@ namespace ZalteRo
 
                                     if (logicBuf.UV2.AutoOff)
                                         buf[21] = 1;
-                                    nnf = Convert.ToInt32(logicBuf.UV2.OffTime);
+                                    int nnf = Convert.ToInt32(logicBuf.UV2.OffTime);
                                     buf[22] = Convert.ToByte(nnf / 256);
                                     buf[23] = Convert.ToByte(nnf % 256);
                                     if (CsConst.mySends.AddBufToSndList(buf, 0x164E, bytTargetSNet, bytTarGetID, false, false, true, false, DevicestrIP))
                                         HDLUDP.TimeBetwnNext(20);
+                                    }
                                 }
                                 if (CsConst.isRestore)
                                 {
