@@ -248,12 +248,13 @@ namespace ZalteRo
         {
             try
             {
-                ProjectInformation tmpBuilding = null;
+                ProjectInformation tmpBuilding = new ProjectInformation();
                 if (CsConst.myActiveProject == null || CsConst.myActiveProject.Count == 0)
                 {
                     CsConst.myActiveProject = new List<ProjectInformation>();
                     tmpBuilding = new ProjectInformation();
                 }
+                tmpBuilding.sProjectName = sBuildingName;
                 if (tmpBuilding.RoomsList == null) tmpBuilding.RoomsList = new List<RoomInformation>();
                 if (tmpBuilding.ScenesList == null) tmpBuilding.ScenesList = new List<ControlTemplates>();
 
@@ -436,6 +437,7 @@ namespace ZalteRo
 
                     for (int r = 0; r < tmpBuilding.RoomsList.Count; r++)
                     {
+                        if (tmpBuilding.RoomsList[r].DevicesList == null) continue;
                         // Every room is treated as having 12 scenes, matching the 12-entry scene
                         // name array. Each light device is written once per scene.
                         for (int i = 0; i < 12; i++)     //i ---- iSceneId
