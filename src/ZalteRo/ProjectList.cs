@@ -300,8 +300,8 @@ namespace ZalteRo
                 if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
                     string sFilePath = folderBrowserDialog1.SelectedPath;
-                    // Backup always copies from the iLifeData folder, whatever iFlag is.
-                    string sFilePathSource = Application.StartupPath + @"\iLifeData";
+                    // Backup copies from the data folder selected by iFlag.
+                    string sFilePathSource = Application.StartupPath + (iFlag == 1 ? @"\HDLOnData" : @"\iLifeData");
 
                     DirectoryInfo d = new DirectoryInfo(sFilePathSource);
                     FileInfo[] Files = d.GetFiles(); //getting File information  
@@ -347,12 +347,12 @@ namespace ZalteRo
             {
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    string sFilePath = Application.StartupPath + @"\iLifeData";
+                    string sFilePath = Application.StartupPath + (iFlag == 1 ? @"\HDLOnData" : @"\iLifeData");
 
                     for (int i = 0; i < openFileDialog1.FileNames.Length; i++)
                     {
                         // SafeFileNames holds the name only, at the same index as the full path in
-                        // FileNames, so each file keeps its name inside iLifeData.
+                        // FileNames, so each file keeps its name inside the data folder.
                         string strFileName = openFileDialog1.SafeFileNames[i];
                         string strDestFilePath = sFilePath + "\\" + strFileName;
 
