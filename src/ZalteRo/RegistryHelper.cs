@@ -12,7 +12,7 @@ namespace ZalteRo
             string registData="";
             try
             {
-                Microsoft.Win32.RegistryKey searchKey = root.OpenSubKey(subkey, true);
+                Microsoft.Win32.RegistryKey searchKey = root.OpenSubKey(subkey, false);
                 if (searchKey != null)
                 {
                     // A value missing from an existing key makes GetValue return null, so ToString
