@@ -771,6 +771,8 @@ namespace ZalteRo
                     if (CsConst.calculationWorker != null)
                         if (CsConst.calculationWorker.IsBusy)
                             CsConst.calculationWorker.ReportProgress(2);
+                    if (SH5106BGDeviceType.SH5106BGDeviceType4514.Contains(intDeviceType) || SH5106BGDeviceType.SH5106BGDeviceType4515.Contains(intDeviceType))
+                        if (!saveCount(bytSubnetID, bytDevID, DeviceType, myConfig1)) return false;
                     for (int k = 0; k < myConfig1.myList.Count; k++)
                         if (!savedList(bytSubnetID, bytDevID, DeviceType, myConfig1, (byte)k)) return false;
                     if (CsConst.calculationWorker != null)
