@@ -12,6 +12,6 @@ namespace ZalteRo
         public int cbSize;
         public System.Guid interfaceClassGuid;
         public int flags;
-        public int reserved;
+        public IntPtr reserved;
     }
 }
