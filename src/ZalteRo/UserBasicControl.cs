@@ -433,9 +433,8 @@ namespace ZalteRo
             if (isSetValue) return;
             if ((sender as TextBox).TextLength > 0)
             {
-                // The value is clamped to 65535 but then converted to a byte, so entries above 255
-                // make Convert.ToByte throw.
-                CommonBasicInfoTmp.StandbyTime = Convert.ToByte(HDLPF.IsNumStringMode(txtStandby.Text, 0, 65535)); 
+                // The value is clamped to 65535, the two bytes the panel stores.
+                CommonBasicInfoTmp.StandbyTime = Convert.ToInt32(HDLPF.IsNumStringMode(txtStandby.Text, 0, 65535)); 
             }
             CommonBasicInfoTmp.isSaveStandbyTime = true; if (null != UserControlChannged) UserControlChannged(this, CommonBasicInfoTmp);
         }
@@ -445,7 +444,7 @@ namespace ZalteRo
             if (isSetValue) return;
             if ((sender as TextBox).TextLength > 0)
             {
-                CommonBasicInfoTmp.ScreenTime = Convert.ToByte(HDLPF.IsNumStringMode(txtScreen.Text, 0, 65535)); 
+                CommonBasicInfoTmp.ScreenTime = Convert.ToInt32(HDLPF.IsNumStringMode(txtScreen.Text, 0, 65535)); 
             }
             CommonBasicInfoTmp.isSaveScreenTime = true; if (null != UserControlChannged) UserControlChannged(this, CommonBasicInfoTmp);
         }
