@@ -199,7 +199,10 @@ namespace ZalteRo
                 // If the page count cannot be read, the load stops here and the grid stays empty.
                 // The layout lines at the end are skipped too.
                 if (!temp.ReadColorPagesCount(SubnetID, DeviceID, DeviceType))
+                {
+                    isLoad = false;
                     return;
+                }
 
                 for (int i = 1; i <= temp.TotalPages; i++)
                 {
@@ -484,7 +487,7 @@ namespace ZalteRo
 
                     if (Myobj is RENVETOButton || Myobj is MS04Key)
                     {
-                        strCurModeText = cbMode.Text;
+                        string strLastModeText = strCurModeText;
                         bool modeChange = false;
                         if (Myobj is MS04Key)
                         {
@@ -515,7 +518,7 @@ namespace ZalteRo
                             // combo is reset, so this handler does not run again.
                             if (!SetKeyMode())
                             {
-                                cbMode.SelectedIndex = cbMode.Items.IndexOf(strCurModeText);
+                                cbMode.SelectedIndex = cbMode.Items.IndexOf(strLastModeText);
                                 if (Myobj is RENVETOButton)
                                     (Myobj as RENVETOButton).Mode = ButtonMode.ConvertorKeyModesToPublicModeGroup(cbMode.Text);
                                 else if (Myobj is MS04Key)
@@ -1794,6 +1797,7 @@ namespace ZalteRo
             }
             catch (Exception ex)
             {
+                CsConst.isStopDealReadTargets = true;
                 Debug.WriteLine(ex.ToString());
             }
 
@@ -1887,7 +1891,8 @@ namespace ZalteRo
                 }
 
                 // The worker keeps draining TargetsBuf until CsConst.isStopDealReadTargets is set
-                // outside this control. The flag is cleared before the worker starts, so the loop
+                // (by the download dialog, or when the request cannot be built). The flag is
+                // cleared before the worker starts, so the loop
                 // cannot end at once from a previous run.
                 while (!CsConst.isStopDealReadTargets)
                 {
@@ -2320,7 +2325,7 @@ namespace ZalteRo
                                                 // IO modules use the reverse flag from other dry
                                                 // contacts: 1 marks the OFF table and 0 the ON
                                                 // table, matching byte 13 of the read request.
-                                                if (rbDryON.Visible && rbDryOFF.Checked)
+                                                if (rbDryON.Visible && rbDryON.Checked)
                                                     arayTmp[1] = 0;
                                                 else if (rbDryOFF.Visible && rbDryOFF.Checked)
                                                     arayTmp[1] = 1;
