@@ -142,11 +142,11 @@ namespace ZalteRo
                         // as column types.
                         if (oTable.Columns[sName] == null)
                         {
-                            oDataColumn = new DataColumn(sName, oProperty.PropertyType);
+                            oDataColumn = new DataColumn(sName, Nullable.GetUnderlyingType(oProperty.PropertyType) ?? oProperty.PropertyType);
                             oTable.Columns.Add(oDataColumn);
                         }
 
-                        oDataRow[sName] = oProperty.GetValue(iItem, null);
+                        oDataRow[sName] = oProperty.GetValue(iItem, null) ?? DBNull.Value;
                     }
 
                     oTable.Rows.Add(oDataRow);
