@@ -233,15 +233,14 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// True when none of myDry, myRelayDry and myDimmer is set. myMHRCU is not checked, so for
-        /// an MHRCU-only control the three editor handlers write nothing back.
+        /// True when none of myDry, myRelayDry, myDimmer and myMHRCU is set.
         /// </summary>
         private bool bIsNullMS04KeyList()
         {
             bool isN = true;
             try
             {
-                if (myDry != null || myRelayDry != null || myDimmer != null)
+                if (myDry != null || myRelayDry != null || myDimmer != null || myMHRCU != null)
                     isN = false;
                 return isN;
             }
@@ -572,8 +571,8 @@ namespace ZalteRo
                         if (myDry.MSKeys[e.RowIndex].Mode == 0)
                         {
                             //按钮状态切换
-                            strLD = HDLPF.GetStringFromTime(myDry.MSKeys[e.RowIndex].ONOFFDelay[0], ":");
-                            strSD = HDLPF.GetStringFromTime(myDry.MSKeys[e.RowIndex].ONOFFDelay[1], ":");
+                            strLD = HDLPF.GetStringFromTime(myDry.MSKeys[e.RowIndex].ONOFFDelay[1], ":");
+                            strSD = HDLPF.GetStringFromTime(myDry.MSKeys[e.RowIndex].ONOFFDelay[0], ":");
                             dgvKey[ONDelayIndex, e.RowIndex].Value = strLD;
                             dgvKey[OFFDelayIndex, e.RowIndex].Value = strSD;
                         }
@@ -591,8 +590,8 @@ namespace ZalteRo
                         if (myRelayDry.MSKeys[e.RowIndex].Mode == 0)
                         {
                             //按钮状态切换
-                            strLD = HDLPF.GetStringFromTime(myRelayDry.MSKeys[e.RowIndex].ONOFFDelay[0], ":");
-                            strSD = HDLPF.GetStringFromTime(myRelayDry.MSKeys[e.RowIndex].ONOFFDelay[1], ":");
+                            strLD = HDLPF.GetStringFromTime(myRelayDry.MSKeys[e.RowIndex].ONOFFDelay[1], ":");
+                            strSD = HDLPF.GetStringFromTime(myRelayDry.MSKeys[e.RowIndex].ONOFFDelay[0], ":");
                             dgvKey[ONDelayIndex, e.RowIndex].Value = strLD;
                             dgvKey[OFFDelayIndex, e.RowIndex].Value = strSD;
                         }
@@ -610,8 +609,8 @@ namespace ZalteRo
                         if (myDimmer.MSKeys[e.RowIndex].Mode == 0)
                         {
                             //按钮状态切换
-                            strLD = HDLPF.GetStringFromTime(myDimmer.MSKeys[e.RowIndex].ONOFFDelay[0], ":");
-                            strSD = HDLPF.GetStringFromTime(myDimmer.MSKeys[e.RowIndex].ONOFFDelay[1], ":");
+                            strLD = HDLPF.GetStringFromTime(myDimmer.MSKeys[e.RowIndex].ONOFFDelay[1], ":");
+                            strSD = HDLPF.GetStringFromTime(myDimmer.MSKeys[e.RowIndex].ONOFFDelay[0], ":");
                             dgvKey[ONDelayIndex, e.RowIndex].Value = strLD;
                             dgvKey[OFFDelayIndex, e.RowIndex].Value = strSD;
                         }
@@ -629,8 +628,8 @@ namespace ZalteRo
                         if (myMHRCU.MSKeys[e.RowIndex].Mode == 0)
                         {
                             //按钮状态切换
-                            strLD = HDLPF.GetStringFromTime(myMHRCU.MSKeys[e.RowIndex].ONOFFDelay[0], ":");
-                            strSD = HDLPF.GetStringFromTime(myMHRCU.MSKeys[e.RowIndex].ONOFFDelay[1], ":");
+                            strLD = HDLPF.GetStringFromTime(myMHRCU.MSKeys[e.RowIndex].ONOFFDelay[1], ":");
+                            strSD = HDLPF.GetStringFromTime(myMHRCU.MSKeys[e.RowIndex].ONOFFDelay[0], ":");
                             dgvKey[ONDelayIndex, e.RowIndex].Value = strLD;
                             dgvKey[OFFDelayIndex, e.RowIndex].Value = strSD;
                         }
@@ -697,8 +696,7 @@ namespace ZalteRo
                     else if (e.ColumnIndex == PressTimeIndex)
                     {
                         // Long press shares ONOFFDelay[0] and isSaveDelay0 with the OFF delay.
-                        // Which one the slot means depends on the key's mode. No MHRCU branch
-                        // exists here.
+                        // Which one the slot means depends on the key's mode.
                         sValue = Convert.ToInt32(HDLPF.IsNumStringMode(strValueTemp, 2, 20));
                         if (myDry != null)
                         {
@@ -714,6 +712,11 @@ namespace ZalteRo
                         {
                             myDimmer.MSKeys[e.RowIndex].ONOFFDelay[0] = sValue;
                             myDimmer.MSKeys[e.RowIndex].isSaveDelay0 = true;
+                        }
+                        else if (myMHRCU != null)
+                        {
+                            myMHRCU.MSKeys[e.RowIndex].ONOFFDelay[0] = sValue;
+                            myMHRCU.MSKeys[e.RowIndex].isSaveDelay0 = true;
                         }
                     }
                     //Note:MS04 the 16 bite value is Remark Change Flag,default value is 1.
