@@ -280,7 +280,15 @@ namespace ZalteRo
                 }
                 if (this.pnlTempCompen.Visible)
                 {
-                    this.sbCompensate.Value = (Int32)CommonHeatTmp.bytCompensate;
+                    if (this.sbCompensate.Minimum <= CommonHeatTmp.bytCompensate && CommonHeatTmp.bytCompensate <= sbCompensate.Maximum)
+                        this.sbCompensate.Value = (Int32)CommonHeatTmp.bytCompensate;
+                    else
+                    {
+                        // The model's own default (CommonHeat.bytCompensate): 100, no offset.
+                        CommonHeatTmp.bytCompensate = 100;
+                        this.sbCompensate.Value = CommonHeatTmp.bytCompensate;
+                        CommonHeatTmp.isSaveCompensate = true;
+                    }
                 }
                 if (this.pnlPMW.Visible)
                 {
@@ -453,6 +461,8 @@ namespace ZalteRo
                     // The ranges above are changed even during loading, because showHeat relies on
                     // them before it reads the limits.
                     if (isSetValue) return;
+                    sbL1_ValueChanged(null, null);
+                    sbH1_ValueChanged(null, null);
                     CommonHeatTmp.bytTemperatureType = Convert.ToByte(cbTempType.SelectedIndex);
                     CommonHeatTmp.isSaveTemperatureType = true;
                     if (UserControlChannged != null)
