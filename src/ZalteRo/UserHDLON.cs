@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml.XPath;
 
@@ -13,6 +14,32 @@ namespace ZalteRo
     {
         public UserProjectTable UserProjectTableTmp;//绑定设备
         public UserProjectTable UserProjectTableTmp2;//群组/场景列表
+
+        private sealed class ProjectDataBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName);
+                if (t == null || !IsAllowed(t)) throw new SerializationException("Type not allowed: " + typeName);
+                return t;
+            }
+
+            private static bool IsAllowed(Type t)
+            {
+                if (t.IsArray) return IsAllowed(t.GetElementType());
+                if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(Guid) || t == typeof(TimeSpan)) return true;
+                if (t.IsGenericType)
+                {
+                    Type def = t.GetGenericTypeDefinition();
+                    if (def != typeof(List<>) && def != typeof(Dictionary<,>) && def != typeof(KeyValuePair<,>) && def != typeof(Nullable<>)
+                        && def.FullName != "System.Collections.Generic.GenericEqualityComparer`1"
+                        && def.FullName != "System.Collections.Generic.ObjectEqualityComparer`1"
+                        && def.FullName != "System.Collections.Generic.EnumEqualityComparer`1") return false;
+                    return t.GetGenericArguments().All(IsAllowed);
+                }
+                return t.Assembly == typeof(Shared.Common).Assembly;
+            }
+        }
 
         public UserHDLON()
         {
@@ -94,6 +121,7 @@ namespace ZalteRo
                 {
                     FileStream fs = new FileStream(path, FileMode.Open);
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bf.Binder = new ProjectDataBinder();
                     CsConst.APPCommonList = bf.Deserialize(fs) as List<Shared.Common>;
                     fs.Close();
                 }
@@ -106,6 +134,7 @@ namespace ZalteRo
                 {
                     FileStream fs = new FileStream(path, FileMode.Open);
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bf.Binder = new ProjectDataBinder();
                     CsConst.APPRoomList = bf.Deserialize(fs) as List<Shared.Room>;
                     fs.Close();
                 }
@@ -118,6 +147,7 @@ namespace ZalteRo
                 {
                     FileStream fs = new FileStream(path, FileMode.Open);
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bf.Binder = new ProjectDataBinder();
                     CsConst.APPSceneList = bf.Deserialize(fs) as List<Shared.Scene>;
                     fs.Close();
                 }
