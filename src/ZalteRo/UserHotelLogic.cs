@@ -626,7 +626,7 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// VisibleChanged is not guarded by isLoad, so showing a panel always rebuilds the data and
+        /// VisibleChanged does nothing while isLoad is set; otherwise showing a panel rebuilds the data and
         /// notifies the host. If nothing is selected, index 0 is chosen first so Convert.ToByte
         /// never receives -1.
         /// </summary>
@@ -634,7 +634,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P4.Visible)
+                if (P4.Visible && !isLoad)
                 {
                     if (cbMode.SelectedIndex < 0)
                         cbMode.SelectedIndex = 0;
@@ -651,7 +651,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P5.Visible)
+                if (P5.Visible && !isLoad)
                 {
                     if (cbVIP.SelectedIndex < 0)
                         cbVIP.SelectedIndex = 0;
@@ -668,7 +668,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P6.Visible)
+                if (P6.Visible && !isLoad)
                 {
                     if (cbUV.SelectedIndex < 0)
                         cbUV.SelectedIndex = 0;
@@ -685,7 +685,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P7.Visible)
+                if (P7.Visible && !isLoad)
                 {
                     if (cbRoom.SelectedIndex < 0)
                         cbRoom.SelectedIndex = 0;
@@ -702,7 +702,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P8.Visible)
+                if (P8.Visible && !isLoad)
                 {
                     if (cbCard.SelectedIndex < 0)
                         cbCard.SelectedIndex = 0;
@@ -719,7 +719,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P11.Visible)
+                if (P11.Visible && !isLoad)
                 {
                     if (cbScene.SelectedIndex < 0)
                         cbScene.SelectedIndex = 0;
@@ -736,7 +736,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P12.Visible)
+                if (P12.Visible && !isLoad)
                 {
                     if (cbDry.SelectedIndex < 0)
                         cbDry.SelectedIndex = 0;
@@ -753,7 +753,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P13.Visible)
+                if (P13.Visible && !isLoad)
                 {
                     if (cbLogic.SelectedIndex < 0)
                         cbLogic.SelectedIndex = 0;
@@ -774,7 +774,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P2.Visible)
+                if (P2.Visible && !isLoad)
                 {
                     ValueChange();
                     if (UserControlValueChanged != null)
@@ -788,7 +788,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P3.Visible)
+                if (P3.Visible && !isLoad)
                 {
                     ValueChange();
                     if (UserControlValueChanged != null)
@@ -802,7 +802,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P9.Visible)
+                if (P9.Visible && !isLoad)
                 {
                     ValueChange();
                     if (UserControlValueChanged != null)
@@ -816,7 +816,7 @@ namespace ZalteRo
         {
             try
             {
-                if (P10.Visible)
+                if (P10.Visible && !isLoad)
                 {
                     ValueChange();
                     if (UserControlValueChanged != null)
