@@ -158,6 +158,7 @@ namespace ZalteRo
                     txtRemark.Text = (Myobj as RENVETOButton).Remark;
                 }
             }
+            strCurModeText = cbMode.Text;
             // isLoad is cleared before the forced layout pass, so later user changes are handled
             // normally.
             isLoad = false;
@@ -186,7 +187,7 @@ namespace ZalteRo
                 myTagetsView.dgvTarget.Rows.Clear();
                 if (Myobj is RENVETOButton || Myobj is MS04Key)
                 {
-                    strCurModeText = cbMode.Text;
+                    string strPrevModeText = strCurModeText;
                     bool isUpadte = false;
                     if (Myobj is MS04Key)
                     {
@@ -217,7 +218,7 @@ namespace ZalteRo
                         if (SetKeyMode() == false)
                         {
                             // The handler re-enters while isLoad is true and returns at once.
-                            cbMode.SelectedIndex = cbMode.Items.IndexOf(strCurModeText);
+                            cbMode.SelectedIndex = cbMode.Items.IndexOf(strPrevModeText);
 
                             //如果发送失败需要把正确的参数回写回来
                             if (Myobj is RENVETOButton)
@@ -661,11 +662,12 @@ namespace ZalteRo
 
                 if (ctsTmp != null && ctsTmp.Count > 0)
                 {
-                    // This keeps targets whose ID lies in the selected group, bounds included.
-                    // With a start of 49 and MaxCount 49, IDs 49 to 98 are shown. MaxCount must
+                    // This keeps targets whose ID lies in the selected group. The group start
+                    // itself belongs to the previous group unless the start is 0.
+                    // With a start of 49 and MaxCount 49, IDs 50 to 98 are shown. MaxCount must
                     // already be set for the current mode, which the code above this block does.
                     List<ControlTargets> myCtstemp = (from P in ctsTmp
-                                                      where P.ID >= byStarIndex &&
+                                                      where (P.ID > byStarIndex || (byStarIndex == 0 && P.ID == 0)) &&
                                                           P.ID <= byStarIndex + MaxCount
                                                       select P).ToList();
 
@@ -1510,6 +1512,7 @@ namespace ZalteRo
             }
             catch (Exception ex)
             {
+                CsConst.isStopDealReadTargets = true;
                 Debug.WriteLine(ex.ToString());
             }
         }
@@ -1613,7 +1616,7 @@ namespace ZalteRo
 
 
             // The worker keeps polling until CsConst.isStopDealReadTargets is set to true (by the
-            // download dialog once the targets are read). This method only sets it to false.
+            // download dialog once the targets are read, or when the request cannot be built).
             while (CsConst.isStopDealReadTargets == false)
             {
                 while (CsConst.TargetsBuf.Count > 0)
