@@ -115,10 +115,10 @@ namespace ZalteRo
                     isRead = true;
                     if ((Convert.ToInt32(oRelay.Backlight) <= this.sb1.Maximum)) this.sb1.Value = oRelay.Backlight;
                     if ((Convert.ToInt32(oRelay.Ledlight) <= this.sb2.Maximum)) this.sb2.Value = oRelay.Ledlight;
-                    // sb3 runs 0 to 10 in steps of ten percent; a stored value above 10 is treated
+                    // sb3 runs 0 to 10 in steps of ten percent; a stored value of 10 or more is treated
                     // as a percentage and divided by ten, e.g. 70 shows as 7, matching
                     // sb3_ValueChanged which stores Value * 10.
-                    if ((Convert.ToInt32(oRelay.otherInfo.bytBacklight) <= this.sb3.Maximum)) this.sb3.Value = oRelay.otherInfo.bytBacklight;
+                    if ((Convert.ToInt32(oRelay.otherInfo.bytBacklight) < this.sb3.Maximum)) this.sb3.Value = oRelay.otherInfo.bytBacklight;
                     else
                         this.sb3.Value = (byte)(oRelay.otherInfo.bytBacklight / 10);
 
@@ -160,7 +160,7 @@ namespace ZalteRo
                     isRead = true;
                     if ((Convert.ToInt32(oDimmer.Backlight) <= this.sb1.Maximum)) this.sb1.Value = oDimmer.Backlight;
                     if ((Convert.ToInt32(oDimmer.Ledlight) <= this.sb2.Maximum)) this.sb2.Value = oDimmer.Ledlight;
-                    if ((Convert.ToInt32(oDimmer.otherInfo.bytBacklight) <= this.sb3.Maximum)) this.sb3.Value = oDimmer.otherInfo.bytBacklight;
+                    if ((Convert.ToInt32(oDimmer.otherInfo.bytBacklight) < this.sb3.Maximum)) this.sb3.Value = oDimmer.otherInfo.bytBacklight;
                     else
                         this.sb3.Value = (byte)(oDimmer.otherInfo.bytBacklight / 10);
 
