@@ -205,8 +205,8 @@ namespace ZalteRo
             try
             {
                 // This flag keeps CellValueChanged from writing back to the device list while rows
-                // are being built. It is cleared after the try block, so an exception cannot leave
-                // it set.
+                // are being built. It is cleared in finally, so neither an exception nor an early
+                // return can leave it set.
                 isAddRows = true;
                 if (ProjectTmp != null)
                 {
@@ -322,7 +322,7 @@ namespace ZalteRo
                 }
             }
             catch { }
-            isAddRows = false;
+            finally { isAddRows = false; }
         }
 
         private void dgvTable_CellContentClick(object sender, DataGridViewCellEventArgs e)
