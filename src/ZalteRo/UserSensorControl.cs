@@ -89,9 +89,10 @@ namespace ZalteRo
                 {
                     byte[] aryRemark = Encoding.UTF8.GetBytes(txtRemark.Text);
                     if (CommonSensorTmp.aryRemark != null) Array.Clear(CommonSensorTmp.aryRemark, 0, CommonSensorTmp.aryRemark.Length);
-                    // The remark buffer is cleared first so a shorter name leaves no old bytes
-                    // behind; at most 20 UTF-8 bytes are kept, so a 20-character name with
-                    // multi-byte characters is cut short mid-text.
+                    else CommonSensorTmp.aryRemark = new byte[20];
+                    // The remark buffer is cleared first (or made, 20 bytes, when there is none) so
+                    // a shorter name leaves no old bytes behind; at most 20 UTF-8 bytes are kept,
+                    // so a 20-character name with multi-byte characters is cut short mid-text.
                     if (aryRemark.Length <= 20) Array.Copy(aryRemark, 0, CommonSensorTmp.aryRemark, 0, aryRemark.Length);
                     else Array.Copy(aryRemark, 0, CommonSensorTmp.aryRemark, 0, 20);
                 }
