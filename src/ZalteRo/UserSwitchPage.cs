@@ -37,10 +37,10 @@ namespace ZalteRo
             // the third hint.
             if (myCommonBasicInfo.arayLinkPage[LinkID] < cbLink.Items.Count) cbLink.SelectedIndex = myCommonBasicInfo.arayLinkPage[LinkID];
 
-            else
+            else if (cbLink.Items.Count > 0)
             {
-                // With an out-of-range value, or with no hints for other device types, index 0 is
-                // set; on an empty list that setter throws.
+                // With an out-of-range value, index 0 is set; with no hints for other device
+                // types, the list is empty and nothing is selected.
                 cbLink.SelectedIndex = 0;
                 if (myCommonBasicInfo.arayLinkPage[LinkID] != 0)
                 {
