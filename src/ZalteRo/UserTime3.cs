@@ -205,8 +205,8 @@ namespace ZalteRo
             try
             {
                 // isSet makes the change handlers return without writing back while controls are
-                // filled from the rule. An exception below skips the reset at the end, which
-                // leaves isSet true and blocks later edits.
+                // filled from the rule. An exception below is caught and isSet is still cleared,
+                // so later edits are saved.
                 isSet = true;
                 if (myLogicUID != null && myLogicUID.date != null)
                 {
@@ -296,6 +296,7 @@ namespace ZalteRo
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.ToString());
+                isSet = false;
             }
         }
 
