@@ -54,11 +54,11 @@ namespace ZalteRo
                 // Rebuilt from the current labels on every read, so adding to the returned list
                 // changes nothing until it is assigned back.
                 listTmp = new List<string>();
-                for (int i = 0; i < pnlView.Controls.Count; i++)
+                for (int i = pnlView.Controls.Count - 1; i >= 0; i--)
                 {
                     if (pnlView.Controls[i] is Label)
                     {
-                        listTmp.Add((pnlView.Controls[i] as Label).Text);
+                        listTmp.Add(isImage ? Convert.ToString((pnlView.Controls[i] as Label).Tag) : (pnlView.Controls[i] as Label).Text);
                     }
                 }
                 return listTmp;
