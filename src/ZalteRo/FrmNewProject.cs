@@ -148,7 +148,7 @@ namespace ZalteRo
         /// <summary>新增楼层 to the zone in CurSelectedZoneIndex.</summary>
         private void btnAddFloor_Click(object sender, EventArgs e)
         {
-            if (CsConst.myZoneList.Count == 0 || CurSelectedZoneIndex >= CsConst.myZoneList.Count)
+            if (CsConst.myZoneList.Count == 0 || CurSelectedZoneIndex < 0 || CurSelectedZoneIndex >= CsConst.myZoneList.Count)
             {
                 MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("public", "99317", ""), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 return;

@@ -285,9 +285,42 @@ namespace ZalteRo
                     }
                 }
                 this.lbCurZone.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99328", "");
+                this.UpdateSelectionAfterRemove(index);
             }
             catch
             {
+            }
+        }
+
+        private void UpdateSelectionAfterRemove(int index)
+        {
+            if (index == this.CurSelectedZoneIndex)
+            {
+                if (this.pnlFloor != null)
+                {
+                    this.pnlFloor.Controls.Clear();
+                }
+                if (this.ProjectTmp != null)
+                {
+                    this.ProjectTmp.UserProjectTableTmp.dgvTable.Rows.Clear();
+                }
+                else if (this.ProjectDetailTmp != null)
+                {
+                    this.ProjectDetailTmp.UserProjectTableTmp.dgvTable.Rows.Clear();
+                }
+                this.CurSelectedZoneIndex = -1;
+            }
+            else if (index < this.CurSelectedZoneIndex)
+            {
+                this.CurSelectedZoneIndex--;
+            }
+            if (this.ProjectTmp != null)
+            {
+                this.ProjectTmp.CurSelectedZoneIndex = this.CurSelectedZoneIndex;
+            }
+            else if (this.ProjectDetailTmp != null)
+            {
+                this.ProjectDetailTmp.CurSelectedZoneIndex = this.CurSelectedZoneIndex;
             }
         }
 
@@ -490,6 +523,7 @@ namespace ZalteRo
                                     }
                                 }
                                 this.lbCurZone.Text = CsConst.mstrINIDefault.IniReadValue("Public", "99328", "");
+                                this.UpdateSelectionAfterRemove(index);
                             }
                         }
                     }
