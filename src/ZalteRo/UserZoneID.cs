@@ -454,7 +454,7 @@ namespace ZalteRo
 
                         for (int i = 0; i < DataGridViewTmp.RowCount; i++)
                         {
-                            if (Convert.ToByte(DataGridViewTmp[0, i].Value.ToString()) >= this.ZoneID)
+                            if (Convert.ToByte(DataGridViewTmp[0, i].Value.ToString()) == this.ZoneID)
                             {
                                 DataGridViewTmp.Rows.RemoveAt(i);
                                 break;
