@@ -311,9 +311,9 @@ namespace ZalteRo
 
                             }
 
-                            // Keys of an existing block were updated in place above, so only a new
-                            // block needs them appended.
-                            if (isNewAddress) MyTmpAddress.WirelessReceiverKey.Add(oTmpRENVETOButton);
+                            // Keys already in the block were updated in place above, so only a new
+                            // key needs appending.
+                            if (bIsNew) MyTmpAddress.WirelessReceiverKey.Add(oTmpRENVETOButton);
 
                             // Progress moves from z*10+5 toward z*10+10, e.g. key 24 of 48 in
                             // block 1 gives 15 + 2 = 17.
