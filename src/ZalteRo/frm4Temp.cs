@@ -280,6 +280,12 @@ namespace ZalteRo
                     dgvChn[3, e.RowIndex].Value = HDLPF.IsNumStringMode(strTmp, 0, 255);
                     oSensor.Chans[e.RowIndex].bytDevID = Convert.ToByte(dgvChn[3, e.RowIndex].Value.ToString());
                 }
+                else if (e.ColumnIndex == 4)
+                {
+                    strTmp = dgvChn[4, e.RowIndex].Value.ToString();
+                    dgvChn[4, e.RowIndex].Value = HDLPF.IsNumStringMode(strTmp, -8, 8);
+                    oSensor.Chans[e.RowIndex].byAdjustVal = Convert.ToByte(Convert.ToInt32(dgvChn[4, e.RowIndex].Value.ToString()) + 10);
+                }
             }
             catch
             {
@@ -398,6 +404,7 @@ namespace ZalteRo
             }
             else
             {
+                MyActivePage = 1;
                 UpdateDisplayInformationAccordingly(null, null);
             }
         }
