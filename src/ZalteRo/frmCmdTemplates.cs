@@ -332,7 +332,12 @@ namespace ZalteRo
                 int SelectRow = LvTemplates.CurrentRow.Index;
                 CsConst.myTemplates[SelectRow].GpCMD = TempCMDGroup;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // Only a click of Save (with a sender) is told: RowsAdded calls this while the
+                // new row's cells are still empty, and a later save takes the row in.
+                if (sender != null) MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            }
         }
 
         /// <summary>
