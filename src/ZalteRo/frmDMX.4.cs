@@ -217,13 +217,16 @@ namespace ZalteRo
                     intSum += oDMX.LogicType[j];
                 }
 
-                // Sends only in edit mode 1. On a send failure the method returns before the grid
-                // row and LogicLights entry are added.
+                // Sends only in edit mode 1. On a send failure the new type is taken back and the
+                // method returns before the grid row and LogicLights entry are added.
                 if (CsConst.MyEditMode == 1)
                     if (CsConst.mySends.AddBufToSndList(arrayBuffer, 12313, SubnetID, DeviceID, false, true, true, CsConst.minAllWirelessDeviceType.Contains(mintDeviceType), oDMX.DevicestrIP))
                         HDLUDP.TimeBetwnNext(20);
                     else
+                    {
+                        oDMX.LogicType.RemoveAt(oDMX.LogicType.Count - 1);
                         return;
+                    }
                 #endregion
 
                 #region update gridview
@@ -238,6 +241,7 @@ namespace ZalteRo
                 // handlers index 0..3 without checking.
                 for (int i = 0; i < 4; i++)
                 {
+                    LLI = new DMX.LogicLightInfo();
                     LLI.ID = (byte)(i + 1);
                     LLI.Param1 = 0;
                     LLI.Param2 = 0;
