@@ -515,8 +515,10 @@ namespace ZalteRo
 					UpdateDisplayInformationAccordingly(null, null);
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				System.Diagnostics.Debug.WriteLine(ex.ToString());
+				isRead = false;
 			}
 		}
 		private void UpdateDisplayInformationAccordingly(object sender, FormClosingEventArgs e)
@@ -791,9 +793,9 @@ namespace ZalteRo
 						for (int i = 0; i < area.Scen.Count; i++)
 						{
 							// Only scenes whose IDs fall between the two range boxes are listed.
-							// Both bounds are read as bytes, so a range value above 255 throws
-							// here and leaves the grid partly filled.
-							if ((int)Convert.ToByte(txtScene1.Text) <= (int)area.Scen[i].ID && (int)area.Scen[i].ID <= (int)Convert.ToByte(txtScene2.Text))
+							// Both bounds are read as integers, so ranges above 255 on 512-channel
+							// devices are accepted.
+							if (Convert.ToInt32(txtScene1.Text) <= (int)area.Scen[i].ID && (int)area.Scen[i].ID <= Convert.ToInt32(txtScene2.Text))
 							{
 								string stringFromTime = HDLPF.GetStringFromTime(area.Scen[i].Time, ":");
 								if (DMXDeviceTypeList.DMXWith512DeviceType.Contains(mintDeviceType) || DMXDeviceTypeList.DMXWith512NormalDeviceType.Contains(mintDeviceType))
