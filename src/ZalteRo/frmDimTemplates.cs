@@ -96,6 +96,8 @@ namespace ZalteRo
         //控制图形大小
         private void pictureBox1_MouseClick(object sender, MouseEventArgs e)
         {
+            if (cuv2D == null)
+                return;
             System.Drawing.Point p = e.Location;
             int x = cuv2D.GetXValue(e.Location.X);
             int y = cuv2D.GetYValue(e.Y);
@@ -115,7 +117,7 @@ namespace ZalteRo
 
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
-            if (dispatcherTimer != null)
+            if (dispatcherTimer != null && cuv2D != null)
             {
 
                 // The timer has no Tick handler. It only marks that a button is held between
