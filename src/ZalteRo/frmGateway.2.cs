@@ -617,9 +617,10 @@ namespace ZalteRo
         {
             try
             {
-                while ((backgroundWorker2 != null && backgroundWorker2.IsBusy) || isLoadingLogic)
+                if ((backgroundWorker2 != null && backgroundWorker2.IsBusy) || isLoadingLogic)
                 {
-                    backgroundWorker2.Dispose();
+                    if (backgroundWorker2 != null)
+                        backgroundWorker2.Dispose();
                     backgroundWorker2 = null;
                 }
                 if (backgroundWorker2 == null)
@@ -665,7 +666,8 @@ namespace ZalteRo
                 isChooseOtherLogic = (CurSelectedLogicIndex != dgvLogic.CurrentRow.Index);
                 this.chbTime.Checked = info.date.chinese_calendar;
                 // The check box shows the inverse of trigger.
-                this.chbTriggle.Checked = !info.param.trigger;
+                if (info.param != null)
+                    this.chbTriggle.Checked = !info.param.trigger;
                 CurSelectedLogicIndex = dgvLogic.CurrentRow.Index; //object index
                 if (info.sunrise == null)
                 {
