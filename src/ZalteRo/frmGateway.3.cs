@@ -153,7 +153,7 @@ namespace ZalteRo
                 if (dgvLogic.CurrentRow == null) return;
 
                 List<AdvanceGateway.myoutput> myOutput = myGateway.logicLists.fileNameList[CurSelectedLogicIndex].myUIDInfo.output;
-                if (myOutput == null) myOutput = new List<AdvanceGateway.myoutput>();
+                if (myOutput == null) { myOutput = new List<AdvanceGateway.myoutput>(); myGateway.logicLists.fileNameList[CurSelectedLogicIndex].myUIDInfo.output = myOutput; }
                 AdvanceGateway.myoutput myoutput = new AdvanceGateway.myoutput();
                 myoutput.objects = new List<AdvanceGateway.outputObject>();
                 myOutput.Add(myoutput);
@@ -302,7 +302,7 @@ namespace ZalteRo
                 {
                     for (int i = 0; i < uidInfo.output.Count; i++)
                     {
-                        if (isLoadingLogic == false)
+                        if (isLoadingLogic == true)
                         {
                             break;
                         }
@@ -421,7 +421,7 @@ namespace ZalteRo
                 }
                 AdvanceGateway.UIDInfo uidInfo = myGateway.logicLists.fileNameList[logicIndex].myUIDInfo;
                 UserTime2 octcontrol = ((sender as ToolStripMenuItem).Owner as ContextMenuStrip).SourceControl as UserTime2;
-                // Tag is the index into uidInfo.time. pnlTime6_SizeChanged does not renumber it.
+                // Tag is the index into uidInfo.time. pnlTime6_SizeChanged renumbers it.
                 int index = Convert.ToInt32(octcontrol.Tag);
                 uidInfo.time.RemoveAt(index);
 
@@ -455,6 +455,7 @@ namespace ZalteRo
                     if (this.pnlTime6.Controls[i] is UserTime2)
                     {
                         UserTime2 item = this.pnlTime6.Controls[i] as UserTime2;
+                        item.Tag = i;
 
                         if (panelLeft + 10 > panelWidth - item.Width)
                         {
