@@ -129,11 +129,16 @@ namespace ZalteRo
                 table.dgvTable.Rows.Clear();
                 myObjectListTmp = new List<ElriTia.SceneObjectiveRes>();
                 // Child controls whose name contains "Control" are removed until at most two
-                // children remain on the grid.
+                // children remain on the grid, or until a pass removes nothing.
                 while (table.dgvTable.Controls.Count > 2)
+                {
+                    int countBefore = table.dgvTable.Controls.Count;
                     for (int k = 0; k < table.dgvTable.Controls.Count; k++)
                         if ((table.dgvTable.Controls[k].Name).Contains("Control"))
                             table.dgvTable.Controls.Remove(table.dgvTable.Controls[k]);
+                    if (table.dgvTable.Controls.Count == countBefore)
+                        break;
+                }
                 lbSceneValue.Text = myCloundInfo.myZoneInfo[ZoneIndex].mySceneList[CurrentSelectSceneID].SceneMark;
                 table.dgvTable.Rows.Clear();
                 // A device is listed only when no object in the chosen scene already has its

@@ -273,9 +273,11 @@ namespace ZalteRo
                 (sender as userTypeName).setYellowColor();
                 int enumTemp = (sender as userTypeName).EnumValue;
                 // Removing while stepping forward skips the control that shifts into the removed
-                // slot, so passes repeat. They stop once two or fewer child controls remain.
+                // slot, so passes repeat. They stop once two or fewer child controls remain, or
+                // when a pass removes nothing.
                 while (this.Dgv.Controls.Count > 2)
                 {
+                    int countBefore = this.Dgv.Controls.Count;
                     for (int temp = 0; temp < this.Dgv.Controls.Count; temp++)
                     {
                         if (Dgv.Controls[temp].Name.Contains("Control"))
@@ -283,7 +285,8 @@ namespace ZalteRo
                             Dgv.Controls.Remove(Dgv.Controls[temp]);
                         }
                     }
-
+                    if (this.Dgv.Controls.Count == countBefore)
+                        break;
                 }
 
                 // Tag keeps the selected object type number for later use of the grid.
