@@ -721,9 +721,9 @@ namespace ZalteRo
                             r = Convert.ToByte(strColor[1]);
                             g = Convert.ToByte(strColor[2]);
                             b = Convert.ToByte(strColor[3]);
-                            // The shifted bytes are ints, so a first part of 128 or more gives a
-                            // negative sum. That negative text is then what Convert.ToInt64 reads.
-                            strvalue = ((a << 24) + (r << 16) + (g << 8) + b).ToString();
+                            // The first part is widened to long before the shift, so a first part
+                            // of 128 or more still gives the unsigned 32-bit value.
+                            strvalue = (((long)a << 24) + (r << 16) + (g << 8) + b).ToString();
                         }
                         else
                         {
@@ -798,7 +798,7 @@ namespace ZalteRo
                                 r = Convert.ToByte(strColor[1]);
                                 g = Convert.ToByte(strColor[2]);
                                 b = Convert.ToByte(strColor[3]);
-                                strvalue = ((a << 24) + (r << 16) + (g << 8) + b).ToString();
+                                strvalue = (((long)a << 24) + (r << 16) + (g << 8) + b).ToString();
                             }
                             else
                             {
@@ -858,7 +858,7 @@ namespace ZalteRo
                                 r = Convert.ToByte(strColor[1]);
                                 g = Convert.ToByte(strColor[2]);
                                 b = Convert.ToByte(strColor[3]);
-                                strvalue = ((a << 24) + (r << 16) + (g << 8) + b).ToString();
+                                strvalue = (((long)a << 24) + (r << 16) + (g << 8) + b).ToString();
                             }
                             else
                             {

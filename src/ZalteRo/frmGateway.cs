@@ -326,7 +326,7 @@ namespace ZalteRo
                 // byte highest. For example "1,2,3,4" gives 16909060. Fewer than four parts, or a
                 // part outside 0-255, throws; the catch below then leaves the scene data
                 // unchanged.
-                myvalue = ((b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
+                myvalue = (((long)b1 << 24) + (b2 << 16) + (b3 << 8) + b4).ToString();
 
                 // Column 3 of dgvScenes holds the scene file's UID, which links the edited table
                 // back to myGateway.scenesLists.
