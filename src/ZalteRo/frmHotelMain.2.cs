@@ -17,7 +17,7 @@ namespace ZalteRo
             try
             {
                 // bIsReading is set first so that change handlers raised while the model is
-                // written do not write back. It is cleared after the try/catch, so an early return
+                // written do not write back. It is cleared in the finally block, so an early return
                 // or an exception still resets it.
                 bIsReading = true;
                 // "-" marks a cell with no channel assigned, so nothing is written. Any other text
@@ -78,9 +78,12 @@ namespace ZalteRo
             {
 
             }
-            // This reset runs even after a return inside the try, because the return only leaves
-            // the try block. A thrown exception is swallowed and also reaches this line.
-            bIsReading = false;
+            finally
+            {
+                // This reset runs even after a return inside the try, because it sits in a
+                // finally block. A thrown exception is swallowed and also reaches this line.
+                bIsReading = false;
+            }
         }
 
         private void LoadCurtainInformationToForm()
