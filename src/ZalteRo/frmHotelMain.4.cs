@@ -262,12 +262,13 @@ namespace ZalteRo
         /// <summary>
         /// Handler for the first state's buttons. The button's Tag holds the value to store. Only
         /// the button that becomes checked writes; the one being unchecked in the same group is
-        /// ignored. No cbLED selection gives index -1 and a negative array index.
+        /// ignored. No cbLED selection gives index -1, and nothing is written then.
         /// </summary>
         private void rb1UV0_CheckedChanged(object sender, EventArgs e)
         {
             if (bIsReading) return;
             if (myHotelModule == null) return;
+            if (cbLED.SelectedIndex < 0) return;
             // The array is created on first edit at 72 bytes, which is 6 entries of 12.
             if (myHotelModule.arayUVStaus == null) myHotelModule.arayUVStaus = new byte[72];
             int iCol = cbLED.SelectedIndex;
