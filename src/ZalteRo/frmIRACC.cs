@@ -372,9 +372,9 @@ namespace ZalteRo
                 }
             }
             catch
-            {}
-            // This runs even after a parse failure above, so whatever was converted before the
-            // exception is still written.
+            { return; }
+            // This runs only when every cell converted; a parse failure above returns before
+            // anything is written.
             tsbDown_Click(1);
         }
 
