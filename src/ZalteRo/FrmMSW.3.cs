@@ -588,10 +588,10 @@ namespace ZalteRo
             {
                 int l = Convert.ToInt32(numHumidity1.Value);
                 int h = Convert.ToInt32(numHumidity2.Value);
-                // Keeps the upper humidity limit at or above the lower one. The old h is stored if
-                // it was lifted.
+                // Keeps the upper humidity limit at or above the lower one, and stores the lifted h.
                 if (h < l)
                     numHumidity2.Value = numHumidity1.Value;
+                h = Convert.ToInt32(numHumidity2.Value);
                 if (this.isRead) { return; }
 
                 if (!(dgvLogic.RowCount > 0)) { return; }

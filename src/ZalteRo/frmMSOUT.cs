@@ -486,8 +486,8 @@ namespace ZalteRo
                 if (dgvLogic.CurrentRow.Index < 0) return;
                 intvalue1 = Convert.ToInt32(numHumidity1.Value);
                 mySensor.logic[SelectedRow].Paramters[6] = Convert.ToByte(intvalue1);
-                // Paramters[7] is read from NumBr2, not from numHumidity2.
-                intvalue2 = Convert.ToInt32(NumBr2.Value);
+                // Paramters[7] is read from numHumidity2.
+                intvalue2 = Convert.ToInt32(numHumidity2.Value);
                 mySensor.logic[SelectedRow].Paramters[7] = Convert.ToByte(intvalue2);
             }
             catch
