@@ -585,10 +585,11 @@ namespace ZalteRo
                                 PortChoose.myFilterInfo[dgvFilterSetting.SelectedRows[i].Index].bOperationCodeHigh = System.Convert.ToByte(System.Convert.ToInt32(dgvFilterSetting[2, e.RowIndex].Value.ToString().PadLeft(4, '0').Substring(0, 2), 16));
                                 PortChoose.myFilterInfo[dgvFilterSetting.SelectedRows[i].Index].bOperationCodeLow = System.Convert.ToByte(System.Convert.ToInt32(dgvFilterSetting[2, e.RowIndex].Value.ToString().PadLeft(4, '0').Substring(2, 2), 16));
                                 break;
-                            // Any change in the All filter column writes 255 as the device ID.
-                            // DisplayFilterSetting ticks the box for exactly that value.
+                            // Ticking the All filter box writes 255 as the device ID, clearing it
+                            // writes 1, the ID that column 1 falls back to. DisplayFilterSetting
+                            // ticks the box for exactly 255.
                             case 3:
-                                dgvFilterSetting[1, dgvFilterSetting.SelectedRows[i].Index].Value = 255;
+                                dgvFilterSetting[1, dgvFilterSetting.SelectedRows[i].Index].Value = System.Convert.ToBoolean(dgvFilterSetting[3, e.RowIndex].Value) ? 255 : 1;
                                 PortChoose.myFilterInfo[dgvFilterSetting.SelectedRows[i].Index].bFilterDeviceNum = System.Convert.ToByte(System.Convert.ToInt32(dgvFilterSetting[1, dgvFilterSetting.SelectedRows[i].Index].Value.ToString()));
                                 break;
                         }
@@ -608,7 +609,7 @@ namespace ZalteRo
                     }
                     else if (e.ColumnIndex == 3)
                     {
-                        dgvFilterSetting[1, e.RowIndex].Value = 255;
+                        dgvFilterSetting[1, e.RowIndex].Value = System.Convert.ToBoolean(dgvFilterSetting[3, e.RowIndex].Value) ? 255 : 1;
                         PortChoose.myFilterInfo[e.RowIndex].bFilterDeviceNum = System.Convert.ToByte(System.Convert.ToInt32(dgvFilterSetting[1, e.RowIndex].Value.ToString()));
                     }
                 }
