@@ -241,6 +241,7 @@ namespace ZalteRo
                                 }
                                 break;
                         }
+                        return;
                     }
                 }
             }

@@ -253,8 +253,8 @@ namespace ZalteRo
            {
                try
                {
-                   // The full dimmer or relay listing is repeated once for every online entry that
-                   // has bytSimpleParam. Three such entries add three copies of every channel.
+                   // The full dimmer or relay listing is shown once, for the first online entry
+                   // that has bytSimpleParam.
                    foreach (DevOnLine i in CsConst.myOnlines)
                    {
                        if (i.bytSimpleParam != null)
@@ -280,6 +280,7 @@ namespace ZalteRo
                                default:
                                    break;
                            }
+                           return;
                         }
                    }
                }catch
