@@ -396,6 +396,7 @@ namespace ZalteRo
 					cbbox3.Items.Add(i.ToString());
 				}
 				cbbox3.Items.Add(CsConst.mstrINIDefault.IniReadValue("Public", "00049", ""));
+				RENVETOSysPF.addcontrols(6, index, cbbox3, dgvListA);
 			}
 			else if (cbPanleControl.Text == CsConst.mstrINIDefault.IniReadValue("PanelControlType", "00029", ""))
 			{
