@@ -471,6 +471,8 @@ namespace ZalteRo
             {
                 setAllControlVisible(false);
                 ConvertorCommandListFromDatagridviewToPublicList(ref TempCMDGroup);
+                if (TempCMDGroup.Count != dgvListA.RowCount)
+                    return;
                 if (tvAll.SelectedNode.Level == 0 && tvAll.SelectedNode.ImageIndex == 1)
                 {
                     // iSceneID is read right after, so FoundSceneID must run first for the
