@@ -859,7 +859,7 @@ namespace ZalteRo
 					node.Text = CurrentDevice.remark;
 					node.ImageIndex = 8;
 					node.SelectedImageIndex = 8;
-					tvAll.Nodes.Add(node);
+					currNode.Nodes.Add(node);
 				}
             }
             catch
