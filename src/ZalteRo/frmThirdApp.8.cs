@@ -622,7 +622,7 @@ namespace ZalteRo
                     BasicRenvetoSimpleFloorHeating childDevice = new BasicRenvetoSimpleFloorHeating();
                     childDevice.subnetID = 1;
                     childDevice.deviceID = 50;
-                    childDevice.id = 1;
+                    childDevice.id = msfl.sumFloorHeatings.Count + 1;
                     childDevice.curStatus[1] = 248;
 
                     childDevice.remark = CsConst.mstrINIDefault.IniReadValue("public", "01428") + CsConst.mstrINIDefault.IniReadValue("public", "99416");
@@ -810,7 +810,7 @@ namespace ZalteRo
                     childDevice.myRGBLightDevice = new Shared.LightLogic();
                     childDevice.myRGBLightDevice.SubnetID = 1;
                     childDevice.myRGBLightDevice.DeviceID = 1;
-                    childDevice.myRGBLightDevice.LoopID = Convert.ToByte(device1.sumChns + 1);
+                    childDevice.myRGBLightDevice.LoopID = device1.sumChns;
                     childDevice.myRGBLightDevice.Name = "RGB" + childDevice.myRGBLightDevice.LoopID;
                     childDevice.myRGBLightDevice.Type = ZalteRo.PublicClass.Shared.DeviceType.LightRGB;
                     childDevice.curStatus = new byte[] { childDevice.myRGBLightDevice.LoopID, 248 };
@@ -835,14 +835,15 @@ namespace ZalteRo
             if (this.txtNetSubID.Text.Length > 0)
             {
                 string strAddress = this.txtNetSubID.Text;
-                // The box is rewritten through HDLPF.IsNumStringMode with bounds 0 and 254. The
-                // caret then moves to the end so typing continues after the rewritten text.
-                this.txtNetSubID.Text = HDLPF.IsNumStringMode(strAddress, 0, 254);
+                // The box is rewritten through HDLPF.IsNumStringMode with bounds 0 and 254 (text
+                // without digits becomes 0). The caret then moves to the end so typing continues
+                // after the rewritten text.
+                this.txtNetSubID.Text = HDLPF.IsNumStringMode(strAddress, 0, 254, true);
                 this.txtNetSubID.SelectionStart = this.txtNetSubID.TextLength;
                 if (CurrentDevice.bigType == 254)
                 {
                     RenvetoSimpleIPModel dev = (RenvetoSimpleIPModel)CurrentDevice;
-                    dev.subnetID = Convert.ToByte(strAddress);
+                    dev.subnetID = Convert.ToByte(this.txtNetSubID.Text);
                  }
             }
         }
@@ -852,13 +853,13 @@ namespace ZalteRo
             if (this.txtNetDeviceID.Text.Length > 0)
             {
                 string strAddress = this.txtNetDeviceID.Text;
-                this.txtNetDeviceID.Text = HDLPF.IsNumStringMode(strAddress, 0, 254);
+                this.txtNetDeviceID.Text = HDLPF.IsNumStringMode(strAddress, 0, 254, true);
                 this.txtNetDeviceID.SelectionStart = this.txtNetDeviceID.TextLength;
 
                 if (CurrentDevice.bigType == 254)
                 {
                     RenvetoSimpleIPModel dev = (RenvetoSimpleIPModel)CurrentDevice;
-                    dev.deviceID = Convert.ToByte(strAddress);
+                    dev.deviceID = Convert.ToByte(this.txtNetDeviceID.Text);
                 }
             }
         }
