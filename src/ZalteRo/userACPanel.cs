@@ -145,6 +145,8 @@ namespace ZalteRo
             set
             {
                 isSet = true;
+                try
+                {
                 string svalue = value;
                 string[] svalues;
 
@@ -195,8 +197,12 @@ namespace ZalteRo
                 }
 
 
-                // Reset only when no exception occurred during parsing.
-                isSet = false;
+                }
+                finally
+                {
+                    // Reset whether or not parsing succeeded.
+                    isSet = false;
+                }
             }
         }
 

@@ -167,6 +167,8 @@ namespace ZalteRo
             set
             {
                 isSet = true;
+                try
+                {
                 string str = value;
 
                 if (isCurtain)
@@ -208,9 +210,12 @@ namespace ZalteRo
                     else if (str == "100") cbSwitch.SelectedIndex = 1;
                   
                 }
-                 // Reset only on normal exit. If a conversion above throws, isSet stays true and
-                 // change events stay muted.
-                 isSet = false;
+                }
+                finally
+                {
+                    // Reset whether or not a conversion above throws.
+                    isSet = false;
+                }
             }
         }
 
