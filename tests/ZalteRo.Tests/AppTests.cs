@@ -673,6 +673,28 @@ namespace ZalteRo.Tests
             Assert.Equal(1, messages);
         }
 
+        /// <summary>
+        /// A two-channel floor-heating module and an infrared device of the app project come back
+        /// from the third-party host each as one device at its own address holding its channels.
+        /// </summary>
+        [Fact]
+        public void ThirdPartyHostGivesBackFloorHeatingAndInfraredWhole()
+        {
+            RenvetoSimpleFloorHeating heating = new RenvetoSimpleFloorHeating { bigType = 8, smallType = 0, subnetID = 1, deviceID = 60, remark = "Heating" };
+            heating.sumFloorHeatings.Add(new BasicRenvetoSimpleFloorHeating { id = 1, remark = "Hall FH" });
+            heating.sumFloorHeatings.Add(new BasicRenvetoSimpleFloorHeating { id = 2, remark = "Bed FH" });
+            RenvetoSimpleIR infrared = new RenvetoSimpleIR { bigType = 3, smallType = 2, subnetID = 1, deviceID = 80, remark = "IR" };
+            infrared.sumIRs.Add(new BasicRenvetoSimpleIR { id = 1, remark = "TV" });
+            int messages;
+            List<RenvetoDevice> back = ThirdPartyRoundTrip(0, out messages, null, null, null, heating, infrared).RoomsList.SelectMany(r => r.DevicesList).ToList();
+            RenvetoSimpleFloorHeating fh = Assert.Single(back.OfType<RenvetoSimpleFloorHeating>());
+            Assert.Equal(new byte[] { 1, 60 }, new[] { fh.subnetID, fh.deviceID });
+            Assert.Equal(new[] { "Hall FH", "Bed FH" }, fh.sumFloorHeatings.Select(c => c.remark));
+            RenvetoSimpleIR ir = Assert.Single(back.OfType<RenvetoSimpleIR>());
+            Assert.Equal(new byte[] { 1, 80 }, new[] { ir.subnetID, ir.deviceID });
+            Assert.Equal("TV", Assert.Single(ir.sumIRs).remark);
+        }
+
         [Fact]
         public void AppGatewayGivesBackTheUploadedProject()
         {
