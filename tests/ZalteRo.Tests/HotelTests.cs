@@ -783,6 +783,36 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Room host with logic, logic page: a logic whose condition is a universal switch, saved
+        /// with the page, comes back with Read together with that switch.
+        /// </summary>
+        [Fact]
+        public void RoomLogicWithASwitchConditionIsReadBackWithTheSwitch()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabLogic");
+                host.bytLogicEnable[3] = 1;
+                host.isSaveLogicEnable = true;
+                HotelModule.HotelLogic logic = new HotelModule.HotelLogic
+                {
+                    LogicID = 4, bytLogicConditionEnable = 1, LogicRemark = "Switch",
+                    bytLogicCondition1Type = 5, bytCondition1Value = new byte[] { 201, 1, 0, 0 }, bytCondition2Value = new byte[4],
+                    bytCondition3Value = new byte[4], bytCondition4Value = new byte[4], bytCondition5Value = new byte[4],
+                    isSaveLogic = true, isSaveRemark = true,
+                };
+                host.myHotelLogic.RemoveAll(l => l.LogicID == 4);
+                host.myHotelLogic.Add(logic);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.myHotelLogic.Clear();
+                host.myUVSetList = new List<HotelModule.UVSet>();
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(5, host.myHotelLogic.Single(l => l.LogicID == 4).bytLogicCondition1Type);
+                Assert.Equal(201, Assert.Single(host.myUVSetList).UvNum);
+            });
+        }
+
+        /// <summary>
         /// Room host with logic: the sleep mode (logic page) and the restore, cycle and balcony
         /// modes (energy page) saved with their pages come back with Read; cycle modes 1 and 3 are
         /// saved (the save checks each reply against its own mode's number, and stops at the first
