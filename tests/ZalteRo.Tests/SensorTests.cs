@@ -577,6 +577,28 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// The minimum lux the wireless sensor holds (its form has no box for it) stays as it was
+        /// when the form has read the sensor and saves a new maximum.
+        /// </summary>
+        [Fact]
+        public void WirelessSensorKeepsItsMinimumLuxWhenItsFormSavesTheMaximum()
+        {
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 0, 90, 0, 20 }, 0x3340, 2, 1, false, true, true, false));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Call(frm, "tmRead_Click");   // the model may have been read before the range was set
+                Field<TextBox>(frm, "txtMax").Text = "80";
+                Call(frm, "txtMax_Leave");
+                Call(frm, "btnSave_Click");
+                frm.Close();
+            }
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[0], 0x3342, 2, 1, false, true, true, false));
+            Assert.Equal(new byte[] { 0, 80, 0, 20 }, CsConst.myReceiveTmp.myRevBuf.Skip(25).Take(4).ToArray());
+        }
+
         [Fact]
         public void WindRainSensorLogicTrueTargetsSavedAndReadFromTheTargetForm()
         {
