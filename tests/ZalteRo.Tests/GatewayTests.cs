@@ -732,6 +732,26 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>A logic of some weekdays clicked, then one of any day: only "any day" is ticked.</summary>
+        [Fact]
+        public void ElectricMeterLogicShowsTheWeekdaysOfTheRowClicked()
+        {
+            OnHubForm("3-4\\Electric meter", 895, 1377, frm =>
+            {
+                TabControl tabs = (TabControl)Member(frm, "tabDigitalElectricMeter");
+                tabs.SelectedTab = (TabPage)Member(frm, "tabLogic");
+                DigitalElectricMeterData meter = (DigitalElectricMeterData)Member(frm, "oDigitalElectricMeter");
+                meter.myLogicCondition[0].bytWeek = 0x51;   // Sunday, Thursday and Saturday
+                meter.myLogicCondition[1].bytWeek = 0;      // any day
+                MethodInfo click = frm.GetType().GetMethod("dgvLogic_CellClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                click.Invoke(frm, new object[] { Member(frm, "dgvLogic"), new DataGridViewCellEventArgs(1, 0) });
+                Assert.True(((CheckBox)Member(frm, "chkb4")).Checked);
+                click.Invoke(frm, new object[] { Member(frm, "dgvLogic"), new DataGridViewCellEventArgs(1, 1) });
+                Assert.Equal(new[] { false, false, false, true },
+                    new[] { "chkb0", "chkb4", "chkb6", "chkb255" }.Select(n => ((CheckBox)Member(frm, n)).Checked));
+            });
+        }
+
         [Fact]
         public void ElectricMeterSavesAnAlarmLogicAndReadsItBack()
         {
