@@ -552,6 +552,48 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// A logic with 7 of its 8 inputs bound takes the 8th (frmGateway opens the dialog with the
+        /// cap of 8 and the count of inputs shown).
+        /// </summary>
+        [Fact]
+        public void AdvancedGatewayBindsTheLastInputALogicTakes()
+        {
+            AdvanceGateway gateway = new AdvanceGateway();
+            gateway.deviceLists.fileNameList = new List<AdvanceGateway.DeviceFileInfo>();
+            gateway.logicLists.fileNameList = new List<AdvanceGateway.DeviceFileInfo>();
+            AdvanceGateway.UIDInfo device = new AdvanceGateway.UIDInfo { module = "", name = "Porch dimmer", objects = new List<AdvanceGateway.UIDObjectInfo>() };
+            device.strUID = "10010330";
+            AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
+            function.sid = "10010330" + "01" + "01" + "0001";
+            device.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-1", type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
+            gateway.deviceLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = device });
+            AdvanceGateway.UIDInfo logic = new AdvanceGateway.UIDInfo { name = "Porch", input = new List<AdvanceGateway.myinput>() };
+            for (int j = 1; j <= 7; j++) logic.input.Add(new AdvanceGateway.myinput { sid = "1001033101010" + j.ToString("X3") });
+            gateway.logicLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = logic });
+
+            using (Timer refusal = new Timer { Interval = 100 })
+            using (FrmBindGatewayDevice bind = new FrmBindGatewayDevice(0, gateway, 0, 0, true, 8, logic.input.Count))
+            {
+                refusal.Tick += (o, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList()) box.Close();
+                };
+                refusal.Start();
+                WithDialog<FrmBindGatewayDevice>(() => bind.ShowDialog(), dialog =>
+                {
+                    AdvGatewaySceneTable table = (AdvGatewaySceneTable)Member(dialog, "myScene");
+                    WaitFor(() => table.dgvTable.RowCount == 1);
+                    table.dgvTable[0, 0].Value = true;
+                    table.dgvTable[table.ValueIndex, 0].Value = "0,0,0,50";
+                    Call(dialog, "btnBind_Click");
+                    Call(dialog, "btnClose_Click");
+                });
+            }
+            Assert.Equal(8, logic.input.Count);
+            Assert.Contains(logic.input, i => i.sid == function.sid);
+        }
+
         [Fact]
         public void PCTimeOfTheAdvancedGatewayAndTheMeterIsSavedAndReadBack()
         {
