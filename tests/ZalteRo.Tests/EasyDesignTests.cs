@@ -409,6 +409,40 @@ namespace ZalteRo.Tests
             Assert.Equal(3, target.Param1);
         }
 
+        /// <summary>
+        /// A key of mode 9 (its second group is slots 50 to 98): a target dropped into the second
+        /// group, its targets not read first, lands on slot 50 and leaves slot 49, the first
+        /// group's last, as it was.
+        /// </summary>
+        [Fact]
+        public void TargetDroppedIntoTheSecondGroupOfAKeyStartsAtSlot50()
+        {
+            using (FrmEasyDesign frm = OpenWithPanel(1, 1, 9))
+            using (Timer group = new Timer { Interval = 100 })
+            {
+                group.Tick += (s, e) =>
+                {
+                    Form chooser = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmChooseKeyTargetType && f.Visible);
+                    if (chooser == null) return;
+                    ((RadioButton)chooser.Controls.Find("rb2", true)[0]).Checked = true;
+                    ((Button)chooser.Controls.Find("btnOK", true)[0]).PerformClick();
+                };
+                group.Start();
+                DataGridView lighting = Field<DataGridView>(frm, "dgvLighting");
+                lighting.ClearSelection();
+                lighting.Rows[2].Selected = true;
+                typeof(FrmEasyDesign).GetMethod("creatTargetInformationToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                DropOnKey(frm, 2, Field<frmCmdTemplates>(frm, "TargetTemplates").myTagetsView.dgvTarget);
+            }
+            RENVETOButton key = new RENVETOButton { ID = 3 };
+            Assert.True(key.readTargetInfo(1, 33, 261, false, 0, 50, ""), "read back");
+            UVCMD.ControlTargets slot50 = key.KeyTargets.Single(t => t.ID == 50);
+            Assert.Equal(0x59, slot50.Type);
+            Assert.Equal(11, slot50.DeviceID);
+            Assert.Equal(3, slot50.Param1);
+            Assert.NotEqual(0x59, key.KeyTargets.Single(t => t.ID == 49).Type);
+        }
+
         [Fact]
         public void CommandTemplateDroppedOnAKeyIsWrittenToThePanel()
         {
