@@ -737,6 +737,9 @@ namespace ZalteRo.Tests
                 Assert.Equal("123456", history[1, 0].Value);
                 Assert.Equal("2026-12-14 9:30", history[2, 0].Value);
                 Assert.Equal("ABCDEF", history[1, 1].Value);
+                read.Invoke(frm, new object[] { Field<Button>(frm, "btnHistory2"), EventArgs.Empty });   // All: every record the device holds
+                Assert.Equal(2, history.RowCount);
+                Assert.Equal("ABCDEF", history[1, 1].Value);
                 AnswerDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick(), "MessageBoxForm");
                 Call(frm, "btnHistory1_Click");
                 Assert.Equal(0, history.RowCount);
