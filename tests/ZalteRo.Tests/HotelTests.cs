@@ -333,6 +333,32 @@ namespace ZalteRo.Tests
             finally { CsConst.MyEditMode = editMode; }
         }
 
+        /// <summary>
+        /// Hotel AC panel, Basic page: a backlight saved as always on (100 on the newer hotel AC
+        /// types, as the always-on radio stores it) is shown on that radio and kept when read.
+        /// </summary>
+        [Fact]
+        public void HotelACPanelBacklightAlwaysOnIsShownAndKept()
+        {
+            HotelACPanel saved = new HotelACPanel { DIndex = 61, DevicestrIP = "" };
+            saved.otherInfo = new OtherInfo { bytBacklightTime = 100, bytBacklight = 40 };
+            Assert.True(saved.UploadHotelPanelInfosToDevice(261, "1-61\\Hotel AC panel", 1));
+            int editMode = CsConst.MyEditMode;
+            CsConst.MyEditMode = 1;
+            try
+            {
+                using (FrmHotelACPanel frm = (FrmHotelACPanel)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-61\\Hotel AC panel", 261, 61))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Call(frm, "tmRead_Click", null, EventArgs.Empty);   // the Basic page read
+                    Assert.True(Member<RadioButton>(frm, "rb3").Checked);
+                    Assert.Equal(100, Member<HotelACPanel>(frm, "oPanel").otherInfo.bytBacklightTime);
+                }
+            }
+            finally { CsConst.MyEditMode = editMode; }
+        }
+
         [Fact]
         public void HotelACPanelBasicSavedIsReadBack()
         {
