@@ -625,6 +625,36 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>Host list: a search stopped and started again with the same button reads the hosts' replies again.</summary>
+        [Fact]
+        public void HotelListSearchStoppedAndStartedAgainFindsTheHost()
+        {
+            CsConst.myOnlines = new List<DevOnLine>();
+            CsConst.myHostLists.Clear();
+            using (FrmHotelList frm = new FrmHotelList())
+            {
+                frm.Show();                                     // starts the search
+                Button stop = Member<Button>(frm, "btnStop");
+                DataGridView grid = Member<DataGridView>(frm, "dgOnline");
+                Call(frm, "btnStop_Click", stop, EventArgs.Empty);   // stopped
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                grid.Rows.Clear();                              // what the first search found is left aside
+                CsConst.myOnlines = new List<DevOnLine>();
+                CsConst.myHostLists.Clear();
+                Call(frm, "btnStop_Click", stop, EventArgs.Empty);   // started again
+                bool found = false;
+                for (DateTime until = DateTime.Now.AddSeconds(10); !found && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    found = grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[1].Value.ToString() == "1" && r.Cells[2].Value.ToString() == "60");
+                }
+                Assert.True(found);
+                frm.Close();
+            }
+            CsConst.myHostLists.Clear();
+            CsConst.myOnlines = new List<DevOnLine>();
+        }
+
         /// <summary>Host list: the mask given for the batch save is saved to every host found and read back from it.</summary>
         [Fact]
         public void HotelListBatchMaskSavedIsReadBack()
