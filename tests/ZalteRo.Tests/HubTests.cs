@@ -479,6 +479,13 @@ namespace ZalteRo.Tests
                 main.ShowOnlineDevices();
                 FrmIRCurrent frm = OpenRow<FrmIRCurrent>(main, 0);
                 Form host = frm.ParentForm;
+                TextBox zero = Field<TextBox>(frm, "txtZero");
+                string limit = zero.Text;
+                zero.Text = "";                                  // the zero limit left empty: calibration can start again
+                Call(frm, "btnStart_Click", null, EventArgs.Empty);
+                Call(frm, "btnZero_Click", null, EventArgs.Empty);
+                Assert.True(Field<Button>(frm, "btnStart").Enabled);
+                zero.Text = limit;
                 Call(frm, "btnStart_Click", null, EventArgs.Empty);
                 Call(frm, "btnZero_Click", null, EventArgs.Empty);
                 Assert.Contains("Current without load:3", Field<TextBoxBase>(frm, "txtResult").Text);
