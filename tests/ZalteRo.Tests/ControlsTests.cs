@@ -229,6 +229,34 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// The four-inch panel 1-53 with a standby and a screen saver time on its basic page: times
+        /// above 255 seconds typed there are saved and read back (the panel keeps two bytes).
+        /// </summary>
+        [Fact]
+        public void TouchPanelStandbyAndScreenTimesAbove255AreReadBack()
+        {
+            bus.HoldOn(Sub, AllPages, 0x2F00, 0, 0, 1, 5, 5, 14, 15, 0x10, 0x11);
+            try
+            {
+                using (FrmFourInchPanel frm = OpenAllPagesPanel())
+                {
+                    ShowPage(frm, "tabRS232");
+                    ShowPage(frm, "tabBasic");
+                    UserBasicControl basic = AllControls(frm).OfType<UserBasicControl>().Single();
+                    Find<TextBox>(basic, "txtStandby").Text = "300";
+                    Find<TextBox>(basic, "txtScreen").Text = "1200";
+                    Assert.True(frm.SaveToDevice());
+                }
+                using (FrmFourInchPanel frm = OpenAllPagesPanel())
+                {
+                    CommonBasicInfo read = PanelModel(frm).myCommonBasicInfo;
+                    Assert.Equal(new[] { 300, 1200 }, new[] { read.StandbyTime, read.ScreenTime });
+                }
+            }
+            finally { bus.HoldOn(Sub, AllPages, 0x2F00, 0, 0, 1, 3, 5, 14, 15); }
+        }
+
         [Fact]
         public void TouchPanelButtonsEnabledStayOnTheirPageAndAreReadBack()
         {
