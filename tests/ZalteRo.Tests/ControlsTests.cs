@@ -327,6 +327,34 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// The relay's standby backlight set to one step (10 percent) and saved comes back as one
+        /// step, not as ten.
+        /// </summary>
+        [Fact]
+        public void RelayPanelStandbyBacklightOfTenPercentIsReadBackAsTenPercent()
+        {
+            CsConst.MyEditMode = 1;
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = 1, bytDev = 51, DeviceType = 400, intDIndex = 51, strIP = "" } };
+            CsConst.myRelays = new List<Relay>();
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-51\\Relay", 400, 51))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Find<RadioButton>(frm, "rb4").Checked = true;
+                Find<HScrollBar>(frm, "sb3").Value = 1;
+                Find<Button>(frm, "btnSave").PerformClick();
+            }
+
+            CsConst.myRelays = new List<Relay>();
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-51\\Relay", 400, 51))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(1, Find<HScrollBar>(frm, "sb3").Value);
+            }
+        }
+
+        /// <summary>
         /// The button panel 1-52 (type 252, three keys) as the dispatcher opens it: FrmPanelKeys
         /// with one UserKeyControl per key, after the form's read on a fresh model.
         /// </summary>
