@@ -869,6 +869,29 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Room host with logic, logic page: a logic whose first condition is a mode, shown after
+        /// one whose first condition is a date, shows its own mode.
+        /// </summary>
+        [Fact]
+        public void RoomLogicShownAfterAnotherShowsItsOwnCondition()
+        {
+            OnRoomHost(63, 3524, (frm, host, page) =>
+            {
+                page("tabLogic");
+                Func<byte, byte, byte[], HotelModule.HotelLogic> logic = (id, type, data) => new HotelModule.HotelLogic
+                {
+                    LogicID = id, bytLogicConditionEnable = 1, bytLogicCondition1Type = type, bytCondition1Value = data,
+                    bytCondition2Value = new byte[4], bytCondition3Value = new byte[4], bytCondition4Value = new byte[4], bytCondition5Value = new byte[4],
+                };
+                Call(frm, "showLogicCondition", logic(1, 1, new byte[] { 12, 15, 4, 20 }));
+                Call(frm, "showLogicCondition", logic(2, 3, new byte[] { 3, 0, 0, 0 }));
+                UserHotelLogic condition = Member<UserHotelLogic>(frm, "UserHotelLogic1");
+                Assert.Equal(3, Member<ComboBox>(condition, "cbMode").SelectedIndex);
+                Assert.Equal(new byte[] { 3, 0, 0, 0 }, condition.arayData);
+            });
+        }
+
+        /// <summary>
         /// Room host with logic: the sleep mode (logic page) and the restore, cycle and balcony
         /// modes (energy page) saved with their pages come back with Read; cycle modes 1 and 3 are
         /// saved (the save checks each reply against its own mode's number, and stops at the first
