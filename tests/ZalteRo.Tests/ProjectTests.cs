@@ -726,6 +726,30 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void RowRenamedInTheWizardAfterAPasteOfNothingIsSaved()
+        {
+            string name = MakeProject(Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Lamp", "")))));
+            FrmProjectDetail page = OpenPage();
+            try
+            {
+                FrmNewProject wizard = OpenWizard(page);
+                ChooseRoom(wizard, "Zone A", "Floor 1", "Room 101");
+                UserProjectTable table = wizard.UserProjectTableTmp;
+                Clipboard.Clear();
+                Call(table, "improtFromToolStripMenuItem_Click", null, EventArgs.Empty);
+                DataGridView dgv = table.dgvTable;
+                dgv.ClearSelection();
+                dgv.Rows[0].Selected = true;
+                dgv[table.NameIndex, 0].Value = "Hall lamp";
+                CloseWizard(wizard);
+
+                SaveAndReopen(name);
+                Assert.Equal(new[] { "Hall lamp" }, CsConst.myZoneList[0].FloorList[0].RoomList[0].myDeviceList.Select(d => d.strName));
+            }
+            finally { ClosePage(page); Remove(ProjectRoot + name); }
+        }
+
+        [Fact]
         public void DeviceChosenForARowGivesItsTypeToTheRow()
         {
             DeviceForProject placed = Device("Dimmer 1", "");
