@@ -254,6 +254,26 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// A logic block's humidity range is kept as set: 30 to 70 %RH go into the block's
+        /// parameters 6 and 7.
+        /// </summary>
+        [Fact]
+        public void OutdoorSensorLogicHumidityRangeKeptAsSet()
+        {
+            using (Form frm = OpenOnTab("2-3\\Outdoor", 330, 203, "tabPage4"))
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgvLogic");
+                dgv.CurrentCell = dgv[0, 1];
+                frm.GetType().GetMethod("dgvLogic_CellClick", Any).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(0, 1) });
+                Field<NumericUpDown>(frm, "numHumidity1").Value = 30;
+                Field<NumericUpDown>(frm, "numHumidity2").Value = 70;
+                SensorLogic logic = CsConst.myOutdoorSensors.Find(x => x.DIndex == 203).logic[1];
+                Assert.Equal(new byte[] { 30, 70 }, new[] { logic.Paramters[6], logic.Paramters[7] });
+                frm.Close();
+            }
+        }
+
+        /// <summary>
         /// The dry contact and the tamper input keep their own levels when read back: Mono raises
         /// the alarm grid's cell-change handler for the rows it fills, which must not copy them.
         /// </summary>
