@@ -395,6 +395,26 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>The All filter box of a filter row, ticked and cleared again, reads back cleared.</summary>
+        [Fact]
+        public void SixPortGatewayAllFilterClearedReadsBackCleared()
+        {
+            OnHubForm("3-2\\Six-port gateway", 4500, 1304, frm =>
+            {
+                ((TabControl)Member(frm, "tabSixPortGateway")).SelectedTab = (TabPage)Member(frm, "tabFilterSetting");
+                for (int i = 0; i < 20; i++) Application.DoEvents();
+                DataGridView filters = (DataGridView)Member(frm, "dgvFilterSetting");
+                filters.ClearSelection();
+                filters[3, 2].Value = true;
+                Assert.Equal("255", filters[1, 2].Value.ToString());
+                filters[3, 2].Value = false;
+                Call(frm, "btnSave1_Click");
+
+                Call(frm, "btnRef1_Click");
+                Assert.False((bool)filters[3, 2].Value);
+            });
+        }
+
         [Fact]
         public void AdvancedGatewaySavesItsWirelessSettingsAndReadsThemBack()
         {
