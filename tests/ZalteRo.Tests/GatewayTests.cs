@@ -165,6 +165,35 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void AdvancedGatewayConfigSentKeepsTheDevicesNotEditedSince()
+        {
+            string folder = Path.Combine(Application.StartupPath, "uidFileList");
+            Directory.CreateDirectory(folder);
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1304))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1304);
+                RunGatewayRequest(0, 3, 1, 960, 1, 1304);
+                // Two devices added and uploaded one after the other.
+                foreach (string dev in new[] { "12", "13" })
+                {
+                    using (FrmAddDeviceForAdvGateway add = new FrmAddDeviceForAdvGateway(gateway))
+                    {
+                        ((TextBox)Member(add, "txtMSub")).Text = "1";
+                        ((TextBox)Member(add, "txtMDev")).Text = dev;
+                        ((TextBox)Member(add, "txtMName")).Text = "Relay " + dev;
+                        Call(add, "btnManual_Click");
+                        Call(add, "btnSure_Click");
+                    }
+                    RunGatewayRequest(1, 3, 1, 960, 1, 1304);
+                }
+                // The gateway's address map sent with the second upload still holds the first device.
+                string config = File.ReadAllText(Path.Combine(folder, "buspro_config.sys"));
+                Assert.Contains(":1001010C=010C", config);
+                Assert.Contains(":1001010D=010D", config);
+            }
+        }
+
+        [Fact]
         public void ModbusModuleSavesAnACAddressAndReadsItBack()
         {
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-6\\Modbus module", 1076, 1306))
@@ -513,6 +542,30 @@ namespace ZalteRo.Tests
                 RunGatewayRequest(0, 3, 1, 960, 4, 1351);
                 AdvanceGateway.UIDInfo logic = gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 9).myUIDInfo;
                 Assert.Equal(new[] { "18:30:00" }, logic.time);
+            }
+        }
+
+        [Fact]
+        public void AdvancedGatewayLogicTriggerTickedIsReadBack()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "uidFileList"));
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-1\\Advanced gateway", 960, 1352))
+            {
+                AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1352);
+                RunGatewayRequest(0, 3, 1, 960, 4, 1352);
+                WithDialog<frmAddNewSceneForAdvGateway>(() => Call(frm, "button1_Click_1"), dialog =>
+                {
+                    ((NumericUpDown)Member(dialog, "numID")).Value = 13;
+                    ((TextBox)Member(dialog, "txtName")).Text = "Doorbell";
+                    Call(dialog, "btnOK_Click");
+                });
+                // The box ticked stores trigger false for the new logic.
+                ((CheckBox)Member(frm, "chbTriggle")).Checked = true;
+                RunGatewayRequest(1, 3, 1, 960, 4, 1352);
+
+                gateway.logicLists.fileNameList.Clear();
+                RunGatewayRequest(0, 3, 1, 960, 4, 1352);
+                Assert.False(gateway.logicLists.fileNameList.Single(p => p.myUIDInfo.intLogicID == 13).myUIDInfo.param.trigger);
             }
         }
 
