@@ -93,6 +93,31 @@ namespace ZalteRo.Tests
             }
         }
 
+        [Fact]
+        public void TouchPanelRS232BaudRateSavedIsReadBack()
+        {
+            SeedPanel();
+            // This RS232 page also has the mode item (0x01, its baud rate).
+            bus.HoldOn(Sub, Dev, 0x2F00, 20, 1, 1, 2, 0x00, 0x01);
+            CsConst.myOnlines = new List<DevOnLine> { new DevOnLine { bytSub = Sub, bytDev = Dev, DeviceType = 943, intDIndex = 50, strIP = "" } };
+            CommonConfig edited = new CommonConfig { DevicestrIP = "" };
+            CommonRS232 page = new CommonRS232 { ID = 1, bytLargeType = 20, byteSmalType = 1 };
+            page.Rs232mode.Baudrate = 9600;
+            page.isSaveRs232mode = true;
+            edited.myCommonRS232.Add(page);
+            using (FrmFourInchPanel frmSave = new FrmFourInchPanel(edited, "1-50\\Panel", 50, 943))
+            {
+                Assert.True(frmSave.SaveToDevice());
+            }
+
+            using (FrmFourInchPanel frmRead = (FrmFourInchPanel)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-50\\Panel", 943, 50))
+            {
+                frmRead.CreateControl();
+                Assert.True(frmRead.ReadFromDevice());
+                Assert.Equal(9600, PanelModel(frmRead).myCommonRS232.Single(p => p.ID == 1).Rs232mode.Baudrate);
+            }
+        }
+
         const byte AllPages = 53;
 
         /// <summary>
