@@ -446,6 +446,29 @@ namespace ZalteRo.Tests
             finally { ClosePage(frm); Remove(ProjectRoot + name); }
         }
 
+        [Fact]
+        public void ShownZoneDeletedOnThePageTakesItsFloorsAndTableAlong()
+        {
+            string name = MakeProject(
+                Zone("Zone A", Floor("Floor 1", Room("Room 101", Device("Lamp", "Dimmer")))),
+                Zone("Zone B", Floor("Floor 2")));
+            FrmProjectDetail frm = OpenPage();
+            try
+            {
+                Click(ZoneItem(frm, "Zone A"));
+                UserFloor floor = FloorOf(frm, "Floor 1");
+                Click(floor.FloorTmp);
+                Click(RoomOf(floor, "Room 101"));
+                Assert.Equal(new[] { "Lamp" }, Names(frm.UserProjectTableTmp));
+                Call(Get(frm, "ZoneTmp"), "deleteSelectedZoneToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Empty(frm.pnlFloor2.Controls.OfType<UserFloor>());
+                Assert.Empty(Names(frm.UserProjectTableTmp));
+                Click(ZoneItem(frm, "Zone B"));
+                Assert.NotNull(FloorOf(frm, "Floor 2"));
+            }
+            finally { ClosePage(frm); Remove(ProjectRoot + name); }
+        }
+
         /// <summary>
         /// A room and a floor before the shown room deleted on the page: a rename in the table goes
         /// to the shown room's device; the shown room deleted: its table goes with it.
