@@ -768,6 +768,24 @@ namespace ZalteRo.Tests
             }
         }
     
+        [Fact]
+        public void DmxLogicGroupAddedKeepsItsFourEntriesApart()
+        {
+            DMX dmx = NewDmx(4021);
+            for (int i = 0; i < dmx.MyRead2UpFlags.Length; i++) dmx.MyRead2UpFlags[i] = true;
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-40\\DMX", 10, 4021))
+            {
+                Call(frm, "frmDMX_Load");
+                frm.GetType().GetMethod("toolStripButtonLogicLight_Click", Any).Invoke(frm, new object[] { new ToolStripButton { Tag = "2" }, EventArgs.Empty });
+                DataGridView groups = Field<DataGridView>(frm, "dgvLogicLight"), entries = Field<DataGridView>(frm, "dgvLogicLightInfo");
+                groups.CurrentCell = groups[0, groups.RowCount - 1];
+                frm.GetType().GetMethod("dgvLogicLight_CellClick", Any).Invoke(frm, new object[] { groups, new DataGridViewCellEventArgs(0, groups.RowCount - 1) });
+                entries.CurrentCell = entries[1, 0];
+                entries[1, 0].Value = "50";
+            }
+            Assert.Equal(new byte[] { 50, 0, 0, 0 }, dmx.LogicLights.Last().logicLightInfo.Select(p => p.Param1).ToArray());
+        }
+
         /// <summary>
         /// Showing a zone's scenes (and a scene's levels) fills the grids row by row; neither the
         /// rows' texts nor the model may be changed by it (Mono raises the cell-change handlers for
