@@ -142,6 +142,18 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void WindAdjustmentOfWholeUnitsSentInHundredths()
+        {
+            using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-2\\Wind", 331, 202))
+            {
+                Field<TextBox>(frm, "txtWindTest").Text = "3";   // no decimal separator: 3 m/s
+                Call(frm, "btnAdjustWind_Click");
+            }
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[0], 0x16B3, 2, 2, false, true, true, false));
+            Assert.Equal(300, CsConst.myReceiveTmp.myRevBuf[25] * 256 + CsConst.myReceiveTmp.myRevBuf[26]);
+        }
+
+        [Fact]
         public void WirelessSensorSleepModeSavedAndReadFromItsForm()
         {
             using (Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("2-1\\Motion", 1501, 201))
