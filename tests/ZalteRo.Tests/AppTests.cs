@@ -297,6 +297,62 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// A dimmer bound to the first of two scenes, its Data edited there, then the second scene
+        /// clicked: the question about the unsaved scene is answered OK, and the cloud then holds
+        /// the first scene's new Data.
+        /// </summary>
+        [Fact]
+        public void CloudSceneEditedIsSavedWhenAnotherSceneIsChosen()
+        {
+            ElriTia.CloudInfo info = LoggedIn();
+            int zone = NewHome(info);
+            int region = info.myZoneInfo[zone].RegionID;
+            ElriTia.Devices device = new ElriTia.Devices { Device = new ElriTia.Device { DeviceName = "Lamp", DeviceType = ElriTia.DeviceType.LightDimming.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true } };
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strUploadDeviceUrl"), device, info));
+            foreach (string name in new[] { "Evening", "Morning" })
+                Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strAddSceneURL"), JsonConvert.SerializeObject(new ElriTia.Scenes { RegionID = region, SceneMark = name }), true, info));
+            FrmRENVETOClound cloud = OpenCloud(info, zone, "tabPage3");
+            try
+            {
+                DataGridView scenes = (DataGridView)Member(cloud, "dgvScene");
+                Assert.Equal(new[] { "Evening", "Morning" }, Names(scenes));
+                Answer<FrmAddBindDevice>(add =>
+                {
+                    DataGridView rows = ((UserTable)Member(add, "table")).dgvTable;
+                    rows[0, 0].Value = true;
+                    Call(add, "btnBind_Click", null, EventArgs.Empty);
+                    Call(add, "btnModifyScene_Click", null, EventArgs.Empty);
+                });
+                Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
+                DataGridView objects = ((UserTable)Member(cloud, "table")).dgvTable;
+                objects[7, 0].Value = "60";
+
+                // The question answered OK from its own message loop; no question leaves no answerer behind.
+                closer.Change(Timeout.Infinite, Timeout.Infinite);
+                bool asked = false;
+                using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    answer.Tick += (o, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                        if (box == null) return;
+                        answer.Stop();
+                        asked = true;
+                        box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick();
+                    };
+                    answer.Start();
+                    scenes.CurrentCell = scenes[0, 1];
+                    Call(cloud, "dgvScene_CellClick", scenes, new DataGridViewCellEventArgs(0, 1));
+                }
+                closer.Change(200, 200);
+                Assert.True(asked);
+            }
+            finally { cloud.Close(); cloud.Dispose(); }
+            Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strGetCurrentSceneInfoURL"), info, false, false, false, true, false, zone, 0));
+            Assert.Equal("60", Assert.Single(info.myZoneInfo[zone].mySceneList[0].myObjectList).DataString);
+        }
+
+        /// <summary>
         /// The add-device dialog on a home holding a dimmer and an RGB light: each row gets its
         /// own Data typed in, both are ticked and bound; the scene read back from the cloud holds
         /// each device with its own Data (the dimmer's level, the RGB light's level and colour).
