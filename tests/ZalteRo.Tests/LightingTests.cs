@@ -724,6 +724,23 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void RollerCurtainOffLimitBegunFirstKeepsOpenUntilConfirmed()
+        {
+            using (FrmRollerCuatain frm = (FrmRollerCuatain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5006))
+            {
+                Call(frm, "FrmRollerCuatain_Load");
+                AnsweringMessageBoxes(() =>
+                {
+                    Call(frm, "btnStart_Click");
+                    Call(frm, "btnOff_Click");   // the off limit begun first
+                    Assert.False(Field<Button>(frm, "btnOpen").Enabled);
+                    Call(frm, "btnSOff_Click");
+                    Assert.True(Field<Button>(frm, "btnOpen").Enabled);
+                });
+            }
+        }
+
+        [Fact]
         public void RollerCurtainMomentaryJogSent()
         {
             using (FrmRollerCuatain frm = (FrmRollerCuatain)RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-50\\Roller curtain", 704, 5005))
