@@ -4,7 +4,7 @@ namespace ZalteRo
 {
     public partial class frmGateway
     {
-#if DUPLICATE_OF_FRMGATEWAY_CS // these fields and Dispose are declared in frmGateway.cs and frmGateway.3.cs
+#if DUPLICATE_OF_FRMGATEWAY_CS // these fields and Dispose are declared in frmGateway.cs and frmGateway.LogicItems.cs
         /// <summary>
         /// 设计器变量
         /// </summary>
