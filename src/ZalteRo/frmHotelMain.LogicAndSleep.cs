@@ -672,8 +672,8 @@ namespace ZalteRo
 				}
 			}
 			catch { }
-			// Always cleared here, even when the early return above ran during loading. A caller
-			// in read mode therefore leaves read mode after this handler.
+			// Cleared once the handler has run outside loading; the early return above leaves a
+			// caller's read mode as it is.
 			bIsReading = false;
 		}
 		private void txtSleepDelay_Leave(object sender, EventArgs e)
