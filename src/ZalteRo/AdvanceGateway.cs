@@ -1608,9 +1608,9 @@ namespace ZalteRo
                                         fs.Write(MyInfoAsJson1, 0, MyInfoAsJson1.Length);
 
                                         fs.Close();
-                                        //修改本地Buspro_config.sys   
                                     }
                                     {
+                                        //修改本地Buspro_config.sys   
                                         String name = itemInfo.myUIDInfo.strUID;
                                         String name1 = rootPath + "buspro_config.sys";
                                         if (File.Exists(name1))
