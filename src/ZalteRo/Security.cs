@@ -2230,13 +2230,14 @@ namespace ZalteRo
 
                                         // num2 is the zero-based vacation. num3 picks the list, 0
                                         // or 1; a backup reads both. num4..num5 is the command
-                                        // range.
+                                        // range; a backup reads commands 1..32 and leaves num4 as
+                                        // it is for page 9.
                                         if (CsConst.isBackUp || k == num2 + 1)
                                         {
                                             if (CsConst.isBackUp || num3 == 0)
-                                                if (!sTmp.ReadVacationCommands(temRemark, temoldmark, sTmp.AreaID, Convert.ToByte(k), 0, (byte)num4, (byte)num5, intDeviceType)) return;
+                                                if (!sTmp.ReadVacationCommands(temRemark, temoldmark, sTmp.AreaID, Convert.ToByte(k), 0, (byte)(CsConst.isBackUp ? 1 : num4), (byte)(CsConst.isBackUp ? 32 : num5), intDeviceType)) return;
                                             if (CsConst.isBackUp || num3 == 1)
-                                                if (!sTmp.ReadVacationCommands(temRemark, temoldmark, sTmp.AreaID, Convert.ToByte(k), 1, (byte)num4, (byte)num5, intDeviceType)) return;
+                                                if (!sTmp.ReadVacationCommands(temRemark, temoldmark, sTmp.AreaID, Convert.ToByte(k), 1, (byte)(CsConst.isBackUp ? 1 : num4), (byte)(CsConst.isBackUp ? 32 : num5), intDeviceType)) return;
                                         }
                                     }
 

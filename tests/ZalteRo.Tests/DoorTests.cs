@@ -367,6 +367,13 @@ namespace ZalteRo.Tests
                 Run(0, 43, 922, 5, 0, 1, 0, 2, 2, 0);
                 Assert.Equal(1, sec.MyArea[0].myVacationSettingTargets[1].VacationWarns1[0].Param2);
             }
+            // A backup (every page, as ReadDefaultInfo reads one) keeps the vacations' commands too.
+            CsConst.isBackUp = true;
+            CsConst.MyUpload2Down = 0;
+            CsConst.MyUPload2DownLists = new List<byte[]> { new byte[] { 1, 43, 922 / 256, 922 % 256, 0, 0, 43 } };
+            try { using (FrmDownloadShow frm = new FrmDownloadShow()) frm.ShowDialog(); }   // shown: its worker lets the read go past the first area
+            finally { CsConst.isBackUp = false; }
+            Assert.Contains(sec.MyArea[0].myVacationSettingTargets[1].VacationWarns1, t => t.ID == 2 && t.DeviceID == 11);
         }
 
         [Fact]
