@@ -2428,9 +2428,9 @@ namespace ZalteRo
                                             // Targets are cleared even for an existing group, so
                                             // each read replaces the list instead of adding to it.
                                             sTmp.MyAdvcancedParametersTargets[k - 1].ArmingWarns = new List<UVCMD.ControlTargets>();//在else外保险
-                                            // num3..num4 is the target range, even during a
-                                            // backup; page 9 does not force it to 1..32.
-                                            for (byte t = (byte)num3; t <= num4; t++)//defences
+                                            // num3..num4 is the target range; a backup reads
+                                            // targets 1..32, whatever the pages before left there.
+                                            for (byte t = (byte)(CsConst.isBackUp ? 1 : num3); t <= (CsConst.isBackUp ? 32 : num4); t++)//defences
                                             {
                                                 byte[] bufTemp = new byte[3];
                                                 bufTemp[0] = sTmp.AreaID;

@@ -374,6 +374,7 @@ namespace ZalteRo.Tests
             try { using (FrmDownloadShow frm = new FrmDownloadShow()) frm.ShowDialog(); }   // shown: its worker lets the read go past the first area
             finally { CsConst.isBackUp = false; }
             Assert.Contains(sec.MyArea[0].myVacationSettingTargets[1].VacationWarns1, t => t.ID == 2 && t.DeviceID == 11);
+            Assert.Contains(sec.MyArea[0].MyAdvcancedParametersTargets[0].ArmingWarns, t => t.ID == 1);
         }
 
         [Fact]
