@@ -236,10 +236,10 @@ namespace ZalteRo
 
                         if (i <= 10)
                         {
-                            // Icons 0 to 10 of group 8 are placed from Icon_6 at 6496 bytes each.
+                            // Icons 0 to 10 of group 8 are placed from Icon_7 at 6496 bytes each.
                             // The rest use Icon_7 + 1300 * i, with i counted from 0, so the first
                             // of them (i = 11) lands at Icon_7 + 14300.
-                            iAdd = Icon_6 + 6496 * i;
+                            iAdd = Icon_7 + 6496 * i;
                         }
                         else
                         {

@@ -826,6 +826,53 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
+        public void ColourDLPIconPickedInGroupEightLeavesTheIconsOfGroupSeven()
+        {
+            CsConst.myPanels = new List<Panel>();   // found on the hub: the editor makes its model
+            // The default pictures of icon groups 7 (19) and 8 (14) beside the program, blank where none ship.
+            List<string> made = new List<string>();
+            foreach (int[] group in new[] { new[] { 7, 19 }, new[] { 8, 14 } })
+                for (int i = 0; i < group[1]; i++)
+                {
+                    string fz = System.IO.Path.Combine(Application.StartupPath, "Icon", "FZ", group[0].ToString(), i + ".png");
+                    if (System.IO.File.Exists(fz)) continue;
+                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fz));
+                    using (System.Drawing.Bitmap blank = new System.Drawing.Bitmap(56, 58)) blank.Save(fz, System.Drawing.Imaging.ImageFormat.Png);
+                    made.Add(fz);
+                }
+            // The pictures the user picks: a small icon (27*23) for group 7's icon 15, a large one (56*58) for group 8's icon 1.
+            string small = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fz-small-" + Guid.NewGuid().ToString("N") + ".png");
+            string large = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fz-large-" + Guid.NewGuid().ToString("N") + ".png");
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(27, 23)) image.Save(small, System.Drawing.Imaging.ImageFormat.Png);
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(56, 58)) image.Save(large, System.Drawing.Imaging.ImageFormat.Png);
+            made.Add(small);
+            made.Add(large);
+            try
+            {
+                using (FrmEditPanlePicture frm = OpenPictureEditor(36, 276, "Colour DLP"))
+                {
+                    Field<TabControl>(frm, "tabFz").SelectedIndex = 1;
+                    Application.DoEvents();
+                    ComboBox groups = Field<ComboBox>(frm, "cbFzIcon");
+                    DataGridView icons = Field<DataGridView>(frm, "dgvIcon");
+                    MethodInfo pick = typeof(FrmEditPanlePicture).GetMethod("dgvIcon_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                    // Group 7's row 15 and then group 8's row 1 double-clicked and their pictures chosen.
+                    groups.SelectedIndex = 7;
+                    using (AnswerDialogs(small))
+                        pick.Invoke(frm, new object[] { icons, new DataGridViewCellMouseEventArgs(3, 14, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+                    groups.SelectedIndex = 8;
+                    using (AnswerDialogs(large))
+                        pick.Invoke(frm, new object[] { icons, new DataGridViewCellMouseEventArgs(3, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+                    // Group 7 shown again: its icon 15 is still the small picture.
+                    groups.SelectedIndex = 7;
+                    Assert.Equal(19, icons.RowCount);
+                    Assert.Equal(new System.Drawing.Size(27, 23), ((System.Drawing.Image)icons[3, 14].Value).Size);
+                }
+            }
+            finally { made.ForEach(System.IO.File.Delete); }
+        }
+
+        [Fact]
         public void EnviroMenuPictureOfTheScreenSizeIsTakenByItsDoubleClick()
         {
             CsConst.myEnviroPanels = new List<EnviroPanel>();
