@@ -237,13 +237,13 @@ namespace ZalteRo
                         if (i <= 10)
                         {
                             // Icons 0 to 10 of group 8 are placed from Icon_7 at 6496 bytes each.
-                            // The rest use Icon_7 + 1300 * i, with i counted from 0, so the first
-                            // of them (i = 11) lands at Icon_7 + 14300.
+                            // The rest take the three 1300-byte slots from Icon_8, counted from
+                            // i = 11, so the first of them lands at Icon_8.
                             iAdd = Icon_7 + 6496 * i;
                         }
                         else
                         {
-                            iAdd = Icon_7 + 1300 * i;
+                            iAdd = Icon_8 + 1300 * (i - 11);
                         }
                         if (SelectedPanel.myIconInfo != null)
                         {
