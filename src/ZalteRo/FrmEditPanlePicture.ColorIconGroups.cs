@@ -333,10 +333,9 @@ namespace ZalteRo
                         else
                         {
                             strText = "31*26";
-                            // Icons 11 and 12 switch to 31*26, but their offset still multiplies
-                            // by the loop index i. That means icon 11 lands at Icon_12 + 17732,
-                            // not at Icon_12.
-                            iAdd = Icon_12 + 1612 * i;
+                            // Icons 11 and 12 switch to 31*26 and take the two 1612-byte slots
+                            // from Icon_12, counted from i = 11, so icon 11 lands at Icon_12.
+                            iAdd = Icon_12 + 1612 * (i - 11);
                         }
                         strPath = System.Windows.Forms.Application.StartupPath + "\\Icon\\FZ\\" + cbFzIcon.SelectedIndex.ToString() + "\\" + i.ToString() + ".png";
                         System.IO.FileStream fs = new System.IO.FileStream(strPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
