@@ -122,9 +122,8 @@ namespace ZalteRo
                 byte[] bytChnSwitchDelay = new byte[intSceneNum];
                 byte i2 = 0;
                 byte[] bufTemp2;
-                // The loop asks for parts 0 to 3. Part 0 is requested but its result is discarded,
-                // and case 4 is never reached, so bytChnLoadType stays all zero as allocated.
-                for (; i2 < 4; i2++)
+                // The loop asks for parts 0 to 4. Part 0 is requested but its result is discarded.
+                for (; i2 < 5; i2++)
                 {
                     bufTemp2 = null;
                     // The read fills bufTemp2 by reference; the case below then uses that array,

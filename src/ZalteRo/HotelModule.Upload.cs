@@ -98,7 +98,7 @@ namespace ZalteRo
                     }
                 }
 
-                for (byte num = 0; num < 4; num++)
+                for (byte num = 0; num < 5; num++)
                 {
                     switch (num)
                     {

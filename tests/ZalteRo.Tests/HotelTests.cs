@@ -39,8 +39,8 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// Room host, lighting page: the channels saved with the form's Save button come back into
-        /// the channel grid with its Read button, each in its own row, and filling the grid changes
-        /// no channel (nor sends anything to the device).
+        /// the channel grid with its Read button, each in its own row (and into the model with their
+        /// load types), and filling the grid changes no channel (nor sends anything to the device).
         /// </summary>
         [Fact]
         public void RoomChannelsSavedAreReadBackIntoTheGrid()
@@ -58,7 +58,7 @@ namespace ZalteRo.Tests
                     Application.DoEvents();
                     host.ChnList = Enumerable.Range(1, 48).Select(i => new HotelModule.Channel
                     {
-                        ID = i, Remark = "Lamp " + i, isSaveRemark = true,
+                        ID = i, Remark = "Lamp " + i, isSaveRemark = true, LoadType = 1 + i % 3,
                         MinValue = i, MaxValue = 50 + i, MaxLevel = 40 + i, PowerOnDelay = i + 2, ProtectDealy = (byte)(i % 60),
                     }).ToList();
                     Call(frm, "btnUpload_Click", null, EventArgs.Empty);
@@ -74,6 +74,7 @@ namespace ZalteRo.Tests
                                      new[] { 0, 1, 3, 4, 5, 6, 7 }.Select(c => grid[c, r].Value.ToString()));
                         Assert.Equal("Lamp " + i, host.ChnList[r].Remark);
                         Assert.Equal(i, host.ChnList[r].MinValue);
+                        Assert.Equal(1 + i % 3, host.ChnList[r].LoadType);
                     }
                 }
                 finally { CsConst.MyEditMode = editMode; }
