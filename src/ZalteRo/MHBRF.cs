@@ -1188,7 +1188,7 @@ namespace ZalteRo
                     // remark.
                     if (myLo.Enable == 1)
                     {
-                        if (CsConst.mySends.AddBufToSndList(null, 0x2020, bytSubID, bytDevID, false, true, true, ((CsConst.minAllWirelessDeviceType).Contains(wdDeviceType)), DevicestrIP))
+                        if (CsConst.mySends.AddBufToSndList(arayBuf, 0x2020, bytSubID, bytDevID, false, true, true, ((CsConst.minAllWirelessDeviceType).Contains(wdDeviceType)), DevicestrIP))
                         {
                             byte[] arayBuf2 = new Byte[20];
                             for (int j = 0; j < 20; j++)

@@ -471,10 +471,13 @@ namespace ZalteRo.Tests
                 cards.Rows.Clear();
                 AnswerDialog<FrmInputCardNum>(dialog => { Field<TextBox>(dialog, "txtInput").Text = "12AB34"; Call(dialog, "btnOK_Click"); });
                 Call(frm, "btnCard2_Click");
+                bus.HoldOn(1, 45, 0x2020, 1, 0, (byte)'G', (byte)'u', (byte)'e', (byte)'s', (byte)'t');    // remarks of cards 1 and 2
+                bus.HoldOn(1, 45, 0x2020, 2, 0, (byte)'S', (byte)'t', (byte)'a', (byte)'f', (byte)'f');
                 cards.Rows.Clear();
                 Call(frm, "btnCard1_Click");
                 Assert.Equal(1, cards.RowCount);
                 Assert.Equal("12AB34", cards[2, 0].Value);
+                Assert.Equal("Guest", cards[3, 0].Value);
             }
         }
     
