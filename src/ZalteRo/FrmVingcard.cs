@@ -100,13 +100,13 @@ namespace ZalteRo
         {
             try
             {
-                // While isDealing is true, the Leave, CheckedChanged and grid handlers do not
-                // write back into myVingcard as the controls are filled.
-                this.isDealing = true;
                 if (this.myVingcard == null)
                     return;
                 if (this.myVingcard.PanelKey == null)
                     return;
+                // While isDealing is true, the Leave, CheckedChanged and grid handlers do not
+                // write back into myVingcard as the controls are filled.
+                this.isDealing = true;
                 setAllVisible(false);
                 dgvKey.Rows.Clear();
                 for (int i = 0; i < myVingcard.PanelKey.Count; i++)
