@@ -713,7 +713,7 @@ namespace ZalteRo
                     myHotelModule.FanList[iRowIndex - 11].Enable = bIsEnable;
                     if (dgCurtain.Rows.Count > 0)
                     {
-                        dgCurtain.Rows[iRowIndex - 6].Cells[1].Value = bIsEnable.ToString();
+                        dgCurtain.Rows[iRowIndex - 5].Cells[1].Value = bIsEnable.ToString();
                     }
                 }
 
