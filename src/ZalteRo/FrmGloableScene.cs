@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 
@@ -211,6 +212,7 @@ namespace ZalteRo
             {
                 FileStream myFileStream = new FileStream(FileFullName, FileMode.Open);
                 BinaryFormatter myBinaryFormatter = new BinaryFormatter();
+                myBinaryFormatter.Binder = new GloableSceneBinder();
 
                 CsConst.myGloableScene = myBinaryFormatter.Deserialize(myFileStream) as List<GloableScen>;
                 myFileStream.Close();
@@ -249,6 +251,34 @@ namespace ZalteRo
             tsbTarget_Click(btnSwitch, null);
             isLoad = false;
 
+        }
+
+        //只允许反序列化全局场景文件中的类型
+        private sealed class GloableSceneBinder : SerializationBinder
+        {
+            /// <summary>
+            /// The types myGloableScene.dat holds: the zones and their lists, and the list-changed
+            /// handlers a zone's scene and channel lists carry, which are saved as delegates. Any
+            /// other type stops the load with a SerializationException.
+            /// </summary>
+            private static readonly Type[] AllowedTypes = new Type[]
+            {
+                typeof(List<GloableScen>), typeof(GloableScen), typeof(List<ZoneRemarkList>), typeof(ZoneRemarkList),
+                typeof(MyList<GloableSceneList>), typeof(GloableSceneList), typeof(MyList<GloableScenChannelList>), typeof(GloableScenChannelList),
+                typeof(List<GloableScenSceneLevele>), typeof(GloableScenSceneLevele), typeof(List<byte>),
+                Type.GetType("System.DelegateSerializationHolder"), Type.GetType("System.DelegateSerializationHolder+DelegateEntry"),
+                Type.GetType("System.Reflection.MemberInfoSerializationHolder")
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type tmpType = Type.GetType(typeName + ", " + assemblyName, false);
+                if (tmpType == null || Array.IndexOf(AllowedTypes, tmpType) < 0)
+                {
+                    throw new SerializationException("Type not allowed in global scene data: " + typeName);
+                }
+                return tmpType;
+            }
         }
 
         private void FrmGloableScene_FormClosed(object sender, FormClosedEventArgs e)
