@@ -73,7 +73,7 @@ namespace ZalteRo
         }
 
         //只允许反序列化项目数据中使用的类型
-        private sealed class ProjectDataBinder : SerializationBinder
+        internal sealed class ProjectDataBinder : SerializationBinder
         {
             /// <summary>
             /// Only types that pass IsAllowedType can be created from the project file. Any other

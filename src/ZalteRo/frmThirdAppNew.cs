@@ -22,6 +22,7 @@ namespace ZalteRo
                 {
                     FileStream stream = new FileStream(strText, FileMode.Open);
                     BinaryFormatter bFormat = new BinaryFormatter();
+                    bFormat.Binder = new ProjectFunctionLists.ProjectDataBinder();
                     myProjectList2 = bFormat.Deserialize(stream) as List<ProjectInformation>;
                     stream.Close();
                 }
@@ -798,6 +799,7 @@ namespace ZalteRo
                 {
                     FileStream stream = new FileStream(this.sProjectsFilePath + this.strProjectName + ".dat", FileMode.Open);
                     BinaryFormatter bFormat = new BinaryFormatter();
+                    bFormat.Binder = new ProjectFunctionLists.ProjectDataBinder();
                     myProjectList = bFormat.Deserialize(stream) as List<ProjectInformation>;
                     stream.Close();
                 }
