@@ -500,6 +500,10 @@ namespace ZalteRo
                     // The indoor address is big-endian over reply bytes 48 and 49. For example,
                     // 0x01 and 0x2C give 1*256+44 = 300.
                     AcInfo.bIndoorAddress = CsConst.myReceiveTmp.myRevBuf[48] * 256 + CsConst.myReceiveTmp.myRevBuf[49];
+                    // Bytes 49 onward of the channel reply are copied while the receive buffer
+                    // still holds it; the function tables read below then put their register
+                    // bytes over them.
+                    Array.Copy(CsConst.myReceiveTmp.myRevBuf, 49, AcInfo.RegisterList, 0, 12);
                     ModbusDevice.Add(AcInfo);
                     // Function tables are fetched only when the device AC number is between 1 and
                     // 128. The upload side uses the same range, so both directions agree about
@@ -521,10 +525,6 @@ namespace ZalteRo
                             MyRead2UpFlags[0] = true;
                         }
                     }
-                    // Bytes 49 onward of the last reply are copied here. When functions were read
-                    // above, the receive buffer holds the last function reply, not the channel
-                    // reply.
-                    Array.Copy(CsConst.myReceiveTmp.myRevBuf, 49, AcInfo.RegisterList, 0, 12);
                 }
                 else
                 {

@@ -211,6 +211,16 @@ namespace ZalteRo.Tests
                 Assert.Equal(1, read.bChannelNo);
                 Assert.Equal("Office AC", read.sRemark);
                 Assert.Equal(300, read.bIndoorAddress);
+
+                // With AC No. 1 the channel's function tables are read too: the registers of the
+                // status table (0x1234, 0x5678) are kept at the start of RegisterList.
+                byte[] channel = new byte[24];
+                channel[0] = channel[21] = 1;
+                bus.HoldOn(3, 6, 0x2F0A, channel);
+                bus.HoldOn(3, 6, 0x2F0E, 1, 1, 0x12, 0x34, 0, 0, 0, 0x56, 0x78, 0, 1, 0);
+                modbus.ModbusDevice = new List<RENVETO_Modbus.ModbusDeviceInfo>();
+                Assert.True(modbus.ReadModbusDevice(1, 3, 6));
+                Assert.Equal(new byte[] { 0x12, 0x34, 0x56, 0x78 }, modbus.ModbusDevice.Single().RegisterList.Take(4));
             }
         }
 
