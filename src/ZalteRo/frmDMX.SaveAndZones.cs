@@ -714,6 +714,8 @@ namespace ZalteRo
 
                             intarray[0, j] = tempint;
                             intarray[1, j] = tempnode;
+                            tempint = Jint;
+                            tempnode = itjode;
 
 
                         }

@@ -950,7 +950,10 @@ namespace ZalteRo.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Zone 2 the only zone of the DMX: its channels 1-3 are listed under it, not as free.</summary>
+        /// <summary>
+        /// Zone 2 the only zone of the DMX: its channels 1-3 are listed under it, not as free; free
+        /// channels moved into it join them in order.
+        /// </summary>
         [Fact]
         public void DmxZonesTabListsAZonesChannelsOnlyUnderIt()
         {
@@ -962,6 +965,12 @@ namespace ZalteRo.Tests
                 Assert.Equal(new[] { "1", "2", "3" }, zones.Nodes.Cast<TreeNode>().Single().Nodes.Cast<TreeNode>().Select(n => n.Text.Split('-')[0]).OrderBy(s => s));
                 DataGridView free = Field<DataGridView>(frm, "dgvZoneChn1");
                 Assert.Equal(Enumerable.Range(4, 45).Select(i => i.ToString()), free.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                // Channels 4-6 moved into the zone in one go are listed under it in order.
+                zones.SelectedNode = zones.Nodes[0];
+                free.ClearSelection();
+                for (int r = 0; r < 3; r++) free.Rows[r].Selected = true;
+                Call(frm, "btn1_Click");
+                Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, zones.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text.Split('-')[0]));
             });
         }
 
