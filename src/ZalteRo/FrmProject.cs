@@ -455,6 +455,7 @@ namespace ZalteRo
         {
             IniFile mstrINI = new IniFile(Application.StartupPath + @"\ini\Default.ini");
             mstrINI.IniWriteValue("UserInformation", "isAutoLogin", chbAutoLogin.Checked.ToString());
+            txtPassword_TextChanged(sender, e);
         }
 
         static BackgroundWorker upLoadBackgroundWorker = new BackgroundWorker();//首先将函数复制到后台线程中执行
@@ -558,7 +559,7 @@ namespace ZalteRo
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             IniFile mstrINI = new IniFile(Application.StartupPath + @"\ini\Default.ini");
-            mstrINI.IniWriteValue("UserInformation", "UserPassword", txtPassword.Text);
+            mstrINI.IniWriteValue("UserInformation", "UserPassword", chbAutoLogin.Checked ? txtPassword.Text : "");
         }
         private void chbShowProject_CheckedChanged(object sender, EventArgs e)
         {

@@ -538,6 +538,9 @@ namespace ZalteRo.Tests
                 Assert.Contains("FrmBorder", seen);
                 IniFile ini = new IniFile(Application.StartupPath + @"\ini\Default.ini");
                 Assert.Equal("new@example.com", ini.IniReadValue("UserInformation", "UserEmail", ""));
+                // The password is kept beside the program only for Auto Login, whose start logs in with it.
+                Assert.Equal("", ini.IniReadValue("UserInformation", "UserPassword", ""));
+                ((CheckBox)Get(frm, "chbAutoLogin")).Checked = true;
                 Assert.Equal("secret", ini.IniReadValue("UserInformation", "UserPassword", ""));
             });
         }
