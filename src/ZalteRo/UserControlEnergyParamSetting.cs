@@ -2998,11 +2998,12 @@ namespace ZalteRo
                     else if (dgvChannel.CurrentCell.ColumnIndex == 2)
                     {
                          // The remark is encoded by HDLUDP.StringToByte and stored in at most 20
-                         // bytes. Only the first min(length, 20) bytes of aryRemark are
-                         // overwritten. A 25-byte text writes bytes 0 to 19, and an 8-byte text
-                         // writes bytes 0 to 7 only. aryRemark must hold at least 20 bytes for the
-                         // capped copy to succeed.
+                         // bytes. The 20 bytes of aryRemark are cleared first, so an 8-byte text
+                         // writes bytes 0 to 7 and leaves zeros after them; a 25-byte text writes
+                         // bytes 0 to 19. aryRemark must hold at least 20 bytes for the capped
+                         // copy to succeed.
                          bTmp= HDLUDP.StringToByte(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString());
+                        Array.Clear(EM.oLocal[i].channelInfo.modBusParam.aryRemark, 0, 20);
                         if (bTmp.Length <= 20) Array.Copy(bTmp, 0, EM.oLocal[i].channelInfo.modBusParam.aryRemark, 0, bTmp.Length);
                         else Array.Copy(bTmp, 0, EM.oLocal[i].channelInfo.modBusParam.aryRemark, 0, 20);
                         // Each parameter edit in this branch ends by setting isSaveModBusParam on
@@ -3099,6 +3100,7 @@ namespace ZalteRo
                     {
                         // Same 20-byte cap as the local branch, written into oModbus[i].
                         bTmp = HDLUDP.StringToByte(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString());
+                        Array.Clear(EM.oModbus[i].channelInfo.modBusParam.aryRemark, 0, 20);
                         if (bTmp.Length <= 20) Array.Copy(bTmp, 0, EM.oModbus[i].channelInfo.modBusParam.aryRemark, 0, bTmp.Length);
                         else Array.Copy(bTmp, 0, EM.oModbus[i].channelInfo.modBusParam.aryRemark, 0, 20);
                         EM.oModbus[i].channelInfo.modBusParam.isSaveModBusParam = true;
@@ -3186,6 +3188,7 @@ namespace ZalteRo
                     {
                         // Same 20-byte cap, written into oM_Bus[i].
                         bTmp = HDLUDP.StringToByte(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString());
+                        Array.Clear(EM.oM_Bus[i].channelInfo.modBusParam.aryRemark, 0, 20);
                         if (bTmp.Length <= 20) Array.Copy(bTmp, 0, EM.oM_Bus[i].channelInfo.modBusParam.aryRemark, 0, bTmp.Length);
                         else Array.Copy(bTmp, 0, EM.oM_Bus[i].channelInfo.modBusParam.aryRemark, 0, 20);
                         EM.oM_Bus[i].channelInfo.modBusParam.isSaveModBusParam = true;
@@ -3244,6 +3247,7 @@ namespace ZalteRo
                     {
                         // Same 20-byte cap, written into oImpulse[i].
                         bTmp = HDLUDP.StringToByte(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString());
+                        Array.Clear(EM.oImpulse[i].channelInfo.modBusParam.aryRemark, 0, 20);
                         if (bTmp.Length <= 20) Array.Copy(bTmp, 0, EM.oImpulse[i].channelInfo.modBusParam.aryRemark, 0, bTmp.Length);
                         else Array.Copy(bTmp, 0, EM.oImpulse[i].channelInfo.modBusParam.aryRemark, 0, 20);
                         EM.oImpulse[i].channelInfo.modBusParam.isSaveModBusParam = true;

@@ -911,7 +911,7 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// Energy module, Local page: a channel added from the grid's channel list and ticked as
-        /// enabled is saved with the page and shown again after Refresh.
+        /// enabled is saved with the page and shown again after Refresh, with the remark typed last.
         /// </summary>
         [Fact]
         public void EnergyModuleLocalChannelEnabledIsSavedAndShownAgain()
@@ -926,10 +926,15 @@ namespace ZalteRo.Tests
                 DataGridView rows = (DataGridView)Member(page(), "dgvChannel");
                 rows.CurrentCell = rows[0, rows.RowCount - 1];
                 rows.CurrentCell.Value = true;
+                // Its remark typed, then a shorter one in its place.
+                rows.CurrentCell = rows[2, rows.RowCount - 1];
+                rows.CurrentCell.Value = "Kitchen";
+                rows.CurrentCell.Value = "Hall";
                 Call(frm, "btnSavePage1_Click");
                 Call(frm, "btnRefreshPage1_Click");
                 rows = (DataGridView)Member(page(), "dgvChannel");
                 Assert.Equal(new[] { "2" }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()));
+                Assert.Equal("Hall", rows[2, 0].Value.ToString());
             });
         }
     }
