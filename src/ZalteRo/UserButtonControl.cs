@@ -517,12 +517,12 @@ namespace ZalteRo
                 if (CommonButtonTmp == null) return;
                 if (txtRemark.Visible)
                 {
-                    // The remark is always a fresh 20-byte zero-filled array. Text is copied only
-                    // for device types in the FourCunTouchPanleDeviceType list; other types keep
-                    // all zeros.
-                    CommonButtonTmp.aryRemark = new byte[20];
+                    // The remark is a fresh 20-byte zero-filled array, with the text copied in,
+                    // only for device types in the FourCunTouchPanleDeviceType list; other types
+                    // show no remark text and keep their stored remark.
                     if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
                     {
+                        CommonButtonTmp.aryRemark = new byte[20];
                         // MaxLength 20 limits characters, not bytes. For example, 20 characters of
                         // three UTF-8 bytes each make 60 bytes, and only the first 20 are kept,
                         // which can split a character.

@@ -47,10 +47,11 @@ namespace ZalteRo
             if (P2.Visible)
             {
                 // A fresh 20-byte buffer is used every time, so a shorter remark leaves zero bytes
-                // after it and no leftover bytes from the previous text.
-                CommonCurtainTmp.aryRemark = new byte[20];
+                // after it and no leftover bytes from the previous text. Other device types show no
+                // remark text, so their stored remark is kept.
                 if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
                 {
+                    CommonCurtainTmp.aryRemark = new byte[20];
                     byte[] buffer1 = Encoding.UTF8.GetBytes(tbremark.Text);
                     // The cap is in UTF-8 bytes, not characters: 20 characters of Chinese text
                     // take 60 bytes and are cut to the first 20, which can split a character.

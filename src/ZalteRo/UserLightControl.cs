@@ -50,11 +50,12 @@ namespace ZalteRo
         {
             if (P2.Visible)
             {                
-                // The remark buffer is always a fresh 20 bytes, so a shorter remark is zero-padded
-                // and any older text is cleared; only listed device types get the text copied in.
-                CommonLightTmp.aryRemark = new byte[20];
+                // The remark buffer is a fresh 20 bytes, so a shorter remark is zero-padded and any
+                // older text is cleared; only listed device types show the text and get it copied
+                // in, other types keep their stored remark.
                 if (FourCunTouchPanleDeviceType.intFourCunTouchPanleDeviceType.Contains(DeviceType))
                 {
+                    CommonLightTmp.aryRemark = new byte[20];
                     byte[] arytmp = Encoding.UTF8.GetBytes(tbremark.Text);
                     // The limit is bytes, not characters: MaxLength caps the box at 20 characters,
                     // but UTF-8 text can need more bytes, and the excess is cut at byte 20, which
