@@ -160,12 +160,12 @@ namespace ZalteRo
                 if (e.ColumnIndex == iColumnRemark)
                 {
                     tempCommonRS232.isSaveRemark = true;
-                    // The remark is always stored as a fixed 20-byte buffer, zero-padded. A longer
-                    // encoding would make Array.Copy throw here. The column's MaxInputLength of 20
-                    // limits characters, not bytes.
+                    // The remark is always stored as a fixed 20-byte buffer, zero-padded. The
+                    // column's MaxInputLength of 20 limits characters, not bytes, so a longer
+                    // encoding is cut to its first 20 bytes.
                     tempCommonRS232.aryRemark = new byte[20];
                     byte[] bytRemark = HDLUDP.StringToByte(dgvChannels.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
-                    Array.Copy(bytRemark, 0, tempCommonRS232.aryRemark, 0, bytRemark.Length);
+                    Array.Copy(bytRemark, 0, tempCommonRS232.aryRemark, 0, Math.Min(bytRemark.Length, 20));
                 }
 
                 ////ID1,ID2,ID3,ID4

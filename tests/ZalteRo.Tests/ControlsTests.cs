@@ -177,6 +177,9 @@ namespace ZalteRo.Tests
                 ShowPage(frm, "tabRS232");
                 DataGridView dgv = AllControls(frm).OfType<UserThirdPartyControl>().SelectMany(c => AllControls(c).OfType<DataGridView>()).Single();
                 Assert.Equal("Scr", dgv[2, 1].Value.ToString().Trim('\0'));
+                // Twenty characters, one of them two bytes: the first 20 bytes are kept.
+                dgv[2, 0].Value = "Projektor Büro links";
+                Assert.Equal("Projektor Büro link", HDLPF.Byte2String(channels.Single(c => c.ID == 1).aryRemark));
             }
         }
 
