@@ -238,8 +238,8 @@ namespace ZalteRo
                     if (this.dgvChannels.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                     {
                         string strOutPutLevels = this.dgvChannels.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                        // Levels are always stored as 16 bytes, and any slots after the typed
-                        // values stay 0. Example: "10,20" gives 10, 20, then fourteen zeros. Any
+                        // At most 16 levels are parsed into a 16-byte buffer, and only the typed
+                        // ones are stored. Example: "10,20" gives the two levels 10 and 20. Any
                         // value outside 0–255 or not a number marks the cell red and keeps the
                         // previous levels.
                         byte[] bytLevels = new byte[16];
@@ -267,7 +267,7 @@ namespace ZalteRo
                                 if (!blash)
                                 {
                                     tempCommonRS232.isSaveLevelOutput = true;
-                                    tempCommonRS232.LevelOutput = bytLevels;
+                                    tempCommonRS232.LevelOutput = bytLevels.Take(strLevels.Length).ToArray();
                                 }
                             }
                             else
@@ -293,7 +293,7 @@ namespace ZalteRo
                                 if (!blash)
                                 {
                                     tempCommonRS232.isSaveLevelOutput = true;
-                                    tempCommonRS232.LevelOutput = bytLevels;
+                                    tempCommonRS232.LevelOutput = bytLevels.Take(strLevels.Length).ToArray();
                                 }
                             }
                         }

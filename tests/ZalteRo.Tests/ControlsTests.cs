@@ -184,7 +184,7 @@ namespace ZalteRo.Tests
         }
 
         [Fact]
-        public void TouchPanelRS232AddressTypedIsPaddedAndReadBack()
+        public void TouchPanelRS232AddressAndLevelsTypedAreReadBack()
         {
             using (FrmFourInchPanel frm = OpenAllPagesPanel())
             {
@@ -193,11 +193,13 @@ namespace ZalteRo.Tests
                 DataGridView dgv = AllControls(rs232).OfType<DataGridView>().Single();
                 dgv[rs232.iColumnID1, 1].Value = "b";
                 Assert.Equal("0B", dgv[rs232.iColumnID1, 1].Value);
+                dgv[rs232.iColumnLevels, 1].Value = "10,20";
                 Assert.True(frm.SaveToDevice());
             }
             using (FrmFourInchPanel frm = OpenAllPagesPanel())
             {
                 Assert.Equal("0B", PanelModel(frm).myCommonRS232.Single(c => c.ID == 2).theThirdPartAddress.TheThirdPartAddress[0]);
+                Assert.Equal(new byte[] { 10, 20 }, PanelModel(frm).myCommonRS232.Single(c => c.ID == 2).LevelOutput);
             }
         }
 
