@@ -2221,6 +2221,12 @@ namespace ZalteRo
                                     {
                                         sTmp.myVacationSettingTargets = new SecurityArea.SecurityVacationSetting[8];
                                     }
+                                    // A backup reads each vacation's commands 1..32.
+                                    if (CsConst.isBackUp)
+                                    {
+                                        num4 = 1;
+                                        num5 = 32;
+                                    }
                                     for (int k = 1; k <= 8; k++ )
                                     {
                                         if (sTmp.myVacationSettingTargets[k - 1] == null)
@@ -2230,14 +2236,13 @@ namespace ZalteRo
 
                                         // num2 is the zero-based vacation. num3 picks the list, 0
                                         // or 1; a backup reads both. num4..num5 is the command
-                                        // range; a backup reads commands 1..32 and leaves num4 as
-                                        // it is for page 9.
+                                        // range.
                                         if (CsConst.isBackUp || k == num2 + 1)
                                         {
                                             if (CsConst.isBackUp || num3 == 0)
-                                                if (!sTmp.ReadVacationCommands(temRemark, temoldmark, sTmp.AreaID, Convert.ToByte(k), 0, (byte)(CsConst.isBackUp ? 1 : num4), (byte)(CsConst.isBackUp ? 32 : num5), intDeviceType)) return;
+                                                if (!sTmp.ReadVacationCommands(temRemark, temoldmark, sTmp.AreaID, Convert.ToByte(k), 0, (byte)num4, (byte)num5, intDeviceType)) return;
                                             if (CsConst.isBackUp || num3 == 1)
-                                                if (!sTmp.ReadVacationCommands(temRemark, temoldmark, sTmp.AreaID, Convert.ToByte(k), 1, (byte)(CsConst.isBackUp ? 1 : num4), (byte)(CsConst.isBackUp ? 32 : num5), intDeviceType)) return;
+                                                if (!sTmp.ReadVacationCommands(temRemark, temoldmark, sTmp.AreaID, Convert.ToByte(k), 1, (byte)num4, (byte)num5, intDeviceType)) return;
                                         }
                                     }
 
@@ -2430,7 +2435,12 @@ namespace ZalteRo
                                             sTmp.MyAdvcancedParametersTargets[k - 1].ArmingWarns = new List<UVCMD.ControlTargets>();//在else外保险
                                             // num3..num4 is the target range; a backup reads
                                             // targets 1..32, whatever the pages before left there.
-                                            for (byte t = (byte)(CsConst.isBackUp ? 1 : num3); t <= (CsConst.isBackUp ? 32 : num4); t++)//defences
+                                            if (CsConst.isBackUp)
+                                            {
+                                                num3 = 1;
+                                                num4 = 32;
+                                            }
+                                            for (byte t = (byte)num3; t <= num4; t++)//defences
                                             {
                                                 byte[] bufTemp = new byte[3];
                                                 bufTemp[0] = sTmp.AreaID;
