@@ -550,11 +550,13 @@ namespace ZalteRo
                     tvZone.SelectedNode.Remove();
 
                     // Visible numbers are rebuilt as 1..n. Only the text after the first dash is
-                    // kept, so a name's later dash-parts are dropped here.
+                    // kept, so a name's later dash-parts are dropped here. Each node's key follows
+                    // its area's new ID, which channel assignment reads back.
                     for (int i = 0; i < tvZone.Nodes.Count; i++)
                     {
                         string s = tvZone.Nodes[i].Text.Split('-')[1];
                         tvZone.Nodes[i].Text = (i + 1).ToString() + "-" + s;
+                        tvZone.Nodes[i].Name = oDMX.Areas[i].ID.ToString();
                     }
 
                     lb22.Text = tvZone.Nodes.Count.ToString();

@@ -975,6 +975,35 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Zones 1-3 of the DMX, one channel each: the first deleted with "Delete zone", the later
+        /// zones are numbered 1-2 and a free channel moved into the last one joins that zone.
+        /// </summary>
+        [Fact]
+        public void DmxZoneDeletedRenumbersTheZonesAfterIt()
+        {
+            DMX dmx = NewDmx(4022);
+            for (int i = 0; i < 3; i++) dmx.arayZoneChnInfo[i] = (byte)(i + 1);
+            OnDmxZonesTab(dmx, frm =>
+            {
+                TreeView zones = Field<TreeView>(frm, "tvZone");
+                DataGridView free = Field<DataGridView>(frm, "dgvZoneChn1");
+                DMX model = Field<DMX>(frm, "oDMX");
+                Action<TreeNode, string> assign = (node, channel) =>
+                {
+                    zones.SelectedNode = node;
+                    free.ClearSelection();
+                    free.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == channel).Selected = true;
+                    Call(frm, "btn1_Click");
+                };
+                zones.SelectedNode = zones.Nodes[0];
+                Call(frm, "button2_Click_1");
+                assign(zones.Nodes[1], "4");
+                Assert.Equal(new byte[] { 1, 2 }, model.Areas.Select(a => a.ID));
+                Assert.Equal(new byte[] { 0, 1, 2, 2 }, model.arayZoneChnInfo.Take(4));
+            });
+        }
+
+        /// <summary>
         /// The Zones tab as the hub shows it: the free list's tick column and the "Delete zone"
         /// button lie inside the window, so a channel can be ticked and a zone deleted by hand.
         /// </summary>
