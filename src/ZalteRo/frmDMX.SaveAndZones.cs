@@ -753,7 +753,8 @@ namespace ZalteRo
                 if (node1.Level == 1)
                 {
                     // Removing the last channel of a zone asks whether to delete the zone too.
-                    // Zone removal here does not renumber the other areas' IDs.
+                    // The zone is then removed as "Delete zone" removes it: later IDs, their
+                    // channels and the node numbers and keys drop by one.
                     if (tvZone.SelectedNode.Parent.Nodes.Count == 1)
                     {
                         DialogResult result = MessageBox.Show("Do you want to remove the blank area as well?", "Warm Hint", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
@@ -762,9 +763,29 @@ namespace ZalteRo
                         {
                             DeleteNodeInAreaForm(node1.Text);
                             int nn = tvZone.SelectedNode.Parent.Index;
+                            for (int i = nn + 1; i < oDMX.Areas.Count; i++)
+                            {
+                                for (int j = 0; j < oDMX.arayZoneChnInfo.Length; j++)
+                                {
+                                    if (oDMX.arayZoneChnInfo[j] == oDMX.Areas[i].ID)
+                                    {
+                                        oDMX.arayZoneChnInfo[j] = Convert.ToByte(oDMX.Areas[i].ID - 1);
+                                    }
+                                }
+                                oDMX.Areas[i].ID = Convert.ToByte(oDMX.Areas[i].ID - 1);
+                            }
                             oDMX.Areas.RemoveAt(nn);
 
                             tvZone.SelectedNode.Parent.Remove();
+
+                            for (int i = 0; i < tvZone.Nodes.Count; i++)
+                            {
+                                string s = tvZone.Nodes[i].Text.Split('-')[1];
+                                tvZone.Nodes[i].Text = (i + 1).ToString() + "-" + s;
+                                tvZone.Nodes[i].Name = oDMX.Areas[i].ID.ToString();
+                            }
+
+                            lb22.Text = tvZone.Nodes.Count.ToString();
                         }
                     }
                     else

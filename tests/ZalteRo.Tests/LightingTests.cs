@@ -976,7 +976,8 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// Zones 1-3 of the DMX, one channel each: the first deleted with "Delete zone", the later
-        /// zones are numbered 1-2 and a free channel moved into the last one joins that zone.
+        /// zones are numbered 1-2 and a free channel moved into the last one joins that zone; the
+        /// new first zone then removed with its last channel, the zone left is numbered 1.
         /// </summary>
         [Fact]
         public void DmxZoneDeletedRenumbersTheZonesAfterIt()
@@ -1000,6 +1001,22 @@ namespace ZalteRo.Tests
                 assign(zones.Nodes[1], "4");
                 Assert.Equal(new byte[] { 1, 2 }, model.Areas.Select(a => a.ID));
                 Assert.Equal(new byte[] { 0, 1, 2, 2 }, model.arayZoneChnInfo.Take(4));
+                // The first zone's only channel moved out with ">", its zone removed as well.
+                Timer ok = new Timer { Interval = 200 };
+                ok.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    ok.Dispose();
+                    box.Controls.OfType<Button>().First(b => b.DialogResult != DialogResult.Cancel).PerformClick();
+                };
+                ok.Start();
+                zones.SelectedNode = zones.Nodes[0].Nodes[0];
+                Call(frm, "btn2_Click");
+                assign(zones.Nodes[0], "5");
+                Assert.Equal(new byte[] { 1 }, model.Areas.Select(a => a.ID));
+                Assert.Equal(new byte[] { 0, 0, 1, 1, 1 }, model.arayZoneChnInfo.Take(5));
+                Assert.Equal("1-", zones.Nodes[0].Text.Substring(0, 2));
             });
         }
 
