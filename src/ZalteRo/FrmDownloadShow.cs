@@ -215,7 +215,7 @@ namespace ZalteRo
                 byte[] target = new byte[8];
                 target[0] = (byte)id;
                 Array.Copy(reply, intReplyAt, target, 1, 7);
-                CsConst.TargetsBuf.Enqueue(target);
+                lock (CsConst.TargetsBuf) CsConst.TargetsBuf.Enqueue(target);
                 Report((id - head[8] + 1) * 100 / intTotal);
                 HDLUDP.TimeBetwnNext(20);
             }

@@ -1035,10 +1035,11 @@ namespace ZalteRo
         }
 
         /// <summary>
-        /// This runs on the BackgroundWorker thread and drains CsConst.TargetsBuf, which is filled
-        /// while the download dialog runs. It polls without waiting until
-        /// CsConst.isStopDealReadTargets or CsConst.isEndDealTargetsBackground is set, and only
-        /// then does RunWorkerCompleted copy the grid into the project.
+        /// This runs on the BackgroundWorker thread and drains CsConst.TargetsBuf, which the
+        /// download dialog's worker fills meanwhile (each takes the queue under a lock on it). It
+        /// polls without waiting until CsConst.isStopDealReadTargets or
+        /// CsConst.isEndDealTargetsBackground is set, and only then does RunWorkerCompleted copy
+        /// the grid into the project.
         /// </summary>
         private void calculationWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -1053,7 +1054,8 @@ namespace ZalteRo
 
                     if (CsConst.TargetsBuf.Count > 0)
                     {
-                        byte[] buf = CsConst.TargetsBuf.Dequeue();
+                        byte[] buf;
+                        lock (CsConst.TargetsBuf) buf = CsConst.TargetsBuf.Dequeue();
                         if (buf != null)
                         {
                                 // Music IDs 4 to 7 are dropped here, as they are in the offline
