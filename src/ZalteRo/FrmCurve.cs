@@ -17,6 +17,7 @@ namespace ZalteRo
         private MS04 myMS04;
         private int InputType;
         private bool isLoad = false;
+        private bool isSaved = false;
         private int AnalogType;
         private TextBox txtTmp = new TextBox();
         private int MinX;
@@ -350,6 +351,7 @@ namespace ZalteRo
         /// </summary>
         private void btnSave5_Click(object sender, EventArgs e)
         {
+            isSaved = false;
             try
             {
                 decimal d = Convert.ToDecimal(dgvCurve[0, 0].Value.ToString());
@@ -454,9 +456,11 @@ namespace ZalteRo
                     }
                 }
                 Download();
+                isSaved = true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -506,9 +510,9 @@ namespace ZalteRo
 
         private void btnSaveAndClose5_Click(object sender, EventArgs e)
         {
-            // If the save is stopped by the monotonic check, the form is still closed.
+            // If the save is stopped by the monotonic check or fails, the form stays open.
             btnSave5_Click(null, null);
-            this.Close();
+            if (isSaved) this.Close();
         }
 
         private void pictureBox1_MouseClick(object sender, MouseEventArgs e)

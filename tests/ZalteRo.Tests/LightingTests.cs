@@ -514,6 +514,24 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>A curve point left empty (its editor given no digits) is told of on Save and close, and the curve stays open.</summary>
+        [Fact]
+        public void DryContactAnalogCurveWithAnEmptyPointIsNotClosedAsSaved()
+        {
+            using (Form host = OpenDryContact("3-70\\Dry contact", 155, 9118))
+            {
+                Call(host, "btnCurve_Click");
+                using (FrmCurve frm = Opened<FrmCurve>())
+                {
+                    DataGridView dgv = Field<DataGridView>(frm, "dgvCurve");
+                    dgv[dgv.ColumnCount - 1, 0].Value = "";
+                    Assert.Equal(1, AnsweringMessageBoxes(() => Call(frm, "btnSaveAndClose5_Click")));
+                    Assert.False(frm.IsDisposed);
+                    Assert.Contains(frm, Application.OpenForms.Cast<Form>());
+                }
+            }
+        }
+
         /// <summary>
         /// A value typed at a point of the wireless dry contact's dimming curve goes to that point,
         /// also when Mono takes it (the editor losing focus) only after the next point is clicked.
