@@ -878,7 +878,7 @@ namespace ZalteRo
                 }
                 // After binding, the list is kept ordered by sid read as a hexadecimal unsigned
                 // number. A sid that is not valid hex throws here, and the catch below drops the
-                // sort without a message.
+                // sort and shows the error.
                 if (isLogicInput)
                 {
                     oAdvanceGateway.logicLists.fileNameList[bytCurLogicIndex].myUIDInfo.input.Sort(delegate(AdvanceGateway.myinput p1, AdvanceGateway.myinput p2)
@@ -910,6 +910,7 @@ namespace ZalteRo
                 catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         private void btnClose_Click(object sender, EventArgs e)

@@ -677,6 +677,56 @@ namespace ZalteRo.Tests
             Assert.Contains(logic.input, i => i.sid == function.sid);
         }
 
+        /// <summary>
+        /// Of two ticked rows bound to a logic's inputs, the one whose value is not four bytes is
+        /// told of; the other is bound.
+        /// </summary>
+        [Fact]
+        public void AdvancedGatewayBindTellsOfAValueThatIsNotFourBytes()
+        {
+            AdvanceGateway gateway = new AdvanceGateway();
+            gateway.deviceLists.fileNameList = new List<AdvanceGateway.DeviceFileInfo>();
+            gateway.logicLists.fileNameList = new List<AdvanceGateway.DeviceFileInfo>();
+            AdvanceGateway.UIDInfo device = new AdvanceGateway.UIDInfo { module = "", name = "Hall dimmer", objects = new List<AdvanceGateway.UIDObjectInfo>() };
+            device.strUID = "10010340";
+            for (int j = 1; j <= 2; j++)
+            {
+                AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
+                function.sid = "10010340" + "01" + "01" + j.ToString("X4");
+                device.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-" + j, type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
+            }
+            gateway.deviceLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = device });
+            AdvanceGateway.UIDInfo logic = new AdvanceGateway.UIDInfo { name = "Hall", input = new List<AdvanceGateway.myinput>() };
+            gateway.logicLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = logic });
+
+            HashSet<Form> boxes = new HashSet<Form>();
+            string good = null;
+            using (Timer answer = new Timer { Interval = 100 })
+            using (FrmBindGatewayDevice bind = new FrmBindGatewayDevice(0, gateway, 0, 0, true, 8, 0))
+            {
+                answer.Tick += (o, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                        if (boxes.Add(box)) box.Close();
+                };
+                answer.Start();
+                WithDialog<FrmBindGatewayDevice>(() => bind.ShowDialog(), dialog =>
+                {
+                    AdvGatewaySceneTable table = (AdvGatewaySceneTable)Member(dialog, "myScene");
+                    WaitFor(() => table.dgvTable.RowCount == 2);
+                    table.dgvTable[0, 0].Value = true;
+                    table.dgvTable[table.ValueIndex, 0].Value = "50";
+                    table.dgvTable[0, 1].Value = true;
+                    table.dgvTable[table.ValueIndex, 1].Value = "0,0,0,50";
+                    good = table.dgvTable[table.SidIndex, 1].Value.ToString();
+                    Call(dialog, "btnBind_Click");
+                    Call(dialog, "btnClose_Click");
+                });
+            }
+            Assert.Single(boxes);
+            Assert.Equal(new[] { good }, logic.input.Select(i => i.sid).ToArray());
+        }
+
         [Fact]
         public void PCTimeOfTheAdvancedGatewayAndTheMeterIsSavedAndReadBack()
         {
