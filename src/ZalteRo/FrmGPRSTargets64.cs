@@ -1239,8 +1239,8 @@ namespace ZalteRo
         /// <summary>
         /// Turns every grid row into ten bytes and stores them into the same-index target of the
         /// selected group. Byte 2 is the wire type, 3 and 4 are the address, 5..8 are
-        /// Param1..Param4, and 9 is the valid flag. Any exception is swallowed, so a row that fails
-        /// stops the save of the rows after it without any message.
+        /// Param1..Param4, and 9 is the valid flag. A row that fails stops the save of the rows
+        /// after it, and the error is shown.
         /// </summary>
         private void SaveData()
         {
@@ -1690,9 +1690,9 @@ namespace ZalteRo
                 }
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -2049,6 +2049,7 @@ namespace ZalteRo
         private void getTargetInfo(int rowindex)
         {
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+            this.isReading = true;
             this.dgvTarget.Rows.Clear();
             int series = Convert.ToInt32(this.cbGroup.Text.Split('-')[0].ToString());
             for (int i = 0; i < oGPRS.MyControls.Count; i++)
@@ -2085,6 +2086,7 @@ namespace ZalteRo
                     break;
                 }
             }
+            this.isReading = false;
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
         /// <summary>
@@ -2144,10 +2146,12 @@ namespace ZalteRo
 
         /// <summary>
         /// Any cell change, including changes made by the editors and by paste, writes every row
-        /// back to the model at once.
+        /// back to the model at once. Not while the form fills the grid (isReading), where Mono
+        /// raises it for each cell of a row still being added.
         /// </summary>
         private void dgvTarget_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (this.isReading) return;
             SaveData();
         }
 
@@ -2194,7 +2198,9 @@ namespace ZalteRo
                     {
                         int number = Convert.ToInt32(this.dgvTarget[0, this.dgvTarget.RowCount - 1].Value.ToString());
                         object[] fromObj = { (number+1).ToString(), RowObj[i][1],RowObj[i][2],RowObj[i][3],RowObj[i][4],RowObj[i][5],RowObj[i][6],RowObj[i][7], CsConst.mstrINIDefault.IniReadValue("Public", "00041", "")};
+                        this.isReading = true;
                         this.dgvTarget.Rows.Add(fromObj);
+                        this.isReading = false;
                     }
                 }               
             }
