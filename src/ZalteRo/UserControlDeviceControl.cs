@@ -1900,7 +1900,8 @@ namespace ZalteRo
                     {
                         // Each entry is 8 bytes: target number, type, subnet, device, and four
                         // parameters. The row columns below are built in that same order.
-                        byte[] databuffer = CsConst.TargetsBuf.Dequeue();
+                        byte[] databuffer;
+                        lock (CsConst.TargetsBuf) databuffer = CsConst.TargetsBuf.Dequeue();
                         if (databuffer != null)
                         {
                             string FunType = "";
