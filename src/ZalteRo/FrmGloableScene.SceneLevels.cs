@@ -324,21 +324,21 @@ namespace ZalteRo
                                                 // Reached when DRowIndex is past the existing rows
                                                 // (or the fill above threw). A new row is inserted
                                                 // at DRowIndex instead. Its layout differs from the
-                                                // in-place fill: subnet, device, zone and scene come
-                                                // first, and the remark sits in cell 6 rather than
-                                                // 8.
+                                                // in-place fill: cell 0 (the ID) stays empty, then
+                                                // subnet, device, zone and scene come in cells 1 to
+                                                // 4, and the remark sits in cell 7 rather than 8.
                                                 DataGridViewRow newdRow = new DataGridViewRow();
 
                                                 newdRow.CreateCells(DgvTmp);
 
-                                                newdRow.Cells[0].Value = bytSubnetID.ToString();
-                                                newdRow.Cells[1].Value = bytDeviceID.ToString();
-                                                newdRow.Cells[2].Value = bytZoneID.ToString();
-                                                newdRow.Cells[3].Value = bytSceenID.ToString();
-                                                newdRow.Cells[4].Value = "RemarkMode";
-                                                newdRow.Cells[5].Value = temp.ChannleID;
+                                                newdRow.Cells[1].Value = bytSubnetID.ToString();
+                                                newdRow.Cells[2].Value = bytDeviceID.ToString();
+                                                newdRow.Cells[3].Value = bytZoneID.ToString();
+                                                newdRow.Cells[4].Value = bytSceenID.ToString();
+                                                newdRow.Cells[5].Value = "RemarkMode";
+                                                newdRow.Cells[6].Value = temp.ChannleID;
                                                 int remarkmode = CsConst.mstrINIDefault.IniReadIntValue("Remark", "RemarkMode");
-                                                newdRow.Cells[6].Value = RenvetoDeviceBackupAndRestoreHelper.GetDeviceRemark(RenvetoDeviceBackupAndRestoreTmp, remarkmode, true, false);
+                                                newdRow.Cells[7].Value = RenvetoDeviceBackupAndRestoreHelper.GetDeviceRemark(RenvetoDeviceBackupAndRestoreTmp, remarkmode, true, false);
                                                 // DRowIndex is kept within the existing rows so
                                                 // Rows.Insert can place the new row.
                                                 DRowIndex = Math.Min(DRowIndex, DgvTmp.NewRowIndex >= 0 ? DgvTmp.NewRowIndex : DgvTmp.RowCount);
@@ -348,11 +348,11 @@ namespace ZalteRo
 
                                             try
                                             {
-                                                // The advanced index is saved back before the
-                                                // current cell is moved. The next channel then
-                                                // writes to the following row even if setting
-                                                // CurrentCell fails.
-                                                Common.WritePrivateProfileString("DataGridViewRowIndex", DgvTmp.Name, DRowIndex.ToString(), CsConst.strConfigFile);
+                                                // The advanced index is saved back, one-based as
+                                                // the read above takes it, before the current cell
+                                                // is moved. The next channel then writes to the
+                                                // following row even if setting CurrentCell fails.
+                                                Common.WritePrivateProfileString("DataGridViewRowIndex", DgvTmp.Name, (DRowIndex + 1).ToString(), CsConst.strConfigFile);
                                                 DgvTmp.CurrentCell = DgvTmp[0, DRowIndex];
                                             }
                                             catch (Exception ex)

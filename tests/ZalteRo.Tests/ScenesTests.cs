@@ -612,6 +612,56 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// Panel 1-12's key 1 targets scene 1 of zone 1 on dimmer 1-10, whose channel 1 is in that
+        /// zone: the panel chosen in the target view and its targets read, each channel of the
+        /// zone gets a row of its own, with the dimmer's subnet and device under their columns.
+        /// </summary>
+        [Fact]
+        public void ChannelRowsAddedUnderAPanelTargetHoldTheirAddressInItsColumns()
+        {
+            ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[4], 0xF014, 1, 10, false, true, true, false, ""));
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 1, 1, 85, 1, 10, 1, 1, 0, 0 }, 0xE002, 1, 12, false, true, true, false, ""));
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                new DevOnLine { bytSub = 1, bytDev = 10, DeviceType = 600, intDIndex = 1, DevName = "1-10\\", strIP = "" },
+                new DevOnLine { bytSub = 1, bytDev = 12, DeviceType = 250, intDIndex = 12, DevName = "1-12\\", strIP = "" },
+            };
+            CsConst.myDimmers = new List<Dimmer>();
+            CsConst.myGloableScene = new List<GloableScen>();
+            RENVETOSysPF.AddItsDefaultSettings(600, 1, "1-10\\", "", "");
+            Panel panel = new Panel { DIndex = 12, DeviceName = "1-12\\Panel", DevicestrIP = "", intDeviceType = 250, bytSubnetID = 1, bytDeviceID = 12 };
+            for (byte i = 1; i <= DeviceTypeList.GetMaxValueFromPublicModeGroup(250); i++) panel.PanelKey.Add(new RENVETOButton { ID = i, Mode = 1 });
+            CsConst.myPanels = new List<Panel> { panel };
+            CsConst.strProjectName = "ScenesTests";
+            string folder = Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName);
+            Directory.CreateDirectory(folder);
+            File.Delete(Path.Combine(folder, "myGloableScene.dat"));
+            FrmGloableScene frm = new FrmGloableScene();
+            frm.Show();
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // zones
+            MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 80 });
+            using (AnswerOK())
+                Call(frm, "tsbRuntime_Click", null, EventArgs.Empty);
+            Pump(frm);
+
+            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // target devices
+            ComboBox devices = Field<ComboBox>(frm, "cbChooseDevice2");
+            devices.SelectedIndex = devices.Items.IndexOf("1-12\\");
+            Pump(frm);
+            UserControlDeviceControl view = Field<System.Windows.Forms.Panel>(frm, "pnlTarget4").Controls.OfType<UserControlDeviceControl>().Single();
+            WaitForTargets(view, 1);
+            Call(view, "btnSure_Click", view.btnSave, EventArgs.Empty);
+            Pump(frm);
+            // One row a channel, in channel order, after the target.
+            string[] rows = view.myTagetsView.dgvTarget.Rows.Cast<DataGridViewRow>().Skip(1)
+                .Select(r => string.Join("|", new[] { 1, 2, 5, 6 }.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray();
+            Assert.NotEmpty(rows);
+            Assert.Equal(Enumerable.Range(1, rows.Length).Select(c => "1|10|RemarkMode|" + c), rows);
+            frm.Close();
+        }
+
         [Fact]
         public void LogicTargetSavedInTheDeviceControlViewIsReadBackAsSaved()
         {
