@@ -285,10 +285,9 @@ namespace ZalteRo
                                     arrys[5] = Convert.ToByte(item.DelayTimeT % 256);
                                     arrys[6] = Convert.ToByte(item.DelayTimeF / 256);
                                     arrys[7] = Convert.ToByte(item.DelayTimeF % 256);
-                                    // Paramters 0 to 11 go to frame bytes 8 to 19. The read fills
-                                    // Paramters 0 to 18 from the same region, so Paramters 12 to
-                                    // 18 are not written back.
-                                    Array.Copy(item.Paramters, 0, arrys, 8, 12);
+                                    // Paramters 0 to 18 go to frame bytes 8 to 26, the region the
+                                    // read fills them from.
+                                    Array.Copy(item.Paramters, 0, arrys, 8, 19);
                                     // Default UV switch number and condition, used when UV1 is
                                     // null. Without UV2, bytes 29 and 30 stay zero.
                                     arrys[27] = 201;

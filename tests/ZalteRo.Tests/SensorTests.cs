@@ -668,6 +668,30 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// Logic block 3 of the wind/rain sensor, whose conditions on the device hold parameters
+        /// 12 to 18 (which its page does not show), picked on the logic page and saved: the device
+        /// still holds them.
+        /// </summary>
+        [Fact]
+        public void WindRainSensorLogicSavedKeepsItsOtherConditions()
+        {
+            byte[] held = new byte[38];
+            held[0] = 3;
+            for (int i = 0; i < 7; i++) held[20 + i] = (byte)(11 + i);
+            Assert.True(CsConst.mySends.AddBufToSndList(held, 0x1610, 2, 2, false, true, true, false));
+            using (Form main = OpenOnTab("2-2\\Wind", 331, 202, "tabPage4"))
+            {
+                DataGridView logics = Field<DataGridView>(main, "dgvLogic");
+                logics.CurrentCell = logics[1, 2];
+                main.GetType().GetMethod("dgvLogic_CellClick", Any).Invoke(main, new object[] { logics, new DataGridViewCellEventArgs(1, 2) });
+                Call(main, "btnSave3_Click");
+                main.Close();
+            }
+            Assert.True(CsConst.mySends.AddBufToSndList(new byte[] { 3 }, 0x160E, 2, 2, false, true, true, false));
+            Assert.Equal(new byte[] { 11, 12, 13, 14, 15, 16, 17 }, CsConst.myReceiveTmp.myRevBuf.Skip(46).Take(7).ToArray());
+        }
+
         [Fact]
         public void WindRainSensorTrueTargetEditorsWriteTheRowTheySitOn()
         {
