@@ -1788,8 +1788,8 @@ namespace ZalteRo
                         }
                     }
                     oTempChlTeam.control.Add(oCon);
-                    oFishTank.properties.Add(oTempChlTeam);
                 }
+                if (bExsitSenceCmd) oFishTank.properties.Add(oTempChlTeam);
             }
             catch
             {

@@ -894,6 +894,43 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// The SolbeVio device list over the app project's lamp and two scenes with commands, left
+        /// with OK: the scenes go into the one special entry as one property holding both.
+        /// </summary>
+        [Fact]
+        public void SolbeVioListHoldsEachSceneOnce()
+        {
+            RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
+            dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = "Lamp", curStatus = new byte[] { 0, 0xF8 } });
+            CsConst.oTmpXiaoBaiDeviceList = new List<RenvetoDevice> { dimmer };
+            CsConst.oTmpXiaoBaiSceneList = new List<ControlTemplates>();
+            foreach (string name in new[] { "Evening", "Morning" })
+            {
+                ControlTemplates scene = new ControlTemplates { ID = (byte)(CsConst.oTmpXiaoBaiSceneList.Count + 1), Name = name };
+                scene.GpCMD.Add(new UVCMD.ControlTargets { ID = 1, Type = 89, SubnetID = 1, DeviceID = 30, Param1 = 2, Param2 = 60 });
+                CsConst.oTmpXiaoBaiSceneList.Add(scene);
+            }
+            Func<string, DialogResult> ok = description =>
+            {
+                using (frmSolbeVio sv = new frmSolbeVio())
+                {
+                    Answer<frmSolbeVio>(d =>
+                    {
+                        if (description != null) ((DataGridView)Member(d, "dgvCMD"))[7, 0].Value = description;
+                        ((Button)Member(d, "btnOK")).PerformClick();
+                        d.BeginInvoke((Action)(() => { if (d.Visible) d.Close(); }));
+                    });
+                    sv.ShowDialog();
+                    return sv.DialogResult;
+                }
+            };
+
+            Assert.Equal(DialogResult.OK, ok(null));
+            RenvetoDeviceProperties special = Assert.Single(SolbeVio.tmpSolbeVioList.devices.Single(d => d.method == "special").properties);
+            Assert.Equal(new[] { "Evening", "Morning" }, ((RenvetoDevicePropertiesSpecial)special).control.Select(c => c.name));
+        }
+
+        /// <summary>
         /// frmTirdPart from frmThirdApp's third-party button: a SolbeVio upload (its device list
         /// answered OK), then the dialog's Upload button clicked again for the third-party host,
         /// which then holds the project's channel.
