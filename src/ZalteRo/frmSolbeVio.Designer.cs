@@ -1696,7 +1696,13 @@ namespace ZalteRo
 
                 return oSolbeVio;
             }
-            catch { return null;}
+            catch
+            {
+                // The list could not be built: the user is told, and the dialog is not left with OK.
+                MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99504"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                DialogResult = DialogResult.None;
+                return null;
+            }
            
         }
 

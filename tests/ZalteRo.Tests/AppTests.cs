@@ -895,10 +895,12 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// The SolbeVio device list over the app project's lamp and two scenes with commands, left
-        /// with OK: the scenes go into the one special entry as one property holding both.
+        /// with OK: the scenes go into the one special entry as one property holding both; with a
+        /// description typed that does not start with a sensor number the failed upload is told
+        /// and the dialog is not left with OK.
         /// </summary>
         [Fact]
-        public void SolbeVioListHoldsEachSceneOnce()
+        public void SolbeVioListHoldsEachSceneOnceAndTellsAFailure()
         {
             RenvetoSimpleLights dimmer = new RenvetoSimpleLights { bigType = 1, subnetID = 1, deviceID = 30, remark = "Dimmer" };
             dimmer.sumLightChns.Add(new DimmerChannel { id = 2, remark = "Lamp", curStatus = new byte[] { 0, 0xF8 } });
@@ -928,6 +930,10 @@ namespace ZalteRo.Tests
             Assert.Equal(DialogResult.OK, ok(null));
             RenvetoDeviceProperties special = Assert.Single(SolbeVio.tmpSolbeVioList.devices.Single(d => d.method == "special").properties);
             Assert.Equal(new[] { "Evening", "Morning" }, ((RenvetoDevicePropertiesSpecial)special).control.Select(c => c.name));
+
+            int before = CloseMessageBoxes();
+            Assert.NotEqual(DialogResult.OK, ok("Hall 1-2"));
+            Assert.Equal(1, CloseMessageBoxes() - before);
         }
 
         /// <summary>
