@@ -682,24 +682,33 @@ namespace ZalteRo
         private void txtArmingSettingReadNum1_TextChanged(object sender, EventArgs e)
         {
             if (isRead) return;
-            string str = this.txtArmingSettingReadNum1.Text;
-            // The lower limit is kept within 1..upper and the upper within lower..32, so the two
-            // boxes stay ordered.
-            int iMax = Convert.ToInt32(this.txtArmingSettingReadNum2.Text);
-            this.txtArmingSettingReadNum1.Text = HDLPF.IsNumStringMode(this.txtArmingSettingReadNum1.Text, 1, iMax);
-            // Rewriting Text raises TextChanged again and moves the caret, so the caret is put
-            // back at the end.
-            this.txtArmingSettingReadNum1.SelectionStart = this.txtArmingSettingReadNum1.Text.Length;
+            try
+            {
+                string str = this.txtArmingSettingReadNum1.Text;
+                // The lower limit is kept within 1..upper and the upper within lower..32, so the two
+                // boxes stay ordered. While the other box is empty ToInt32 throws, and the empty
+                // catch leaves this box as it was typed.
+                int iMax = Convert.ToInt32(this.txtArmingSettingReadNum2.Text);
+                this.txtArmingSettingReadNum1.Text = HDLPF.IsNumStringMode(this.txtArmingSettingReadNum1.Text, 1, iMax);
+                // Rewriting Text raises TextChanged again and moves the caret, so the caret is put
+                // back at the end.
+                this.txtArmingSettingReadNum1.SelectionStart = this.txtArmingSettingReadNum1.Text.Length;
+            }
+            catch { }
         }
 
         //布防状态读取限制2
         private void txtArmingSettingReadNum2_TextChanged(object sender, EventArgs e)
         {
             if (isRead) return;
-            string str = this.txtArmingSettingReadNum2.Text;
-            int iMin = Convert.ToInt32(this.txtArmingSettingReadNum1.Text);
-            this.txtArmingSettingReadNum2.Text = HDLPF.IsNumStringMode(str, iMin, 32);
-            this.txtArmingSettingReadNum2.SelectionStart = this.txtArmingSettingReadNum2.Text.Length;
+            try
+            {
+                string str = this.txtArmingSettingReadNum2.Text;
+                int iMin = Convert.ToInt32(this.txtArmingSettingReadNum1.Text);
+                this.txtArmingSettingReadNum2.Text = HDLPF.IsNumStringMode(str, iMin, 32);
+                this.txtArmingSettingReadNum2.SelectionStart = this.txtArmingSettingReadNum2.Text.Length;
+            }
+            catch { }
         }
 
         #endregion

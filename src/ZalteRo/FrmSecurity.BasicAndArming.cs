@@ -493,24 +493,32 @@ namespace ZalteRo
         private void txtVacation2_Leave(object sender, EventArgs e)
         {
             if (isRead) { return; }
-            string op = txtVacation2.Text;
-            // The other box must hold an integer. ToInt32 throws here, and this handler has no
-            // try.
-            int num1 = System.Convert.ToInt32(txtVacation1.Text);
-            // txtVacation2 is bounded below by txtVacation1 and above by 32, and txtVacation1 is
-            // bounded by 1 and txtVacation2, so the pair stays ordered. The caret is then put back
-            // at the end of the rewritten text.
-            txtVacation2.Text = HDLPF.IsNumStringMode(op, (long)num1, (long)32);
-            txtVacation2.SelectionStart = txtVacation2.Text.Length;
+            try
+            {
+                string op = txtVacation2.Text;
+                // The other box must hold an integer. When it is empty or holds other text,
+                // ToInt32 throws and the empty catch leaves this box as it was typed.
+                int num1 = System.Convert.ToInt32(txtVacation1.Text);
+                // txtVacation2 is bounded below by txtVacation1 and above by 32, and txtVacation1 is
+                // bounded by 1 and txtVacation2, so the pair stays ordered. The caret is then put back
+                // at the end of the rewritten text.
+                txtVacation2.Text = HDLPF.IsNumStringMode(op, (long)num1, (long)32);
+                txtVacation2.SelectionStart = txtVacation2.Text.Length;
+            }
+            catch { }
         }
 
         private void txtVacation1_Leave(object sender, EventArgs e)
         {
             if (isRead) { return; }
-            string op = txtVacation1.Text;
-            int num1 = System.Convert.ToInt32(txtVacation2.Text);
-            txtVacation1.Text = HDLPF.IsNumStringMode(txtVacation1.Text, (long)1, (long)num1);
-            txtVacation1.SelectionStart = txtVacation1.TextLength;
+            try
+            {
+                string op = txtVacation1.Text;
+                int num1 = System.Convert.ToInt32(txtVacation2.Text);
+                txtVacation1.Text = HDLPF.IsNumStringMode(txtVacation1.Text, (long)1, (long)num1);
+                txtVacation1.SelectionStart = txtVacation1.TextLength;
+            }
+            catch { }
         }
 
         private void rdo10th_CheckedChanged(object sender, EventArgs e)

@@ -981,6 +981,24 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Security module, arming and vacation pages: a "Targets from ... to" box typed into, or
+        /// left, while the other box of its pair is empty keeps what was typed (it ended the program).
+        /// </summary>
+        [Fact]
+        public void SecurityTargetRangeBoxUsedWhileTheOtherIsEmptyKeepsItsText()
+        {
+            using (FrmSecurity frm = Form<FrmSecurity>(43, 922))
+            {
+                Field<TextBox>(frm, "txtArmingSettingReadNum1").Text = "";
+                Field<TextBox>(frm, "txtArmingSettingReadNum2").Text = "5";
+                Field<TextBox>(frm, "txtVacation1").Text = "";
+                Field<TextBox>(frm, "txtVacation2").Text = "5";
+                Call(frm, "txtVacation2_Leave");
+                Assert.Equal(new[] { "5", "5" }, new[] { Field<TextBox>(frm, "txtArmingSettingReadNum2").Text, Field<TextBox>(frm, "txtVacation2").Text });
+            }
+        }
+
+        /// <summary>
         /// Security module, auto dial-out page: the GPRS host and the dial-out delay typed into the
         /// form are saved and read back; the dial modes' messages are on that page and the 9th/10th
         /// alarm settings on the advanced page, each saved with its own page.
