@@ -555,15 +555,17 @@ namespace ZalteRo
                         if (chAlarm.Checked) myHotelModule.DoorAlarmInformation[0] = 1;
                         else myHotelModule.DoorAlarmInformation[0] = 0;
                         myHotelModule.DoorAlarmInformation[4] = Convert.ToByte(cboAlarmType.SelectedIndex.ToString());
-                        myHotelModule.DoorAlarmInformation[3] = Convert.ToByte(tbAlarmDelay.Text.ToString());
+                        // A box left empty, or holding text that is no byte, keeps the value held (as
+                        // the boxes of the other pages do) and the fields after it are still taken.
+                        try { myHotelModule.DoorAlarmInformation[3] = Convert.ToByte(tbAlarmDelay.Text.ToString()); } catch { }
                         myHotelModule.DoorAlarmInformation[4] = Convert.ToByte(cboAlarmType.SelectedIndex.ToString());
                         if (cboAlarmType.SelectedIndex == 1)
                         {
                             tbAlarmOn.Enabled = true;
                             tbAlarmOff.Enabled = true;
                             myHotelModule.DoorAlarmInformation[5] = Convert.ToByte((cbChn.SelectedIndex + 1).ToString());
-                            myHotelModule.DoorAlarmInformation[6] = Convert.ToByte(tbAlarmOn.Text.ToString());
-                            myHotelModule.DoorAlarmInformation[7] = Convert.ToByte(tbAlarmOff.Text.ToString());
+                            try { myHotelModule.DoorAlarmInformation[6] = Convert.ToByte(tbAlarmOn.Text.ToString()); } catch { }
+                            try { myHotelModule.DoorAlarmInformation[7] = Convert.ToByte(tbAlarmOff.Text.ToString()); } catch { }
                         }
                         else if (cboAlarmType.SelectedIndex == 2)
                         {
@@ -581,27 +583,26 @@ namespace ZalteRo
                             Convert.ToByte(cboCardType.SelectedIndex + 1);
                         if (myHotelModule.CardReader[0] == 1)
                         {
-                            myHotelModule.CardReader[1] = Convert.ToByte(tbCardSubNetId.Text.ToString());
-                            myHotelModule.CardReader[2] = Convert.ToByte(tbCardDeviceId.Text.ToString());
+                            try { myHotelModule.CardReader[1] = Convert.ToByte(tbCardSubNetId.Text.ToString()); } catch { }
+                            try { myHotelModule.CardReader[2] = Convert.ToByte(tbCardDeviceId.Text.ToString()); } catch { }
                         }
                         else if (myHotelModule.CardReader[0] == 2)
                         {
-                            myHotelModule.CardReader[3] = Convert.ToByte(tbCardSubNetId.Text.ToString());
-                            myHotelModule.CardReader[4] = Convert.ToByte(tbCardDeviceId.Text.ToString());
+                            try { myHotelModule.CardReader[3] = Convert.ToByte(tbCardSubNetId.Text.ToString()); } catch { }
+                            try { myHotelModule.CardReader[4] = Convert.ToByte(tbCardDeviceId.Text.ToString()); } catch { }
                         }
                     }
                     if (null != myHotelModule.DoorbellInformation)
                     {
-                        myHotelModule.DoorbellInformation[0] = Convert.ToByte(tbBellSub.Text.ToString());
-                        myHotelModule.DoorbellInformation[1] = Convert.ToByte(tbBellDev.Text.ToString());
+                        try { myHotelModule.DoorbellInformation[0] = Convert.ToByte(tbBellSub.Text.ToString()); } catch { }
+                        try { myHotelModule.DoorbellInformation[1] = Convert.ToByte(tbBellDev.Text.ToString()); } catch { }
                         if (chbBellEnable.Checked) myHotelModule.DoorbellInformation[2] = 0;
                         else myHotelModule.DoorbellInformation[2] = 1;
                     }
                     String strIp = txtIP.UserControlText;
                     string strRoute = txtRouter.UserControlText;
                     // The first three MAC bytes are always this fixed prefix. All six bytes are
-                    // parsed as hex, so an empty or non-hex box throws and the remaining fields
-                    // are left unsaved.
+                    // parsed as hex; an empty or non-hex box keeps its byte held, as above.
                     string strDev = "48.44.4C." + txt4.Text + "." + txt5.Text + "." + txt6.Text;
                     string strMask = txtMask.UserControlText;
                     // Each dotted part must parse as a byte. A field with more parts than the
@@ -616,7 +617,7 @@ namespace ZalteRo
                     }
                     for (int i = 0; i < strDev.Split('.').Length; i++)
                     {
-                        myHotelModule.IpMac[i] = Convert.ToByte(strDev.Split('.')[i].ToString(), 16);
+                        try { myHotelModule.IpMac[i] = Convert.ToByte(strDev.Split('.')[i].ToString(), 16); } catch { }
                     }
                     for (int i = 0; i < strMask.Split('.').Length; i++)
                     {

@@ -976,6 +976,30 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// Room host, Other page: with the alarm delay and the first MAC box left empty, the
+        /// doorbell address and the last MAC byte typed after them are taken, and the doorbell
+        /// address saved comes back with Read.
+        /// </summary>
+        [Fact]
+        public void RoomOtherPageFieldsTypedAfterAnEmptyBoxAreTaken()
+        {
+            OnRoomHost(60, 3500, (frm, host, page) =>
+            {
+                page("tabOther");
+                Member<TextBox>(frm, "tbAlarmDelay").Text = "";
+                Member<TextBox>(frm, "txt4").Text = "";
+                Member<TextBox>(frm, "tbBellSub").Text = "23";
+                Member<TextBox>(frm, "tbBellDev").Text = "45";
+                Member<TextBox>(frm, "txt6").Text = "3D";
+                Assert.Equal(0x3D, host.IpMac[5]);
+                Call(frm, "btnUpload_Click", null, EventArgs.Empty);
+                host.DoorbellInformation[0] = host.DoorbellInformation[1] = 0;
+                Call(frm, "btnRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "23", "45" }, new[] { Member<TextBox>(frm, "tbBellSub").Text, Member<TextBox>(frm, "tbBellDev").Text });
+            });
+        }
+
+        /// <summary>
         /// Room host, AC page: a delay typed out of range is clamped in its cell (not repeated
         /// until the program dies), a delay type chosen clamps the delay to its range, and both
         /// saved come back with Read.
