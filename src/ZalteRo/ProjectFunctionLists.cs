@@ -16,24 +16,28 @@ namespace ZalteRo
             {
                 if (CsConst.myActiveProject != null)
                 {               
-                    // Saves to ProjectData\<project name>.dat beside the executable. An existing
-                    // file is deleted first, so the new file holds only this save.
+                    // Saves to ProjectData\<project name>.dat beside the executable. The project is
+                    // written to a .new file beside it first; only a whole save replaces the old
+                    // file, so a failed save leaves the last saved project as it was.
                     string path = System.Windows.Forms.Application.StartupPath + "\\ProjectData\\" + CsConst.strProjectName+ ".dat";
+                    fs = new FileStream(path + ".new", FileMode.Create);//创建文件和文件流fs
+
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter b = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    b.Serialize(fs, CsConst.myActiveProject);
+                    fs.Close();
+                    fs = null;
                     if (File.Exists(path))
                     {          //如果存在该文件 则删除该文件
                         File.Delete(path);
                     }
-                   
-                    fs = new FileStream(path, FileMode.Create);//创建文件和文件流fs
-
-                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter b = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                    b.Serialize(fs, CsConst.myActiveProject);
+                    File.Move(path + ".new", path);
                 }
             }
-            catch
-            { }
-            // Closing after the catch releases the file even when serialization fails. Errors are
-            // otherwise silent.
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            // Closing after the catch releases the .new file when serialization fails.
             if(fs != null)fs.Close();
         }
 
