@@ -357,7 +357,8 @@ namespace ZalteRo
             try
             {
                 // A list is built only when bWorkindType is 0. For any other value the result is
-                // null. Any parse failure or empty cell also makes the whole result null.
+                // null. Any parse failure also makes the whole result null. A channel without a
+                // remark takes the device name (column 0) as its hint.
                 if (bWorkindType == 0)//Dimmer
                 {
                     listTagart = new List<UVCMD.ControlTargets>();
@@ -365,9 +366,9 @@ namespace ZalteRo
                     // gives an empty list, not null.
                     for (int i = 0; i < dgList.SelectedRows.Count; i++)
                     {
-                        string sLbName = dgList[2, dgList.SelectedRows[i].Index].Value.ToString();
+                        string sLbName = Convert.ToString(dgList[2, dgList.SelectedRows[i].Index].Value);
                         if (sLbName == null || sLbName == "")
-                            sLbName = dgList[2, dgList.SelectedRows[i].Index].Value.ToString();
+                            sLbName = dgList[0, dgList.SelectedRows[i].Index].Value.ToString();
                         byte iChannelId, bSubnetId, bDeviceId;
                         iChannelId = Convert.ToByte(dgList[3, dgList.SelectedRows[i].Index].Value.ToString());
                         bSubnetId = Convert.ToByte(dgList[4, dgList.SelectedRows[i].Index].Value.ToString());

@@ -151,11 +151,14 @@ namespace ZalteRo.Tests
             }
         }
 
-        [Fact]
-        public void FunctionTemplateDraggedFromAChannelRowMakesItsTarget()
+        /// <summary>A channel without a remark (row 2) takes the device name as the target's hint.</summary>
+        [Theory]
+        [InlineData(1, 2, "Spots")]
+        [InlineData(2, 3, "1-11\\Dimmer")]
+        public void FunctionTemplateDraggedFromAChannelRowMakesItsTarget(int row, int channel, string hint)
         {
             Dimmer dimmer = new Dimmer { DIndex = 1, DeviceName = "1-11\\Dimmer", DevicestrIP = "" };
-            dimmer.Chans = new List<Dimmer.Channel> { new Dimmer.Channel { ID = 1, Remark = "Hall" }, new Dimmer.Channel { ID = 2, Remark = "Spots" } };
+            dimmer.Chans = new List<Dimmer.Channel> { new Dimmer.Channel { ID = 1, Remark = "Hall" }, new Dimmer.Channel { ID = 2, Remark = "Spots" }, new Dimmer.Channel { ID = 3 } };
             CsConst.myDimmers = new List<Dimmer> { dimmer };
             CsConst.myRelays = new List<Relay>();
             using (frmTemplate frm = new frmTemplate())
@@ -163,7 +166,7 @@ namespace ZalteRo.Tests
                 typeof(frmTemplate).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
                 DataGridView dgv = (DataGridView)typeof(frmTemplate).GetField("dgList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
                 dgv.ClearSelection();
-                dgv.Rows[1].Selected = true;
+                dgv.Rows[row].Selected = true;
                 // The drag the grid starts on itself: its rows become the targets on entering.
                 DragEventArgs drag = new DragEventArgs(new DataObject(dgv), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
                 typeof(frmTemplate).GetMethod("dgvTarget_DragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { dgv, drag });
@@ -172,9 +175,9 @@ namespace ZalteRo.Tests
             Assert.Equal(89, target.Type);
             Assert.Equal(1, target.SubnetID);
             Assert.Equal(11, target.DeviceID);
-            Assert.Equal(2, target.Param1);
+            Assert.Equal(channel, target.Param1);
             Assert.Equal(100, target.Param2);
-            Assert.Equal("Spots", target.Hint);
+            Assert.Equal(hint, target.Hint);
         }
 
         [Fact]
