@@ -1143,6 +1143,23 @@ namespace ZalteRo
                         dgvTable.Rows[i].Cells[0].Value = (i + 1).ToString();
                     }
                 }
+                // The inline controls of the removed rows go with them (as clearAllSceneControl
+                // removes them), and those of the later rows move up with their rows.
+                for (int i = dgvTable.Controls.Count - 1; i >= 0; i--)
+                {
+                    Control cont = dgvTable.Controls[i];
+                    if (!(cont is SingleChn2 || cont is userSwitch)) continue;
+                    int intRow = cont is SingleChn2 ? (cont as SingleChn2).RowIndex : (cont as userSwitch).RowIndex;
+                    if (intRow < e.RowIndex) continue;
+                    if (intRow < e.RowIndex + e.RowCount)
+                    {
+                        this.dgvTable.Controls.Remove(cont);
+                        cont.Dispose();
+                    }
+                    else if (cont is SingleChn2) (cont as SingleChn2).RowIndex -= e.RowCount;
+                    else (cont as userSwitch).RowIndex -= e.RowCount;
+                }
+                dgvTable_SizeChanged(null, null);
             }
             catch { }
         }
