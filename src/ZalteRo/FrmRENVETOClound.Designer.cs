@@ -1784,6 +1784,8 @@ namespace ZalteRo
                         {
                             ccc.DataString = tmpdata;
                             string[] asString = ccc.DataString.Split(','); 
+                            ccc.DataBytes[0] = Convert.ToByte(asString[0]);
+                            ccc.DataBytes[1] = Convert.ToByte(asString[1]);
                         }
                     }
                 }

@@ -297,17 +297,19 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// A dimmer bound to the first of two scenes, its Data edited there, then the second scene
-        /// clicked: the question about the unsaved scene is answered OK, and the cloud then holds
-        /// the first scene's new Data.
+        /// A dimmer (or an AC panel, whose Data is function and value) bound to the first of two
+        /// scenes, its Data edited there, then the second scene clicked: the question about the
+        /// unsaved scene is answered OK, and the cloud then holds the first scene's new Data.
         /// </summary>
-        [Fact]
-        public void CloudSceneEditedIsSavedWhenAnotherSceneIsChosen()
+        [Theory]
+        [InlineData(ElriTia.DeviceType.LightDimming, "60")]
+        [InlineData(ElriTia.DeviceType.ACPanel, "3,1")]
+        public void CloudSceneEditedIsSavedWhenAnotherSceneIsChosen(ElriTia.DeviceType type, string edited)
         {
             ElriTia.CloudInfo info = LoggedIn();
             int zone = NewHome(info);
             int region = info.myZoneInfo[zone].RegionID;
-            ElriTia.Devices device = new ElriTia.Devices { Device = new ElriTia.Device { DeviceName = "Lamp", DeviceType = ElriTia.DeviceType.LightDimming.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true } };
+            ElriTia.Devices device = new ElriTia.Devices { Device = new ElriTia.Device { DeviceName = "Lamp", DeviceType = type.ToString(), LoopID = 3, MAC = "1,30", RegionID = region, isNewAdd = true } };
             Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strUploadDeviceUrl"), device, info));
             foreach (string name in new[] { "Evening", "Morning" })
                 Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strAddSceneURL"), JsonConvert.SerializeObject(new ElriTia.Scenes { RegionID = region, SceneMark = name }), true, info));
@@ -325,7 +327,7 @@ namespace ZalteRo.Tests
                 });
                 Call(cloud, "btnAddDeviceToScene_Click", null, EventArgs.Empty);
                 DataGridView objects = ((UserTable)Member(cloud, "table")).dgvTable;
-                objects[7, 0].Value = "60";
+                objects[7, 0].Value = edited;
 
                 // The question answered OK from its own message loop; no question leaves no answerer behind.
                 closer.Change(Timeout.Infinite, Timeout.Infinite);
@@ -349,7 +351,7 @@ namespace ZalteRo.Tests
             }
             finally { cloud.Close(); cloud.Dispose(); }
             Assert.True(HTTPTransfer.PostMothsRENVETOCound(CloudCall("strGetCurrentSceneInfoURL"), info, false, false, false, true, false, zone, 0));
-            Assert.Equal("60", Assert.Single(info.myZoneInfo[zone].mySceneList[0].myObjectList).DataString);
+            Assert.Equal(edited, Assert.Single(info.myZoneInfo[zone].mySceneList[0].myObjectList).DataString);
         }
 
         /// <summary>
