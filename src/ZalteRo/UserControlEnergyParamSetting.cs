@@ -3042,17 +3042,16 @@ namespace ZalteRo
                     }
                     else if (dgvChannel.CurrentCell.ColumnIndex == 6)
                     {
-                        // Convert.ToByte accepts 0 to 255. Larger values throw OverflowException
-                        // and non-numeric text throws FormatException; this handler catches
-                        // neither.
-                        EM.oLocal[i].channelInfo.modBusParam.bytParam1 = Convert.ToByte(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value);
+                        // Typed text is kept to 0 to 255 as number boxes keep it (IsNumStringMode):
+                        // a larger value becomes 255 and text without digits 0.
+                        EM.oLocal[i].channelInfo.modBusParam.bytParam1 = Convert.ToByte(HDLPF.IsNumStringMode(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString(), 0, 255, true));
                         EM.oLocal[i].channelInfo.modBusParam.isSaveModBusParam = true;
                     }
                     else if (dgvChannel.CurrentCell.ColumnIndex == 7)
                     {
-                        // Local Param2 goes through Convert.ToInt16, range -32768 to 32767, which
-                        // is narrower than the Convert.ToInt32 used for Modbus and M-Bus.
-                        EM.oLocal[i].channelInfo.modBusParam.iParam2 = Convert.ToInt16(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value);
+                        // Local Param2 is kept to -32768 to 32767, which is narrower than the int
+                        // range used for Modbus and M-Bus.
+                        EM.oLocal[i].channelInfo.modBusParam.iParam2 = Convert.ToInt16(HDLPF.IsNumStringMode(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString(), short.MinValue, short.MaxValue, true));
                         EM.oLocal[i].channelInfo.modBusParam.isSaveModBusParam = true;
                     }
                     break;
@@ -3132,15 +3131,14 @@ namespace ZalteRo
                     }
                     else if (dgvChannel.CurrentCell.ColumnIndex == 6)
                     {
-                        // Convert.ToByte limits Param1 to 0 to 255; values outside that range
-                        // throw out of this handler.
-                        EM.oModbus[i].channelInfo.modBusParam.bytParam1 = Convert.ToByte(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value);
+                        // Param1 is kept to 0 to 255 as in the local branch.
+                        EM.oModbus[i].channelInfo.modBusParam.bytParam1 = Convert.ToByte(HDLPF.IsNumStringMode(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString(), 0, 255, true));
                         EM.oModbus[i].channelInfo.modBusParam.isSaveModBusParam = true;
                     }
                     else if (dgvChannel.CurrentCell.ColumnIndex == 7)
                     {
-                        // Modbus Param2 accepts the full int range through Convert.ToInt32.
-                        EM.oModbus[i].channelInfo.modBusParam.iParam2 = Convert.ToInt32(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value);
+                        // Modbus Param2 accepts the full int range.
+                        EM.oModbus[i].channelInfo.modBusParam.iParam2 = Convert.ToInt32(HDLPF.IsNumStringMode(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString(), int.MinValue, int.MaxValue, true));
                         EM.oModbus[i].channelInfo.modBusParam.isSaveModBusParam = true;
                     }
                     break;
@@ -3219,14 +3217,14 @@ namespace ZalteRo
                     }
                     else if (dgvChannel.CurrentCell.ColumnIndex == 6)
                     {
-                        // Convert.ToByte limits Param1 to 0 to 255 for M-Bus as well.
-                        EM.oM_Bus[i].channelInfo.modBusParam.bytParam1 = Convert.ToByte(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value);
+                        // Param1 is kept to 0 to 255 for M-Bus as well.
+                        EM.oM_Bus[i].channelInfo.modBusParam.bytParam1 = Convert.ToByte(HDLPF.IsNumStringMode(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString(), 0, 255, true));
                         EM.oM_Bus[i].channelInfo.modBusParam.isSaveModBusParam = true;
                     }
                     else if (dgvChannel.CurrentCell.ColumnIndex == 7)
                     {
-                        // M-Bus Param2 accepts the full int range through Convert.ToInt32.
-                        EM.oM_Bus[i].channelInfo.modBusParam.iParam2 = Convert.ToInt32(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value);
+                        // M-Bus Param2 accepts the full int range.
+                        EM.oM_Bus[i].channelInfo.modBusParam.iParam2 = Convert.ToInt32(HDLPF.IsNumStringMode(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString(), int.MinValue, int.MaxValue, true));
                         EM.oM_Bus[i].channelInfo.modBusParam.isSaveModBusParam = true;
                     }
                     break;
@@ -3278,13 +3276,13 @@ namespace ZalteRo
                     }
                     else if (dgvChannel.CurrentCell.ColumnIndex == 6)
                     {
-                        EM.oImpulse[i].channelInfo.modBusParam.bytParam1 = Convert.ToByte(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value);
+                        EM.oImpulse[i].channelInfo.modBusParam.bytParam1 = Convert.ToByte(HDLPF.IsNumStringMode(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString(), 0, 255, true));
                         EM.oImpulse[i].channelInfo.modBusParam.isSaveModBusParam = true;
                     }
                     else if (dgvChannel.CurrentCell.ColumnIndex == 7)
                     {
-                        // Pulse Param2 goes through Convert.ToInt16, range -32768 to 32767.
-                        EM.oImpulse[i].channelInfo.modBusParam.iParam2 = Convert.ToInt16(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value);
+                        // Pulse Param2 is kept to -32768 to 32767.
+                        EM.oImpulse[i].channelInfo.modBusParam.iParam2 = Convert.ToInt16(HDLPF.IsNumStringMode(dgvChannel.Rows[dgvChannel.CurrentCell.RowIndex].Cells[dgvChannel.CurrentCell.ColumnIndex].Value.ToString(), short.MinValue, short.MaxValue, true));
                         EM.oImpulse[i].channelInfo.modBusParam.isSaveModBusParam = true;
                     }
                     break;

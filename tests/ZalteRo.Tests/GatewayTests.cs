@@ -987,5 +987,28 @@ namespace ZalteRo.Tests
                 Assert.Equal("Hall", rows[2, 0].Value.ToString());
             });
         }
+
+        /// <summary>
+        /// Energy module, Modbus page: a Param1 typed above a byte or without digits in a channel
+        /// added from the grid's channel list is kept to the byte range, not thrown out of the grid.
+        /// </summary>
+        [Fact]
+        public void EnergyModuleModbusParam1TypedIsKeptToAByte()
+        {
+            OnHubForm("3-3\\Energy module", 4700, 1374, frm =>
+            {
+                frm.GetType().GetMethod("temp_UserControlClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { 2, EventArgs.Empty });
+                UserControlEnergyParamSetting page = ((System.Windows.Forms.Panel)Member(frm, "p3")).Controls.OfType<UserControlEnergyParamSetting>().Single();
+                ToolStripComboBox channels = (ToolStripComboBox)Member(page, "tscbChannel");
+                channels.SelectedItem = channels.Items.Cast<object>().First(c => c.ToString() == "2");
+                DataGridView rows = (DataGridView)Member(page, "dgvChannel");
+                rows.CurrentCell = rows[6, rows.RowCount - 1];
+                EnergyModule.ChannelInfo.ModBusParam param = ((EnergyModule)Member(frm, "EM")).oModbus[1].channelInfo.modBusParam;
+                rows.CurrentCell.Value = "300";
+                Assert.Equal(255, param.bytParam1);
+                rows.CurrentCell.Value = "abc";
+                Assert.Equal(0, param.bytParam1);
+            });
+        }
     }
 }
