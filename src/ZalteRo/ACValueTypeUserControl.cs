@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ZalteRo
@@ -37,15 +38,16 @@ namespace ZalteRo
             if (temp == null) return;
 
             // Only StatusRegisterInfo is tested. When it is null, all six lists are replaced with
-            // empty ones, which discards whatever the other five held.
+            // blank items, one for each row (2, 5, 5, 1, 1 and 2), which discards whatever the
+            // other five held; CellValueChanged stores each edited row in its item.
             if (temp.ChannelFunction.StatusRegisterInfo == null)
             {
-                temp.ChannelFunction.ModeRegisterInfo = new List<RENVETO_Modbus.ModbusItem>();
-                temp.ChannelFunction.FanRegisterInfo = new List<RENVETO_Modbus.ModbusItem>();
-                temp.ChannelFunction.SetpointRegisterInfo = new List<RENVETO_Modbus.ModbusItem>();
-                temp.ChannelFunction.SwingRegisterInfo = new List<RENVETO_Modbus.ModbusItem>();
-                temp.ChannelFunction.TemperatureRegisterInfo = new List<RENVETO_Modbus.ModbusItem>();
-                temp.ChannelFunction.StatusRegisterInfo = new List<RENVETO_Modbus.ModbusItem>();
+                temp.ChannelFunction.ModeRegisterInfo = Enumerable.Range(0, 5).Select(i => new RENVETO_Modbus.ModbusItem()).ToList();
+                temp.ChannelFunction.FanRegisterInfo = Enumerable.Range(0, 5).Select(i => new RENVETO_Modbus.ModbusItem()).ToList();
+                temp.ChannelFunction.SetpointRegisterInfo = Enumerable.Range(0, 1).Select(i => new RENVETO_Modbus.ModbusItem()).ToList();
+                temp.ChannelFunction.SwingRegisterInfo = Enumerable.Range(0, 2).Select(i => new RENVETO_Modbus.ModbusItem()).ToList();
+                temp.ChannelFunction.TemperatureRegisterInfo = Enumerable.Range(0, 1).Select(i => new RENVETO_Modbus.ModbusItem()).ToList();
+                temp.ChannelFunction.StatusRegisterInfo = Enumerable.Range(0, 2).Select(i => new RENVETO_Modbus.ModbusItem()).ToList();
             }
             try
             {

@@ -264,6 +264,28 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// A module whose channel has no AC No. reads no template: a value type chosen on its
+        /// template page is still kept in the template.
+        /// </summary>
+        [Fact]
+        public void ModbusTemplateEditedWithoutATemplateReadIsKept()
+        {
+            byte[] channel = new byte[24];
+            channel[0] = 1;   // channel 1, AC No. none
+            bus.HoldOn(3, 6, 0x2F0A, channel);
+            OnHubForm("3-6\\Modbus module", 1076, 1310, frm =>
+            {
+                RENVETO_Modbus hm = (RENVETO_Modbus)Member(frm, "hm");
+                ACValueTypeUserControl types = (ACValueTypeUserControl)Member(frm, "temp");
+                DataGridView grid = (DataGridView)Member(types, "rmvValueType");
+                grid.CurrentCell = grid[3, 0];
+                ((ComboBox)Member(types, "cbValueType")).SelectedIndex = 3;
+                grid.CurrentCell = grid[2, 1];
+                Assert.Equal(3, hm.ChannelFunction.StatusRegisterInfo[0].ModbusDataType);
+            });
+        }
+
         [Fact]
         public void ModbusTemplateStatusAndTemperatureTypesSavedAreShownByRead()
         {
