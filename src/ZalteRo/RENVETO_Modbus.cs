@@ -262,9 +262,9 @@ namespace ZalteRo
                         else
                         {
                             ModbusDeviceInfo AcInfo = new ModbusDeviceInfo();
-                            // The placeholder gets the same 30-byte register buffer as a channel
+                            // The placeholder gets the same 32-byte register buffer as a channel
                             // that was read.
-                            AcInfo.RegisterList = new byte[30];
+                            AcInfo.RegisterList = new byte[32];
                             AcInfo.bChannelNo = 0;
                             AcInfo.sRemark = "";
                             AcInfo.bHDLACNo = 0;
@@ -491,7 +491,7 @@ namespace ZalteRo
                     bytSubID, bytDevID, false, true, true, false, this.DevicestrIP))
                 {
                     ModbusDeviceInfo AcInfo = new ModbusDeviceInfo();
-                    AcInfo.RegisterList = new byte[30];
+                    AcInfo.RegisterList = new byte[32];
                     AcInfo.bChannelNo = CsConst.myReceiveTmp.myRevBuf[25];
                     byte[] bytRemark = new byte[20];
                     Array.Copy(CsConst.myReceiveTmp.myRevBuf, 27, bytRemark, 0, 20);
@@ -625,8 +625,10 @@ namespace ZalteRo
                     if (iFunctionType == 1)
                     {
                         // The function types place their register bytes at fixed offsets in
-                        // RegisterList: type 1 at 0, type 2 at 4, type 3 at 12, type 4 at 22, type
-                        // 5 at 24 and type 6 at 26, within the 30 bytes RegisterList is allocated.
+                        // RegisterList, two bytes an item as the tables hold them (2, 5, 5, 1, 1
+                        // and 2 items): type 1 at 0, type 2 at 4, type 3 at 14, type 4 at 24, type
+                        // 5 at 26 and type 6 at 28, within the 32 bytes RegisterList is allocated.
+                        // UploadDeviceFunction puts them back from the same offsets.
                         Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 0, regInfo.Count);
                         // ChannelFunction is one object shared by every channel. Each read
                         // replaces the list for its function type, so after a full download it
@@ -640,22 +642,22 @@ namespace ZalteRo
                     }
                     else if (iFunctionType == 3)
                     {
-                        Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 12, regInfo.Count);
+                        Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 14, regInfo.Count);
                         ChannelFunction.FanRegisterInfo = VarArr;
                     }
                     else if (iFunctionType == 4)
                     {
-                        Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 22, regInfo.Count);
+                        Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 24, regInfo.Count);
                         ChannelFunction.SetpointRegisterInfo = VarArr;
                     }
                     else if (iFunctionType == 5)
                     {
-                        Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 24, regInfo.Count);
+                        Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 26, regInfo.Count);
                         ChannelFunction.TemperatureRegisterInfo = VarArr;
                     }
                     else if (iFunctionType == 6)
                     {
-                        Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 26, regInfo.Count);
+                        Array.Copy(regInfo.ToArray(), 0, ModbusDevice[iAcId - 1].RegisterList, 28, regInfo.Count);
                         ChannelFunction.SwingRegisterInfo = VarArr;
                     }
                     return true;
@@ -680,9 +682,9 @@ namespace ZalteRo
                 {
                     iter = new byte[10];
                     Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 0, iter, 0, 2);
-                    // Every Array.Copy below writes to iter starting at offset 0, so each one
-                    // overwrites the previous two bytes.
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 5, iter, 0, 2);
+                    // Each item's register comes back from where the read put it (two bytes an
+                    // item from the type's offset) to the item's first two bytes.
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 2, iter, 5, 2);
                     for (int i = 0; i < ChannelFunction.StatusRegisterInfo.Count; i++)
                     {
                         ModbusItem ModbusItem = ChannelFunction.StatusRegisterInfo[i];
@@ -697,10 +699,11 @@ namespace ZalteRo
                 else if (iFunctionType == 2)
                 {
                     iter = new byte[25];
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 0, iter, 0, 2);
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 5, iter, 0, 2);
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 10, iter, 0, 2);
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 15, iter, 0, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 4, iter, 0, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 6, iter, 5, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 8, iter, 10, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 10, iter, 15, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 12, iter, 20, 2);
 
                     for (int i = 0; i < ChannelFunction.ModeRegisterInfo.Count; i++)
                     {
@@ -713,10 +716,11 @@ namespace ZalteRo
                 else if (iFunctionType == 3)
                 {
                     iter = new byte[25];
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 0, iter, 0, 2);
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 5, iter, 0, 2);
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 10, iter, 0, 2);
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 15, iter, 0, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 14, iter, 0, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 16, iter, 5, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 18, iter, 10, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 20, iter, 15, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 22, iter, 20, 2);
 
                     for (int i = 0; i < ChannelFunction.FanRegisterInfo.Count; i++)
                     {
@@ -733,7 +737,7 @@ namespace ZalteRo
                     // 5 or 1 entries. A function type outside 1 to 6 leaves iter null, and the
                     // catch returns false.
                     iter = new byte[5];
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 0, iter, 0, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 24, iter, 0, 2);
 
                     for (int i = 0; i < ChannelFunction.SetpointRegisterInfo.Count; i++)
                     {
@@ -746,7 +750,7 @@ namespace ZalteRo
                 else if (iFunctionType == 5)
                 {
                     iter = new byte[5];
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 0, iter, 0, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 26, iter, 0, 2);
 
                     for (int i = 0; i < ChannelFunction.TemperatureRegisterInfo.Count; i++)
                     {
@@ -759,7 +763,8 @@ namespace ZalteRo
                 else if (iFunctionType == 6)
                 {
                     iter = new byte[10];
-                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 0, iter, 0, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 28, iter, 0, 2);
+                    Array.Copy(ModbusDevice[iAcId - 1].RegisterList, 30, iter, 5, 2);
 
                     for (int i = 0; i < ChannelFunction.SwingRegisterInfo.Count; i++)
                     {

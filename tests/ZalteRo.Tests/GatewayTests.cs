@@ -311,6 +311,28 @@ namespace ZalteRo.Tests
             });
         }
 
+        /// <summary>
+        /// The register of each template item read from the module (16 items, registers 1 to 16)
+        /// goes back with Save, so a Read after it gives the same registers.
+        /// </summary>
+        [Fact]
+        public void ModbusTemplateRegistersReadAreSavedBack()
+        {
+            byte[] channel = new byte[24];
+            channel[0] = channel[21] = 1;
+            bus.HoldOn(3, 6, 0x2F0A, channel);
+            byte register = 0;
+            foreach (int[] table in new[] { new[] { 1, 2 }, new[] { 2, 5 }, new[] { 3, 5 }, new[] { 4, 1 }, new[] { 5, 1 }, new[] { 6, 2 } })
+                bus.HoldOn(3, 6, 0x2F0E, new byte[] { 1, (byte)table[0] }.Concat(Enumerable.Range(0, table[1]).SelectMany(i => new byte[] { 0, ++register, 0, (byte)i, 0 })).ToArray());
+            OnHubForm("3-6\\Modbus module", 1076, 1312, frm =>
+            {
+                RENVETO_Modbus hm = (RENVETO_Modbus)Member(frm, "hm");
+                Call(frm, "btnSavePage1_Click");
+                Call(frm, "btnRefreshPage1_Click");
+                Assert.Equal(Enumerable.Range(1, 16).SelectMany(r => new byte[] { 0, (byte)r }), hm.ModbusDevice[0].RegisterList);
+            });
+        }
+
         [Fact]
         public void AdvancedGatewayWritesItsScenesAndLogicAndReadsThemBack()
         {
