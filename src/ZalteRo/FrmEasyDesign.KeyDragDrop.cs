@@ -357,7 +357,7 @@ namespace ZalteRo
                             {
                                 // The chooser sets CsConst.bl1 to bl4, which are read right after
                                 // it closes to tell which slot group was picked.
-                                FrmChooseKeyTargetType frmChooseKeyTargetType = new FrmChooseKeyTargetType(P.PanelKey[Key-1]);
+                                FrmChooseKeyTargetType frmChooseKeyTargetType = new FrmChooseKeyTargetType(P != null ? P.PanelKey[Key-1] : EnviroP.MyKeys[Key - 1]);
                                 frmChooseKeyTargetType.ShowDialog();
 
                                 // Mode 10 with the first group behaves like a single-target mode

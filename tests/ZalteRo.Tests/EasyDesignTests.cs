@@ -344,14 +344,23 @@ namespace ZalteRo.Tests
         /// <summary>The easy design form as the hub opens it, shown (drops land by screen position), with the panel 1-33 and the dimmer 1-11 online.</summary>
         static FrmEasyDesign OpenWithPanel(params byte[] keyModes)
         {
+            return OpenWithPanel(33, 261, keyModes);
+        }
+
+        /// <summary>The same with the panel 1-<paramref name="bytDev"/> of that type (an Enviro panel's keys in its own model).</summary>
+        static FrmEasyDesign OpenWithPanel(byte bytDev, int intDeviceType, byte[] keyModes)
+        {
             CsConst.myOnlines = new List<DevOnLine>
             {
                 new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 1, strIP = "", DevName = "1-11\\Hall", isHasSimpleDesign = true, bytSimpleParam = new byte[] { 1, 0, 4 } },
-                new DevOnLine { bytSub = 1, bytDev = 33, DeviceType = 261, intDIndex = 33, strIP = "", DevName = "1-33\\Easy panel" },
+                new DevOnLine { bytSub = 1, bytDev = bytDev, DeviceType = intDeviceType, intDIndex = bytDev, strIP = "", DevName = "1-" + bytDev + "\\Easy panel" },
             };
-            Panel panel = new Panel { DIndex = 33, DeviceName = "1-33\\Easy panel", DevicestrIP = "", intDeviceType = 261 };
+            Panel panel = new Panel { DIndex = bytDev, DeviceName = "1-" + bytDev + "\\Easy panel", DevicestrIP = "", intDeviceType = intDeviceType };
+            EnviroPanel enviro = new EnviroPanel { DIndex = bytDev, DeviceName = panel.DeviceName, DevicestrIP = "", intDeviceType = intDeviceType };
             for (int i = 0; i < keyModes.Length; i++) panel.PanelKey.Add(new RENVETOButton { ID = (byte)(i + 1), Mode = keyModes[i] });
+            for (int i = 0; i < keyModes.Length; i++) enviro.MyKeys.Add(new EnviroPanel.EnviroKey { ID = (byte)(i + 1), Mode = keyModes[i] });
             CsConst.myPanels = new List<Panel> { panel };
+            CsConst.myEnviroPanels = new List<EnviroPanel> { enviro };   // the device type picks which model it is
             ButtonControlType.LoadButtonCoontrolTypeFromDatabaseToPublicClass();   // as the program's start does
             FrmEasyDesign frm = new FrmEasyDesign();
             // The questions the form asks on its way (read all remarks when shown, read a key's
@@ -413,14 +422,16 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// A key of mode 9 (its second group is slots 50 to 98): a target dropped into the second
-        /// group, its targets not read first, lands on slot 50 and leaves slot 49, the first
-        /// group's last, as it was.
+        /// A key of mode 9 (its second group is slots 50 to 98), of a panel and of an Enviro panel:
+        /// a target dropped into the second group, its targets not read first, lands on slot 50 and
+        /// leaves slot 49, the first group's last, as it was.
         /// </summary>
-        [Fact]
-        public void TargetDroppedIntoTheSecondGroupOfAKeyStartsAtSlot50()
+        [Theory]
+        [InlineData(33, 261)]
+        [InlineData(37, 192)]
+        public void TargetDroppedIntoTheSecondGroupOfAKeyStartsAtSlot50(byte bytDev, int intDeviceType)
         {
-            using (FrmEasyDesign frm = OpenWithPanel(1, 1, 9))
+            using (FrmEasyDesign frm = OpenWithPanel(bytDev, intDeviceType, new byte[] { 1, 1, 9 }))
             using (Timer group = new Timer { Interval = 100 })
             {
                 group.Tick += (s, e) =>
@@ -438,7 +449,7 @@ namespace ZalteRo.Tests
                 DropOnKey(frm, 2, Field<frmCmdTemplates>(frm, "TargetTemplates").myTagetsView.dgvTarget);
             }
             RENVETOButton key = new RENVETOButton { ID = 3 };
-            Assert.True(key.readTargetInfo(1, 33, 261, false, 0, 50, ""), "read back");
+            Assert.True(key.readTargetInfo(1, bytDev, intDeviceType, false, 0, 50, ""), "read back");
             UVCMD.ControlTargets slot50 = key.KeyTargets.Single(t => t.ID == 50);
             Assert.Equal(0x59, slot50.Type);
             Assert.Equal(11, slot50.DeviceID);
