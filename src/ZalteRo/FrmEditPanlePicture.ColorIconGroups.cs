@@ -693,7 +693,7 @@ namespace ZalteRo
                 // throws here and the catch swallows it.
                 if (SelectedPanel.myIconInfo == null)
                     SelectedPanel.myIconInfo = new List<Panel.IconInfo>();
-                long iAdd = Convert.ToInt64(dgvBack[4, e.RowIndex].Value.ToString());
+                long iAdd = Convert.ToInt64(dgvBack[2, e.RowIndex].Value.ToString());
                 // Column 0 is the selection checkbox. Only entries that already exist are updated,
                 // and a row without a stored entry keeps no selection state.
                 if (e.ColumnIndex == 0)

@@ -822,6 +822,50 @@ namespace ZalteRo.Tests
             }
         }
 
+        /// <summary>
+        /// A background picked (picture box double-clicked) and ticked, not yet written, is still the
+        /// panel's when the picture editor is opened again.
+        /// </summary>
+        [Theory]
+        [InlineData("png")]
+        public void ColourDLPBackgroundPickedAndTickedIsShownWhenTheEditorIsOpenedAgain(string strType)
+        {
+            CsConst.myPanels = new List<Panel>();   // found on the hub: the editor makes its model
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "easy-back-" + Guid.NewGuid().ToString("N") + "." + strType);
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(320, 240))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, 160, 240);
+                }
+                image.Save(file, strType == "png" ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            try
+            {
+                using (FrmEditPanlePicture frm = OpenPictureEditor(36, 276, "Colour DLP"))
+                {
+                    Field<TabControl>(frm, "tabFz").SelectedIndex = 0;
+                    Application.DoEvents();
+                    DataGridView backs = Field<DataGridView>(frm, "dgvBack");
+                    backs.CurrentCell = backs[1, 1];
+                    PictureBox picture = Field<PictureBox>(frm, "picMain");
+                    using (AnswerDialogs(file))
+                        typeof(FrmEditPanlePicture).GetMethod("picMain_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { picture, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                    backs[0, 1].Value = true;
+                }
+            }
+            finally { System.IO.File.Delete(file); }
+            using (FrmEditPanlePicture frm = OpenPictureEditor(36, 276, "Colour DLP"))
+            {
+                DataGridView backs = Field<DataGridView>(frm, "dgvBack");
+                Assert.True(Convert.ToBoolean(backs[0, 1].Value), "ticked");
+                System.Drawing.Bitmap back = (System.Drawing.Bitmap)backs[3, 1].Value;
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), back.GetPixel(10, 120).ToArgb());
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), back.GetPixel(300, 120).ToArgb());
+            }
+        }
+
         [Fact]
         public void ColourDLPBackgroundsAndIconsAreOnThePagesTheSaveReads()
         {
