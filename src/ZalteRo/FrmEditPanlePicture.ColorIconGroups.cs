@@ -537,12 +537,8 @@ namespace ZalteRo
                             global::System.Drawing.Imaging.ImageFormat ff = picMain.Image.RawFormat;
                             using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                             {
-                                // For anything other than PNG, nothing is written to the stream,
-                                // and the stored ImageData becomes an empty array.
-                                if (ff.Equals(global::System.Drawing.Imaging.ImageFormat.Png))
-                                {
-                                    picMain.Image.Save(ms, global::System.Drawing.Imaging.ImageFormat.Png);
-                                }
+                                // Always saved as PNG, whatever the source format was.
+                                picMain.Image.Save(ms, global::System.Drawing.Imaging.ImageFormat.Png);
                                 // The existing entry gets a new array, so the old image data is
                                 // replaced rather than modified in place. Unlike the grid edit
                                 // path, no new entry is added when the address is missing.

@@ -828,6 +828,7 @@ namespace ZalteRo.Tests
         /// </summary>
         [Theory]
         [InlineData("png")]
+        [InlineData("bmp")]   // a picture of another type, its name typed into the dialog
         public void ColourDLPBackgroundPickedAndTickedIsShownWhenTheEditorIsOpenedAgain(string strType)
         {
             CsConst.myPanels = new List<Panel>();   // found on the hub: the editor makes its model
