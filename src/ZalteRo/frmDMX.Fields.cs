@@ -26,6 +26,7 @@ namespace ZalteRo
         private bool isRead = false;
         /// <summary>Set while a paste fills several rows, so a cell change is not copied to the selected rows.</summary>
         private bool isUnSysColumns = false;
+        private bool isSaved = false;
         private byte currentSceneId = 0;
         private byte currentSerieId = 0;
         private int CurrentFomatIndex = 1;

@@ -15,6 +15,7 @@ namespace ZalteRo
         /// </summary>
         private void btnSave4_Click(object sender, EventArgs e)//DMX
         {
+            isSaved = false;
             try
             {
                 // This must run before the tab checks, so the download below knows which page is
@@ -38,7 +39,7 @@ namespace ZalteRo
                     }
 
                     // Each address must be four dotted parts of 0-255. A shorter text or a larger
-                    // part throws, and the catch below drops the whole save without sending.
+                    // part throws, and the catch below tells the user and sends nothing.
                     dat[0] = Convert.ToByte(ip.Split('.')[0].ToString());
                     dat[1] = Convert.ToByte(ip.Split('.')[1].ToString());
                     dat[2] = Convert.ToByte(ip.Split('.')[2].ToString());
@@ -119,10 +120,11 @@ namespace ZalteRo
                 {
                     tsbDown_Click(1);
                 }
+                isSaved = true;
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             // This reset is outside the try, so the cursor is restored even when parsing fails
             // part way.
@@ -134,10 +136,10 @@ namespace ZalteRo
         {
             try
             {
-                // Save runs first. The form is closed through its host panel's parent form, so it
-                // only works when the form is hosted in a Panel.
+                // Save runs first; a save that fails keeps the form open. The form is closed through
+                // its host panel's parent form, so it only works when the form is hosted in a Panel.
                 btnSave4_Click(null, null);
-                ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
+                if (isSaved) ((this.Parent as System.Windows.Forms.Panel).Parent as Form).Close();
             }
             catch
             {

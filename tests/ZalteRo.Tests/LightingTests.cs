@@ -689,6 +689,27 @@ namespace ZalteRo.Tests
             Assert.Equal(40, back.light[0]);
             Assert.Equal(60, back.light[1]);
         }
+
+        /// <summary>The DMX network settings with the port left empty or above 65535 are told of on Save and close, and the form stays open.</summary>
+        [Fact]
+        public void DmxNetworkWithABadPortIsNotClosedAsSaved()
+        {
+            NewDmx(4010);
+            Form frm = RENVETOSysPF.OpenRightFormAccordingItsDeviceType("3-40\\DMX", 10, 4010);
+            RENVETOSysPF.FormShow(frm, "3-40\\DMX");
+            using (Form host = frm.ParentForm)
+            {
+                foreach (string port in new[] { "", "70000" })
+                {
+                    Field<TextBox>(frm, "txtPort").Text = port;
+                    Assert.Equal(1, AnsweringMessageBoxes(() => Call(frm, "btnSaveAndClose4_Click")));
+                    Assert.False(host.IsDisposed);
+                }
+                Field<TextBox>(frm, "txtPort").Text = "6000";
+                Assert.Equal(0, AnsweringMessageBoxes(() => Call(frm, "btnSaveAndClose4_Click")));
+                Assert.True(host.IsDisposed);
+            }
+        }
     
         /// <summary>
         /// Answers the message boxes the form shows while action runs with their OK button;
