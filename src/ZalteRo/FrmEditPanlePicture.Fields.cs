@@ -132,7 +132,7 @@ namespace ZalteRo
                 else if ((EnviroDLPPanelDeviceTypeList.RENVETOEnviroDLPPanelDeviceTypeList.Contains(intType) || EnviroNewDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(intType))
                     && !CsConst.myEnviroPanels.Exists(p => p.DIndex == intDIndex))
                 {
-                    EnviroPanel oEnviro = new EnviroPanel { DIndex = intDIndex, intDeviceType = intType, DeviceName = strName, DevicestrIP = strIP };
+                    EnviroPanel oEnviro = new EnviroPanel { DIndex = intDIndex, intDeviceType = intType, DeviceName = strName, DevicestrIP = strIP, bytSubnetID = Convert.ToByte(row.Cells[1].Value), bytDeviceID = Convert.ToByte(row.Cells[2].Value) };
                     oEnviro.ReadDefaultInfo();
                     CsConst.myEnviroPanels.Add(oEnviro);
                 }

@@ -17,6 +17,7 @@ namespace ZalteRo
             EnviroPanel oModel = GetDeviceModel(CsConst.myEnviroPanels, intDIndex, x => x.DIndex, () => new EnviroPanel());
             oModel.DIndex = intDIndex;
             oModel.DeviceName = strName;
+            ChannelGridForm.Address(strName, out oModel.bytSubnetID, out oModel.bytDeviceID);
             oModel.intDeviceType = intDeviceType;
             string strIP = GetDeviceIPByDIndex(intDIndex);
             if (strIP != "") oModel.DevicestrIP = strIP;

@@ -69,6 +69,37 @@ namespace ZalteRo.Tests
             Assert.Equal(4, readBack.arayKeyMode[1]);
         }
 
+        /// <summary>
+        /// The Enviro panel 1-37's model as the program makes it (its window opened from the hub, or
+        /// the panel picked in Panel Pictures) carries its address: the mode dialog reads the panel's
+        /// key modes and writes key 1's to it.
+        /// </summary>
+        [Theory]
+        [InlineData(false, 4)]
+        [InlineData(true, 6)]
+        public void EnviroKeyModesEditedInTheModeDialogReachThePanel(bool fromPictures, byte mode)
+        {
+            byte[] held = new byte[60];
+            held[1] = mode;   // what the panel holds: key 2 in that mode
+            Assert.True(CsConst.mySends.AddBufToSndList(held, 0xE00A, 1, 37, false, true, true, false, ""));
+            CsConst.myEnviroPanels = new List<EnviroPanel>();
+            if (fromPictures) OpenPictureEditor(37, 192, "Enviro glass panel").Dispose();
+            else RENVETOSysPF.OpenRightFormAccordingItsDeviceType("1-37\\Enviro glass panel", 192, 37).Dispose();
+            using (Timer answer = CloseMessageBoxes())
+            using (FrmEditPanelMode frm = new FrmEditPanelMode("1-37\\Enviro glass panel", CsConst.myEnviroPanels.Single(p => p.DIndex == 37), 192))
+            {
+                frm.Show();   // Shown reads the modes from the panel into the grid
+                Application.DoEvents();
+                DataGridView dgv = frm.Controls.OfType<DataGridView>().First();
+                DataGridViewComboBoxColumn modes = (DataGridViewComboBoxColumn)dgv.Columns[2];
+                Assert.Equal(modes.Items[mode], dgv[2, 1].Value);
+                dgv[2, 0].Value = modes.Items[mode];
+                ((Button)frm.Controls.Find("btnOK", true)[0]).PerformClick();
+            }
+            Assert.True(CsConst.mySends.AddBufToSndList(null, 0xE008, 1, 37, false, true, true, false, ""));
+            Assert.Equal(mode, CsConst.myReceiveTmp.myRevBuf[25]);
+        }
+
         [Fact]
         public void RemarkWrittenByTheRemarkDialogIsReadBack()
         {
