@@ -125,6 +125,20 @@ namespace ZalteRo.Tests
             Assert.True(done());
         }
 
+        /// <summary>A two-channel dimmer of the gateway, as the add-device dialog makes it.</summary>
+        static AdvanceGateway.UIDInfo TwoChannelDimmer(string uid, string name)
+        {
+            AdvanceGateway.UIDInfo device = new AdvanceGateway.UIDInfo { module = "", name = name, objects = new List<AdvanceGateway.UIDObjectInfo>() };
+            device.strUID = uid;
+            for (int j = 1; j <= 2; j++)
+            {
+                AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
+                function.sid = uid + "01" + "01" + j.ToString("X4");
+                device.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-" + j, type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
+            }
+            return device;
+        }
+
         /// <summary>The request frmGateway.btnUpload_Click queues for its tab, run as the download dialog runs it (mode 0 reads, 1 saves).</summary>
         static void RunGatewayRequest(int mode, byte sub, byte dev, int type, int page, int dindex)
         {
@@ -631,15 +645,7 @@ namespace ZalteRo.Tests
             {
                 AdvanceGateway gateway = RENVETOSysPF.FindDeviceModel<AdvanceGateway>(1361);
                 RunGatewayRequest(0, 3, 1, 960, 2, 1361);
-                // A two-channel device of the gateway, as the add-device dialog makes it.
-                AdvanceGateway.UIDInfo device = new AdvanceGateway.UIDInfo { module = "", name = "Lobby dimmer", objects = new List<AdvanceGateway.UIDObjectInfo>() };
-                device.strUID = "10010320";
-                for (int j = 1; j <= 2; j++)
-                {
-                    AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
-                    function.sid = "10010320" + "01" + "01" + j.ToString("X4");
-                    device.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-" + j, type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
-                }
+                AdvanceGateway.UIDInfo device = TwoChannelDimmer("10010320", "Lobby dimmer");
                 gateway.deviceLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = device });
                 ComboBox cbZone = (ComboBox)Member(frm, "cbZone");
                 cbZone.Items.Add("4");
@@ -731,14 +737,7 @@ namespace ZalteRo.Tests
             AdvanceGateway gateway = new AdvanceGateway();
             gateway.deviceLists.fileNameList = new List<AdvanceGateway.DeviceFileInfo>();
             gateway.logicLists.fileNameList = new List<AdvanceGateway.DeviceFileInfo>();
-            AdvanceGateway.UIDInfo device = new AdvanceGateway.UIDInfo { module = "", name = "Hall dimmer", objects = new List<AdvanceGateway.UIDObjectInfo>() };
-            device.strUID = "10010340";
-            for (int j = 1; j <= 2; j++)
-            {
-                AdvanceGateway.FunctionInfo function = new AdvanceGateway.FunctionInfo { attr = new AdvanceGateway.attrInfo { type = "int", maxValue = 100 } };
-                function.sid = "10010340" + "01" + "01" + j.ToString("X4");
-                device.objects.Add(new AdvanceGateway.UIDObjectInfo { name = "Channel-" + j, type = "DimmerDevice", function = new List<AdvanceGateway.FunctionInfo> { function } });
-            }
+            AdvanceGateway.UIDInfo device = TwoChannelDimmer("10010340", "Hall dimmer");
             gateway.deviceLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = device });
             AdvanceGateway.UIDInfo logic = new AdvanceGateway.UIDInfo { name = "Hall", input = new List<AdvanceGateway.myinput>() };
             gateway.logicLists.fileNameList.Add(new AdvanceGateway.DeviceFileInfo { myUIDInfo = logic });

@@ -156,13 +156,7 @@ namespace ZalteRo.Tests
                 CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = dev, DeviceType = dev == 10 ? 600 : 601, intDIndex = index, DevName = "1-" + dev + "\\", strIP = "" });
                 RENVETOSysPF.AddItsDefaultSettings(dev == 10 ? 600 : 601, index, "1-" + dev + "\\", "", "");
             }
-            CsConst.strProjectName = "ScenesTests";
-            string folder = Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName);
-            Directory.CreateDirectory(folder);
-            File.Delete(Path.Combine(folder, "myGloableScene.dat"));
-            FrmGloableScene frm = new FrmGloableScene();
-            frm.Show();
-            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // Switch view: zones
+            FrmGloableScene frm = OpenZoneView();
             MakeScene(frm, "1-10\\", new byte[] { 1, 2 }, new byte[] { 80, 30 });
             MakeScene(frm, "1-11\\", new byte[] { 3 }, new byte[] { 50 });
 
@@ -210,12 +204,7 @@ namespace ZalteRo.Tests
             CsConst.myDimmers = new List<Dimmer>();
             CsConst.myGloableScene = new List<GloableScen>();
             RENVETOSysPF.AddItsDefaultSettings(600, 1, "1-10\\", "", "");
-            CsConst.strProjectName = "ScenesTests";
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName));
-            File.Delete(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName, "myGloableScene.dat"));
-            FrmGloableScene frm = new FrmGloableScene();
-            frm.Show();
-            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // Switch view: zones
+            FrmGloableScene frm = OpenZoneView();
             MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 80 });
 
             // Output on site ticked, then the channel's level set to 45 % in the scene.
@@ -250,9 +239,16 @@ namespace ZalteRo.Tests
                 CsConst.myOnlines.Add(new DevOnLine { bytSub = 1, bytDev = dev, DeviceType = dev == 10 ? 600 : 601, intDIndex = dev - 9, DevName = "1-" + dev + "\\", strIP = "" });
                 RENVETOSysPF.AddItsDefaultSettings(dev == 10 ? 600 : 601, dev - 9, "1-" + dev + "\\", "", "");
             }
+            return OpenZoneView();
+        }
+
+        /// <summary>The project's Global Scenes form, with no scenes saved, open in the zone view.</summary>
+        static FrmGloableScene OpenZoneView()
+        {
             CsConst.strProjectName = "ScenesTests";
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName));
-            File.Delete(Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName, "myGloableScene.dat"));
+            string folder = Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName);
+            Directory.CreateDirectory(folder);
+            File.Delete(Path.Combine(folder, "myGloableScene.dat"));
             FrmGloableScene frm = new FrmGloableScene();
             frm.Show();
             Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // Switch view: zones
@@ -634,13 +630,7 @@ namespace ZalteRo.Tests
             Panel panel = new Panel { DIndex = 12, DeviceName = "1-12\\Panel", DevicestrIP = "", intDeviceType = 250, bytSubnetID = 1, bytDeviceID = 12 };
             for (byte i = 1; i <= DeviceTypeList.GetMaxValueFromPublicModeGroup(250); i++) panel.PanelKey.Add(new RENVETOButton { ID = i, Mode = 1 });
             CsConst.myPanels = new List<Panel> { panel };
-            CsConst.strProjectName = "ScenesTests";
-            string folder = Path.Combine(Application.StartupPath, "ProjectData", CsConst.strProjectName);
-            Directory.CreateDirectory(folder);
-            File.Delete(Path.Combine(folder, "myGloableScene.dat"));
-            FrmGloableScene frm = new FrmGloableScene();
-            frm.Show();
-            Call(frm, "tsbTarget_Click", Field<Button>(frm, "btnSwitch"), EventArgs.Empty); // zones
+            FrmGloableScene frm = OpenZoneView();
             MakeScene(frm, "1-10\\", new byte[] { 1 }, new byte[] { 80 });
             using (AnswerOK())
                 Call(frm, "tsbRuntime_Click", null, EventArgs.Empty);
