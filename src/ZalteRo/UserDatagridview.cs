@@ -54,8 +54,9 @@ namespace ZalteRo
         /// <param name="dicRelateKey1">1,2對應的私有key鍵值</param>
         public UserDatagridview(object lstData1, object lstData2, object lstData3, Dictionary<string, string> dicRelateKey1, Dictionary<string, string> dicRelateKey2, controlType eControlType)
         {
-            // Builds tables T1..T3 and relations "1" and "2" from lists; any failure leaves an
-            // empty set, which SetMasterControl treats as having no child level.
+            // Builds tables T1..T3 and relations "1" and "2" from lists (an empty list gives an
+            // empty table); any failure, e.g. a null or non-list argument or a key no table has,
+            // leaves an empty set, with which SetMasterControl shows no rows.
             DataSet ds = new DataSet();
             try
             {
@@ -98,8 +99,8 @@ namespace ZalteRo
         /// </summary>
         private DataTable Fill(object obj)
         {
-            // Returns null for non-lists and for empty lists, so AddRange then fails and the
-            // constructor falls back to an empty data set.
+            // Returns null for non-lists (and null), so the constructor falls back to an empty
+            // data set; an empty list gives an empty table with its item type's columns.
             if (!(obj is IList))
             {
                 return null;
@@ -155,7 +156,15 @@ namespace ZalteRo
                 return oTable;
             }
 
-            return null;
+            // Empty: the columns come from the list's item type (List<T>, T[]), so a relation on
+            // it still finds its key; an untyped list gives none and the relation then fails.
+            Type oItemType = ListBindingHelper.GetListItemType(lst);
+            DataTable oEmptyTable = new DataTable(oItemType.Name);
+            foreach (PropertyInfo oProperty in oItemType.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                oEmptyTable.Columns.Add(oProperty.Name, Nullable.GetUnderlyingType(oProperty.PropertyType) ?? oProperty.PropertyType);
+            }
+            return oEmptyTable;
         }
 
         private void InitializeComponent()

@@ -512,6 +512,12 @@ namespace ZalteRo.Tests
                 Application.DoEvents();
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal("Floor 2", grid.Rows[1].Cells["Name"].Value);
+                // Floors without rooms yet: the floors show, the room level is empty.
+                UserDatagridview empty = new UserDatagridview(parents, new List<GridChild>(), null, new Dictionary<string, string> { { "ID", "ParentID" } }, null, controlType.middle);
+                host.Controls.Add(empty);
+                Application.DoEvents();
+                Assert.Equal(2, empty.Rows.Count);
+                Assert.Equal(0, ((DataView)empty.childView.childGrid[0].DataSource).Count);
             }
         }
 
