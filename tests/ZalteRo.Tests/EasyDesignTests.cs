@@ -179,7 +179,21 @@ namespace ZalteRo.Tests
                 Assert.Equal("Spots", dgv[2, 1].Value);
                 Assert.Equal("1", dgv[4, 1].Value.ToString());
                 Assert.Equal("11", dgv[5, 1].Value.ToString());
+                // Listed from the search with two devices found online: the channels once more, not once a device.
+                TwoOnlineDevices();
+                frm.DisplayDeviceInformationFromEasySearchDeviceList(0);
+                Assert.Equal(4, dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             }
+        }
+
+        /// <summary>The dimmer 1-11 and the relay 1-10 found online, each with its channel counts.</summary>
+        static void TwoOnlineDevices()
+        {
+            CsConst.myOnlines = new List<DevOnLine>
+            {
+                new DevOnLine { bytSub = 1, bytDev = 11, DeviceType = 601, intDIndex = 1, strIP = "", DevName = "1-11\\Hall", isHasSimpleDesign = true, bytSimpleParam = new byte[] { 1, 0, 4 } },
+                new DevOnLine { bytSub = 1, bytDev = 10, DeviceType = 600, intDIndex = 2, strIP = "", DevName = "1-10\\Relay", isHasSimpleDesign = true, bytSimpleParam = new byte[] { 2, 0, 12 } },
+            };
         }
 
         /// <summary>A channel without a remark (row 2) takes the device name as the target's hint.</summary>
@@ -196,6 +210,9 @@ namespace ZalteRo.Tests
             {
                 typeof(frmTemplate).GetMethod("frmTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
                 DataGridView dgv = (DataGridView)typeof(frmTemplate).GetField("dgList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                TwoOnlineDevices();
+                frm.DisplayDeviceInformationFromEasySearchDeviceList(0);   // the three channels once more, not once a device
+                Assert.Equal(6, dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 dgv.ClearSelection();
                 dgv.Rows[row].Selected = true;
                 // The drag the grid starts on itself: its rows become the targets on entering.
