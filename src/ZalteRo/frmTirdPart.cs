@@ -386,7 +386,8 @@ namespace ZalteRo
                     frmSolbeVio frm = new frmSolbeVio();
                     frm.ShowDialog();
                     // The device upload runs only when frmSolbeVio closes with OK. Like the
-                    // synchronous first path, this one gives the buttons back when it has ended.
+                    // synchronous first path, this one tells a failed upload and gives the
+                    // buttons back when it has ended.
                     if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
                     {
                         if (SolbeVioUploadRoomAndScenes(strIP))
@@ -394,6 +395,7 @@ namespace ZalteRo
                             tspbUpLoadProgress.ProgressBar.Value = 100;
                             tsslbUpLoadProgressValue.Text = "100%";
                         }
+                        else MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99504"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
                     btnOK.Enabled = true;
                     btnDownload.Enabled = true;
@@ -441,7 +443,8 @@ namespace ZalteRo
                 }
                 return bResult;
             }
-            catch { return bResult; }
+            // Whatever throws here is a failed upload, not a sent one.
+            catch { return false; }
         }
         /// <summary>
         /// This runs for both upload and download, whether or not a step failed.

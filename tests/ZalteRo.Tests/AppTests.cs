@@ -940,8 +940,9 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// frmTirdPart from frmThirdApp's third-party button: a SolbeVio upload (its device list
-        /// answered OK), then the dialog's Upload button clicked again for the third-party host,
-        /// which then holds the project's channel.
+        /// answered OK) to an address where nothing answers, told as failed, then to the stand-in,
+        /// then the dialog's Upload button clicked again for the third-party host, which then
+        /// holds the project's channel.
         /// </summary>
         [Fact]
         public void SolbeVioUploadIsFollowedByAnotherUpload()
@@ -955,14 +956,21 @@ namespace ZalteRo.Tests
                 Assert.Single((List<ProjectInformation>)Member(app, "myProjectList")).RoomsList[0].DevicesList = new List<RenvetoDevice> { dimmer };
 
                 bool started = false;
+                int failed = 0;
                 System.Windows.Forms.Timer drive = new System.Windows.Forms.Timer { Interval = 100 };
                 drive.Tick += (o, e) =>
                 {
                     frmTirdPart tp = Application.OpenForms.OfType<frmTirdPart>().FirstOrDefault();
                     if (started || tp == null || !tp.Visible) return;
                     started = true;
-                    ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP;
                     ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = 2;
+                    // The stand-in's subnet, where nothing listens at .9: one message.
+                    ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP.Substring(0, servers.IP.LastIndexOf('.')) + ".9";
+                    int before = CloseMessageBoxes();
+                    Answer<frmSolbeVio>(sv => ((Button)Member(sv, "btnOK")).PerformClick());
+                    ((Button)Member(tp, "btnOK")).PerformClick();
+                    failed = CloseMessageBoxes() - before;
+                    ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP;
                     Answer<frmSolbeVio>(sv => ((Button)Member(sv, "btnOK")).PerformClick());
                     ((Button)Member(tp, "btnOK")).PerformClick();
                     // The third-party host next, through the same (enabled) Upload button.
@@ -974,6 +982,7 @@ namespace ZalteRo.Tests
                 Call(app, "toolStripButtonXiaobai_Click", null, EventArgs.Empty);
                 drive.Dispose();
                 Assert.True(started);
+                Assert.Equal(1, failed);
             });
             string kept;
             using (System.Net.WebClient web = new System.Net.WebClient())
