@@ -1983,7 +1983,8 @@ namespace ZalteRo
 
                 string strTmpResult00 = string.Format("http://{0}:8290/goform/Services?type=get", sIpAddress);
                 string strTmpResult11 = HTTPTransfer.PostMoths(strTmpResult00, "");
-                Newtonsoft.Json.JsonReader reader = new Newtonsoft.Json.JsonTextReader(new System.IO.StringReader(strTmpResult11));
+                // No answer ("") or a reply that is no JSON object throws here, into the catch.
+                Newtonsoft.Json.JsonReader reader = Newtonsoft.Json.Linq.JObject.Parse(strTmpResult11).CreateReader();
                 // The same reply is parsed in two steps, from raw JSON into AppLoads and then into
                 // project devices. All devices land in one room named CsConst.MyUnnamed.
                 HTTPReadFromThirdAppConvetorFunctions.AppLoads tmpAppLoads = HTTPReadFromThirdAppConvetorFunctions.ReadLoadListssJson(reader);
@@ -1992,7 +1993,8 @@ namespace ZalteRo
 
                 strTmpResult00 = string.Format("http://{0}:8290/goform/SceneConfig?type=get", sIpAddress);
                 strTmpResult11 = HTTPTransfer.PostMoths(strTmpResult00, "");
-                reader = new Newtonsoft.Json.JsonTextReader(new System.IO.StringReader(strTmpResult11));
+                // An empty reply is a host without scenes; any other that is no JSON object throws.
+                reader = (strTmpResult11 == "" ? new Newtonsoft.Json.Linq.JObject() : Newtonsoft.Json.Linq.JObject.Parse(strTmpResult11)).CreateReader();
                 List<HTTPReadFromThirdAppConvetorFunctions.AppScene> tmpApps = HTTPReadFromThirdAppConvetorFunctions.ReadSceneListssJson(reader);
                 tmpProjectInformation.ScenesList = HTTPReadFromThirdAppConvetorFunctions.ReadScenesLoadListssJson(tmpApps);
                 // The buttons are re-enabled here, including on failure, because this download
@@ -2004,11 +2006,12 @@ namespace ZalteRo
             }
             catch
             {
+                // On any error the user is told, as the app download tells, and no project is
+                // returned, so the partly filled one replaces nothing.
+                MessageBox.Show(CsConst.mstrINIDefault.IniReadValue("Public", "99404"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 btnOK.Enabled = true;
                 btnDownload.Enabled = true;
-                // On any error, the partly filled project is returned and still replaces
-                // CsConst.ProjectDownload.
-                return tmpProjectInformation;
+                return null;
             }
         }
 
@@ -2041,10 +2044,15 @@ namespace ZalteRo
                 bUploadOrDownload = 1;
                 if (CurrentSelectIndex == 0)
                 {
-                    // This replaces the download project prepared just above, including its sIp,
-                    // with the object built from the gateway reply.
-                    CsConst.ProjectDownload = MelvalioXiaoBaiDownloadRoomAndScenes(strIP);
-                    this.DialogResult = DialogResult.OK;
+                    // A download that went through replaces the download project prepared just
+                    // above, including its sIp, with the object built from the gateway reply, and
+                    // ends the dialog with OK; a failed one (null) leaves both as they are.
+                    ProjectInformation oDownload = MelvalioXiaoBaiDownloadRoomAndScenes(strIP);
+                    if (oDownload != null)
+                    {
+                        CsConst.ProjectDownload = oDownload;
+                        this.DialogResult = DialogResult.OK;
+                    }
                 }
                 else if (CurrentSelectIndex == 1)
                 {

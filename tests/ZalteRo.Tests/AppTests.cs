@@ -991,12 +991,14 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
-        /// frmThirdApp's third-party button with a two-room app project: the app gateway download
-        /// from an address where no gateway answers is refused with a message, and the project
-        /// keeps its rooms once the dialog is left.
+        /// frmThirdApp's third-party button with a two-room app project: the download from an
+        /// address where nothing answers (target 1 the app gateway, 0 the third-party host) is
+        /// refused with a message, and the project keeps its rooms once the dialog is left.
         /// </summary>
-        [Fact]
-        public void AppGatewayDownloadWithNoAnswerKeepsTheRooms()
+        [Theory]
+        [InlineData(1)]
+        [InlineData(0)]
+        public void DownloadWithNoAnswerKeepsTheRooms(int target)
         {
             WithNewAppProject(2, (name, app) =>
             {
@@ -1011,7 +1013,7 @@ namespace ZalteRo.Tests
                     if (!started)
                     {
                         started = true;
-                        ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = 1;
+                        ((ComboBox)Member(tp, "cboSelect")).SelectedIndex = target;
                         // The stand-in's subnet, where nothing listens at .9.
                         ((IPAddressNew)Member(tp, "txtIP")).UserControlText = servers.IP.Substring(0, servers.IP.LastIndexOf('.')) + ".9";
                         Call(tp, "btnDownload_Click", null, EventArgs.Empty);
