@@ -812,6 +812,9 @@ namespace ZalteRo
                                     oTmp.DeviceID = tmpDevice.deviceID;
                                     oTmp.LoopID = 0;
                                     oTmp.Name = tmpDevice.remark;
+                                    // The units travel inside the module too: the download reads
+                                    // them back from BridaTorACs.
+                                    oTmp.BridaTorACs = ((BridatorSpecial)tmpDevice).Bridator.Select(b => b.myBridator).ToArray();
                                     foreach (BasicRenvetoSimpleSpecialBridator TmpChnIndex in ((BridatorSpecial)tmpDevice).Bridator)
                                     {
                                         // Each path reads

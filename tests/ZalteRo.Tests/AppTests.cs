@@ -863,6 +863,29 @@ namespace ZalteRo.Tests
         }
 
         /// <summary>
+        /// A logic module of the app project with two AC units comes back from the app gateway as
+        /// a room of its own holding both units. Its file on the gateway is emptied afterwards, so
+        /// that the other downloads of this run do not bring it back.
+        /// </summary>
+        [Fact]
+        public void AppGatewayGivesBackTheLogicModule()
+        {
+            BridatorSpecial logic = new BridatorSpecial { subnetID = 0xFF, deviceID = 0xFF, sumChns = 7, remark = "Logic" };
+            foreach (byte i in new byte[] { 1, 2 })
+                logic.Bridator.Add(new BasicRenvetoSimpleSpecialBridator { id = i, myBridator = new Shared.BridaTorAC { SubnetID = 1, DeviceID = i, LoopID = i, Name = "AC" + i } });
+            int messages;
+            try
+            {
+                ProjectInformation back = ThirdPartyRoundTrip(1, out messages, null, null, null, logic);
+                RoomInformation room = Assert.Single(back.RoomsList.Where(r => r.isBridator));
+                Assert.Equal("Logic", room.sRoomName);
+                BridatorSpecial module = (BridatorSpecial)Assert.Single(room.DevicesList);
+                Assert.Equal(new[] { "AC1", "AC2" }, module.Bridator.Select(b => b.myBridator.Name));
+            }
+            finally { new System.Net.WebClient().UploadString("http://" + servers.IP + ":6001/?Command=UploadEquipment_LogicModule_255_255", ""); }
+        }
+
+        /// <summary>
         /// The SolbeVio host takes each marked channel with the type its row in the device list
         /// shows: the lamp's own, not the music device's listed after it (a kind picked for it
         /// in an earlier upload, which the project keeps); the music device its own, not that
