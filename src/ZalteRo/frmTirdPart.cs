@@ -2378,9 +2378,9 @@ namespace ZalteRo
                                          Longxiitem.myBridator.DeviceID = module.BridaTorACs[j].DeviceID;
                                          Longxiitem.myBridator.LoopID = module.BridaTorACs[j].LoopID;
                                          Longxiitem.myBridator.BridaTorDeviceType = j;
-                                         // Here the ids start at 0, while the upload writes
-                                         // channel id N into path slot N-1.
-                                         Longxiitem.id = j;
+                                         // The ids start at 1, as on the app page: the upload
+                                         // writes channel id N into path slot N-1.
+                                         Longxiitem.id = j + 1;
                                          Longxiitem.curStatus[1] = 248;
                                          Longxiitem.myBridator.Name = module.BridaTorACs[j].Name;
                                          item.Bridator.Add(Longxiitem);

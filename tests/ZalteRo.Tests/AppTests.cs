@@ -864,8 +864,9 @@ namespace ZalteRo.Tests
 
         /// <summary>
         /// A logic module of the app project with two AC units comes back from the app gateway as
-        /// a room of its own holding both units. Its file on the gateway is emptied afterwards, so
-        /// that the other downloads of this run do not bring it back.
+        /// a room of its own holding both units, with ids 1 and 2 as the app page gives them, and
+        /// is uploaded again. Its file on the gateway is emptied afterwards, so that the other
+        /// downloads of this run do not bring it back.
         /// </summary>
         [Fact]
         public void AppGatewayGivesBackTheLogicModule()
@@ -881,6 +882,8 @@ namespace ZalteRo.Tests
                 Assert.Equal("Logic", room.sRoomName);
                 BridatorSpecial module = (BridatorSpecial)Assert.Single(room.DevicesList);
                 Assert.Equal(new[] { "AC1", "AC2" }, module.Bridator.Select(b => b.myBridator.Name));
+                Assert.Equal(new[] { 1, 2 }, module.Bridator.Select(b => b.id));
+                using (frmTirdPart again = new frmTirdPart(back)) Assert.True(again.UploadSimpleListConvertToJsonString());
             }
             finally { new System.Net.WebClient().UploadString("http://" + servers.IP + ":6001/?Command=UploadEquipment_LogicModule_255_255", ""); }
         }
